@@ -1,0 +1,152 @@
+using System;
+using System.Linq;
+using Frame;
+using System.Data;
+using Parameters;
+using System.Drawing;
+using Common;
+using System.Runtime.CompilerServices;
+
+namespace Common
+{
+    public static class CommonBiz
+    {
+        /// <summary>
+        /// 过滤特殊字符：'
+        /// </summary>
+        /// <param name="TextStr"></param>
+        /// <returns></returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string To_过滤特殊字符(string TextStr)
+        {
+            // Removes single quotes and backslashes, so the result can be embedded in a quoted
+            // condition string.
+            TextStr = TextStr.Replace("'", "");
+            TextStr = TextStr.Replace(@"\", "");
+            return TextStr;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static Image GetImageResource(string sName)
+        {
+            return (Image)Common.Properties.Resources.ResourceManager.GetObject(sName);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static Windows.FrmD_SelectGoodsX GetWindows_SelectGoods()
+        {
+            return Frame.global_Set.IInteraction.GetWindows_SelectGoods();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void RefreshTree_SelectGoods()
+        {
+            Frame.global_Set.IInteraction.RefreshTree_SelectGoods();
+        }
+
+        /// <summary>
+        /// 取当前经营的经营分类ID
+        /// </summary>
+        /// <returns></returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static int get_经营分类ID(Type_JingYing type_JingYing)
+        {
+            // Only the sales-income and purchase-expense types are looked up by their fixed 经营名称;
+            // any other type returns -1.
+            if (type_JingYing == Type_JingYing.收入_销售收入)
+            {
+                o_Finance_JingYing o = biz_Finance_JingYing.Query_oByCond("经营名称='销售收入'");
+                return o.经营分类ID;
+            }
+            else if (type_JingYing == Type_JingYing.支出_采购支出)
+            {
+                o_Finance_JingYing o = biz_Finance_JingYing.Query_oByCond("经营名称='采购支出'");
+                return o.经营分类ID;
+            }
+            return -1;
+        }
+
+        /// <summary>
+        /// 按指定的商品名称，查出同名商品
+        /// </summary>
+        /// <param name="str_商品品名"></param>
+        /// <returns></returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static o_Goods[] Get_同名商品(string str_商品品名, int int_当前商品ID)
+        {
+            o_Goods[] os = null;
+
+            // Single quotes in the name are doubled so the name stays inside the SQL string
+            // literal; a null name is searched as an empty name.
+            DataSet ds = new db_Goods().Query_商品及分类("名称='" + (str_商品品名 ?? "").Replace("'", "''") + "'");
+            // Zero rows or two or more rows build the list here; a single match yields only the
+            // placeholder entry in the else branch.
+            if (ds != null && ds.Tables[0].Rows.Count != 1)
+            {
+                DataTable dt = ds.Tables[0];
+                // Sized to the row count with a minimum of one. When the current goods is among
+                // the rows, skipping it leaves the last slot free for the placeholder.
+                os = new o_Goods[Math.Max(dt.Rows.Count, 1)];
+                // Counts the entries actually filled, so skipped rows leave no gaps.
+                int int_无效 = 0;
+                for (int i = 0; i < dt.Rows.Count; i++)
+                {
+                    int int_商品ID = DataType.int_from_obj(dt.Rows[i]["商品ID"]);
+                    string str_品名 = DataType.string_from_obj(dt.Rows[i]["名称"]);
+                    string str_规格 = DataType.string_from_obj(dt.Rows[i]["规格"]);
+                    string str_型号 = DataType.string_from_obj(dt.Rows[i]["型号"]);
+                    string str_附加 = DataType.string_from_obj(dt.Rows[i]["UNKNOWN_COLUMN"]);
+                    if (int_当前商品ID != int_商品ID)
+                    {
+                        os[int_无效] = new o_Goods();
+                        os[int_无效].商品ID = int_商品ID;
+                        // The display text joins name, 规格, the extra column and 型号 with spaces.
+                        os[int_无效].品名 = str_品名 + " " + str_规格 + " " + str_附加 + " " + str_型号;
+                        int_无效++;
+                    }
+                }
+                // The "请选择..." placeholder with ID 0 always takes the last slot, whatever was
+                // written there.
+                os[os.Length - 1] = new o_Goods();
+                os[os.Length - 1].商品ID = 0;
+                os[os.Length - 1].品名 = "请选择...";
+            }
+            else
+            {
+                os = new o_Goods[1];
+                os[0] = new o_Goods();
+                os[0].商品ID = 0;
+                os[0].品名 = "请选择...";
+            }
+
+            return os;
+        }
+
+        /// <summary>
+        /// 按指定规则对指定价格进行四舍五入处理
+        /// </summary>
+        /// <param name="deci_价格"></param>
+        /// <returns></returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static decimal Deal_售价按规则四舍五入(decimal deci_价格)
+        {
+            string str_售价按规则四舍五入 = Frame.global_Set.str_售价取整单位;
+            int digit = 0;
+
+            // The digit counts places after the decimal point: -1 rounds to tens, 0 to units, 2 to
+            // cents. Unrecognised settings fall back to units.
+            if (str_售价按规则四舍五入 == "十位")
+                digit = -1;
+            else if (str_售价按规则四舍五入 == "个位")
+                digit = 0;
+            else if (str_售价按规则四舍五入 == "小数点后一位")
+                digit = 1;
+            else if (str_售价按规则四舍五入 == "小数点后两位")
+                digit = 2;
+            else
+                digit = 0;
+
+            return CommFun.To_四舍五入(deci_价格, digit, Frame.global_Set.str_售价进位规则);
+        }
+    }
+}

@@ -1,0 +1,367 @@
+using System;
+using System.Windows.Forms;
+using Frame;
+using Parameters;
+
+namespace Common
+{
+    /// <summary>
+    /// 拆分窗口:将单位大的商品,拆分为单位小的商品
+    /// </summary>
+    public partial class FrmD_拆分 : Frame.FrmBaseDialog
+    {
+        #region 构造函数
+        public FrmD_拆分()
+        {
+            InitializeComponent();
+        }
+        #endregion
+
+        #region 字段属性
+        /// <summary>
+        /// 当前商品
+        /// </summary>
+        public o_Goods _oGoods_当前商品 = null;
+
+        /// <summary>
+        /// 当前商品库位信息
+        /// </summary>
+        public o_Lib _oLib = null;
+
+        /// <summary>
+        /// 商品拆分比例 (下级商品)
+        /// </summary>
+        private o_GoodsBili _oGoodsBili_下级 = null;
+        /// <summary>
+        /// 下级商品
+        /// </summary>
+        private o_Goods _oGoods_下级商品 = null;
+
+        /// <summary>
+        /// 是否拥有进价利润查看权
+        /// </summary>
+        private bool _IsHave_进价利润查看权 = false;
+
+        /// <summary>
+        /// 当前商品所属仓库库存信息
+        /// </summary>
+        public o_NowLib nowLib = null;
+        #endregion
+
+        #region 控件
+        private System.ComponentModel.IContainer components;
+        private MyComboBox cb_选择下级商品;
+        private MyComboBox cb_单位_下级商品;
+        private Frame.TextNumBox txt_售价_下级商品;
+        private Frame.TextNumBox txt_规格_下级商品;
+        private Frame.MyControls.LableLine lb_售价_下级商品;
+        private DevComponents.DotNetBar.Controls.GroupPanel groupPanel_当前商品;
+        private Frame.MyControls.LableLine lb_售价_当前商品;
+        private Frame.MyControls.LableLine lb_单位_当前商品;
+        private Frame.MyControls.LableLine lb_规格_当前商品;
+        private System.Windows.Forms.Label label19;
+        private System.Windows.Forms.Label label18;
+        private System.Windows.Forms.Label label17;
+        private System.Windows.Forms.Label lb_品名_当前商品;
+        private Frame.MyControls.LableLine lb_单位_下级商品;
+        private Frame.MyControls.LableLine lb_规格_下级商品;
+        private System.Windows.Forms.Label label24;
+        private System.Windows.Forms.Label label14;
+        private System.Windows.Forms.Label label23;
+        private System.Windows.Forms.Label label16;
+        private System.Windows.Forms.Label lb_换算说明_下级商品;
+        private System.Windows.Forms.Label label22;
+        private btn_SmallDoc btn_编辑单位_下级商品;
+        private System.Windows.Forms.Label lb_拆分数量;
+        private Frame.TextNumBox txt_拆分数量;
+        private DevComponents.DotNetBar.LabelX lb_箭头标志;
+        private Frame.MyControls.LableLine txt_拆后数量;
+        private System.Windows.Forms.Label lb_拆后数量说明;
+        private DevComponents.DotNetBar.PanelEx panel_商品转换;
+        private Frame.MyControls.LableLine txt_仓库_当前商品;
+        private System.Windows.Forms.Label label1;
+        private Frame.MyControls.LableLine txt_数量_当前商品;
+        private System.Windows.Forms.Label label2;
+        private DevComponents.DotNetBar.Controls.GroupPanel groupPanel_下级商品;
+        private MyComboBox cb_仓库_当前商品;
+        private System.Windows.Forms.Label lb_说明_选择下级商品;
+        private System.Windows.Forms.Label lb_换算说明_下级单位;
+        private Frame.MyControls.LableLine lb_换算比例;
+        private DevComponents.DotNetBar.ButtonX btn_编辑下级商品;
+        private System.Windows.Forms.CheckBox chk_指定批次;
+        private Frame.TextNumBox txt_拆分比例;
+        #endregion
+
+        #region 界面事件
+        /// <summary>
+        /// 窗体加载
+        /// </summary>
+        private void FrmD_拆分数量_Load(object sender, EventArgs e)
+        {
+            //判断是否有当前商品
+            if (_oGoods_当前商品 == null)
+            {
+                // The form stays open with empty fields after this message.
+                Msg.ShowError("未指定要拆分的商品!");
+                return;
+            }
+
+            //有仓库库存信息时,指定批次
+            if (nowLib != null)
+            {
+                // Passed-in stock information means the split applies to a specific batch.
+                chk_指定批次.Checked = true;
+            }
+
+            //是否拥有查看进价利润权限
+            _IsHave_进价利润查看权 = Parameters.biz_Right.os_NowOperatorRights.Contains("进价查看", "有权");
+
+            #region ——————————————当前商品信息
+
+            //商品名
+            lb_品名_当前商品.Text = _oGoods_当前商品.CommonName;
+
+            //当前商品规格
+            lb_规格_当前商品.Text = _oGoods_当前商品.Spec;
+
+            //当前商品单位
+            lb_单位_当前商品.Text = _oGoods_当前商品.Unit;
+
+            lb_售价_当前商品.Text = _oGoods_当前商品.PriceSale.ToString();
+
+            //换算说明
+            lb_换算说明_下级商品.Text = "1" + _oGoods_当前商品.Unit + " 拆分为";
+
+            // 连锁模式下系统限制了单个库位,则固定为该库位
+            if (global_Set.LimitLibID != 0 && global_Set.is_连锁模式)
+            {
+                // The text box is filled after SelectedValue is set, so it shows the warehouse
+                // name of the fixed location.
+                cb_仓库_当前商品.SelectedValue = global_Set.LimitLibID;
+                txt_仓库_当前商品.Text = cb_仓库_当前商品.Text;
+                // 库位信息控件
+                cb_仓库_当前商品.Visible = false;
+            }
+            //当前商品库位
+            else if (_oLib != null)
+            {
+                // The warehouse passed in by the caller is fixed here, and the combo is hidden so
+                // it cannot be changed.
+                cb_仓库_当前商品.SelectedValue = _oLib.ID;
+                txt_仓库_当前商品.Text = cb_仓库_当前商品.Text;
+                cb_仓库_当前商品.Visible = false;
+            }
+
+            //从界面上选择 限制库位ID
+            int limitLibId = Convert.ToInt32(cb_仓库_当前商品.SelectedValue);
+
+            //从仓库中返回数量
+            decimal num = new Parameters.db_NowLib().GetNum(_oGoods_当前商品.ID, limitLibId);
+            //库存数量
+            txt_数量_当前商品.Text = num.ToString();
+
+            #endregion
+
+            #region ——————————————下级商品信息
+            //绑定数据源
+            cb_选择下级商品.DataSource = Parameters.biz_Goods.GetMsg(_oGoods_当前商品.CommonName, _oGoods_当前商品.ID);
+            cb_选择下级商品.DisplayMember = "CommonName";
+            cb_选择下级商品.ValueMember = "ID";
+            // Selecting the last entry raises SelectedIndexChanged, which fills the
+            // smaller-product fields before any stored ratio is applied.
+            cb_选择下级商品.SelectedIndex = cb_选择下级商品.Items.Count - 1;
+
+            if (cb_单位_下级商品.Items.Count > 0)
+            {
+                cb_单位_下级商品.SelectedIndex = cb_单位_下级商品.Items.Count - 1;
+            }
+
+            //获取当前商品(拆分对下级商品)
+            _oGoodsBili_下级 = Parameters.biz_GoodsBili.GetModel("select * from T_GoodsBili where Source_GoodsID = " + _oGoods_当前商品.ID.ToString());
+            if (_oGoodsBili_下级 != null)
+            {
+                //拆分比例
+                txt_拆分比例.Text = _oGoodsBili_下级.Value.ToString();
+                // Setting SelectedValue fires SelectedIndexChanged again, so the stored target
+                // product replaces the default pick made above.
+                cb_选择下级商品.SelectedValue = _oGoodsBili_下级.Target_GoodsID;
+                // When a ratio already exists, the product picker and ratio box stay hidden until
+                // the edit button shows them again.
+                lb_说明_选择下级商品.Visible = cb_选择下级商品.Visible = txt_拆分比例.Visible = false;
+                btn_编辑下级商品.Visible = true;
+            }
+            //刷新商品信息
+            refresh_下级商品信息();
+            #endregion
+        }
+
+        private void btn_编辑下级商品_Click(object sender, EventArgs e)
+        {
+            lb_说明_选择下级商品.Visible = cb_选择下级商品.Visible = txt_拆分比例.Visible = true;
+            // The edit button hides itself once the picker and ratio box are visible again.
+            btn_编辑下级商品.Visible = false;
+        }
+
+        private void FrmD_拆分_Shown(object sender, EventArgs e)
+        {
+            //设置焦点控件
+            Frame.Tools.SetFocusedControl(txt_拆分数量);
+        }
+
+        /// <summary>
+        /// 设置下级商品信息,并刷新界面
+        /// </summary>
+        private void refresh_下级商品信息()
+        {
+            //未选择下级商品时,允许编辑下级商品信息
+            bool isNew = Convert.ToInt32(cb_选择下级商品.SelectedValue) == 0;
+
+            if (!isNew)
+            {
+                int id = Convert.ToInt32(cb_选择下级商品.SelectedValue);
+                //查询信息,并显示
+                _oGoods_下级商品 = Parameters.biz_Goods.GetModel(id.ToString());
+
+                if (_oGoods_下级商品 != null)
+                {
+                    //刷新商品数据
+                    lb_规格_下级商品.Text = _oGoods_下级商品.Spec;
+                    lb_换算说明_下级单位.Text = lb_单位_下级商品.Text = _oGoods_下级商品.Unit;
+                    lb_售价_下级商品.Text = _oGoods_下级商品.PriceSale.ToString();
+                    cb_选择下级商品.SelectedValue = _oGoods_下级商品.ID;
+                    cb_单位_下级商品.Text = _oGoods_下级商品.Unit;
+                }
+            }
+
+            // The unit, spec, price and unit-edit controls are shown only for a new product; an
+            // existing product shows its stored values in labels instead.
+            cb_单位_下级商品.Visible = txt_规格_下级商品.Visible = txt_售价_下级商品.Visible = btn_编辑单位_下级商品.Visible = isNew;
+        }
+
+        private void cb_选择下级商品_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            refresh_下级商品信息();
+        }
+
+        private void txt_拆分数量_TextChanged(object sender, EventArgs e)
+        {
+            Do_计算拆后数量();
+        }
+
+        private void txt_拆分比例_TextChanged(object sender, EventArgs e)
+        {
+            // The ratio is copied to a label so the conversion text stays visible when the ratio
+            // box is hidden.
+            lb_换算比例.Text = txt_拆分比例.Text;
+            Do_计算拆后数量();
+        }
+
+        #endregion
+
+        #region 自定义方法
+        /// <summary>
+        /// 计算拆后数量
+        /// </summary>
+        private void Do_计算拆后数量()
+        {
+            //定义数量
+            decimal num = 0, n2 = 0;
+
+            //清空文本框
+            txt_拆后数量.Text = "";
+
+            // An empty ratio leaves the result blank, so typing a quantity before the ratio shows
+            // nothing.
+            if (txt_拆分比例.Text.Trim() == "")
+            {
+                return;
+            }
+
+            //拆分比例
+            n2 = Convert.ToDecimal(txt_拆分比例.Text);
+            // A zero ratio leaves the result blank instead of showing 0.
+            if (n2 == 0)
+            {
+                return;
+            }
+
+            //拆分数量
+            num = Convert.ToDecimal(txt_拆分数量.Text.Trim());
+
+            //返回拆分数量
+            txt_拆后数量.Text = (num * n2).ToString();
+        }
+
+        /// <summary>
+        /// 拆分商品
+        /// </summary>
+        /// <returns></returns>
+        private string save_拆分比例()
+        {
+            //下级商品ID
+            int id = Convert.ToInt32(cb_选择下级商品.SelectedValue);
+
+            //获取下级商品信息
+            Parameters.o_Goods os = Parameters.biz_Goods.GetModel(id.ToString());
+
+            //下级商品不存在,则新增
+            if (os == null)
+            {
+                os = new Parameters.o_Goods();
+                // Price split mode and the flag are copied from the current product so both units
+                // follow the same rules.
+                os.CommonName = _oGoods_当前商品.CommonName;
+                os.Unit = cb_单位_下级商品.Text;//单位
+                os.Spec = txt_规格_下级商品.Text;//规格
+                os.PriceSale = Convert.ToDecimal(txt_售价_下级商品.Text);//售价
+                os.IsHaveSomeBit = _oGoods_当前商品.IsHaveSomeBit;
+                os.PriceSeperate = _oGoods_当前商品.PriceSeperate;
+                // The new product has the same CommonName as the current one, so its pinyin code
+                // is built from that name and stored in upper case.
+                string py = Frame.Tools.GetPY(_oGoods_当前商品.CommonName);
+                os.PY = py.ToUpper();
+
+                int newId = 0;
+                //商品插入
+                if (Parameters.biz_Goods.Add(os, ref newId) == false)
+                {
+                    return "拆分商品失败!";
+                }
+                // The new ID has to be copied back before the ratio row is built, because that
+                // row's target ID comes from this object.
+                os.ID = newId;
+            }
+
+            //查询当前商品已有的拆分比例
+            Parameters.os_GoodsBili list = Parameters.biz_GoodsBili.GetList("select * from T_GoodsBili where Source_GoodsID = " + _oGoods_当前商品.ID.ToString());
+            if (list != null)
+            {
+                foreach (o_GoodsBili item in list.objs)
+                {
+                    // Rows whose source and target are the same product are ignored. Any other row
+                    // for this source blocks the save, so a product keeps at most one real split
+                    // target.
+                    if (item.Source_GoodsID.ToString() != item.Target_GoodsID.ToString())
+                    {
+                        return "该商品已存在拆分比例信息!";
+                    }
+                }
+            }
+
+            //把商品拆分信息插入到拆分表中
+            o_GoodsBili bili = new o_GoodsBili();
+            bili.Source_GoodsID = _oGoods_当前商品.ID;
+            bili.Target_GoodsID = os.ID;
+            bili.Value = Convert.ToDecimal(txt_拆分比例.Text);
+
+            if (Parameters.biz_GoodsBili.Add(bili))
+            {
+                // An empty string means success. Any other return value is the error text to show
+                // the user.
+                return "";
+            }
+            return "插入商品拆分比例信息失败!";
+        }
+        #endregion
+    }
+}

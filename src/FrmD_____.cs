@@ -1,0 +1,220 @@
+using System;
+using System.Windows.Forms;
+using Parameters;
+using Frame;
+using Frame.MyControls;
+namespace Common
+{
+    /// <summary>
+    /// Uses:  合并数量是指把多个小量合并为大单位
+    /// </summary>
+    public partial class FrmD_合并 : Frame.FrmBaseDialog
+    {
+        public FrmD_合并()
+        {
+            InitializeComponent();
+        }
+        private void FrmD_合并数量_Load(object sender, EventArgs e)
+        {
+            if (_oGoods_当前商品 == null)
+            {
+                MessageBox.Show("请先添加小量或者大量商品");
+                return;
+            }
+            if (this.nowLib != null)
+            {
+                this.chk_指定批次.Checked = true;
+            }
+            _IsHave_进价利润查看权 = Parameters.biz_Right.os_NowOperatorRights.IsHaveRight("售价_查看", "售价_修改");
+            lb_品名_当前商品.Text = _oGoods_当前商品.s_GoodsName;
+            lb_规格_当前商品.Text = _oGoods_当前商品.s_GoodsModel;
+            lb_单位_当前商品.Text = _oGoods_当前商品.s_GoodsUnit;
+            lb_售价_当前商品.Text = _oGoods_当前商品.f_PreSellPri.ToString("0.00");
+            // In chain mode with a fixed warehouse, that warehouse takes precedence over one
+            // passed in, and the choice is locked.
+            if (Frame.global_Set.LimitLibID != 0 && Frame.global_Set.is_连锁模式)
+            {
+                cb_仓库_当前商品.SelectedValue = Frame.global_Set.LimitLibID;
+                this.txt_仓库_当前商品.Text = this.cb_仓库_当前商品.Text;
+                this.cb_仓库_当前商品.Enabled = false;
+            }
+            else if (this._oLib != null)
+            {
+                this.cb_仓库_当前商品.SelectedValue = this._oLib.i_LibID;
+                this.txt_仓库_当前商品.Text = this.cb_仓库_当前商品.Text;
+                this.cb_仓库_当前商品.Enabled = false;
+            }
+
+            // Stock is read for whichever warehouse is selected after the above; with nothing
+            // selected the value converts to 0.
+            int libId = Convert.ToInt32(cb_仓库_当前商品.SelectedValue);
+            db_NowLib dbnowLib = new db_NowLib();
+            decimal nowLibNum = dbnowLib.GetNumByGoodsId(_oGoods_当前商品.i_GoodsID, libId);
+            txt_数量_当前商品.Text = nowLibNum.ToString("0");
+
+            Parameters.o_Goods[] os = biz_GoodsBili.Get大类(_oGoods_当前商品.s_GoodsName, _oGoods_当前商品.i_GoodsID);
+            cb_选择上级商品.DataSource = os;
+            cb_选择上级商品.DisplayMember = "s_GoodsName";
+            cb_选择上级商品.ValueMember = "i_GoodsID";
+            // The last entry is selected by default; with an empty list this index is -1.
+            cb_选择上级商品.SelectedIndex = cb_选择上级商品.Items.Count - 1;
+            if (cb_单位_上级商品.Items.Count > 0)
+            {
+                cb_单位_上级商品.SelectedIndex = cb_单位_上级商品.Items.Count - 1;
+            }
+
+            // An existing ratio record locks the parent choice and ratio; the user must press the
+            // edit button to change them.
+            _oGoodsBili = (o_GoodsBili)biz_GoodsBili.GetObj(Parameters.Biz_GetString.GetWhere(Parameters.DBCdName.i_GoodsMinID, _oGoods_当前商品.i_GoodsID.ToString()));
+            if (_oGoodsBili != null)
+            {
+                txt_拆分比例.Text = _oGoodsBili.d_Rate.ToString("0.00");
+                cb_选择上级商品.SelectedValue = _oGoodsBili.i_GoodsMaxID;
+                cb_选择上级商品.Enabled = lb_说明_选择上级商品.Enabled = txt_拆分比例.Enabled = false;
+                btn_编辑上级商品.Enabled = true;
+            }
+            refresh_上级商品信息();
+        }
+        private void btn_编辑上级商品_Click(object sender, EventArgs e)
+        {
+            cb_选择上级商品.Enabled = true;
+            lb_说明_选择上级商品.Enabled = true;
+            txt_拆分比例.Enabled = true;
+            btn_编辑上级商品.Enabled = false;
+        }
+        private void FrmD_合并_Shown(object sender, EventArgs e)
+        {
+            txt_合并数量.Focus();
+        }
+
+        private void refresh_上级商品信息()
+        {
+            // A selected value of 0 means the parent item does not exist yet and will be created
+            // on save, so its unit, model and price fields are editable only in that case.
+            bool isNew = Convert.ToInt32(cb_选择上级商品.SelectedValue) == 0;
+            if (!isNew)
+            {
+                int id = Convert.ToInt32(cb_选择上级商品.SelectedValue);
+                _oGoods_上级商品 = (o_Goods)biz_Goods.GetObjByID(id.ToString());
+                if (_oGoods_上级商品 != null)
+                {
+                    lb_规格_上级商品.Text = _oGoods_上级商品.s_GoodsModel;
+                    lb_单位_上级商品.Text = _oGoods_上级商品.s_GoodsUnit;
+                    lb_售价_上级商品.Text = _oGoods_上级商品.f_PreSellPri.ToString("0.00");
+                    // Setting SelectedValue on the combo it was read from can raise
+                    // SelectedIndexChanged again, which calls back into this method.
+                    cb_选择上级商品.SelectedValue = _oGoods_上级商品.i_GoodsID;
+                    cb_单位_上级商品.Text = _oGoods_上级商品.s_GoodsUnit;
+                    lb_换算说明_上级商品.Text = String.Format("请在 {0} 下方输入{1}", _oGoods_上级商品.s_GoodsUnit, "合并比率");
+                    lb_当前商品_单位.Text = _oGoods_当前商品.s_GoodsUnit;
+                }
+            }
+            btn_编辑单位_下级商品.Enabled = txt_售价_上级商品.Enabled = txt_规格_上级商品.Enabled = cb_单位_上级商品.Enabled = isNew;
+        }
+
+        private void cb_选择上级商品_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            refresh_上级商品信息();
+        }
+
+        private void txt_合并数量_TextChanged(object sender, EventArgs e)
+        {
+            Do_计算拆后数量();
+
+        }
+        private void txt_拆分比例_TextChanged(object sender, EventArgs e)
+        {
+            lb_拆分比例.Text = txt_拆分比例.Text;
+            Do_计算拆后数量();
+        }
+        private void Do_计算拆后数量()
+        {
+
+            decimal c_拆分比例;
+            decimal c_要拆分数量;
+            decimal d_拆分后数量;
+            txt_合并后数量.Text = "";
+            if (txt_拆分比例.Text.Trim() == "")
+            {
+                return;
+            }
+            // Non-numeric ratio text makes Convert.ToDecimal throw; only blank and zero are
+            // caught, the zero check keeping the division below from dividing by zero.
+            c_拆分比例 = Convert.ToDecimal(txt_拆分比例.Text);
+            if (c_拆分比例 == 0)
+            {
+                return;
+            }
+            // An empty merge quantity makes Convert.ToDecimal throw here, since only the ratio
+            // field is checked for blank.
+            c_要拆分数量 = Convert.ToDecimal(txt_合并数量.Text.Trim());
+            // Merged quantity is the small-unit quantity divided by the ratio and shown with no
+            // decimals, so 25 at ratio 12 gives 2.08, displayed as "2"; the remainder is not
+            // shown.
+            d_拆分后数量 = c_要拆分数量 / c_拆分比例;
+            txt_合并后数量.Text = d_拆分后数量.ToString("0");
+        }
+
+
+        /// <summary>
+        /// Returns an empty string on success, otherwise a message text for display.
+        /// </summary>
+        string save_合并比例()
+        {
+            int id = Convert.ToInt32(cb_选择上级商品.SelectedValue);
+            o_Goods o = (o_Goods)biz_Goods.GetObjByID(id.ToString());
+            // When no item has the selected id, a new parent item is built from the current item's
+            // name, maker, type and pinyin code plus the unit, model and price typed in the
+            // dialog.
+            if (o == null)
+            {
+                o = new o_Goods();
+                o.s_GoodsName = _oGoods_当前商品.s_GoodsName;
+                o.s_GoodsUnit = cb_单位_上级商品.Text;
+                o.s_GoodsModel = txt_规格_上级商品.Text;
+                // Convert.ToDecimal throws on a blank or non-numeric price.
+                o.f_PreSellPri = Convert.ToDecimal(txt_售价_上级商品.Text);
+                o.s_GoodsManufactor = _oGoods_当前商品.s_GoodsManufactor;
+                o.s_GoodsType = _oGoods_当前商品.s_GoodsType;
+                string s_简码 = Frame.global_Fun.GetPYCode(_oGoods_当前商品.s_GoodsName);
+                o.s_GoodsPYCode = s_简码.ToUpper();
+                int maxId = 0;
+
+                if (Parameters.biz_Goods.Add(o, ref maxId) == false)
+                {
+                    return Parameters.Msg.common_message_内部错误注意备份_Other;
+                }
+                // The id assigned by the insert is written back so the ratio record below links to
+                // the new row.
+                o.i_GoodsID = maxId;
+            }
+            // Loads every ratio record whose small-unit item is the current item; finding one
+            // whose max and min ids are equal stops the save with an error message.
+            os_GoodsBili os = (os_GoodsBili)biz_GoodsBili.GetsObj(Parameters.Biz_GetString.GetWhere(Parameters.DBCdName.i_GoodsMinID, _oGoods_当前商品.i_GoodsID.ToString()));
+            if (os != null)
+            {
+                o_GoodsBili[] obs = os.objs;
+
+                for (int i = 0; i < obs.Length; i++)
+                {
+                    o_GoodsBili obb = obs[i];
+                    if (obb.i_GoodsMaxID.ToString() == obb.i_GoodsMinID.ToString())
+                    {
+                        return Parameters.Msg.good_message_该货品合并比率已在指定的一级商品下存在_DBParam;
+                    }
+                }
+            }
+            o_GoodsBili ob = new o_GoodsBili();
+            ob.i_GoodsMaxID = o.i_GoodsID;
+            ob.i_GoodsMinID = _oGoods_当前商品.i_GoodsID;
+            ob.d_Rate = Convert.ToDecimal(this.txt_拆分比例.Text);
+            if (Parameters.biz_GoodsBili.Add(ob))
+            {
+                return "";
+            }
+
+            return Parameters.Msg.good_message_平台没开通货品合并设置权限_DBParam;
+        }
+
+    }
+}

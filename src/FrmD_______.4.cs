@@ -1,0 +1,229 @@
+using Common.Properties;
+using Frame;
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using MyControl;
+using Parameters;
+
+namespace Common
+{
+    /// <summary>
+    /// 批量新增商品对话窗口
+    /// </summary>
+    public partial class FrmD_批量添加商品 : FrmBaseDialog
+    {
+        #region 整个窗口事件
+        /// <summary>
+        /// 批量新增商品
+        /// </summary>
+        /// <param name="_strType">添加操作类型</param>
+        private void addNewRow_批量添加商品(en_操作类型 _strType)
+        {
+            switch (_strType)
+            {
+                case en_操作类型.采购入库:
+                case en_操作类型.采购退货:
+                case en_操作类型.报损:
+                case en_操作类型.报溢:
+                    decimal deci_进价 = txt_进价_入库.Txt_Value_To_Decimal();
+                    decimal deci_数量 = txt_数量_入库.Txt_Value_To_Decimal();
+                    string deci_批号 = txt_批号_入库.Text;
+                    // 采购入库、退货、报损、报溢时通过这个界面批量新增对象
+                    Add_NewRow_采购_报损报溢(ref _dgv_Main, _oGoods, deci_进价, deci_数量, deci_批号,_oNowLib);
+                    break;
+                case en_操作类型.销售出库:
+                case en_操作类型.销售退货:
+                    decimal deci_单价 = txt_单价_出库.Txt_Value_To_Decimal();
+                    decimal deci_数量_出库 = txt_数量_出库.Txt_Value_To_Decimal();
+                    Add_NewRow_销售(ref _dgv_Main, _oGoods, _oNowLib,deci_单价,deci_数量_出库,rb_赠品销售.Checked);
+                    if (z != null) { z(); }
+                    break;
+                case en_操作类型.调库:
+                    decimal deci_数量_调库 = txt_数量_调库.Txt_Value_To_Decimal();
+                    Add_NewRow_调库(ref _dgv_Main,_oGoods, _oNowLib,deci_数量_调库);
+                    break;
+                case en_操作类型.采购订单:
+                    decimal deci_价格_采购 = txt_价格_订单.Txt_Value_To_Decimal();
+                    decimal deci_数量_采购 = txt_数量_订单.Txt_Value_To_Decimal();
+                    Add_NewRow_采购订单(ref _dgv_Main, _oGoods, deci_价格_采购,deci_数量_采购);
+                    break;
+                case en_操作类型.销售订单:
+                    // Sales orders share the order price and quantity boxes with purchase orders.
+                    decimal deci_价格_销售 = txt_价格_订单.Txt_Value_To_Decimal();
+                    decimal deci_数量_销售 = txt_数量_订单.Txt_Value_To_Decimal();
+                    Add_NewRow_销售订单(ref _dgv_Main, _oGoods, _oNowLib, deci_价格_销售, deci_数量_销售);
+                    break;
+                case en_操作类型.加工模板:
+                    // The processing template reads its quantity from the transfer quantity box.
+                    decimal 数量 = txt_数量_调库.Txt_Value_To_Decimal();
+                    Add_NewRow_加工模板(ref _dgv_Main,_oGoods,_oNowLib, 数量);
+                    break;
+                default:
+                    break;
+            }
+
+            // Runs after every operation type, including unknown ones that add nothing, to drop
+            // empty rows from the grid.
+            Clear_空行(ref _dgv_Main);
+        }
+        #endregion
+
+        #region 通过界面赋值
+
+        /// <summary>
+        /// 添加采购商品\采购退货商品\报溢商品\报损商品
+        /// </summary>
+        /// <param name="dgv_Main">表格数据控件</param>
+        /// <param name="oGoods">商品对象</param>
+        /// <param name="deci_进价">进价</param>
+        /// <param name="deci_数量">数量</param>
+        /// <param name="deci_批号">批号</param>
+        /// <param name="oNowlib">对象所在库存参数对象</param>
+        [Obfuscation(Exclude = false)]
+        private void Add_NewRow_采购_报损报溢(ref DataGridView dgv_Main, o_Goods oGoods, decimal deci_进价, decimal deci_数量, string deci_批号, o_NowLib oNowlib)
+        {
+            // A missing product adds no row at all.
+            if (oGoods == null) return;
+
+            dgv_Main.Rows.Add();
+            // Rows.Add() does not return the row used here. The code reads the row two above the
+            // grid's new-row placeholder, so every field below depends on that grid layout.
+            DataGridViewRow oRow = (DataGridViewRow)dgv_Main.Rows[dgv_Main.NewRowIndex - 2];
+            // 获取商品类型对象
+            if (dgv_Main.Columns.Contains("商品类型"))
+            {
+                // The goods type is looked up in the cache by the product's type ID. A cache miss
+                // leaves the cell unset.
+                o_GoodsType oGoodsType = (o_GoodsType)Cache.GetCahceValue(en_CacheType.商品类型存储区域, oGoods.Str_商品类型ID);
+                if (oGoodsType != null)
+                {
+                    oRow.Cells["商品类型"].Value = oGoodsType;
+                }
+            }
+            oRow.Cells["保质期时间"].Value = oGoods.Dat_保质期时间;
+            // Not every document grid has this column, so it is written only when present.
+            if (dgv_Main.Columns.Contains("货位"))
+            {
+                oRow.Cells["货位"].Value = oGoods.Hw;
+            }
+            oRow.Cells["商品编号"].Value = oGoods.str_商品编号;
+            oRow.Cells["名称"].Value = oGoods.Str_商品名称;
+            oRow.Cells["规格"].Value = oGoods.dec_规格;
+            oRow.Cells["产地"].Value = oGoods.str_生产地;
+            oRow.Cells["借单位"].Value = oGoods.Str_小单位;
+            oRow.Cells["实单位"].Value = oGoods.Str_大单位;
+            oRow.Cells["名字拼音"].Value = oGoods.Str_名字拼音;
+            oRow.Cells["进价"].Value = deci_进价;
+            oRow.Cells["实数量"].Value = deci_数量;
+            oRow.Cells["货位批号"].Value = deci_批号;
+            // The line total is purchase price times quantity, for example 2.5 × 4 = 10.
+            oRow.Cells["总金额"].Value = deci_进价 * deci_数量;
+
+            // Without a stock record, the row keeps its product, price and quantity and only the
+            // current stock cell stays empty.
+            if (oNowlib == null)
+            {
+                return;
+            }
+
+            if (dgv_Main.Columns.Contains("现库存"))
+            {
+                oRow.Cells["现库存"].Value = oNowlib.int_数量;
+            }
+        }
+
+        /// <summary>
+        /// 添加销售商品和赠品
+        /// </summary>
+        /// <param name="dgv_Main">表格数据控件</param>
+        /// <param name="oGoods">商品对象</param>
+        /// <param name="oNowLib">对象所在库存参数对象</param>
+        /// <param name="deci_卖价">卖价</param>
+        /// <param name="deci_数量">数量</param>
+        /// <param name="is_赠品销售">是否赠品</param>
+        [Obfuscation(Exclude = false)]
+        private void Add_NewRow_销售(ref DataGridView dgv_Main, o_Goods oGoods, o_NowLib oNowLib, decimal deci_卖价, decimal deci_数量, bool is_赠品销售)
+        {
+            // A missing product adds no row at all.
+            if (oGoods == null) return;
+
+            #region 赋值
+            // 对新行赋值
+            dgv_Main.Rows.Add();
+            DataGridViewRow oRow = (DataGridViewRow)dgv_Main.Rows[dgv_Main.NewRowIndex - 2];
+
+            if (dgv_Main.Columns.Contains("商品类型"))
+            {
+                o_GoodsType oGoodsType = (o_GoodsType)Cache.GetCahceValue(en_CacheType.商品类型存储区域, oGoods.Str_商品类型ID);
+                if (oGoodsType != null)
+                {
+                    oRow.Cells["商品类型"].Value = oGoodsType;
+                }
+            }
+            oRow.Cells["保质期时间"].Value = oGoods.Dat_保质期时间;
+            oRow.Cells["货位"].Value = oGoods.Hw;
+            oRow.Cells["商品编号"].Value = oGoods.str_商品编号;
+            oRow.Cells["名称"].Value = oGoods.Str_商品名称;
+            oRow.Cells["规格"].Value = oGoods.dec_规格;
+            oRow.Cells["产地"].Value = oGoods.str_生产地;
+            oRow.Cells["借单位"].Value = oGoods.Str_小单位;
+            oRow.Cells["实单位"].Value = oGoods.Str_大单位;
+            oRow.Cells["名字拼音"].Value = oGoods.Str_名字拼音;
+            oRow.Cells["小单价"].Value = oGoods.dec_零售价;
+            oRow.Cells["批发价"].Value = oGoods.dec_批发价;
+            oRow.Cells["会员价"].Value = oGoods.dec_会员价;
+            // Stores the sale price as a ratio of the retail price, for example 8 / 10 = 0.8. A
+            // retail price of zero gives 1, which avoids dividing by zero.
+            oRow.Cells["会员折扣"].Value = oGoods.dec_零售价 == 0 ? 1 : deci_卖价 / oGoods.dec_零售价;
+            oRow.Cells["卖价"].Value = deci_卖价;
+            oRow.Cells["实数量"].Value = deci_数量;
+            // The line total is sale price times quantity, before any gift override below.
+            oRow.Cells["实卖价"].Value = deci_卖价 * deci_数量;
+
+            // Stock details (batch, cost, stock, expiry, warehouse) are filled only when 规格单位 is
+            // not 1. Otherwise the stock-related cells are set to empty or zero.
+            if (oGoods.dec_规格单位 != 1)
+            {
+                oRow.Cells["小数量"].Value = oGoods.dec_进价 * deci_数量;
+                oRow.Cells["货位批号"].Value = oNowLib.str_批号;
+                oRow.Cells["进价"].Value = oGoods.dec_进价;
+                oRow.Cells["小库存"].Value = oNowLib.Int_库存参数ID;
+                oRow.Cells["现库存"].Value = oNowLib.int_数量;
+                // DateTime.MinValue on the stock record means it has no expiry date, so the cell
+                // is left empty.
+                if (dgv_Main.Columns.Contains("有效期") && oNowLib.Dat_库存有效期 != DateTime.MinValue)
+                {
+                    oRow.Cells["有效期"].Value = oNowLib.Dat_库存有效期;
+                }
+                int o_NowLib_参数ID = oNowLib.Int_库存参数ID;
+                // The warehouse cache is keyed by the stock parameter ID as a string. On a cache
+                // miss the 仓库 cell is left unset.
+                o_Lib oLib = (o_Lib)Cache.GetCahceValue(en_CacheType.仓库存储区域, o_NowLib_参数ID.ToString());
+                if (oLib != null)
+                {
+                    oRow.Cells["仓库"].Value = oLib;
+                }
+            }
+            else
+            {
+                oRow.Cells["货位批号"].Value = "";
+                oRow.Cells["进价"].Value = 0;
+                oRow.Cells["小库存"].Value = 0;
+                oRow.Cells["小数量"].Value = 0;
+            }
+            #endregion
+            // This must stay after the pricing block, because it overwrites the price, total and
+            // discount with zero and sets the gift quantity to 1.
+            if (is_赠品销售)
+            {
+                oRow.Cells["赠品数量"].Value = 1;
+                oRow.Cells["卖价"].Value = 0;
+                oRow.Cells["实卖价"].Value = 0;
+                oRow.Cells["会员折扣"].Value = 0;
+            }
+        }
+        #endregion
+    }
+}
