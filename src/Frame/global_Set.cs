@@ -1,0 +1,85 @@
+using System;
+using System.Data;
+using Frame.Database;
+
+namespace Frame
+{
+    /// <summary>
+    /// 全局设置：本机设置存于注册表，服务器设置存于数据库的 系统设置 表
+    /// </summary>
+    public static class global_Set
+    {
+        #region 本机设置
+        public static string sIniServer = "localhost";
+        public static string sIniUser = "common";
+        public static string sIniPassword = "common";
+        public static string sIniDataBase = "common";
+
+        public static bool LoadAll_LocalSetting()
+        {
+            sIniServer = CommonX.LoadReg("本机设置", "数据库", "服务器", sIniServer);
+            sIniUser = CommonX.LoadReg("本机设置", "数据库", "用户", sIniUser);
+            sIniPassword = CommonX.LoadReg("本机设置", "数据库", "密码", sIniPassword);
+            sIniDataBase = CommonX.LoadReg("本机设置", "数据库", "帐套", sIniDataBase);
+            return true;
+        }
+
+        public static bool SaveAll_LocalSetting()
+        {
+            return CommonX.SaveReg("本机设置", "数据库", "服务器", sIniServer)
+                && CommonX.SaveReg("本机设置", "数据库", "用户", sIniUser)
+                && CommonX.SaveReg("本机设置", "数据库", "密码", sIniPassword)
+                && CommonX.SaveReg("本机设置", "数据库", "帐套", sIniDataBase);
+        }
+        #endregion
+
+        #region 服务器设置
+        private static DataTable _dtServerSetting = new DataTable();
+
+        private static string GetServerSetting(string name, string defaultValue)
+        {
+            foreach (DataRow row in _dtServerSetting.Rows)
+            {
+                if ((string)row["设置名称"] == name)
+                {
+                    return (string)row["设置值"];
+                }
+            }
+            return defaultValue;
+        }
+
+        private static void SetServerSetting(string name, object value)
+        {
+            base_db.dbFunction.ExecuteSQL("insert into 系统设置 (设置名称, 设置值) values (@名称, @值) on conflict (设置名称) do update set 设置值 = @值",
+                "@名称", name, "@值", value.ToString());
+        }
+
+        public static bool LoadAll_ServerSetting()
+        {
+            try
+            {
+                _dtServerSetting = base_db.dbFunction.GetDataTable("select 设置名称, 设置值 from 系统设置");
+                return true;
+            }
+            catch (Exception ex)
+            {
+                base_db.dbFunction.sErrMsg = ex.Message;
+                return false;
+            }
+        }
+
+        public static bool SaveAll_ServerSetting()
+        {
+            try
+            {
+                return LoadAll_ServerSetting();
+            }
+            catch (Exception ex)
+            {
+                base_db.dbFunction.sErrMsg = ex.Message;
+                return false;
+            }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,32 @@
+// Stand-in for DevComponents DotNetBar's style objects (ColorEx, ItemStyle, ElementStyle):
+// they keep the values set on them.
+using System.Drawing;
+
+namespace DevComponents.DotNetBar
+{
+    public enum eColorSchemePart
+    {
+        None, PanelBackground, PanelBackground2, PanelBorder, PanelText, BarBackground, BarBackground2, ItemText
+    }
+
+    public class ColorEx
+    {
+        public Color Color { get; set; } = Color.Empty;
+        public eColorSchemePart ColorSchemePart { get; set; }
+    }
+
+    public class ItemStyle
+    {
+        public StringAlignment Alignment { get; set; }
+        public ColorEx BackColor1 { get; } = new ColorEx();
+        public ColorEx BackColor2 { get; } = new ColorEx();
+        public ColorEx BorderColor { get; } = new ColorEx();
+        public ColorEx ForeColor { get; } = new ColorEx();
+        public int GradientAngle { get; set; }
+    }
+
+    public class ElementStyle
+    {
+        public string Class { get; set; } = "";
+    }
+}

@@ -1,0 +1,11 @@
+#!/bin/bash
+# Builds everything and runs all tests against a fresh database made from db/schema.sql.
+set -e
+cd "$(dirname "$0")"
+./install.sh
+db/setup.sh common_test
+dotnet build example/Example.csproj -nologo -v q
+dotnet build tests/Common.Tests.csproj -nologo -v q
+RUNNER="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+export MONO_IOMAP=all COMMON_TEST_DB=common_test
+xvfb-run -a mono "$RUNNER" tests/bin/Debug/net48/Common.Tests.dll -noshadow -parallel none "$@"
