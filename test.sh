@@ -3,9 +3,10 @@
 set -e
 cd "$(dirname "$0")"
 ./install.sh
-db/setup.sh common_test
+DB="${COMMON_TEST_DB:-common_test}"
+db/setup.sh "$DB"
 dotnet build example/Example.csproj -nologo -v q
 dotnet build tests/Common.Tests.csproj -nologo -v q
 RUNNER="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
-export MONO_IOMAP=all COMMON_TEST_DB=common_test
+export MONO_IOMAP=all COMMON_TEST_DB="$DB"
 xvfb-run -a mono "$RUNNER" tests/bin/Debug/net48/Common.Tests.dll -noshadow -parallel none "$@"

@@ -24,10 +24,13 @@ fi
 if [ "$(psql_su "-c \"select 1 from pg_database where datname = 'master'\"")" != "1" ]; then
     psql_su "-c \"create database master owner common\"" >/dev/null
 fi
-EXISTS=$(psql_su "-c \"select 1 from pg_database where datname = '$NAME'\"")
-if [ "$2" = "--keep" ] && [ "$EXISTS" = "1" ]; then
+# A kept database is made anew when the schema has changed since it was made.
+SUM=$(md5sum schema.sql | cut -c1-32)
+MADE=$(psql_su "-c \"select shobj_description(oid, 'pg_database') from pg_database where datname = '$NAME'\"")
+if [ "$2" = "--keep" ] && [ "$MADE" = "$SUM" ]; then
     exit 0
 fi
 psql_su "-c \"drop database if exists \\\"$NAME\\\" with (force)\"" >/dev/null 2>&1
 psql_su "-c \"create database \\\"$NAME\\\" owner common encoding 'UTF8' template template0\"" >/dev/null
 PGPASSWORD=common psql -v ON_ERROR_STOP=1 -q -h localhost -U common -d "$NAME" -f schema.sql >/dev/null
+psql_su "-c \"comment on database \\\"$NAME\\\" is '$SUM'\"" >/dev/null

@@ -1,0 +1,10 @@
+// Stand-in for DevComponents DotNetBar: derives from the WinForms control it extends, so text,
+// values, events and layout really work.
+using System.Windows.Forms;
+
+namespace DevComponents.DotNetBar
+{
+    public class ButtonX : Button
+    {
+    }
+}
