@@ -29,6 +29,18 @@ namespace Example
                 frm._is_询问 = Arg(a, 1, "true") == "true";
                 Console.WriteLine(frm.ShowDialog());
             },
+            ["testSomething"] = a =>
+            {
+                Console.WriteLine("dai_ma_right: " + testSomething.dai_ma_right());
+                try
+                {
+                    Console.WriteLine("getNow_RRQQ: " + testSomething.getNow_RRQQ().ToString("yyyy-MM-dd HH:mm:ss"));
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine("getNow_RRQQ: " + ex.GetType().Name + ": " + ex.Message);
+                }
+            },
         };
 
         private static string Arg(string[] a, int i, string defaultValue)

@@ -81,5 +81,12 @@ namespace Frame
             }
         }
         #endregion
+
+        #region 注册
+        /// <summary>
+        /// 注册版本，由宿主程序设置
+        /// </summary>
+        public static string reg_type = "";
+        #endregion
     }
 }
