@@ -41,6 +41,29 @@ namespace Example
                     Console.WriteLine("getNow_RRQQ: " + ex.GetType().Name + ": " + ex.Message);
                 }
             },
+            ["DateInterval"] = a =>
+            {
+                Form host = new Form { Text = "DateInterval", ClientSize = new System.Drawing.Size(430, 80) };
+                DateInterval di = new DateInterval { Location = new System.Drawing.Point(10, 10) };
+                if (a.Length > 0)
+                {
+                    di._CurrentDate = DateTime.Parse(a[0]);
+                }
+                di._IsHorizontal = Arg(a, 1, "true") == "true";
+                di.ValueChanged += () => Console.WriteLine(di._strBeginDate + " 至 " + di._strEndDate);
+                host.Controls.Add(di);
+                Application.Run(host);
+            },
+            ["FrmD_ChooseDays"] = a =>
+            {
+                FrmD_ChooseDays frm = new FrmD_ChooseDays();
+                if (a.Length > 1)
+                {
+                    frm._dtFrom = DateTime.Parse(a[0]);
+                    frm._dtTo = DateTime.Parse(a[1]);
+                }
+                Console.WriteLine(frm.ShowDialog() + " " + frm._dtFrom.ToString("yyyy-MM-dd") + " 至 " + frm._dtTo.ToString("yyyy-MM-dd"));
+            },
         };
 
         private static string Arg(string[] a, int i, string defaultValue)

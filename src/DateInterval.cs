@@ -38,12 +38,11 @@ namespace Common
         private void DateInterval_Load(object sender, EventArgs e)
         {
             //默认当天日期
+            // (the constructor sets it; a _CurrentDate the host set before Load is kept)
             if (this.DesignMode)
             {
-                // Skipped in the designer so design-time code does not reset the date.
                 return;
             }
-            this.CurrentDate = DateTime.Now;
         }
 
         /// <summary>
@@ -250,9 +249,9 @@ namespace Common
         {
             //格式化当前日期
             string sformat = "yyyy-MM-dd";
-            // dt is CurrentDate at midnight; 本月 starts here and 上月 ends the day before it, e.g.
-            // CurrentDate 2016-03-15 gives 上月 = 2016-02-15 00:00:00 to 2016-03-14 23:59:59.
-            DateTime dt = Convert.ToDateTime(CurrentDate.ToString(sformat) + " 00:00:00");
+            // dt is the first of CurrentDate's month; 本月 starts here and 上月 ends the day before it, e.g.
+            // CurrentDate 2016-03-15 gives 上月 = 2016-02-01 00:00:00 to 2016-02-29 23:59:59.
+            DateTime dt = Convert.ToDateTime(CurrentDate.ToString("yyyy-MM") + "-01 00:00:00");
 
             string str = e.ClickedItem.Text;
 
@@ -289,7 +288,7 @@ namespace Common
                     dtp_To.Value = DateTime.Now;
                     break;
                 case "上月":
-                    dtp_From.Value = Convert.ToDateTime(CurrentDate.AddMonths(-1).ToString(sformat) + " 00:00:00");
+                    dtp_From.Value = dt.AddMonths(-1);
                     dtp_To.Value = Convert.ToDateTime(dt.AddDays(-1).ToString(sformat) + " 23:59:59");
                     break;
                 default: 

@@ -58,9 +58,9 @@ namespace Common
         }
         private void monthCalendarAdv_日期_DateSelected(object sender, DateRangeEventArgs e)
         {
-            // Any completed selection confirms at once; btn_Ok has DialogResult None, so the
-            // handler setting OK is what closes the dialog.
-            btn_Ok.PerformClick();
+            // Any completed selection confirms at once; btn_Ok sits in the hidden panel_BottomBtn,
+            // where PerformClick does nothing, so its handler is called and sets OK.
+            btn_Ok_Click(btn_Ok, EventArgs.Empty);
         }
         #endregion
     }

@@ -6,7 +6,7 @@ namespace DevComponents.DotNetBar
 {
     public enum eColorSchemePart
     {
-        None, PanelBackground, PanelBackground2, PanelBorder, PanelText, BarBackground, BarBackground2, ItemText
+        None, PanelBackground, PanelBackground2, PanelBorder, PanelText, BarBackground, BarBackground2, ItemText, BarDockedBorder
     }
 
     public class ColorEx
@@ -28,5 +28,19 @@ namespace DevComponents.DotNetBar
     public class ElementStyle
     {
         public string Class { get; set; } = "";
+        public Color BackColor { get; set; } = Color.Empty;
+        public eColorSchemePart BackColorSchemePart { get; set; }
+        public eColorSchemePart BackColor2SchemePart { get; set; }
+        public int BackColorGradientAngle { get; set; }
+        public eColorSchemePart BorderColorSchemePart { get; set; }
+        public eColorSchemePart BorderTopColorSchemePart { get; set; }
+        public eStyleBorderType BorderTop { get; set; }
+        public eStyleBorderType BorderBottom { get; set; }
+        public eStyleBorderType BorderLeft { get; set; }
+        public eStyleBorderType BorderRight { get; set; }
+        public int BorderTopWidth { get; set; }
+        public int BorderBottomWidth { get; set; }
+        public int BorderLeftWidth { get; set; }
+        public int BorderRightWidth { get; set; }
     }
 }
