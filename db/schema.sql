@@ -5,3 +5,18 @@ create table 系统设置 (
     设置名称 varchar(100) primary key,
     设置值 varchar(4000) not null default ''
 );
+
+-- issue 4: 查询组件 MagicQuery 的例子（./run.sh MagicQuery）和测试用的表
+create table 查询示例 (
+    编号 integer primary key,
+    名称 varchar(50) not null,
+    数量 integer not null,
+    金额 numeric(18,2) not null,
+    日期 date not null
+);
+insert into 查询示例 (编号, 名称, 数量, 金额, 日期) values
+    (1, '铅笔', 10, 1.50, '2024-01-05'),
+    (2, '钢笔', 3, 25.00, '2024-02-29'),
+    (3, '笔记本', 20, 8.80, '2024-03-10'),
+    (4, '打印机', 1, 1234.50, '2024-03-15'),
+    (5, '书包', 5, 99.00, '2023-12-31');

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Windows.Forms;
 using Common;
 using Frame;
@@ -28,6 +29,38 @@ namespace Example
                 frm._str_提示 = Arg(a, 0, "");
                 frm._is_询问 = Arg(a, 1, "true") == "true";
                 Console.WriteLine(frm.ShowDialog());
+            },
+            ["MagicQuery"] = a =>
+            {
+                // 宿主的表格：列带数据库列名、类型和格式；每次查询事件按 getWhere() 重新读表
+                DataGridView dgv = new DataGridView { Dock = DockStyle.Fill, AutoGenerateColumns = false, ReadOnly = true, AllowUserToAddRows = false };
+                Action<string, Type, string> col = (name, type, format) =>
+                {
+                    DataGridViewTextBoxColumn c = new DataGridViewTextBoxColumn { Name = name, HeaderText = name, DataPropertyName = name, ValueType = type };
+                    c.DefaultCellStyle.Format = format;
+                    dgv.Columns.Add(c);
+                };
+                col("编号", typeof(int), "");
+                col("名称", typeof(string), "");
+                col("数量", typeof(int), "");
+                col("金额", typeof(decimal), "N2");
+                col("日期", typeof(DateTime), "yyyy-MM-dd");
+                MagicQuery mq = new MagicQuery { Dock = DockStyle.Left, Width = 300, NoShowColumns = "编号" };
+                mq.dgv_Using = dgv;
+                mq.refresh_Dgv所有列();
+                MagicQuery.NewCondQueryHanlder reload = () =>
+                {
+                    Console.WriteLine("where " + mq.getWhere());
+                    DataTable dt = base_db.dbFunction.GetDataTable("select 编号, 名称, 数量, 金额, 日期 from 查询示例 where " + mq.getWhere() + " order by 编号");
+                    dgv.DataSource = dt;
+                    Console.WriteLine(dt.Rows.Count + " 行");
+                };
+                mq.MagicQuery查询事件 += reload;
+                reload();
+                Form host = new Form { Text = "MagicQuery", Width = 800, Height = 400 };
+                host.Controls.Add(dgv);
+                host.Controls.Add(mq);
+                Application.Run(host);
             },
         };
 

@@ -208,7 +208,7 @@ namespace Common
             // 
             // 开头
             // 
-            this.开头.Text = "开头是";
+            this.开头.Text = "开头";
             // 
             // 包含
             // 

@@ -44,10 +44,9 @@ namespace Common
                 {
                     try
                     {
-                        // The default pattern allows an optional minus and comma-separated digit
-                        // groups, e.g. "-12,345"; the integer formats narrow it to a positive
-                        // integer without a leading zero, e.g. "12" but not "0".
-                        string pattern = @"^-?[0-9]\d*(\,\d+)*$";
+                        // The default pattern is a date, e.g. "2024-02-29"; the integer formats
+                        // narrow it to a positive integer without a leading zero, e.g. "12" but not "0".
+                        string pattern = @"^\d{4}-\d{1,2}-\d{1,2}$";
                         switch (format)
                         {
                             case "整数":

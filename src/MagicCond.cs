@@ -57,7 +57,7 @@ namespace Common
         {
             cb_符号.Items.Clear();
             // Only int, double, decimal, string and DateTime get operators. Any other type leaves
-            // the list empty with no selection, and a null columnMsg throws here.
+            // the list empty with no selection.
             if (_columnMsg.data_Type == typeof(int) ||
                 _columnMsg.data_Type == typeof(double) ||
                 _columnMsg.data_Type == typeof(decimal))
@@ -178,6 +178,7 @@ namespace Common
             btn_删除条件.TabIndex = 4;
             btn_删除条件.Text = "   ";
             btn_删除条件.Visible = false;
+            btn_删除条件.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lb_列名_MouseDown);
             // 
             // lb_盖住cb
             // 
@@ -227,27 +228,27 @@ namespace Common
             // 
             // 等于
             // 
-            等于.Text = "等于";
+            等于.Text = "=";
             // 
             // 大于
             // 
-            大于.Text = "大于";
+            大于.Text = ">";
             // 
             // 大于等于
             // 
-            大于等于.Text = "大于等于";
+            大于等于.Text = ">=";
             // 
             // 小于
             // 
-            小于.Text = "小于";
+            小于.Text = "<";
             // 
             // 小于等于
             // 
-            小于等于.Text = "小于等于";
+            小于等于.Text = "<=";
             // 
             // 不等于
             // 
-            不等于.Text = "不等于";
+            不等于.Text = "<>";
             // 
             // Like
             // 

@@ -288,8 +288,12 @@ namespace Common
                 if (!wherestr.EndsWith(" or "))
                     wherestr += " and ";
 
+                //数值去掉显示格式（如千分位），按SQL的写法
+                string 条件值 = myc.txt_条件值.Text;
+                if (mycol.data_Type == typeof(decimal) || mycol.data_Type == typeof(int))
+                    条件值 = decimal.Parse(条件值).ToString(System.Globalization.CultureInfo.InvariantCulture);
                 //需要替换转换功能
-                String NoColumnName = fun_检查值转换表(mycol_db_name, myc.txt_条件值.Text);
+                String NoColumnName = fun_检查值转换表(mycol_db_name, 条件值);
                 NoColumnName = NoColumnName.Replace("'", "''");
 
                 if (myc.cb_符号.Text == "包含")
@@ -325,14 +329,14 @@ namespace Common
                 }
                 else if (dataType == typeof(DateTime))
                 {
-                    if (format == "yyyy-MM-dd HH:mm:ss" || format == "yyyy年MM月dd日 HH时mm分ss秒" || format == "yyyy-MM-dd")
+                    if (format == "yyyy-MM-dd HH:mm:ss" || format == "yyyy年MM月dd日 HH时mm分ss秒")
                     {
                         if (!System.Text.RegularExpressions.Regex.IsMatch(value, @"^((((1[6-9]|[2-9]\d)\d{2})-(0?[13578]|1[02])-(0?[1-9]|[12]\d|3[01]) (\d{2}):(\d{2}):(\d{2}))|(((1[6-9]|[2-9]\d)\d{2})-(0?[13456789]|1[012])-(0?[1-9]|[12]\d|30) (\d{2}):(\d{2}):(\d{2}))|(((1[6-9]|[2-9]\d)\d{2})-0?2-(0?[1-9]|1\d|2[0-8]) (\d{2}):(\d{2}):(\d{2}))|(((1[6-9]|[2-9]\d)(0[48]|[2468][048]|[13579][26])|((16|[2468][048]|[3579][26])00)?))-0?2-29 (\d{2}):(\d{2}):(\d{2}))$"))
                             return false;
                     }
                     else
                     {
-                        if (!System.Text.RegularExpressions.Regex.IsMatch(value, @"^((((1[6-9]|[2-9]\d)\d{2})-(0?[13578]|1[02])-(0?[1-9]|[12]\d|3[01]))|(((1[6-9]|[2-9]\d)\d{2})-(0?[13456789]|1[012])-(0?[1-9]|[12]\d|30))|(((1[6-9]|[2-9]\d)\d{2})-0?2-(0?[1-9]|1\d|2[0-8]))|(((1[6-9]|[2-9]\d)(0[48]|[2468][048]|[13579][26])|((16|[2468][048]|[3579][26])00)?))-0?2-29-)$"))
+                        if (!System.Text.RegularExpressions.Regex.IsMatch(value, @"^((((1[6-9]|[2-9]\d)\d{2})-(0?[13578]|1[02])-(0?[1-9]|[12]\d|3[01]))|(((1[6-9]|[2-9]\d)\d{2})-(0?[13456789]|1[012])-(0?[1-9]|[12]\d|30))|(((1[6-9]|[2-9]\d)\d{2})-0?2-(0?[1-9]|1\d|2[0-8]))|(((1[6-9]|[2-9]\d)(0[48]|[2468][048]|[13579][26])|((16|[2468][048]|[3579][26])00)?))-0?2-29)$"))
                             return false;
                     }
                     DateTime.Parse(value);
@@ -357,7 +361,7 @@ namespace Common
             if (_dgv_Using == null)
                 return;
 
-            btn_查询.SubItems.Clear();
+            menu_增加条件.Items.Clear();
 
             for (int i = 0; i < _dgv_Using.ColumnCount; i++)
             {
@@ -481,7 +485,7 @@ namespace Common
             columnMsg myColumn = (columnMsg)menu.Tag;
 
             _Frm_新条件.DataType = myColumn.data_Type;
-            _Frm_新条件.lb_列名.Text = menu.Text.Substring(menu.Text.IndexOf(" ") + 1);
+            _Frm_新条件.lb_列名.Text = menu.Text.Substring(menu.Text.IndexOf(":") + 1);
             _Frm_新条件.cb_符号.Text = "=";
             _Frm_新条件.txt_条件值.Text = "";
             _Frm_新条件.txt_条件值.Select();
@@ -863,14 +867,14 @@ namespace Common
             // 
             this.本列查询等于.Name = "本列查询等于";
             this.本列查询等于.Size = new System.Drawing.Size(162, 22);
-            this.本列查询等于.Text = "本列查询等于";
+            this.本列查询等于.Text = "本列查询 =";
             this.本列查询等于.Click += new System.EventHandler(this.本列查询等于_Click);
             // 
             // 本列查询不等于
             // 
             this.本列查询不等于.Name = "本列查询不等于";
             this.本列查询不等于.Size = new System.Drawing.Size(162, 22);
-            this.本列查询不等于.Text = "本列查询不等于";
+            this.本列查询不等于.Text = "本列查询 <>";
             this.本列查询不等于.Click += new System.EventHandler(this.本列查询等于_Click);
             // 
             // toolStripSeparator1
@@ -882,49 +886,49 @@ namespace Common
             // 
             this.本列查询大于.Name = "本列查询大于";
             this.本列查询大于.Size = new System.Drawing.Size(162, 22);
-            this.本列查询大于.Text = "本列查询大于";
+            this.本列查询大于.Text = "本列查询 >";
             this.本列查询大于.Click += new System.EventHandler(this.本列查询等于_Click);
             // 
             // 本列查询大于等于
             // 
             this.本列查询大于等于.Name = "本列查询大于等于";
             this.本列查询大于等于.Size = new System.Drawing.Size(162, 22);
-            this.本列查询大于等于.Text = "本列查询大于等于";
+            this.本列查询大于等于.Text = "本列查询 >=";
             this.本列查询大于等于.Click += new System.EventHandler(this.本列查询等于_Click);
             // 
             // 本列查询小于
             // 
             this.本列查询小于.Name = "本列查询小于";
             this.本列查询小于.Size = new System.Drawing.Size(162, 22);
-            this.本列查询小于.Text = "本列查询小于";
+            this.本列查询小于.Text = "本列查询 <";
             this.本列查询小于.Click += new System.EventHandler(this.本列查询等于_Click);
             // 
             // 本列查询小于等于
             // 
             this.本列查询小于等于.Name = "本列查询小于等于";
             this.本列查询小于等于.Size = new System.Drawing.Size(162, 22);
-            this.本列查询小于等于.Text = "本列查询小于等于";
+            this.本列查询小于等于.Text = "本列查询 <=";
             this.本列查询小于等于.Click += new System.EventHandler(this.本列查询等于_Click);
             // 
             // 本列查询开头
             // 
             this.本列查询开头.Name = "本列查询开头";
             this.本列查询开头.Size = new System.Drawing.Size(162, 22);
-            this.本列查询开头.Text = "本列查询开头";
+            this.本列查询开头.Text = "本列查询 开头";
             this.本列查询开头.Click += new System.EventHandler(this.本列查询等于_Click);
             // 
             // 本列查询Like
             // 
             this.本列查询Like.Name = "本列查询Like";
             this.本列查询Like.Size = new System.Drawing.Size(162, 22);
-            this.本列查询Like.Text = "本列查询Like";
+            this.本列查询Like.Text = "本列查询 Like";
             this.本列查询Like.Click += new System.EventHandler(this.本列查询等于_Click);
             // 
             // 本列查询包含
             // 
             this.本列查询包含.Name = "本列查询包含";
             this.本列查询包含.Size = new System.Drawing.Size(162, 22);
-            this.本列查询包含.Text = "本列查询包含";
+            this.本列查询包含.Text = "本列查询 包含";
             this.本列查询包含.Click += new System.EventHandler(this.本列查询等于_Click);
             // 
             // toolStripSeparator2

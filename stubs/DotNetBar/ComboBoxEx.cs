@@ -15,5 +15,20 @@ namespace DevComponents.DotNetBar.Controls
     public class ComboBoxEx : ComboBox
     {
         public DevComponents.DotNetBar.eDotNetBarStyle Style { get; set; }
+
+        /// <summary>
+        /// DotNetBar's combo draws its items itself when owner-drawn: here each item's text.
+        /// </summary>
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            if (e.Index >= 0 && e.Index < Items.Count)
+            {
+                e.DrawBackground();
+                TextRenderer.DrawText(e.Graphics, GetItemText(Items[e.Index]), e.Font, e.Bounds, e.ForeColor,
+                    TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPrefix);
+                e.DrawFocusRectangle();
+            }
+            base.OnDrawItem(e);
+        }
     }
 }
