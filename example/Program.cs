@@ -29,6 +29,22 @@ namespace Example
                 frm._is_询问 = Arg(a, 1, "true") == "true";
                 Console.WriteLine(frm.ShowDialog());
             },
+            ["FrmD_InputLib"] = a =>
+            {
+                FrmD_InputLib frm = new FrmD_InputLib();
+                frm._strOperatorType = Arg(a, 0, "");
+                if (a.Length > 1)
+                {
+                    Parameters.os_Lib oss = Parameters.biz_Lib.Query_osByCond("仓库名称=@仓库名称", "@仓库名称", a[1]);
+                    frm._oLib = oss != null && oss.objs.Length > 0 ? oss.objs[0] : null;
+                }
+                Console.WriteLine(frm.ShowDialog());
+                if (frm.DialogResult == DialogResult.OK)
+                {
+                    Console.WriteLine("仓库ID=" + frm._oLib.仓库ID + " 仓库名称=" + frm._oLib.仓库名称 + " 图片编号=" + frm._oLib.图片编号
+                        + " 备注=" + frm._oLib.备注 + " 已停用=" + frm._oLib.已停用);
+                }
+            },
         };
 
         private static string Arg(string[] a, int i, string defaultValue)

@@ -144,9 +144,8 @@ namespace Common
 			}
 
 			string strField = "";
-			// A new o_Lib replaces the loaded record, so only the fields set below reach Add or
-			// Modify. On a failed save the original object is already lost.
-			_oLib = new o_Lib();
+			// 修改 keeps the loaded record, so the columns not on the form keep their values.
+			_oLib = (_strOperatorType == "修改" ? _oLib : new o_Lib());
 			try
 			{
 				if (_strOperatorType == "修改")
