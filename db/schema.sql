@@ -20,3 +20,20 @@ insert into 查询示例 (编号, 名称, 数量, 金额, 日期) values
     (3, '笔记本', 20, 8.80, '2024-03-10'),
     (4, '打印机', 1, 1234.50, '2024-03-15'),
     (5, '书包', 5, 99.00, '2023-12-31');
+-- issue 7: 仓库与现存量（FrmD_InputLib）
+create table 仓库 (
+    仓库ID serial primary key,
+    仓库名称 varchar(50) not null default '',
+    图片编号 varchar(10) not null default '1',
+    备注 varchar(50) not null default '',
+    已停用 int not null default 0
+);
+
+-- 现存量：每种商品在每个仓库的库存；src 也叫它 tb_NowLib（视图）
+create table 现存量 (
+    库存ID serial primary key,
+    商品ID int not null,
+    仓库ID int not null,
+    数量 numeric(18, 4) not null default 0
+);
+create view tb_NowLib as select * from 现存量;
