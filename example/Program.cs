@@ -113,6 +113,33 @@ namespace Example
                         + " 备注=" + frm._oLib.备注 + " 已停用=" + frm._oLib.已停用);
                 }
             },
+            ["FrmD_ChooseMyCombox"] = a =>
+            {
+                FrmD_ChooseMyCombox frm = new FrmD_ChooseMyCombox();
+                frm.myTitle = Arg(a, 0, "");
+                DataTable dt = new DataTable();
+                dt.Columns.Add("属性");
+                for (int i = 1; i < a.Length; i++)
+                {
+                    dt.Rows.Add(a[i]);
+                }
+                frm.mycombox.DataSource = dt;
+                DialogResult r = frm.ShowDialog();
+                Console.WriteLine(r == DialogResult.OK ? "OK " + frm.mycombox.Text : r.ToString());
+            },
+            ["FrmD_EditTiaoMa"] = a =>
+            {
+                FrmD_EditTiaoMa frm = new FrmD_EditTiaoMa();
+                frm.txt_Hide.Text = Arg(a, 0, "");
+                DialogResult r = frm.ShowDialog();
+                Console.WriteLine(r == DialogResult.OK ? "OK " + frm.txt_Hide.Text : r.ToString());
+            },
+            ["FrmD_设置查询方式"] = a =>
+            {
+                FrmD_设置查询方式 frm = new FrmD_设置查询方式();
+                Console.WriteLine(frm.ShowDialog());
+                Console.WriteLine("查询方式=" + frm._queryStyle + " 查询模式=" + frm._str_查询模式 + " 启用条码包含功能=" + global_Set.is_启用条码包含功能);
+            },
         };
 
         private static string Arg(string[] a, int i, string defaultValue)

@@ -228,6 +228,7 @@ namespace Common
             this.txt_条码.Name = "txt_条码";
             this.txt_条码.Size = new System.Drawing.Size(195, 23);
             this.txt_条码.TabIndex = 73;
+            this.txt_条码.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_条码_KeyPress);
             // 
             // btn_删除
             // 

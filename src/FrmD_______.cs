@@ -88,6 +88,8 @@ namespace Common
                 return;
             }
 
+            // The checkbox value is set before the server save, so that save stores the new value.
+            global_Set.is_启用条码包含功能 = this.chk_启用条码包含功能.Checked;
             if (global_Set.SaveAll_ServerSetting() == false)
             {
                 MessageBox.Show("保存失败");
@@ -98,10 +100,6 @@ namespace Common
             _queryStyle = b;
 
             _str_查询模式 = cb_查询方式.Text;
-            // Local settings and the server save both succeed before this flag changes, so the
-            // checkbox value is applied only after every save passes. Note it is set after
-            // SaveAll_ServerSetting runs, so that server save uses the previous value.
-            global_Set.is_启用条码包含功能 = this.chk_启用条码包含功能.Checked;
             this.DialogResult = DialogResult.OK;
             this.Close();
         }

@@ -36,6 +36,15 @@ namespace Frame
         #region 服务器设置
         private static DataTable _dtServerSetting = new DataTable();
 
+        /// <summary>
+        /// 商品选择按条码查询时，条码以输入内容开头即可（条码 like 'x%'）
+        /// </summary>
+        public static bool is_启用条码包含功能 = false;
+        /// <summary>
+        /// 条码部分匹配；与 条码包含功能 不能同时启用
+        /// </summary>
+        public static bool is启用条码部分匹配 = false;
+
         private static string GetServerSetting(string name, string defaultValue)
         {
             foreach (DataRow row in _dtServerSetting.Rows)
@@ -59,6 +68,8 @@ namespace Frame
             try
             {
                 _dtServerSetting = base_db.dbFunction.GetDataTable("select 设置名称, 设置值 from 系统设置");
+                is_启用条码包含功能 = GetServerSetting("启用条码包含功能", bool.FalseString) == bool.TrueString;
+                is启用条码部分匹配 = GetServerSetting("启用条码部分匹配", bool.FalseString) == bool.TrueString;
                 return true;
             }
             catch (Exception ex)
@@ -72,6 +83,8 @@ namespace Frame
         {
             try
             {
+                SetServerSetting("启用条码包含功能", is_启用条码包含功能);
+                SetServerSetting("启用条码部分匹配", is启用条码部分匹配);
                 return LoadAll_ServerSetting();
             }
             catch (Exception ex)
