@@ -5,7 +5,7 @@ cd "$(dirname "$0")"
 ./install.sh
 db/setup.sh common --keep
 dotnet build example/Example.csproj -nologo -v q >/dev/null
-export MONO_IOMAP=all
+export MONO_IOMAP=all FONTCONFIG_FILE="$PWD/fonts.conf"
 if [ -n "$DISPLAY" ]; then
     exec mono example/bin/Debug/net48/Example.exe "$@"
 else

@@ -8,5 +8,5 @@ db/setup.sh "$DB"
 dotnet build example/Example.csproj -nologo -v q
 dotnet build tests/Common.Tests.csproj -nologo -v q
 RUNNER="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
-export MONO_IOMAP=all COMMON_TEST_DB="$DB"
+export MONO_IOMAP=all COMMON_TEST_DB="$DB" FONTCONFIG_FILE="$PWD/fonts.conf"
 xvfb-run -a mono "$RUNNER" tests/bin/Debug/net48/Common.Tests.dll -noshadow -parallel none "$@"
