@@ -32,8 +32,7 @@ namespace Frame
         /// </summary>
         public decimal Txt_Value_To_Decimal()
         {
-            decimal d;
-            return decimal.TryParse(this.Text.Trim(), out d) ? d : 0m;
+            return DataType.decimal_from_obj(this.Text);
         }
 
         protected override void OnKeyDown(KeyEventArgs e)
