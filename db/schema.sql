@@ -37,3 +37,12 @@ create table 现存量 (
     数量 numeric(18, 4) not null default 0
 );
 create view tb_NowLib as select * from 现存量;
+
+-- issue 12: 顾客分类（FrmD_CustomerTree、FrmD_SelectCustomerTree 与分类树 CustomerTree）
+create table tb_SM_客户类别 (
+    分类ID serial primary key,
+    上级ID int not null default 0,
+    名称 varchar(50) not null default '',
+    分类编号 varchar(50) not null default '',
+    序号 int not null default 1
+);

@@ -140,6 +140,45 @@ namespace Example
                 Console.WriteLine(frm.ShowDialog());
                 Console.WriteLine("查询方式=" + frm._queryStyle + " 查询模式=" + frm._str_查询模式 + " 启用条码包含功能=" + global_Set.is_启用条码包含功能);
             },
+            ["FrmD_CustomerTree"] = a =>
+            {
+                // 宿主按名称取分类（上级或要改名的），确定后由宿主存入数据库
+                Parameters.o_CustomerTree oByName = a.Length > 1 ? Parameters.biz_CustomerTree.Query_oByCond("名称=@名称", "@名称", a[1]) : null;
+                FrmD_CustomerTree frm = new FrmD_CustomerTree();
+                if (Arg(a, 0, "") == "修改")
+                {
+                    frm._isNew = false;
+                    frm._EditTypeID = oByName == null ? 0 : oByName.分类ID;
+                }
+                else
+                {
+                    frm._ParentType = oByName;
+                }
+                Console.WriteLine(frm.ShowDialog());
+                if (frm.DialogResult == DialogResult.OK)
+                {
+                    Parameters.o_CustomerTree o = frm._oCustomerTree;
+                    bool ok = frm._isNew ? Parameters.biz_CustomerTree.Add(o) : Parameters.biz_CustomerTree.Modify(o);
+                    Console.WriteLine((ok ? "已保存" : "保存失败: " + base_db.dbFunction.sErrMsg) + " 分类ID=" + o.分类ID + " 上级ID=" + o.上级ID
+                        + " 名称=" + o.名称 + " 分类编号=" + o.分类编号);
+                }
+            },
+            ["FrmD_SelectCustomerTree"] = a =>
+            {
+                // multi：勾选多个；boiled：对话框不关，每次确定打印一次；edit：右键可新增、修改分类；其余参数为预先勾选的分类编号
+                FrmD_SelectCustomerTree frm = new FrmD_SelectCustomerTree();
+                frm._CheckBoxes = Array.IndexOf(a, "multi") >= 0;
+                frm._is注册事件 = Array.IndexOf(a, "boiled") >= 0;
+                frm._CanEditTree = Array.IndexOf(a, "edit") >= 0;
+                frm._CustomerTreeNums = Array.Find(a, x => x != "multi" && x != "boiled" && x != "edit") ?? "";
+                Action print = () => Console.WriteLine(frm._CheckBoxes ? frm._CustomerTreeNums : frm._oCustomerTree.分类编号 + " " + frm._CustomerTreeName);
+                frm.Boiled += sender => print();
+                Console.WriteLine(frm.ShowDialog());
+                if (frm.DialogResult == DialogResult.OK)
+                {
+                    print();
+                }
+            },
         };
 
         private static string Arg(string[] a, int i, string defaultValue)

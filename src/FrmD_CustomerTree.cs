@@ -90,6 +90,11 @@ namespace Common
                     return;
                 }
                 _oCustomerTree = (o_CustomerTree)biz_CustomerTree.Query_oByID(_EditTypeID.ToString());
+                if (_oCustomerTree == null)
+                {
+                    MessageBox.Show("修改的分类已不存在，请刷新后重试", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
+                }
                 _oCustomerTree.名称 = txt_名称.Text;
             }
             // btn_Ok has DialogResult None in the designer, so the dialog only closes here, after

@@ -57,9 +57,10 @@ namespace Common
             tree_Menu.canEditTree = _CanEditTree;
 
             tree_Menu.Refresh_Tree();
-            // Nodes[0] assumes Refresh_Tree has built at least one root node; only that root's
-            // subtree is checked against _CustomerTreeNums.
-            SetNodeState(tree_Menu.Nodes[0], _CustomerTreeNums);
+            foreach (TreeNode tn in tree_Menu.Nodes)
+            {
+                SetNodeState(tn, _CustomerTreeNums);
+            }
         }
 
         private bool IsCheckedNode(TreeNode tn, string CustomerTreeNums)
@@ -82,7 +83,8 @@ namespace Common
                 sGift = split[i];
                 if (oCustomerTree != null)
                 {
-                    if (sGift == oCustomerTree.分类编号)
+                    // 优化返回值中的上级编号代表其下全部分类
+                    if (sGift == oCustomerTree.分类编号 || (_is优化返回值 && oCustomerTree.分类编号.StartsWith(sGift + ".")))
                     {
                         isck = true;
                         break;
