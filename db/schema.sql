@@ -37,3 +37,25 @@ create table 现存量 (
     数量 numeric(18, 4) not null default 0
 );
 create view tb_NowLib as select * from 现存量;
+-- issue 11: 员工（FrmD_InputEmployee）与销售票 Piao_Out（员工改名时改票上的销售员）
+create table 员工 (
+    员工ID serial primary key,
+    姓名 varchar(20) not null default '',
+    性别 varchar(2) not null default '',
+    出生日期 timestamp,
+    职务 varchar(10) not null default '',
+    身份证号 varchar(18) not null default '',
+    联系电话 varchar(30) not null default '',
+    住址 varchar(25) not null default '',
+    备注 varchar(50) not null default '',
+    采购管理权 int not null default 0,
+    销售管理权 int not null default 0,
+    库存管理权 int not null default 0,
+    提成比例 numeric(18, 2) not null default 0
+);
+
+create table Piao_Out (
+    票ID serial primary key,
+    日期 timestamp not null default now(),
+    销售员 varchar(20) not null default ''
+);

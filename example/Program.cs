@@ -140,6 +140,24 @@ namespace Example
                 Console.WriteLine(frm.ShowDialog());
                 Console.WriteLine("查询方式=" + frm._queryStyle + " 查询模式=" + frm._str_查询模式 + " 启用条码包含功能=" + global_Set.is_启用条码包含功能);
             },
+            ["FrmD_InputEmployee"] = a =>
+            {
+                FrmD_InputEmployee frm = new FrmD_InputEmployee();
+                frm._strOperatorType = Arg(a, 0, "");
+                if (a.Length > 1)
+                {
+                    Parameters.os_Employee oss = Parameters.biz_Employee.Query_osByCond("姓名=@姓名", "@姓名", a[1]);
+                    frm._oEmployee = oss != null && oss.objs.Length > 0 ? oss.objs[0] : null;
+                }
+                Console.WriteLine(frm.ShowDialog());
+                if (frm.DialogResult == DialogResult.OK)
+                {
+                    Parameters.o_Employee o = frm._oEmployee;
+                    Console.WriteLine("员工ID=" + o.员工ID + " 姓名=" + o.姓名 + " 性别=" + o.性别 + " 出生日期=" + o.出生日期.ToString("yyyy-MM-dd")
+                        + " 提成比例=" + o.提成比例 + " 采购/销售/库存=" + o.采购管理权 + o.销售管理权 + o.库存管理权 + " 本机业务员ID=" + global_Set.str_本机业务员ID);
+                    Console.WriteLine("销售员为" + o.姓名 + "的票: " + base_db.dbFunction.ExecuteScalar("select count(*) from Piao_Out where 销售员=@姓名", "@姓名", o.姓名));
+                }
+            },
         };
 
         private static string Arg(string[] a, int i, string defaultValue)

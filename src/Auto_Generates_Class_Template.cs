@@ -76,7 +76,7 @@ namespace Common
             // lb_Caption
             // 
             this.lb_Caption.Size = new System.Drawing.Size(471, 40);
-            this.lb_Caption.Text = "超大重复票据处理";
+            this.lb_Caption.Text = "名称重复";
             // 
             // panel_Main
             // 
@@ -114,7 +114,7 @@ namespace Common
             this.rb_仅处理本月.Name = "rb_仅处理本月";
             this.rb_仅处理本月.Size = new System.Drawing.Size(193, 18);
             this.rb_仅处理本月.TabIndex = 7;
-            this.rb_仅处理本月.Text = "仅处理A表中的大于22位的";
+            this.rb_仅处理本月.Text = "仅处理本月";
             this.rb_仅处理本月.UseVisualStyleBackColor = true;
             // 
             // rb_全部处理
@@ -124,7 +124,7 @@ namespace Common
             this.rb_全部处理.Name = "rb_全部处理";
             this.rb_全部处理.Size = new System.Drawing.Size(207, 18);
             this.rb_全部处理.TabIndex = 8;
-            this.rb_全部处理.Text = "处理A表和B表中的大于22位的";
+            this.rb_全部处理.Text = "全部处理";
             this.rb_全部处理.UseVisualStyleBackColor = true;
             // 
             // FrmD_InputEmployee_名称重复
@@ -134,7 +134,7 @@ namespace Common
             this.ClientSize = new System.Drawing.Size(471, 219);
             this.Font = new System.Drawing.Font("", 10.5F);
             this.Name = "FrmD_InputEmployee_名称重复";
-            this.Text = "超大重复票据处理";
+            this.Text = "名称重复";
             this.panel_Bottom.ResumeLayout(false);
             this.panel_BottomBtn.ResumeLayout(false);
             this.panel_Top.ResumeLayout(false);

@@ -57,8 +57,10 @@ namespace Common
 
         private void btn_Ok_Click(object sender, EventArgs e)
         {
-            // A failed Save leaves the dialog open for correction.
+            // A failed Save leaves the dialog open for correction. The local-salesperson list is
+            // saved only after Add has given a new employee its 员工ID, or the edit was committed.
             if (!Save()) return;
+            Save_本机使用的业务员();
             DialogResult = DialogResult.OK;
             Close();
         }
@@ -179,10 +181,10 @@ namespace Common
                 str_字段 = "住址";
                 _oEmployee.住址 = txt_住址.Text;
                 str_字段 = "出生日期";
-                // An empty date box parses as DateTime.MinValue. Below 1753-01-01 with empty text,
-                // it is treated as an input error on 出生日期.
+                // An empty date box parses as DateTime.MinValue (no birth date). A typed date below
+                // 1753-01-01 is treated as an input error on 出生日期.
                 _oEmployee.出生日期 = DateTime.Parse(dtp_出生日期.Text != "" ? dtp_出生日期.Text : DateTime.MinValue.ToString("yyyy-MM-dd"));
-                if (_oEmployee.出生日期 < Convert.ToDateTime("1753-01-01") && dtp_出生日期.Text == "")
+                if (_oEmployee.出生日期 < Convert.ToDateTime("1753-01-01") && dtp_出生日期.Text != "")
                     throw new Exception();
                 str_字段 = "备注";
                 _oEmployee.备注 = txt_备注.Text;
@@ -200,18 +202,13 @@ namespace Common
                 else _oEmployee.库存管理权 = 0;
 
                 str_字段 = "提成比例";
-                _oEmployee.提成比例 = DataType.strToDecimal(txt_折扣.Text);
+                _oEmployee.提成比例 = DataType.decimal_from_obj(txt_折扣.Text);
             }
             catch
             {
                 MessageBox.Show(str_字段 + "输入有误");
                 return false;
             }
-
-            // The local-salesperson list is updated before Add or Modify runs. It uses whatever
-            // 员工ID _oEmployee holds at this point, and that save is not undone if a later step
-            // fails.
-            Save_本机使用的业务员();
 
             bool bl_成功 = false;
             if (_strOperatorType == "添加")
@@ -257,9 +254,9 @@ namespace Common
                 if (str_票名称处理方式 != "不处理")
                 {
                     string sql = "update Piao_Out set 销售员='" + (_oEmployee.姓名 ?? "").Replace("'", "''") + "' where 销售员='" + (o_原员工.姓名 ?? "").Replace("'", "''") + "'";
-                    // "仅处理今日" limits the rename to tickets dated on or after today's date.
-                    if (str_票名称处理方式 == "仅处理今日")
-                        sql = sql + " and 日期>='" + DateTime.Now.ToString("yyyy-MM-dd") + "'";
+                    // "仅本月" limits the rename to tickets dated on or after the first day of this month.
+                    if (str_票名称处理方式 == "仅本月")
+                        sql = sql + " and 日期>='" + DateTime.Now.ToString("yyyy-MM-01") + "'";
                     Frame.Database.base_db.dbFunction.ExecuteSQL(sql);
                 }
 

@@ -14,6 +14,10 @@ namespace Frame
         public static string sIniUser = "common";
         public static string sIniPassword = "common";
         public static string sIniDataBase = "common";
+        /// <summary>
+        /// 本机使用的业务员：员工ID 以逗号分隔
+        /// </summary>
+        public static string str_本机业务员ID = "";
 
         public static bool LoadAll_LocalSetting()
         {
@@ -21,6 +25,7 @@ namespace Frame
             sIniUser = CommonX.LoadReg("本机设置", "数据库", "用户", sIniUser);
             sIniPassword = CommonX.LoadReg("本机设置", "数据库", "密码", sIniPassword);
             sIniDataBase = CommonX.LoadReg("本机设置", "数据库", "帐套", sIniDataBase);
+            str_本机业务员ID = CommonX.LoadReg("本机设置", "业务", "本机业务员ID", str_本机业务员ID);
             return true;
         }
 
@@ -29,7 +34,8 @@ namespace Frame
             return CommonX.SaveReg("本机设置", "数据库", "服务器", sIniServer)
                 && CommonX.SaveReg("本机设置", "数据库", "用户", sIniUser)
                 && CommonX.SaveReg("本机设置", "数据库", "密码", sIniPassword)
-                && CommonX.SaveReg("本机设置", "数据库", "帐套", sIniDataBase);
+                && CommonX.SaveReg("本机设置", "数据库", "帐套", sIniDataBase)
+                && CommonX.SaveReg("本机设置", "业务", "本机业务员ID", str_本机业务员ID);
         }
         #endregion
 
@@ -44,6 +50,10 @@ namespace Frame
         /// 条码部分匹配；与 条码包含功能 不能同时启用
         /// </summary>
         public static bool is启用条码部分匹配 = false;
+        /// <summary>
+        /// 连锁模式：员工可设为本机使用的业务员
+        /// </summary>
+        public static bool is_连锁模式 = false;
 
         private static string GetServerSetting(string name, string defaultValue)
         {
@@ -70,6 +80,7 @@ namespace Frame
                 _dtServerSetting = base_db.dbFunction.GetDataTable("select 设置名称, 设置值 from 系统设置");
                 is_启用条码包含功能 = GetServerSetting("启用条码包含功能", bool.FalseString) == bool.TrueString;
                 is启用条码部分匹配 = GetServerSetting("启用条码部分匹配", bool.FalseString) == bool.TrueString;
+                is_连锁模式 = GetServerSetting("连锁模式", bool.FalseString) == bool.TrueString;
                 return true;
             }
             catch (Exception ex)
@@ -85,6 +96,7 @@ namespace Frame
             {
                 SetServerSetting("启用条码包含功能", is_启用条码包含功能);
                 SetServerSetting("启用条码部分匹配", is启用条码部分匹配);
+                SetServerSetting("连锁模式", is_连锁模式);
                 return LoadAll_ServerSetting();
             }
             catch (Exception ex)
