@@ -37,3 +37,22 @@ create table 现存量 (
     数量 numeric(18, 4) not null default 0
 );
 create view tb_NowLib as select * from 现存量;
+
+-- issue 10: 经营分类与资产科目（FrmD_InputJingYing、FrmD_InputZiChan）
+create table Finance_JingYing (
+    经营分类ID serial primary key,
+    名称 varchar(20) not null default '',
+    备注 varchar(40),
+    收入或支出 varchar(10) not null default '支出',
+    是否统计为费用 varchar(10) not null default '是'
+);
+
+create table Finance_ZiChan (
+    资产分类ID serial primary key,
+    资产类别 varchar(20) not null default '',
+    名称 varchar(20) not null default '',
+    备注 varchar(50),
+    金额 numeric(18, 2) not null default 0,
+    停用 int not null default 0,
+    图片编号 varchar(20)
+);

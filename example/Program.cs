@@ -140,6 +140,42 @@ namespace Example
                 Console.WriteLine(frm.ShowDialog());
                 Console.WriteLine("查询方式=" + frm._queryStyle + " 查询模式=" + frm._str_查询模式 + " 启用条码包含功能=" + global_Set.is_启用条码包含功能);
             },
+            ["FrmD_InputJingYing"] = a =>
+            {
+                FrmD_InputJingYing frm = new FrmD_InputJingYing();
+                frm._strOperatorType = Arg(a, 0, "");
+                if (frm._strOperatorType == "修改")
+                {
+                    Parameters.os_Finance_JingYing oss = Parameters.biz_Finance_JingYing.Query_osByCond("名称=@名称", "@名称", Arg(a, 1, ""));
+                    frm._oJingYing = oss != null && oss.objs.Length > 0 ? oss.objs[0] : null;
+                }
+                else
+                {
+                    frm._ShouRuZhiChu = Arg(a, 1, "支出");
+                }
+                Console.WriteLine(frm.ShowDialog());
+                if (frm.DialogResult == DialogResult.OK)
+                {
+                    Console.WriteLine("经营分类ID=" + frm._oJingYing.经营分类ID + " 名称=" + frm._oJingYing.名称 + " 备注=" + frm._oJingYing.备注
+                        + " 收入或支出=" + frm._oJingYing.收入或支出 + " 是否统计为费用=" + frm._oJingYing.是否统计为费用);
+                }
+            },
+            ["FrmD_InputZiChan"] = a =>
+            {
+                FrmD_InputZiChan frm = new FrmD_InputZiChan();
+                frm._strOperatorType = Arg(a, 0, "");
+                if (a.Length > 1)
+                {
+                    Parameters.os_Finance_ZiChan oss = Parameters.biz_Finance_ZiChan.Query_osByCond("名称=@名称", "@名称", a[1]);
+                    frm._oFinance_ZiChan = oss != null && oss.objs.Length > 0 ? oss.objs[0] : null;
+                }
+                Console.WriteLine(frm.ShowDialog());
+                if (frm.DialogResult == DialogResult.OK)
+                {
+                    Console.WriteLine("资产分类ID=" + frm._oFinance_ZiChan.资产分类ID + " 名称=" + frm._oFinance_ZiChan.名称 + " 备注=" + frm._oFinance_ZiChan.备注
+                        + " 金额=" + frm._oFinance_ZiChan.金额 + " 停用=" + frm._oFinance_ZiChan.停用 + " 图片编号=" + frm._oFinance_ZiChan.图片编号);
+                }
+            },
         };
 
         private static string Arg(string[] a, int i, string defaultValue)

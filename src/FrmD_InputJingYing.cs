@@ -55,6 +55,12 @@ namespace Common
                 return;
             }
 
+            // A loaded record keeps its own 收入或支出.
+            if (_oJingYing != null)
+            {
+                _ShouRuZhiChu = _oJingYing.收入或支出;
+            }
+
             // Expense categories default to counting as operating cost and income categories do
             // not; a loaded record overrides this below.
             this.chk_经营费用.Checked = (_ShouRuZhiChu == "收入" ? false : true);

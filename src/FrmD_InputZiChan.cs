@@ -258,6 +258,7 @@ namespace Common
             this.txt_名称.Name = "txt_名称";
             this.txt_名称.Size = new System.Drawing.Size(238, 23);
             this.txt_名称.TabIndex = 0;
+            this.txt_名称.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_名称_KeyDown);
             // 
             // lb_备注
             // 
@@ -561,11 +562,11 @@ namespace Common
             {
                 this.txt_资产分类ID.Text = _oFinance_ZiChan.资产分类ID.ToString();
                 this.txt_名称.Text = _oFinance_ZiChan.名称.ToString();
-                this.txt_备注.Text = _oFinance_ZiChan.备注.ToString();
+                this.txt_备注.Text = _oFinance_ZiChan.备注;
                 this.txt_金额.Text = _oFinance_ZiChan.金额.ToString();
                 chk_停用.Checked = (_oFinance_ZiChan.停用) == 1 ? true : false;
 
-                string strNumber = (string)_oFinance_ZiChan.图片编号;
+                string strNumber = _oFinance_ZiChan.图片编号 ?? "";
                 // Entries saved with the "银行_" prefix are matched by their bare text here, so
                 // "银行_光大" selects the 光大 item. A name that matches no item falls back to index 0.
                 if (strNumber.StartsWith("银行_"))
@@ -657,9 +658,9 @@ namespace Common
             }
 
             strPrompt = "";
-            // A fresh object is built from the form fields rather than the one passed in. On
-            // success, callers read the saved values from _oFinance_ZiChan.
-            _oFinance_ZiChan = new Parameters.o_Finance_ZiChan();
+            // 修改 keeps the loaded record, so the columns not on the form (金额) keep their values.
+            // On success, callers read the saved values from _oFinance_ZiChan.
+            _oFinance_ZiChan = (_strOperatorType == "修改" ? _oFinance_ZiChan : new Parameters.o_Finance_ZiChan());
 
             try
             {
@@ -718,7 +719,7 @@ namespace Common
         /// <summary>
         /// Pressing Enter triggers the same save path as the OK button.
         /// </summary>
-        private void txt_资产分类名称_KeyDown(object sender, KeyEventArgs e)
+        private void txt_名称_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
                 btn_Ok.PerformClick();
