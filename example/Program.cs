@@ -140,6 +140,27 @@ namespace Example
                 Console.WriteLine(frm.ShowDialog());
                 Console.WriteLine("查询方式=" + frm._queryStyle + " 查询模式=" + frm._str_查询模式 + " 启用条码包含功能=" + global_Set.is_启用条码包含功能);
             },
+            ["FrmD_选择网络报表样式"] = a =>
+            {
+                // 宿主从报表服务取可下载的报表；这里的替身服务读 FOLDER 里的报表
+                FrmD_选择网络报表样式 frm = new FrmD_选择网络报表样式();
+                frm._type = (Frame.Service1.Web1.enum_FunType)Enum.Parse(typeof(Frame.Service1.Web1.enum_FunType), Arg(a, 0, "发货单"));
+                frm._osReports = new Frame.Service1.Web1.Service1 { Url = Arg(a, 1, "example/报表") }.Get_Reports();
+                System.IO.Directory.CreateDirectory(global_Set.ReportPath);
+                Console.WriteLine(frm.ShowDialog());
+                if (frm.DialogResult == DialogResult.OK)
+                {
+                    string file = global_Set.ReportPath + FrmD_选择网络报表样式.return_物理报表文件名(frm._type, "详细发货");
+                    Console.WriteLine(file + " " + new System.IO.FileInfo(file).Length + " 字节");
+                }
+            },
+            ["FrmI_EditReport"] = a =>
+            {
+                FrmI_EditReport frm = new FrmI_EditReport();
+                frm._reportPath = Arg(a, 0, "");
+                frm.ShowDialog();
+                Console.WriteLine("currentReportFullPath=" + frm.currentReportFullPath);
+            },
         };
 
         private static string Arg(string[] a, int i, string defaultValue)

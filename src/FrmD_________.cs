@@ -65,7 +65,7 @@ namespace Common
             {
                 // Reports with blank tags add nothing. Tags are not trimmed, so "a" and " a" count
                 // as different tags.
-                if (oReports.标签.Trim() == "") continue;
+                if (oReports.标签 == null || oReports.标签.Trim() == "") continue;
 
                 // Duplicates are dropped and tags keep the order in which they are first seen
                 // across the reports.
@@ -159,7 +159,7 @@ namespace Common
                 {
                     // This is a substring test against the report's whole comma-separated tag
                     // text, so a checked tag also matches any longer tag that contains it.
-                    if (tmptmp.标签.Contains(str_tag))
+                    if ((tmptmp.标签 ?? "").Contains(str_tag))
                     {
                         b_标签是否符合 = true;
                         break;
@@ -176,7 +176,8 @@ namespace Common
                     tmpPicture.ClickEvent += new MyImage.ClickEventHander(tmpPicture_ClickEvent);
                     panel_图片容器.Controls.Add(tmpPicture);
                     // The size is set from the decoded image plus a 3-pixel margin, so each tile
-                    // fits its preview.
+                    // fits its preview; a report without a preview keeps the tile's own size.
+                    if (tmpPicture.image == null) continue;
                     tmpPicture.Width = tmpPicture.image.Width + 3;
                     tmpPicture.Height = tmpPicture.image.Height + 3;
                 }
@@ -318,6 +319,7 @@ namespace Common
             catch (Exception ex)
             {
                 MessageBox.Show(str_报错位置 + "发生错误点：" + ex.Message);
+                DialogResult = DialogResult.None;
             }
         }
 
@@ -483,7 +485,7 @@ namespace Common
             // 
             // FrmD_选择网络报表样式
             // 
-            this.AcceptButton = this.btn_Cancel;
+            this.AcceptButton = this.btn_Ok;
             this.ClientSize = new System.Drawing.Size(884, 562);
             this.Font = new System.Drawing.Font("宋体", 10.5F);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Sizable;

@@ -935,6 +935,8 @@ ToolStripMenuItem formatMenu;
             this.axGRDesigner.OcxState = ((System.Windows.Forms.AxHost.State)(resources.GetObject("axGRDesigner.OcxState")));
             this.axGRDesigner.Size = new System.Drawing.Size(556, 393);
             this.axGRDesigner.TabIndex = 1;
+            this.axGRDesigner.SaveReport += new System.EventHandler(this.axGRDesigner_SaveReport);
+            this.axGRDesigner.OpenReport += new System.EventHandler(this.axGRDesigner_OpenReport);
             // 
             // openFileDialog
             // 

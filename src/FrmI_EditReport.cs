@@ -161,10 +161,6 @@ namespace Common
         }
         private void anotherSaveMenuItem_Click(object sender, EventArgs e)
         {
-	        // Save-as does nothing until the template has a path, so an unsaved new template can
-	        // only get a path through Save.
-	        if (currentReportFullPath == string.Empty) 
-                return; 
 	        AsSaveReport();
         }
         private void exitMenuItem_Click(object sender, EventArgs e)
@@ -223,7 +219,8 @@ namespace Common
         }
         private void axGRDesigner_OpenReport(object sender, EventArgs e)
         {
-           
+            axGRDesigner.DefaultAction = false;
+            OpenReport();
         }
 
         private void toolbarMenuItem_Click(object sender, EventArgs e)

@@ -101,5 +101,12 @@ namespace Frame
         /// </summary>
         public static string reg_type = "";
         #endregion
+
+        #region 报表
+        /// <summary>
+        /// 本地报表文件夹，以目录分隔符结尾
+        /// </summary>
+        public static string ReportPath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Report") + System.IO.Path.DirectorySeparatorChar;
+        #endregion
     }
 }
