@@ -1,6 +1,6 @@
 // Stand-in for Grid++Report's designer control (AxgrdesLib.AxGRDesigner, an ActiveX designer that
 // can't be had here). It is not rebuilt: it holds the template, shows its text in a box where it can
-// be edited (setting Report or Reload shows it, Post takes the edits back), and its toolbar's 打开 and 保存 raise
+// be edited (setting Report or Reload shows it, Post takes typed edits back), and its toolbar's 打开 and 保存 raise
 // OpenReport and SaveReport. The designer actions and inserts draw nothing.
 using System;
 using System.ComponentModel;
@@ -52,11 +52,13 @@ namespace AxgrdesLib
         public void Reload()
         {
             _text.Lines = ((GridppReportClass)Report).Lines.ToArray();
+            _text.Modified = false;
         }
 
         public void Post()
         {
-            ((GridppReportClass)Report).Lines = new System.Collections.Generic.List<string>(_text.Lines);
+            if (_text.Modified) ((GridppReportClass)Report).Lines = new System.Collections.Generic.List<string>(_text.Lines);
+            _text.Modified = false;
         }
 
         public void DoAction(GRDesignerAction action)
