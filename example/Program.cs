@@ -233,6 +233,27 @@ namespace Example
                         + " 金额=" + frm._oFinance_ZiChan.金额 + " 停用=" + frm._oFinance_ZiChan.停用 + " 图片编号=" + frm._oFinance_ZiChan.图片编号);
                 }
             },
+            ["FrmD_选择网络报表样式"] = a =>
+            {
+                // 宿主从报表服务取可下载的报表；这里的替身服务读 FOLDER 里的报表
+                FrmD_选择网络报表样式 frm = new FrmD_选择网络报表样式();
+                frm._type = (Frame.Service1.Web1.enum_FunType)Enum.Parse(typeof(Frame.Service1.Web1.enum_FunType), Arg(a, 0, "发货单"));
+                frm._osReports = new Frame.Service1.Web1.Service1 { Url = Arg(a, 1, "example/报表") }.Get_Reports();
+                System.IO.Directory.CreateDirectory(global_Set.ReportPath);
+                Console.WriteLine(frm.ShowDialog());
+                if (frm.DialogResult == DialogResult.OK)
+                {
+                    string file = global_Set.ReportPath + FrmD_选择网络报表样式.return_物理报表文件名(frm._type, "详细发货");
+                    Console.WriteLine(file + " " + new System.IO.FileInfo(file).Length + " 字节");
+                }
+            },
+            ["FrmI_EditReport"] = a =>
+            {
+                FrmI_EditReport frm = new FrmI_EditReport();
+                frm._reportPath = Arg(a, 0, "");
+                frm.ShowDialog();
+                Console.WriteLine("currentReportFullPath=" + frm.currentReportFullPath);
+            },
         };
 
         private static string Arg(string[] a, int i, string defaultValue)
