@@ -140,6 +140,13 @@ namespace Example
                 Console.WriteLine(frm.ShowDialog());
                 Console.WriteLine("查询方式=" + frm._queryStyle + " 查询模式=" + frm._str_查询模式 + " 启用条码包含功能=" + global_Set.is_启用条码包含功能);
             },
+            ["Frm_帐套"] = a =>
+            {
+                Frm_帐套 frm = new Frm_帐套();
+                frm._conMsg = new ConnectMsg();
+                Console.WriteLine(frm.ShowDialog());
+                Console.WriteLine("连接的数据库=" + base_db.dbFunction.DbConnect1.Database + " 帐套=" + global_Set.sIniDataBase);
+            },
         };
 
         private static string Arg(string[] a, int i, string defaultValue)

@@ -82,6 +82,7 @@ namespace Common
         {
             if (dgv_账套.CurrentRow == null)
             {
+                this.DialogResult = DialogResult.None;
                 return;
             }
             // The cell comes from the designer column bound to the "name" field of the listed data

@@ -21,6 +21,7 @@ namespace Frame
             sIniUser = CommonX.LoadReg("本机设置", "数据库", "用户", sIniUser);
             sIniPassword = CommonX.LoadReg("本机设置", "数据库", "密码", sIniPassword);
             sIniDataBase = CommonX.LoadReg("本机设置", "数据库", "帐套", sIniDataBase);
+            sDBToolPwd = CommonX.LoadReg("本机设置", "数据库", "工具密码", sDBToolPwd);
             return true;
         }
 
@@ -31,6 +32,15 @@ namespace Frame
                 && CommonX.SaveReg("本机设置", "数据库", "密码", sIniPassword)
                 && CommonX.SaveReg("本机设置", "数据库", "帐套", sIniDataBase);
         }
+
+        /// <summary>
+        /// 数据库工具 SG_Manager 的密码；未设置时（null）工具打不开
+        /// </summary>
+        public static string sDBToolPwd = null;
+        /// <summary>
+        /// 数据库为 Access 文件；这里用 PostgreSQL，总为 false
+        /// </summary>
+        public static bool isAccessDatabase = false;
         #endregion
 
         #region 服务器设置
