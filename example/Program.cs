@@ -254,6 +254,13 @@ namespace Example
                 frm.ShowDialog();
                 Console.WriteLine("currentReportFullPath=" + frm.currentReportFullPath);
             },
+            ["Frm_帐套"] = a =>
+            {
+                Frm_帐套 frm = new Frm_帐套();
+                frm._conMsg = new ConnectMsg();
+                Console.WriteLine(frm.ShowDialog());
+                Console.WriteLine("连接的数据库=" + base_db.dbFunction.DbConnect1.Database + " 帐套=" + global_Set.sIniDataBase);
+            },
         };
 
         private static string Arg(string[] a, int i, string defaultValue)

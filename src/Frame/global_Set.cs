@@ -26,6 +26,7 @@ namespace Frame
             sIniPassword = CommonX.LoadReg("本机设置", "数据库", "密码", sIniPassword);
             sIniDataBase = CommonX.LoadReg("本机设置", "数据库", "帐套", sIniDataBase);
             str_本机业务员ID = CommonX.LoadReg("本机设置", "业务", "本机业务员ID", str_本机业务员ID);
+            sDBToolPwd = CommonX.LoadReg("本机设置", "数据库", "工具密码", sDBToolPwd);
             return true;
         }
 
@@ -37,6 +38,15 @@ namespace Frame
                 && CommonX.SaveReg("本机设置", "数据库", "帐套", sIniDataBase)
                 && CommonX.SaveReg("本机设置", "业务", "本机业务员ID", str_本机业务员ID);
         }
+
+        /// <summary>
+        /// 数据库工具 SG_Manager 的密码；未设置时（null）工具打不开
+        /// </summary>
+        public static string sDBToolPwd = null;
+        /// <summary>
+        /// 数据库为 Access 文件；这里用 PostgreSQL，总为 false
+        /// </summary>
+        public static bool isAccessDatabase = false;
         #endregion
 
         #region 服务器设置
