@@ -37,3 +37,12 @@ create table 现存量 (
     数量 numeric(18, 4) not null default 0
 );
 create view tb_NowLib as select * from 现存量;
+
+-- issue 13: 商品分类（FrmD_GoodType、FrmD_SelectGoodsType、GoodsTree）；下级的分类编号以上级的开头
+create table tg_GoodsType (
+    分类ID serial primary key,
+    分类编号 varchar(50) not null default '',
+    名称 varchar(50) not null default '',
+    上级ID int not null default 0,
+    序号 int not null default 0
+);

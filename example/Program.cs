@@ -140,6 +140,33 @@ namespace Example
                 Console.WriteLine(frm.ShowDialog());
                 Console.WriteLine("查询方式=" + frm._queryStyle + " 查询模式=" + frm._str_查询模式 + " 启用条码包含功能=" + global_Set.is_启用条码包含功能);
             },
+            ["FrmD_GoodType"] = a =>
+            {
+                // 新增 [上级名称] / 修改 名称；确定后由宿主保存对话框交回的分类
+                FrmD_GoodType frm = new FrmD_GoodType();
+                Parameters.o_GoodsType o = a.Length > 1 ? Parameters.biz_GoodsType.Query_oByCond("名称=@名称", "@名称", a[1]) : null;
+                frm._isNew = Arg(a, 0, "新增") != "修改";
+                frm._ParentType = frm._isNew ? o : null;
+                frm._EditTypeID = o != null ? o.分类ID : 0;
+                Console.WriteLine(frm.ShowDialog());
+                if (frm.DialogResult == DialogResult.OK)
+                {
+                    o = frm._oGoodsType;
+                    Console.WriteLine((frm._isNew ? Parameters.biz_GoodsType.Add(o) : Parameters.biz_GoodsType.Modify(o)) + " 分类ID=" + o.分类ID
+                        + " 分类编号=" + o.分类编号 + " 名称=" + o.名称 + " 上级ID=" + o.上级ID + " 序号=" + o.序号);
+                }
+            },
+            ["FrmD_SelectGoodsType"] = a =>
+            {
+                FrmD_SelectGoodsType frm = new FrmD_SelectGoodsType();
+                frm._CheckBoxes = Arg(a, 0, "") == "multi";
+                Console.WriteLine(frm.ShowDialog());
+                if (frm.DialogResult == DialogResult.OK)
+                {
+                    Console.WriteLine(frm._CheckBoxes ? "分类编号=" + frm._GoodTypeNums
+                        : "分类编号=" + frm._oGoodsType.分类编号 + " 名称=" + frm._oGoodsType.名称 + " 全路径名=" + frm._GoodsTypeName);
+                }
+            },
         };
 
         private static string Arg(string[] a, int i, string defaultValue)

@@ -87,8 +87,8 @@ namespace Common
             {
                 Parameters.o_GoodsType o_GoodsType = frm._oGoodsType;
 
-                txt_商品分类.Text = this._GoodsTypeName = o_GoodsType.类型名称.ToString();
-                _GoodsTypeNumber = o_GoodsType.类型编码.ToString();
+                txt_商品分类.Text = this._GoodsTypeName = o_GoodsType.名称.ToString();
+                _GoodsTypeNumber = o_GoodsType.分类编号.ToString();
             }
         }
 

@@ -178,10 +178,10 @@ namespace Common
 			//显示-树形
 			tree_Menu.CheckBoxes = _CheckBoxes;
 			tree_Menu.canEditTree = _CanEditTree;
-			tree_Menu.Refresh_Tree();
+			tree_Menu.Refresh_商品分类树();
 
 			//勾选-树形
-			SetNodeState(tree_Menu.Nodes[0],_GoodTypeNums);
+			SetNodeState(tree_Menu.Nodes.Count > 0 ? tree_Menu.Nodes[0] : null,_GoodTypeNums);
 		}
 
 		//进入时设置焦点

@@ -247,7 +247,7 @@ namespace Common
                     o_GoodsType oGoodsType = (o_GoodsType)Tree_Goods.SelectedNode.Tag;
                     // Category codes are matched by prefix, so a parent type also includes every
                     // child type whose code starts with it.
-                    strResult += " and (所属类型  like  '" + oGoodsType.Fildname_代码 + "%')";
+                    strResult += " and (所属类型  like  '" + oGoodsType.分类编号 + "%')";
                 }
             }
 

@@ -106,7 +106,7 @@ namespace Common
                         if (oGoodsType != null)
                         {
                             // The type name is left unset when the type row cannot be found.
-                            frmD_InputGoods._GoodsTypeName = oGoodsType._Name;
+                            frmD_InputGoods._GoodsTypeName = oGoodsType.名称;
                         }
                         // A Cancel result leaves the list as it is. Any other result reloads it.
                         if (frmD_InputGoods.ShowDialog() == System.Windows.Forms.DialogResult.Cancel) return;
@@ -150,7 +150,7 @@ namespace Common
                         frmD_InputGoods._GoodsTypeNumber = oGoods._GoodsTypeNumber;
                         if (oGoodsType != null)
                         {
-                            frmD_InputGoods._GoodsTypeName = oGoodsType._Name;
+                            frmD_InputGoods._GoodsTypeName = oGoodsType.名称;
                         }
                         if (frmD_InputGoods.ShowDialog() == System.Windows.Forms.DialogResult.Cancel) return;
                         Refresh_商品资料列表();

@@ -122,7 +122,7 @@ namespace Common
                 // Looks up the category whose code equals the newly generated one; quotes are
                 // doubled so the code is a valid SQL string literal. If found, the new sequence
                 // number is one past its 序号, otherwise it starts at 1.
-                var oGoodsTemp = biz_GoodsType.Query_oByCond("i分类编号='" + (oGoodsType.分类编号 ?? "").Replace("'", "''") + "'");
+                var oGoodsTemp = biz_GoodsType.Query_oByCond("分类编号='" + (oGoodsType.分类编号 ?? "").Replace("'", "''") + "'");
 
                 if (oGoodsTemp != null)
                 {
@@ -143,7 +143,7 @@ namespace Common
 
                 if (this._oGoodsType == null)
                 {
-                    MessageBox.Show("该商品分类编号已存在！");
+                    MessageBox.Show("该商品分类已不存在！");
                     return;
                 }
 
@@ -279,7 +279,7 @@ namespace Common
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(35, 14);
             this.label1.TabIndex = 6;
-            this.label1.Text = "编号:";
+            this.label1.Text = "名称:";
             // 
             // label2
             // 
@@ -288,7 +288,7 @@ namespace Common
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(35, 14);
             this.label2.TabIndex = 6;
-            this.label2.Text = "名称:";
+            this.label2.Text = "编号:";
             // 
             // txt_名称
             // 
