@@ -88,3 +88,12 @@ create table Finance_ZiChan (
     停用 int not null default 0,
     图片编号 varchar(20)
 );
+
+-- issue 13: 商品分类（FrmD_GoodType、FrmD_SelectGoodsType、GoodsTree）；下级的分类编号以上级的开头
+create table tg_GoodsType (
+    分类ID serial primary key,
+    分类编号 varchar(50) not null default '',
+    名称 varchar(50) not null default '',
+    上级ID int not null default 0,
+    序号 int not null default 0
+);
