@@ -37,3 +37,50 @@ create table 现存量 (
     数量 numeric(18, 4) not null default 0
 );
 create view tb_NowLib as select * from 现存量;
+
+-- issue 16: 商品、现存量的批次列、序列号、成本调价记录（FrmD_选择批次, FrmD_rec_NowLib_serial, FrmD_成本调价）
+create table 商品 (
+    商品ID serial primary key,
+    品名 varchar(100) not null default '',
+    规格 varchar(100) not null default '',
+    单位 varchar(20) not null default '',
+    进价 numeric(18, 4) not null default 0,
+    库存总金额 numeric(18, 2) not null default 0
+);
+
+-- 批次：供应商 是入库时的供应商名称
+alter table 现存量
+    add column 批号 varchar(50) not null default '',
+    add column 供应商ID int not null default 0,
+    add column 供应商 varchar(100) not null default '',
+    add column 有效期 date,
+    add column 入库日期 date not null default current_date;
+drop view tb_NowLib;
+create view tb_NowLib as
+    select 现存量.*, 仓库.仓库名称, 商品.单位
+    from 现存量 left join 仓库 on 仓库.仓库ID = 现存量.仓库ID left join 商品 on 商品.商品ID = 现存量.商品ID;
+
+create table 现存量序列号 (
+    序列号 varchar(50) primary key,
+    商品ID int not null default 0,
+    备注 varchar(50) not null default ''
+);
+
+create table 成本调价记录 (
+    调价ID serial primary key,
+    商品ID int not null,
+    当时金额 numeric(18, 2) not null default 0,
+    调后进价 numeric(18, 4) not null default 0,
+    日期 date not null,
+    备注 varchar(100) not null default '',
+    操作员 varchar(50) not null default ''
+);
+
+-- 例子（./run.sh FrmD_选择批次 …）用的仓库、商品、库存和序列号
+insert into 仓库 (仓库名称) values ('总仓'), ('门店');
+insert into 商品 (品名, 规格, 单位, 进价, 库存总金额) values ('铅笔', 'HB', '支', 1.2, 36), ('计算器', 'M-12', '台', 50, 0);
+insert into 现存量 (商品ID, 仓库ID, 数量, 批号, 供应商, 有效期, 入库日期) values
+    (1, 1, 20, 'P2401', '文具厂', '2027-12-31', '2024-01-05'),
+    (1, 2, 10, 'P2403', '文具厂', '2028-03-31', '2024-03-01'),
+    (2, 1, 0, 'J2402', '电子厂', null, '2024-02-10');
+insert into 现存量序列号 (序列号, 商品ID, 备注) values ('SN0001', 2, '');

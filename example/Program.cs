@@ -140,6 +140,35 @@ namespace Example
                 Console.WriteLine(frm.ShowDialog());
                 Console.WriteLine("查询方式=" + frm._queryStyle + " 查询模式=" + frm._str_查询模式 + " 启用条码包含功能=" + global_Set.is_启用条码包含功能);
             },
+            ["FrmD_选择批次"] = a =>
+            {
+                FrmD_选择批次 frm = new FrmD_选择批次();
+                frm.goods = Parameters.biz_Goods.Get_o("品名=@品名", "@品名", Arg(a, 0, ""));
+                if (a.Length > 2)
+                {
+                    frm.int_仓库ID = Parameters.biz_Lib.Query_osByCond("仓库名称=@仓库名称", "@仓库名称", a[1]).objs[0].仓库ID;
+                }
+                frm.deci_拆分数量 = decimal.Parse(a[a.Length - 1]);
+                Console.WriteLine(frm.ShowDialog() == DialogResult.OK ? "OK 库存ID=" + frm.int_库存ID : "Cancel");
+            },
+            ["FrmD_rec_NowLib_serial"] = a =>
+            {
+                FrmD_rec_NowLib_serial frm = new FrmD_rec_NowLib_serial();
+                frm.str_序列号 = Arg(a, 0, "");
+                frm.str_备注 = (string)base_db.dbFunction.ExecuteScalar("select 备注 from 现存量序列号 where 序列号=@序列号", "@序列号", frm.str_序列号) ?? "";
+                Console.WriteLine(frm.ShowDialog());
+                Console.WriteLine("备注=" + base_db.dbFunction.ExecuteScalar("select 备注 from 现存量序列号 where 序列号=@序列号", "@序列号", frm.str_序列号));
+            },
+            ["FrmD_成本调价"] = a =>
+            {
+                global_Set.sNowOperatorName = "管理员";
+                FrmD_成本调价 frm = new FrmD_成本调价();
+                frm._oGoods = Parameters.biz_Goods.Get_o("品名=@品名", "@品名", Arg(a, 0, ""));
+                frm._进价 = frm._oGoods.进价.ToString("0.####");
+                Console.WriteLine(frm.ShowDialog());
+                Parameters.o_Goods o = Parameters.biz_Goods.Get_o("商品ID=@商品ID", "@商品ID", frm._oGoods.商品ID);
+                Console.WriteLine("进价=" + o.进价.ToString("0.####") + " 库存总金额=" + o.库存总金额.ToString("0.00"));
+            },
         };
 
         private static string Arg(string[] a, int i, string defaultValue)

@@ -60,9 +60,7 @@ namespace Common
                 return;
             }
 
-            // Compares trimmed new text against the untrimmed old text as strings, so "5" and
-            // "5.00" count as different prices.
-            if (txt_调后价格.Text.Trim() == txt_调前价格.Text)
+            if (DataType.strToDecimal(txt_调后价格.Text) == DataType.strToDecimal(txt_调前价格.Text))
             {
                 MessageBox.Show("调价价格相同");
                 txt_调后价格.Focus();

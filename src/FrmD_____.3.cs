@@ -41,6 +41,7 @@ namespace Common
         private void FrmD_选择批次_Load(object sender, EventArgs e)
         {
             dgv_NowLib.AutoGenerateColumns = false;
+            仓库.Visible = int_仓库ID == 0;
 
             string str_Sql;
             db_NowLib dbNowLib = new db_NowLib();

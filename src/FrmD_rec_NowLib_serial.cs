@@ -193,6 +193,7 @@ namespace Common
             if (txt_序列号.Text == "")
             {
                 MessageBox.Show("请输入序列号。");
+                this.DialogResult = DialogResult.None;
                 return;
             }
             myoData.备注 = txt_备注.Text;

@@ -15,5 +15,22 @@ namespace Frame
             decimal d;
             return obj != null && decimal.TryParse(obj.ToString().Trim(), out d) ? d : 0m;
         }
+
+        /// <summary>
+        /// 文本转为decimal，空或不是数字时为0
+        /// </summary>
+        public static decimal strToDecimal(string str)
+        {
+            return decimal_from_obj(str);
+        }
+
+        /// <summary>
+        /// 文本转为int，空或不是整数时为0
+        /// </summary>
+        public static int strToInt(string str)
+        {
+            int i;
+            return int.TryParse((str ?? "").Trim(), out i) ? i : 0;
+        }
     }
 }

@@ -44,6 +44,14 @@ namespace Frame
         /// 条码部分匹配；与 条码包含功能 不能同时启用
         /// </summary>
         public static bool is启用条码部分匹配 = false;
+        /// <summary>
+        /// 允许出库后库存为负
+        /// </summary>
+        public static bool Allow产生负库存 = false;
+        /// <summary>
+        /// 虚拟库存的显示方式（"按仓库"…）
+        /// </summary>
+        public static string type_显示虚拟库存方式 = "按仓库";
 
         private static string GetServerSetting(string name, string defaultValue)
         {
@@ -70,6 +78,7 @@ namespace Frame
                 _dtServerSetting = base_db.dbFunction.GetDataTable("select 设置名称, 设置值 from 系统设置");
                 is_启用条码包含功能 = GetServerSetting("启用条码包含功能", bool.FalseString) == bool.TrueString;
                 is启用条码部分匹配 = GetServerSetting("启用条码部分匹配", bool.FalseString) == bool.TrueString;
+                Allow产生负库存 = GetServerSetting("允许产生负库存", bool.FalseString) == bool.TrueString;
                 return true;
             }
             catch (Exception ex)
@@ -85,6 +94,7 @@ namespace Frame
             {
                 SetServerSetting("启用条码包含功能", is_启用条码包含功能);
                 SetServerSetting("启用条码部分匹配", is启用条码部分匹配);
+                SetServerSetting("允许产生负库存", Allow产生负库存);
                 return LoadAll_ServerSetting();
             }
             catch (Exception ex)
@@ -100,6 +110,13 @@ namespace Frame
         /// 注册版本，由宿主程序设置
         /// </summary>
         public static string reg_type = "";
+        #endregion
+
+        #region 操作员
+        /// <summary>
+        /// 宿主程序登录的操作员
+        /// </summary>
+        public static string sNowOperatorName = "";
         #endregion
     }
 }

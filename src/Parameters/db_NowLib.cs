@@ -18,5 +18,18 @@ namespace Parameters
         {
             return base_db.dbFunction.GetDataTable(db_Mapper.SelectSql(tableName, strCond), nameValues);
         }
+
+        /// <summary>
+        /// 库存记录列表：strSql 查出的行，放在名为 strTableName 的表里。
+        /// 虚拟库存（未过账单据的数量）不在本库中，is_虚拟库存 与 显示虚拟库存方式 不改变结果
+        /// </summary>
+        public DataSet Get_当前库存列表(string strSql, string strTableName, bool is_虚拟库存, string str_显示虚拟库存方式)
+        {
+            DataSet ds = new DataSet();
+            DataTable dt = base_db.dbFunction.GetDataTable(strSql);
+            dt.TableName = strTableName;
+            ds.Tables.Add(dt);
+            return ds;
+        }
     }
 }

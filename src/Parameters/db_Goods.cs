@@ -1,0 +1,22 @@
+using Frame.Database;
+
+namespace Parameters
+{
+    /// <summary>
+    /// 表 商品
+    /// </summary>
+    public class db_Goods
+    {
+        public const string tableName = "商品";
+        public const string keyName = "商品ID";
+
+        /// <summary>
+        /// 改商品的成本价，库存总金额按现存量重算
+        /// </summary>
+        public int Update_进价(int 商品ID, decimal 进价)
+        {
+            return base_db.dbFunction.ExecuteSQL("update 商品 set 进价=@进价, 库存总金额=@进价*(select coalesce(sum(数量), 0) from 现存量 where 商品ID=@商品ID) where 商品ID=@商品ID",
+                "@进价", 进价, "@商品ID", 商品ID);
+        }
+    }
+}
