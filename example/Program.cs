@@ -169,6 +169,18 @@ namespace Example
                 Parameters.o_Goods o = Parameters.biz_Goods.Get_o("商品ID=@商品ID", "@商品ID", frm._oGoods.商品ID);
                 Console.WriteLine("进价=" + o.进价.ToString("0.####") + " 库存总金额=" + o.库存总金额.ToString("0.00"));
             },
+            ["FrmD_Goods条码批量生成"] = a =>
+            {
+                // 宿主当前显示的商品：参数中的品名，没有参数时全部商品
+                List<Parameters.o_Goods> shown = new List<Parameters.o_Goods>(Parameters.biz_Goods.QueryBy条码("").objs);
+                FrmD_Goods条码批量生成 frm = new FrmD_Goods条码批量生成();
+                frm.list_goods = a.Length == 0 ? shown : shown.FindAll(g => Array.IndexOf(a, g.品名) >= 0);
+                Console.WriteLine(frm.ShowDialog());
+                foreach (Parameters.o_Goods g in Parameters.biz_Goods.QueryBy条码("select * from 商品 order by 商品ID").objs)
+                {
+                    Console.WriteLine(g.商品ID + " " + g.品名 + " " + g.条码);
+                }
+            },
         };
 
         private static string Arg(string[] a, int i, string defaultValue)

@@ -89,13 +89,12 @@ namespace Common
             string strwhere = Biz_Goods条码规则.getTodaySqlWhere(Biz_Goods条码规则.get_商品规则());
 
             Parameters.db_Goods db_goods = new db_Goods();
-            System.Data.DataSet ds = db_goods.SelectByCond(strwhere);
-            if (ds != null)
+            System.Data.DataSet ds = db_goods.SelectByCond(strwhere + " order by 条码 desc");
+            if (ds != null && ds.Tables[0].Rows.Count > 0)
             {
-                // Continues from the number in the first returned row, so today's last number is
-                // expected there; e.g. a stored number of 41 makes numbering start at 42. If the
-                // query returns no DataSet, numbering restarts at 1.
-                int number = DataType.strToInt(Biz_Goods条码规则.get_数字(ds.Tables[0].Rows[0]["数字"].ToString(), Biz_Goods条码规则.get_商品规则())) + 1;
+                // Continues from today's highest barcode, the first row; e.g. a number of 41 makes
+                // numbering start at 42. With no barcode today, numbering restarts at 1.
+                int number = DataType.strToInt(Biz_Goods条码规则.get_数字(ds.Tables[0].Rows[0]["条码"].ToString(), Biz_Goods条码规则.get_商品规则())) + 1;
 
                 startNumber = number;
             }
@@ -132,7 +131,7 @@ namespace Common
                 string where = "";
                 if (chk_条码.Checked != true)
                 {
-                    where = " 条码='' ";
+                    where = " (条码='' or 条码 is null) ";
                 }
 
                 os_Goods gcs = Parameters.biz_Goods.QueryBy条码(where);

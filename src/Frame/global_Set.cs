@@ -52,6 +52,16 @@ namespace Frame
         /// 虚拟库存的显示方式（"按仓库"…）
         /// </summary>
         public static string type_显示虚拟库存方式 = "按仓库";
+        /// <summary>
+        /// 1 = 一个商品可有多个条码
+        /// </summary>
+        public static int UseMultiCode = 0;
+        /// <summary>
+        /// 新商品没填条码时按商品条码规则生成（Biz_Goods条码规则）
+        /// </summary>
+        public static bool is_商品条码生成 = false;
+        public static string str_商品条码前缀 = "";
+        public static int i商品条码数字位数 = 4;
 
         private static string GetServerSetting(string name, string defaultValue)
         {
@@ -79,6 +89,10 @@ namespace Frame
                 is_启用条码包含功能 = GetServerSetting("启用条码包含功能", bool.FalseString) == bool.TrueString;
                 is启用条码部分匹配 = GetServerSetting("启用条码部分匹配", bool.FalseString) == bool.TrueString;
                 Allow产生负库存 = GetServerSetting("允许产生负库存", bool.FalseString) == bool.TrueString;
+                UseMultiCode = int.Parse(GetServerSetting("使用多条码", "0"));
+                is_商品条码生成 = GetServerSetting("商品条码生成", bool.FalseString) == bool.TrueString;
+                str_商品条码前缀 = GetServerSetting("商品条码前缀", "");
+                i商品条码数字位数 = int.Parse(GetServerSetting("商品条码数字位数", "4"));
                 return true;
             }
             catch (Exception ex)
@@ -95,6 +109,10 @@ namespace Frame
                 SetServerSetting("启用条码包含功能", is_启用条码包含功能);
                 SetServerSetting("启用条码部分匹配", is启用条码部分匹配);
                 SetServerSetting("允许产生负库存", Allow产生负库存);
+                SetServerSetting("使用多条码", UseMultiCode);
+                SetServerSetting("商品条码生成", is_商品条码生成);
+                SetServerSetting("商品条码前缀", str_商品条码前缀);
+                SetServerSetting("商品条码数字位数", i商品条码数字位数);
                 return LoadAll_ServerSetting();
             }
             catch (Exception ex)

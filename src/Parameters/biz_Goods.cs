@@ -24,5 +24,43 @@ namespace Parameters
                 return null;
             }
         }
+
+        /// <summary>
+        /// 按条码条件查出的商品（空条件：全部商品）
+        /// </summary>
+        public static os_Goods QueryBy条码(string strWhere)
+        {
+            try
+            {
+                return new os_Goods { objs = db_Mapper.ToObjects<o_Goods>(new db_Goods().SelectByCond(strWhere).Tables[0]) };
+            }
+            catch (Exception ex)
+            {
+                base_db.dbFunction.sErrMsg = ex.Message;
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// 按商品ID保存各商品的条码，全部成功或全部不改
+        /// </summary>
+        public static bool modify条码ById(o_Goods[] gs)
+        {
+            try
+            {
+                base_db.dbFunction.BeginTransaction();
+                foreach (o_Goods o in gs)
+                {
+                    new db_Goods().Update_条码(o);
+                }
+                base_db.dbFunction.Commit();
+                return true;
+            }
+            catch (Exception ex)
+            {
+                base_db.dbFunction.RollBack(ex);
+                return false;
+            }
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System.Data;
 using Frame.Database;
 
 namespace Parameters
@@ -9,6 +10,21 @@ namespace Parameters
     {
         public const string tableName = "商品";
         public const string keyName = "商品ID";
+
+        /// <summary>
+        /// 条件或整条 select 语句查出的商品
+        /// </summary>
+        public DataSet SelectByCond(string strCond)
+        {
+            DataSet ds = new DataSet();
+            ds.Tables.Add(base_db.dbFunction.GetDataTable(db_Mapper.SelectSql(tableName, strCond)));
+            return ds;
+        }
+
+        public int Update_条码(o_Goods o)
+        {
+            return base_db.dbFunction.ExecuteSQL("update 商品 set 条码=@条码 where 商品ID=@商品ID", "@条码", o.条码, "@商品ID", o.商品ID);
+        }
 
         /// <summary>
         /// 改商品的成本价，库存总金额按现存量重算

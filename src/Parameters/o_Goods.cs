@@ -10,6 +10,10 @@ namespace Parameters
         public string 规格 { get; set; } = "";
         public string 单位 { get; set; } = "";
         /// <summary>
+        /// 多条码时是条码的列表
+        /// </summary>
+        public string 条码 { get; set; } = "";
+        /// <summary>
         /// 成本价（Price_进价 同此）
         /// </summary>
         public decimal 进价 { get; set; }
