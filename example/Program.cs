@@ -288,6 +288,47 @@ namespace Example
                         : "分类编号=" + frm._oGoodsType.分类编号 + " 名称=" + frm._oGoodsType.名称 + " 全路径名=" + frm._GoodsTypeName);
                 }
             },
+            ["FrmD_选择批次"] = a =>
+            {
+                FrmD_选择批次 frm = new FrmD_选择批次();
+                frm.goods = Parameters.biz_Goods.Get_o("品名=@品名", "@品名", Arg(a, 0, ""));
+                if (a.Length > 2)
+                {
+                    frm.int_仓库ID = Parameters.biz_Lib.Query_osByCond("仓库名称=@仓库名称", "@仓库名称", a[1]).objs[0].仓库ID;
+                }
+                frm.deci_拆分数量 = decimal.Parse(a[a.Length - 1]);
+                Console.WriteLine(frm.ShowDialog() == DialogResult.OK ? "OK 库存ID=" + frm.int_库存ID : "Cancel");
+            },
+            ["FrmD_rec_NowLib_serial"] = a =>
+            {
+                FrmD_rec_NowLib_serial frm = new FrmD_rec_NowLib_serial();
+                frm.str_序列号 = Arg(a, 0, "");
+                frm.str_备注 = (string)base_db.dbFunction.ExecuteScalar("select 备注 from 现存量序列号 where 序列号=@序列号", "@序列号", frm.str_序列号) ?? "";
+                Console.WriteLine(frm.ShowDialog());
+                Console.WriteLine("备注=" + base_db.dbFunction.ExecuteScalar("select 备注 from 现存量序列号 where 序列号=@序列号", "@序列号", frm.str_序列号));
+            },
+            ["FrmD_成本调价"] = a =>
+            {
+                global_Set.sNowOperatorName = "管理员";
+                FrmD_成本调价 frm = new FrmD_成本调价();
+                frm._oGoods = Parameters.biz_Goods.Get_o("品名=@品名", "@品名", Arg(a, 0, ""));
+                frm._进价 = frm._oGoods.进价.ToString("0.####");
+                Console.WriteLine(frm.ShowDialog());
+                Parameters.o_Goods o = Parameters.biz_Goods.Get_o("商品ID=@商品ID", "@商品ID", frm._oGoods.商品ID);
+                Console.WriteLine("进价=" + o.进价.ToString("0.####") + " 库存总金额=" + o.库存总金额.ToString("0.00"));
+            },
+            ["FrmD_Goods条码批量生成"] = a =>
+            {
+                // 宿主当前显示的商品：参数中的品名，没有参数时全部商品
+                List<Parameters.o_Goods> shown = new List<Parameters.o_Goods>(Parameters.biz_Goods.QueryBy条码("").objs);
+                FrmD_Goods条码批量生成 frm = new FrmD_Goods条码批量生成();
+                frm.list_goods = a.Length == 0 ? shown : shown.FindAll(g => Array.IndexOf(a, g.品名) >= 0);
+                Console.WriteLine(frm.ShowDialog());
+                foreach (Parameters.o_Goods g in Parameters.biz_Goods.QueryBy条码("select * from 商品 order by 商品ID").objs)
+                {
+                    Console.WriteLine(g.商品ID + " " + g.品名 + " " + g.条码);
+                }
+            },
         };
 
         private static string Arg(string[] a, int i, string defaultValue)

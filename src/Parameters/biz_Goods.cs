@@ -1,0 +1,66 @@
+using System;
+using Frame.Database;
+
+namespace Parameters
+{
+    /// <summary>
+    /// 商品的业务调用；出错时返回 null，原因在 base_db.dbFunction.sErrMsg
+    /// </summary>
+    public static class biz_Goods
+    {
+        /// <summary>
+        /// 条件查出的第一个商品，没有时为 null
+        /// </summary>
+        public static o_Goods Get_o(string strWhere, params object[] nameValues)
+        {
+            try
+            {
+                o_Goods[] objs = db_Mapper.ToObjects<o_Goods>(base_db.dbFunction.GetDataTable(db_Mapper.SelectSql(db_Goods.tableName, strWhere), nameValues));
+                return objs.Length > 0 ? objs[0] : null;
+            }
+            catch (Exception ex)
+            {
+                base_db.dbFunction.sErrMsg = ex.Message;
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// 按条码条件查出的商品（空条件：全部商品）
+        /// </summary>
+        public static os_Goods QueryBy条码(string strWhere)
+        {
+            try
+            {
+                return new os_Goods { objs = db_Mapper.ToObjects<o_Goods>(new db_Goods().SelectByCond(strWhere).Tables[0]) };
+            }
+            catch (Exception ex)
+            {
+                base_db.dbFunction.sErrMsg = ex.Message;
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// 按商品ID保存各商品的条码，全部成功或全部不改
+        /// </summary>
+        public static bool modify条码ById(o_Goods[] gs)
+        {
+            try
+            {
+                base_db.dbFunction.BeginTransaction();
+                foreach (o_Goods o in gs)
+                {
+                    new db_Goods().Update_条码(o);
+                }
+                base_db.dbFunction.Commit();
+                return true;
+            }
+            catch (Exception ex)
+            {
+                base_db.dbFunction.RollBack(ex);
+                return false;
+            }
+        }
+    }
+}
