@@ -147,3 +147,66 @@ insert into 现存量序列号 (序列号, 商品ID, 备注) values ('SN0001', 2
 
 -- issue 20: 商品的条码（FrmD_Goods条码批量生成；条码规则在 系统设置：商品条码前缀、商品条码数字位数）
 alter table 商品 add column 条码 varchar(100);
+
+-- issue 14: 顾客（FrmD_InputCustomer）、顾客与供应商的名称信息（FrmD_添加名称信息）、小资料（btn_SmallDoc、Frm_小资料）
+create table 小资料 (
+    小资料ID serial primary key,
+    资料分类 varchar(20) not null default '',
+    名称 varchar(50) not null default ''
+);
+
+create table 顾客 (
+    顾客ID serial primary key,
+    顾客名称 varchar(50) not null default '',
+    拼音码 varchar(50) not null default '',
+    简码 varchar(50) not null default '',
+    助记码 varchar(50) not null default '',
+    条码 varchar(50) not null default '',
+    证件号码 varchar(30) not null default '',
+    顾客类型ID int not null default 0,
+    顾客分类 varchar(50) not null default '',
+    所属区域 varchar(50) not null default '',
+    生日 timestamp,
+    开户日期 timestamp,
+    联系电话 varchar(30) not null default '',
+    联系方式2 varchar(30) not null default '',
+    传真号 varchar(30) not null default '',
+    QQ varchar(20) not null default '',
+    Email varchar(50) not null default '',
+    联系人 varchar(20) not null default '',
+    顾客地址 varchar(100) not null default '',
+    顾客备注 varchar(100) not null default '',
+    积分 numeric(18, 2) not null default 0,
+    累计积分 numeric(18, 2) not null default 0,
+    累计消费金额 numeric(18, 2) not null default 0,
+    应收额 numeric(18, 2) not null default 0,
+    预收款 numeric(18, 2) not null default 0,
+    期初应收额 numeric(18, 2) not null default 0,
+    期初预收额 numeric(18, 2) not null default 0,
+    欠款限额 numeric(18, 2) not null default 0,
+    是否允许欠款 int not null default 0,
+    已停用 int not null default 0,
+    是否默认顾客 int not null default 0,
+    是否正式会员 int not null default 0,
+    选定价格 varchar(10) not null default '',
+    默认业务员ID int not null default 0,
+    默认资产分类ID int not null default 0
+);
+
+create table 顾客附加信息 (
+    信息ID serial primary key,
+    顾客ID int not null default 0,
+    名称 varchar(50) not null default '',
+    信息 varchar(50) not null default ''
+);
+
+create table 供应商附加信息 (
+    信息ID serial primary key,
+    供应商ID int not null default 0,
+    名称 varchar(50) not null default '',
+    信息 varchar(50) not null default ''
+);
+
+-- 例子（./run.sh btn_SmallDoc 单位、FrmD_InputCustomer EDIT 张三 …）用的小资料和顾客
+insert into 小资料 (资料分类, 名称) values ('单位', '个'), ('单位', '箱'), ('所属区域', '城东'), ('所属区域', '城西');
+insert into 顾客 (顾客名称, 拼音码, 条码, 所属区域, 开户日期, 联系电话) values ('张三', 'ZS', '6900001', '城东', '2024-01-02', '13800000001');

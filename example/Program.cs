@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using Common;
 using Frame;
@@ -327,6 +328,32 @@ namespace Example
                 foreach (Parameters.o_Goods g in Parameters.biz_Goods.QueryBy条码("select * from 商品 order by 商品ID").objs)
                 {
                     Console.WriteLine(g.商品ID + " " + g.品名 + " " + g.条码);
+                }
+            },
+            ["btn_SmallDoc"] = a =>
+            {
+                // 宿主窗体上的一个小资料下拉框和它旁边的 "..." 按钮
+                Form host = new Form { Text = "btn_SmallDoc", Width = 300, Height = 100 };
+                MyComboBox cb = new MyComboBox { Name = "cb_小资料", Left = 10, Top = 10, Width = 200 };
+                btn_SmallDoc btn = new btn_SmallDoc { Name = "btn_小资料", Left = 215, Top = 10 };
+                btn.Set_资料分类 = (Small_Class)Enum.Parse(typeof(Small_Class), Arg(a, 0, "单位"));
+                btn.Set_绑定MyComboBox = cb;
+                cb.option = Arg(a, 0, "单位");
+                host.Controls.Add(cb);
+                host.Controls.Add(btn);
+                host.ShowDialog();
+                Console.WriteLine(cb.Text + ": " + string.Join(",", new List<object>(cb.Items.Cast<object>())));
+            },
+            ["FrmD_添加名称信息"] = a =>
+            {
+                FrmD_添加名称信息 frm = new FrmD_添加名称信息();
+                Parameters.o_Customer oc = Parameters.biz_Customer.GetList("顾客名称=@顾客名称", "@顾客名称", Arg(a, 1, "")).objs[0];
+                frm._OperatType = OperatType.Type_顾客新增详细信息;
+                frm._ID_顾客 = oc.顾客ID.ToString();
+                Console.WriteLine(frm.ShowDialog());
+                foreach (Parameters.o_CustomerAppend o in Parameters.biz_CustomerAppend.Query_osByCond("顾客ID=@顾客ID", "@顾客ID", oc.顾客ID).objs)
+                {
+                    Console.WriteLine(o.信息ID + " " + o.名称 + "=" + o.信息);
                 }
             },
         };

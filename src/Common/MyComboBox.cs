@@ -1,4 +1,6 @@
+using System.Data;
 using System.Windows.Forms;
+using Frame.Database;
 using DevComponents.DotNetBar.Controls;
 
 namespace Common
@@ -21,7 +23,50 @@ namespace Common
         public bool allowDown { get; set; }
         public bool allowEnter { get; set; }
         public EnumContentType ContentType { get; set; }
-        public string option { get; set; } = "";
+        private string _option = "";
+
+        /// <summary>
+        /// 小资料类别（表 小资料 的 资料分类）：设为非空时列表重新载入该类别的名称
+        /// </summary>
+        public string option
+        {
+            get { return _option; }
+            set
+            {
+                _option = value ?? "";
+                if (_option == "")
+                {
+                    return;
+                }
+                this.Items.Clear();
+                foreach (DataRow dr in base_db.dbFunction.GetDataTable("select 名称 from 小资料 where 资料分类=@资料分类 order by 小资料ID", "@资料分类", _option).Rows)
+                {
+                    this.Items.Add(dr["名称"].ToString());
+                }
+            }
+        }
+
+        /// <summary>
+        /// 载入小资料类别 strOption 的列表
+        /// </summary>
+        public void SetInitValue(string strOption)
+        {
+            option = strOption;
+        }
+
+        public void LoadParameter(string strOption)
+        {
+            option = strOption;
+        }
+
+        /// <summary>
+        /// false 时不能选也不能输入
+        /// </summary>
+        public bool Editable
+        {
+            get { return this.Enabled; }
+            set { this.Enabled = value; }
+        }
 
         protected override void OnKeyDown(KeyEventArgs e)
         {
