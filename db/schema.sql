@@ -210,3 +210,14 @@ create table 供应商附加信息 (
 -- 例子（./run.sh btn_SmallDoc 单位、FrmD_InputCustomer EDIT 张三 …）用的小资料和顾客
 insert into 小资料 (资料分类, 名称) values ('单位', '个'), ('单位', '箱'), ('所属区域', '城东'), ('所属区域', '城西');
 insert into 顾客 (顾客名称, 拼音码, 条码, 所属区域, 开户日期, 联系电话) values ('张三', 'ZS', '6900001', '城东', '2024-01-02', '13800000001');
+
+create table 顾客类型 (
+    顾客类型ID serial primary key,
+    名称 varchar(20) not null default '',
+    Ndiscount numeric(18, 4) not null default 1
+);
+
+-- 收款方式：有效 = 未停用
+alter table Finance_ZiChan add column 有效 int generated always as (1 - 停用) stored;
+
+insert into 顾客类型 (名称, Ndiscount) values ('零售', 1), ('批发', 0.85);

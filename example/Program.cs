@@ -356,6 +356,25 @@ namespace Example
                     Console.WriteLine(o.信息ID + " " + o.名称 + "=" + o.信息);
                 }
             },
+            ["FrmD_InputCustomer"] = a =>
+            {
+                FrmD_InputCustomer frm = new FrmD_InputCustomer();
+                frm._strOperatorType = Arg(a, 0, "ADD");
+                if (a.Length > 1)
+                {
+                    frm._oCustomer = Parameters.biz_Customer.GetList("顾客名称=@顾客名称", "@顾客名称", a[1]).objs[0];
+                }
+                Console.WriteLine(frm.ShowDialog());
+                if (frm.DialogResult == DialogResult.OK)
+                {
+                    Parameters.o_Customer o = Parameters.biz_Customer.GetList("顾客ID=@顾客ID", "@顾客ID", frm._oCustomer.顾客ID).objs[0];
+                    Console.WriteLine(o.顾客ID + " " + o.顾客名称 + " " + o.拼音码 + " " + o.条码 + " " + o.所属区域 + " 类型" + o.顾客类型ID + " 业务员" + o.默认业务员ID + " 付款" + o.默认资产分类ID);
+                    foreach (Parameters.o_CustomerAppend x in Parameters.biz_CustomerAppend.Query_osByCond("顾客ID=@顾客ID", "@顾客ID", o.顾客ID).objs)
+                    {
+                        Console.WriteLine("  " + x.名称 + "=" + x.信息);
+                    }
+                }
+            },
         };
 
         private static string Arg(string[] a, int i, string defaultValue)

@@ -56,14 +56,14 @@ namespace Common
             {
                 // The points checkbox is offered only for a new record, meaning no customer object
                 // or an ID of 0, and only when custom points are enabled.
-                if (_oCustomer == null || _oCustomer.numCustomerID == 0)
+                if (_oCustomer == null || _oCustomer.顾客ID == 0)
                 {
                     this.chk_是否积分.Visible = true;
                 }
             }
             #endregion
 
-            this.txt_所属区域.SetInitValue("系统数据:客户区域");
+            this.txt_所属区域.SetInitValue("所属区域");
 
             this.txt_分类.Text = _CustomerTreeText;
 
@@ -73,12 +73,12 @@ namespace Common
             this.cb_默认付款方式.Text = "应收账款-暂欠";
 
             //附加信息
+            this.ListCustomerAppend = new List<Parameters.o_CustomerAppend>();
+            Refresh_cb顾客类型_and_业务员();
             ShowTexts();
             set_附加信息();
             // Locking runs last so it overrides the state set by ShowTexts and set_附加信息.
             set_只读状态();
-
-            this.ListCustomerAppend = new List<Parameters.o_CustomerAppend>();
         }
         #endregion
 
@@ -103,7 +103,7 @@ namespace Common
                     {
                         ((Control)obj).Enabled = false;
                     }
-                    else if (objType == "MyComboBox")
+                    else if (objType == "Common.MyComboBox")
                     {
                         ((Control)obj).Enabled = false;//下拉单选框
                         ((MyComboBox)obj).TabStop = false;

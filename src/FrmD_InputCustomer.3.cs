@@ -50,12 +50,12 @@ namespace Common
                 {
                     // Append reuses the given record as a template, so its id is zeroed here
                     // before _str顾客ID is read from it below.
-                    _oCustomer.Ncustomerid = 0;
+                    _oCustomer.顾客ID = 0;
                 }
 
                 // The default customer never earns points, whatever SIsvip holds; for other
                 // customers the points box follows SIsvip == 1.
-                if (_oCustomer.SIsDefault == 1)
+                if (_oCustomer.是否默认顾客 == 1)
                 {
                     this.lb_默认顾客.Text = "※";
                     this.chk_是否积分.Checked = false;
@@ -63,61 +63,61 @@ namespace Common
                 else
                 {
                     this.lb_默认顾客.Text = "";
-                    if (_oCustomer.SIsvip == 1)
+                    if (_oCustomer.是否正式会员 == 1)
                         this.chk_是否积分.Checked = true;
                     else
                         this.chk_是否积分.Checked = false;
                 }
 
-                _str顾客ID = _oCustomer.Ncustomerid.ToString();
-                this.txt_顾客名称.Text = _oCustomer.CCustomerName.ToString();
+                _str顾客ID = _oCustomer.顾客ID.ToString();
+                this.txt_顾客名称.Text = _oCustomer.顾客名称.ToString();
                 // Copy clears the pinyin code so the copied record does not carry over the
                 // source's code.
                 if (_strOperatorType == Operation.Copy)
                     this.txt_拼音码.Text = "";
                 else
-                    this.txt_拼音码.Text = _oCustomer.CPYCode.ToString();
-                this.txt_条码.Text = _oCustomer.CBarCode.ToString();
-                this.txt_证件号码.Text = _oCustomer.CIdCard.ToString();
-                this.cb_顾客类型.SelectedItem = _oCustomer.NormalType;
-                this.txt_所属区域.Text = _oCustomer.CArea.ToString();
-                this.dtp_生日.Text = _oCustomer.DBirthday.ToString();
-                this.dtp_开户日期.Text = _oCustomer.DdateBegin.ToString();
-                this.txt_联系电话.Text = _oCustomer.CTel.ToString();
-                this.txt_顾客地址.Text = _oCustomer.CAddress.ToString();
+                    this.txt_拼音码.Text = _oCustomer.拼音码.ToString();
+                this.txt_条码.Text = _oCustomer.条码.ToString();
+                this.txt_证件号码.Text = _oCustomer.证件号码.ToString();
+                this.cb_顾客类型.SelectedValue = _oCustomer.顾客类型ID;
+                this.txt_所属区域.Text = _oCustomer.所属区域.ToString();
+                this.dtp_生日.Text = _oCustomer.生日.ToString();
+                this.dtp_开户日期.Text = _oCustomer.开户日期.ToString();
+                this.txt_联系电话.Text = _oCustomer.联系电话.ToString();
+                this.txt_顾客地址.Text = _oCustomer.顾客地址.ToString();
 
                 // Points, opening balances, credit limit and running totals are loaded only for an
                 // existing record; Append and Copy leave these boxes as they are.
                 if (_strOperatorType == Operation.Edit || _strOperatorType == Operation.Browse)
                 {
-                    this.txt_积分.Text = _oCustomer.Nscore.ToString();
-                    this.txt_期初应收额.Text = _oCustomer.Niniitialreceivable.ToString();
-                    this.txt_期初预收额.Text = _oCustomer.Niniitialreceived.ToString();
-                    this.txt_欠款限额.Text = _oCustomer.NcreditQuota.ToString();
-                    this.txt_累计积分.Text = _oCustomer.NtotalScore.ToString();
-                    this.txt_累计消费金额.Text = _oCustomer.NtotalConsume.ToString();
-                    this.txt_应收额.Text = _oCustomer.Nreceived.ToString();
-                    this.txt_预收款.Text = _oCustomer.Mbalance.ToString();
+                    this.txt_积分.Text = _oCustomer.积分.ToString();
+                    this.txt_期初应收额.Text = _oCustomer.期初应收额.ToString();
+                    this.txt_期初预收额.Text = _oCustomer.期初预收额.ToString();
+                    this.txt_欠款限额.Text = _oCustomer.欠款限额.ToString();
+                    this.txt_累计积分.Text = _oCustomer.累计积分.ToString();
+                    this.txt_累计消费金额.Text = _oCustomer.累计消费金额.ToString();
+                    this.txt_应收额.Text = _oCustomer.应收额.ToString();
+                    this.txt_预收款.Text = _oCustomer.预收款.ToString();
                 }
 
-                if (_oCustomer.SIsDebt == 1)
+                if (_oCustomer.是否允许欠款 == 1)
                     this.chk_是否允许欠款.Checked = true;
                 else
                     this.chk_是否允许欠款.Checked = false;
-                if (_oCustomer.BIsStop == 1)
+                if (_oCustomer.已停用 == 1)
                     this.chk_已停用.Checked = true;
                 else
                     this.chk_已停用.Checked = false;
-                this.txt_顾客备注.Text = _oCustomer.CMemo.ToString();
+                this.txt_顾客备注.Text = _oCustomer.顾客备注.ToString();
                 this.txt_分类.Text = _CustomerTreeText;
-                this.cb_选定价格.Text = _oCustomer.CPriceType;
-                this.txt_Email.Text = _oCustomer.CEmail;
-                this.txt_QQ.Text = _oCustomer.CQQ;
-                this.txt_传真.Text = _oCustomer.CFax;
-                this.txt_联系电话2.Text = _oCustomer.CTel2;
-                this.cb_默认业务员.SelectedItem = _oCustomer.PriSalesman;
-                this.cb_默认付款方式.SelectedItem = _oCustomer.PriPayMode;
-                this.txt_联系人.Text = _oCustomer.CLinkman;
+                this.cb_选定价格.Text = _oCustomer.选定价格;
+                this.txt_Email.Text = _oCustomer.Email;
+                this.txt_QQ.Text = _oCustomer.QQ;
+                this.txt_传真.Text = _oCustomer.传真号;
+                this.txt_联系电话2.Text = _oCustomer.联系方式2;
+                this.cb_默认业务员.SelectedValue = _oCustomer.默认业务员ID;
+                this.cb_默认付款方式.SelectedValue = _oCustomer.默认资产分类ID;
+                this.txt_联系人.Text = _oCustomer.联系人;
             }
 
             // Runs after the record is loaded, so a new record always gets today's opening date
@@ -144,7 +144,7 @@ namespace Common
             // with no type selected or none found, txt_折扣 keeps its text.
             if (this.cb_顾客类型.SelectedItem != null)
             {
-                oType = (o_CustomerType)GetCustomerType(this.cb_顾客类型.SelectedItem.ToString());
+                oType = (o_CustomerType)GetCustomerType(this.cb_顾客类型.SelectedValue.ToString());
             }
             if (oType != null)
             {

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using Frame;
 using Parameters;
 
-using DevComponents.DotNetBar.SuperGrid;
-using DevComponents.DotNetBar.SuperGrid.Style;
 using DevComponents.Editors;
 using DevComponents.Editors.DateTimeAdv;
 using DevComponents.DotNetBar;
@@ -95,17 +93,17 @@ namespace Common
             try
             {
                 #region 获取录入窗体上的相关信息并保存于客户对象中
-                _oCustomer.Integral = this.chk_是否积分.Checked ? 1 : 0;
+                _oCustomer.是否正式会员 = this.chk_是否积分.Checked ? 1 : 0;
                 if (_strOperatorType == "EDIT" || _strOperatorType == "EDITINPUT")
                 {
                     // strItem names the field being converted so the catch block can tell the user
                     // which entry failed.
                     strItem = "顾客ID";
                     // Same int.MinValue fallback as the duplicate check when the id is empty.
-                    _oCustomer.Id = Convert.ToInt32(_str顾客ID != "" ? _str顾客ID : int.MinValue.ToString());
+                    _oCustomer.顾客ID = Convert.ToInt32(_str顾客ID != "" ? _str顾客ID : int.MinValue.ToString());
                 }
                 strItem = "顾客名称";
-                _oCustomer.Name = this.txt_顾客名称.Text;                            //顾客名称
+                _oCustomer.顾客名称 = this.txt_顾客名称.Text;                            //顾客名称
                 if (this.txt_拼音码.Text == "")
                 {
                     // The pinyin code is filled from the name only when left blank; a code the
@@ -113,77 +111,76 @@ namespace Common
                     this.txt_拼音码.Text = biz_Lib.CustomHelperCls.CustomHelper.SolutionString(txt_顾客名称.Text);
                 }
                 strItem = "拼音码";
-                _oCustomer.PYCode = this.txt_拼音码.Text;                            //拼音码
+                _oCustomer.拼音码 = this.txt_拼音码.Text;                            //拼音码
                 strItem = "条码";
-                _oCustomer.BarCode = this.txt_条码.Text;                             //条码
+                _oCustomer.条码 = this.txt_条码.Text;                             //条码
                 strItem = "证件号码";
-                _oCustomer.IDCard = this.txt_证件号码.Text;                          //证件号码
+                _oCustomer.证件号码 = this.txt_证件号码.Text;                          //证件号码
                 strItem = "顾客类型";
                 if (this.cb_顾客类型.SelectedValue != null)
                 {
-                    _oCustomer.BillType = Convert.ToInt32(this.cb_顾客类型.SelectedValue.ToString());   //顾客类型
+                    _oCustomer.顾客类型ID = Convert.ToInt32(this.cb_顾客类型.SelectedValue.ToString());   //顾客类型
                 }
                 strItem = "所属区域";
-                _oCustomer.Region = this.txt_所属区域.Text;                          //所属区域
+                _oCustomer.所属区域 = this.txt_所属区域.Text;                          //所属区域
                 strItem = "生日";
                 // An empty date is stored as DateTime.MinValue rather than left unset.
-                _oCustomer.Birthday = Convert.ToDateTime(this.dtp_生日.Text == "" ? DateTime.MinValue.ToString() : this.dtp_生日.Text);         //生日
+                _oCustomer.生日 = Convert.ToDateTime(this.dtp_生日.Text == "" ? DateTime.MinValue.ToString() : this.dtp_生日.Text);         //生日
                 // A typed date equal to 1900-01-01 is treated as invalid input and reported
                 // through the catch below.
-                if (_oCustomer.Birthday == Convert.ToDateTime("1900-01-01") && this.dtp_生日.Text != "")
+                if (_oCustomer.生日 == Convert.ToDateTime("1900-01-01") && this.dtp_生日.Text != "")
                 {
                     throw new Exception();
                 }
                 strItem = "开户日期";
-                _oCustomer.AccountDate = Convert.ToDateTime(this.dtp_开户日期.Text == "" ? DateTime.MinValue.ToString() : this.dtp_开户日期.Text);   //开户日期
-                if (_oCustomer.AccountDate == Convert.ToDateTime("1900-01-01") && this.dtp_开户日期.Text != "")
+                _oCustomer.开户日期 = Convert.ToDateTime(this.dtp_开户日期.Text == "" ? DateTime.MinValue.ToString() : this.dtp_开户日期.Text);   //开户日期
+                if (_oCustomer.开户日期 == Convert.ToDateTime("1900-01-01") && this.dtp_开户日期.Text != "")
                 {
                     throw new Exception();
                 }
                 strItem = "联系电话";
-                _oCustomer.Tel = this.txt_联系电话.Text;                             //联系电话
+                _oCustomer.联系电话 = this.txt_联系电话.Text;                             //联系电话
                 strItem = "顾客地址";
-                _oCustomer.Address = this.txt_顾客地址.Text;                         //顾客地址
+                _oCustomer.顾客地址 = this.txt_顾客地址.Text;                         //顾客地址
                 strItem = "期初应收额";
                 // Convert.ToDecimal throws on empty or non-numeric text, so these amount boxes
                 // must hold a number.
-                _oCustomer.InitAR = Convert.ToDecimal(this.txt_期初应收额.Text);     //期初应收
+                _oCustomer.期初应收额 = Convert.ToDecimal(this.txt_期初应收额.Text);     //期初应收
                 strItem = "期初预收额";
-                _oCustomer.InitBalance = Convert.ToDecimal(this.txt_期初预收额.Text); //期初预收
+                _oCustomer.期初预收额 = Convert.ToDecimal(this.txt_期初预收额.Text); //期初预收
                 strItem = "预收款";
-                _oCustomer.Prepaid = Convert.ToDecimal(this.txt_预收款.Text);        //预收款
+                _oCustomer.预收款 = Convert.ToDecimal(this.txt_预收款.Text);        //预收款
                 strItem = "欠款限额";
-                _oCustomer.OpenP = Convert.ToDecimal(this.txt_欠款限额.Text);        //欠款限额
+                _oCustomer.欠款限额 = Convert.ToDecimal(this.txt_欠款限额.Text);        //欠款限额
                 strItem = "是否允许欠款";
-                _oCustomer.IsPermittedNeedMoney = this.chk_是否允许欠款.Checked ? 1 : 0;                  //是否允许欠款
+                _oCustomer.是否允许欠款 = this.chk_是否允许欠款.Checked ? 1 : 0;                  //是否允许欠款
                 strItem = "默认顾客";
                 // The default flag is only ever set here, never cleared, so an existing record
                 // that had it keeps it.
-                if (lb_默认顾客.Text != "") { _oCustomer.DefCustomer = 1; }        //默认顾客
+                if (lb_默认顾客.Text.Trim() != "") { _oCustomer.是否默认顾客 = 1; }        //默认顾客
                 strItem = "顾客备注";
-                _oCustomer.Memo = this.txt_顾客备注.Text;                            //顾客备注
+                _oCustomer.顾客备注 = this.txt_顾客备注.Text;                            //顾客备注
                 strItem = "已停用";
-                _oCustomer.Deactivated = this.chk_已停用.Checked ? 1 : 0;            //停用
+                _oCustomer.已停用 = this.chk_已停用.Checked ? 1 : 0;            //停用
                 strItem = "顾客分类";
-                _oCustomer.CustomerGroup = _CustomerTreeNumber;                      //顾客分类
+                _oCustomer.顾客分类 = _CustomerTreeNumber;                      //顾客分类
                 strItem = "选定价格";
-                // Throws when nothing is selected; the catch reports it as a 选定价格 input error.
-                _oCustomer.PricingType = cb_选定价格.SelectedValue.ToString();       //选定价格
+                _oCustomer.选定价格 = cb_选定价格.Text;       //选定价格
                 strItem = "传真";
-                _oCustomer.Fax = this.txt_传真.Text;                                 //传真
+                _oCustomer.传真号 = this.txt_传真.Text;                                 //传真
                 strItem = "Email";
                 _oCustomer.Email = this.txt_Email.Text;                              //EMAIL
                 strItem = "QQ";
                 _oCustomer.QQ = this.txt_QQ.Text;                                    //QQ
                 strItem = "联系电话2";
-                _oCustomer.Tel2 = this.txt_联系电话2.Text;                           //联系电话2
+                _oCustomer.联系方式2 = this.txt_联系电话2.Text;                           //联系电话2
                 strItem = "默认业务员";
                 // Convert.ToInt32 turns a null selection into 0.
-                _oCustomer.DefCashier = Convert.ToInt32(this.cb_默认业务员.SelectedValue);         //默认业务员
+                _oCustomer.默认业务员ID = Convert.ToInt32(this.cb_默认业务员.SelectedValue);         //默认业务员
                 strItem = "默认付款方式";
-                _oCustomer.DefPaymentType = Convert.ToInt32(this.cb_默认付款方式.SelectedValue);   //默认付款方式
+                _oCustomer.默认资产分类ID = Convert.ToInt32(this.cb_默认付款方式.SelectedValue);   //默认付款方式
                 strItem = "联系人";
-                _oCustomer.Contact = this.txt_联系人.Text.Trim();                    //联系人
+                _oCustomer.联系人 = this.txt_联系人.Text.Trim();                    //联系人
                 #endregion
             }
             catch
@@ -198,8 +195,8 @@ namespace Common
             if (_strOperatorType == "ADD" || _strOperatorType == "ADDINPUT")
             {
                 // On add, the short code and mnemonic code both copy the pinyin code.
-                _oCustomer.Abbreviation = _oCustomer.PYCode;                         //简码
-                _oCustomer.MnemonicCode = _oCustomer.PYCode;
+                _oCustomer.简码 = _oCustomer.拼音码;                         //简码
+                _oCustomer.助记码 = _oCustomer.拼音码;
                 Rc = 0;
 
                 #region 录入客户
@@ -211,15 +208,15 @@ namespace Common
                 }
                 // Rc receives the new id from Add; it must be assigned before the extra
                 // information rows are linked to it.
-                _oCustomer.Id = Rc;
+                _oCustomer.顾客ID = Rc;
                 if (ListCustomerAppend.Count > 0)
                 {
                     foreach (o_CustomerAppend o in ListCustomerAppend)
                     {
-                        o.ObjectId = _oCustomer.Id;
+                        o.顾客ID = _oCustomer.顾客ID;
                         // Rows are saved one at a time; a failure leaves the customer and any
                         // earlier rows already saved.
-                        if (!o.Save())
+                        if (!biz_CustomerAppend.Add(o))
                         {
                             MessageBox.Show("保存顾客附加信息失败！");
                             return false;

@@ -166,5 +166,108 @@ namespace Common.Tests
                 Assert.True(msg.Visible && msg.Text == "未指定供应商或顾客");
             }
         }
+
+        private static FrmD_InputCustomer OpenCustomer(string type, o_Customer o)
+        {
+            FrmD_InputCustomer frm = new FrmD_InputCustomer();
+            frm._strOperatorType = type;
+            frm._oCustomer = o;
+            frm.Show();
+            return frm;
+        }
+
+        /// <summary>
+        /// Clicks the button of the extra-information tab; FrmD_添加名称信息 gets the name and the text and OK.
+        /// </summary>
+        private static void AppendVia(FrmD_InputCustomer frm, string button, string name, string info)
+        {
+            Timer t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                FrmD_添加名称信息 sub = Application.OpenForms.OfType<FrmD_添加名称信息>().FirstOrDefault(f => f.Visible);
+                if (sub == null)
+                {
+                    return;
+                }
+                t.Stop();
+                Ui.Find<TextBox>(sub, "txt_名称").Text = name;
+                Ui.Find<TextBox>(sub, "txt_信息").Text = info;
+                Ui.Click(sub, "btn_Ok");
+            };
+            t.Start();
+            Ui.Find<TabControl>(frm, "tabControl1").SelectedIndex = 1;
+            Ui.Click(frm, button);
+            t.Dispose();
+        }
+
+        private static o_Customer Customer(int id)
+        {
+            return biz_Customer.GetList("顾客ID=@顾客ID", "@顾客ID", id).objs.Single();
+        }
+
+        [Fact]
+        public void InputCustomer_adds_a_customer_with_an_extra_row_then_edits_and_browses_it()
+        {
+            Db.Connect();
+            int id;
+            using (FrmD_InputCustomer frm = OpenCustomer("ADD", null))
+            {
+                Ui.Find<TextBox>(frm, "txt_顾客名称").Text = "王小";
+                Ui.Find<TextBox>(frm, "txt_条码").Text = "C001";
+                Ui.Find<ComboBox>(frm, "cb_顾客类型").SelectedValue = 2;
+                Ui.Find<ComboBox>(frm, "txt_所属区域").Text = "城西";
+                AppendVia(frm, "btn_新增", "爱好", "集邮");
+                Ui.Click(frm, "btn_Ok");
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+                id = frm._oCustomer.顾客ID;
+            }
+            o_Customer o = Customer(id);
+            Assert.Equal(new object[] { "王小", "WX", "C001", 2, "城西", 0, "售价" }, new object[] { o.顾客名称, o.拼音码, o.条码, o.顾客类型ID, o.所属区域, o.是否默认顾客, o.选定价格 });
+            Assert.Equal("集邮", Rows(id).Single(x => x.名称 == "爱好").信息);
+
+            using (FrmD_InputCustomer frm = OpenCustomer("EDIT", o))
+            {
+                Assert.Equal("城西", Ui.Find<ComboBox>(frm, "txt_所属区域").Text);
+                Assert.Equal(2, Ui.Find<ComboBox>(frm, "cb_顾客类型").SelectedValue);
+                Assert.Equal("85%", Ui.Find<Label>(frm, "txt_折扣").Text);
+                Ui.Find<TextBox>(frm, "txt_联系电话").Text = "13900000000";
+                AppendVia(frm, "btn_新增", "单位", "二厂");
+                Ui.Click(frm, "btn_Ok");
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+            Assert.Equal("13900000000", Customer(id).联系电话);
+            Assert.Equal(2, Rows(id).Length);
+
+            using (FrmD_InputCustomer frm = OpenCustomer("浏览", Customer(id)))
+            {
+                Assert.False(Ui.Find<Control>(frm, "panel_Bottom").Visible);
+                Assert.False(Ui.Find<ComboBox>(frm, "cb_顾客类型").Enabled);
+                Assert.False(Ui.Find<Button>(frm, "btn_新增").Enabled);
+                Assert.True(Ui.Find<TextBox>(frm, "txt_顾客名称").ReadOnly);
+            }
+        }
+
+        [Fact]
+        public void InputCustomer_checks_the_name_the_barcode_and_the_extra_rows()
+        {
+            Db.Connect();
+            int id = AddCustomer("赵大");
+            base_db.dbFunction.ExecuteSQL("update 顾客 set 条码='C900' where 顾客ID=@id", "@id", id);
+            using (FrmD_InputCustomer frm = OpenCustomer("ADD", null))
+            {
+                Assert.Contains("顾客名称不能为空！", Ui.Answer(() => Ui.Click(frm, "btn_Ok"), "OK")[0]);
+                Ui.Find<TextBox>(frm, "txt_顾客名称").Text = "赵大";
+                Assert.Contains("该顾客已存在", Ui.Answer(() => Ui.Click(frm, "btn_Ok"), "Cancel")[0]);
+                Ui.Find<TextBox>(frm, "txt_顾客名称").Text = "赵二";
+                Ui.Find<TextBox>(frm, "txt_条码").Text = "C900";
+                Assert.Contains("该条码已存在!", Ui.Answer(() => Ui.Click(frm, "btn_Ok"), "OK")[0]);
+                Ui.Find<TextBox>(frm, "txt_条码").Text = "";
+                AppendVia(frm, "btn_新增", "爱好", "A");
+                AppendVia(frm, "btn_新增", "爱好", "B");
+                Assert.Contains("重复", Ui.Answer(() => Ui.Click(frm, "btn_Ok"), "OK")[0]);
+                Assert.NotEqual(DialogResult.OK, frm.DialogResult);
+            }
+            Assert.Empty(biz_Customer.GetList("顾客名称='赵二'").objs);
+        }
     }
 }

@@ -57,6 +57,14 @@ namespace Frame
         /// </summary>
         public static bool is_启用条码包含功能 = false;
         /// <summary>
+        /// 售价方案：为 "使用售价1" 时顾客选定一种价格（售价、参考售价1…3），否则按顾客类型的折扣
+        /// </summary>
+        public static string is_售价方案 = "";
+        /// <summary>
+        /// 新顾客可选 是否积分
+        /// </summary>
+        public static bool is_启用顾客积分自定义 = false;
+        /// <summary>
         /// 条码部分匹配；与 条码包含功能 不能同时启用
         /// </summary>
         public static bool is启用条码部分匹配 = false;
@@ -107,6 +115,8 @@ namespace Frame
             {
                 _dtServerSetting = base_db.dbFunction.GetDataTable("select 设置名称, 设置值 from 系统设置");
                 is_启用条码包含功能 = GetServerSetting("启用条码包含功能", bool.FalseString) == bool.TrueString;
+                is_售价方案 = GetServerSetting("售价方案", "");
+                is_启用顾客积分自定义 = GetServerSetting("启用顾客积分自定义", bool.FalseString) == bool.TrueString;
                 is启用条码部分匹配 = GetServerSetting("启用条码部分匹配", bool.FalseString) == bool.TrueString;
                 is_连锁模式 = GetServerSetting("连锁模式", bool.FalseString) == bool.TrueString;
                 Allow产生负库存 = GetServerSetting("允许产生负库存", bool.FalseString) == bool.TrueString;
@@ -128,6 +138,8 @@ namespace Frame
             try
             {
                 SetServerSetting("启用条码包含功能", is_启用条码包含功能);
+                SetServerSetting("售价方案", is_售价方案);
+                SetServerSetting("启用顾客积分自定义", is_启用顾客积分自定义);
                 SetServerSetting("启用条码部分匹配", is启用条码部分匹配);
                 SetServerSetting("连锁模式", is_连锁模式);
                 SetServerSetting("允许产生负库存", Allow产生负库存);

@@ -52,5 +52,19 @@ namespace Parameters
                 return false;
             }
         }
+    
+
+        public static bool Delete(o_CustomerAppend o)
+        {
+            try
+            {
+                return base_db.dbFunction.ExecuteSQL("delete from " + db_CustomerAppend.tableName + " where 信息ID=@信息ID", "@信息ID", o.信息ID) == 1;
+            }
+            catch (Exception ex)
+            {
+                base_db.dbFunction.sErrMsg = ex.Message;
+                return false;
+            }
+        }
     }
 }

@@ -19,6 +19,21 @@ namespace Parameters
             return base_db.dbFunction.GetDataTable(db_Mapper.SelectSql(tableName, strCond), nameValues);
         }
 
+        /// <summary>
+        /// 收款方式列表：别名 fi，列 numFinanceID（资产分类ID）、strName（名称）；strCond 以 " and" 开头接在后面；is有效 时只取未停用的
+        /// </summary>
+        public DataSet SelectByCond_销售收款对话框(string strCond, bool is有效)
+        {
+            DataSet ds = new DataSet();
+            ds.Tables.Add(base_db.dbFunction.GetDataTable("select * from (select 资产分类ID as numFinanceID, 名称 as strName, 有效 from Finance_ZiChan) fi where (fi.有效 = 1 or not @is有效)" + strCond + " order by fi.numFinanceID", "@is有效", is有效));
+            return ds;
+        }
+
+        public DataSet Select(string strCond, bool is有效)
+        {
+            return SelectByCond_销售收款对话框(strCond, is有效);
+        }
+
         public int Insert(o_Finance_ZiChan o)
         {
             return db_Mapper.Insert(tableName, keyName, o);
