@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using Common;
 using Frame;
@@ -327,6 +328,51 @@ namespace Example
                 foreach (Parameters.o_Goods g in Parameters.biz_Goods.QueryBy条码("select * from 商品 order by 商品ID").objs)
                 {
                     Console.WriteLine(g.商品ID + " " + g.品名 + " " + g.条码);
+                }
+            },
+            ["btn_SmallDoc"] = a =>
+            {
+                // 宿主窗体上的一个小资料下拉框和它旁边的 "..." 按钮
+                Form host = new Form { Text = "btn_SmallDoc", Width = 300, Height = 100 };
+                MyComboBox cb = new MyComboBox { Name = "cb_小资料", Left = 10, Top = 10, Width = 200 };
+                btn_SmallDoc btn = new btn_SmallDoc { Name = "btn_小资料", Left = 215, Top = 10 };
+                btn.Set_资料分类 = (Small_Class)Enum.Parse(typeof(Small_Class), Arg(a, 0, "单位"));
+                btn.Set_绑定MyComboBox = cb;
+                cb.option = Arg(a, 0, "单位");
+                host.Controls.Add(cb);
+                host.Controls.Add(btn);
+                host.ShowDialog();
+                Console.WriteLine(cb.Text + ": " + string.Join(",", new List<object>(cb.Items.Cast<object>())));
+            },
+            ["FrmD_添加名称信息"] = a =>
+            {
+                FrmD_添加名称信息 frm = new FrmD_添加名称信息();
+                Parameters.o_Customer oc = Parameters.biz_Customer.GetList("顾客名称=@顾客名称", "@顾客名称", Arg(a, 1, "")).objs[0];
+                frm._OperatType = OperatType.Type_顾客新增详细信息;
+                frm._ID_顾客 = oc.顾客ID.ToString();
+                Console.WriteLine(frm.ShowDialog());
+                foreach (Parameters.o_CustomerAppend o in Parameters.biz_CustomerAppend.Query_osByCond("顾客ID=@顾客ID", "@顾客ID", oc.顾客ID).objs)
+                {
+                    Console.WriteLine(o.信息ID + " " + o.名称 + "=" + o.信息);
+                }
+            },
+            ["FrmD_InputCustomer"] = a =>
+            {
+                FrmD_InputCustomer frm = new FrmD_InputCustomer();
+                frm._strOperatorType = Arg(a, 0, "ADD");
+                if (a.Length > 1)
+                {
+                    frm._oCustomer = Parameters.biz_Customer.GetList("顾客名称=@顾客名称", "@顾客名称", a[1]).objs[0];
+                }
+                Console.WriteLine(frm.ShowDialog());
+                if (frm.DialogResult == DialogResult.OK)
+                {
+                    Parameters.o_Customer o = Parameters.biz_Customer.GetList("顾客ID=@顾客ID", "@顾客ID", frm._oCustomer.顾客ID).objs[0];
+                    Console.WriteLine(o.顾客ID + " " + o.顾客名称 + " " + o.拼音码 + " " + o.条码 + " " + o.所属区域 + " 类型" + o.顾客类型ID + " 业务员" + o.默认业务员ID + " 付款" + o.默认资产分类ID);
+                    foreach (Parameters.o_CustomerAppend x in Parameters.biz_CustomerAppend.Query_osByCond("顾客ID=@顾客ID", "@顾客ID", o.顾客ID).objs)
+                    {
+                        Console.WriteLine("  " + x.名称 + "=" + x.信息);
+                    }
                 }
             },
         };
