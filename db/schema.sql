@@ -147,3 +147,43 @@ insert into 现存量序列号 (序列号, 商品ID, 备注) values ('SN0001', 2
 
 -- issue 20: 商品的条码（FrmD_Goods条码批量生成；条码规则在 系统设置：商品条码前缀、商品条码数字位数）
 alter table 商品 add column 条码 varchar(100);
+
+-- issue 15: 供应商与其附加信息（FrmD_InputSupplier、FrmD_添加名称信息）；供应商折扣是百分数，0 为不打折
+create table 供应商 (
+    ID_供应商 serial primary key,
+    供应商名称 varchar(100) not null default '',
+    拼音码 varchar(50) not null default '',
+    供应商地址 varchar(100) not null default '',
+    联系人 varchar(50) not null default '',
+    联系电话 varchar(50) not null default '',
+    联系电话2 varchar(50) not null default '',
+    供应商备注 varchar(200) not null default '',
+    供应商类型 varchar(50) not null default '',
+    供应商税号 varchar(50) not null default '',
+    供应商开户行帐号 varchar(50) not null default '',
+    ID_结算方式 int not null default 0,
+    供应商折扣 numeric(18, 2) not null default 0,
+    是否停用 int not null default 0,
+    是否默认 int not null default 0,
+    期初应付额 numeric(18, 2) not null default 0,
+    期初预付额 numeric(18, 2) not null default 0,
+    应付额 numeric(18, 2) not null default 0,
+    首付款 numeric(18, 2) not null default 0
+);
+
+create table 供应商附加信息 (
+    信息ID serial primary key,
+    供应商ID int not null,
+    名称 varchar(50) not null default '',
+    信息 varchar(50) not null default ''
+);
+
+-- 付款方式列表只列有效（未停用）的资产科目
+alter table Finance_ZiChan add column 有效 int generated always as (case when 停用 = 1 then 0 else 1 end) stored;
+
+-- 例子（./run.sh FrmD_InputSupplier …）用的付款帐户与供应商
+insert into Finance_ZiChan (资产类别, 名称, 停用) values ('现金', '库存现金', 0), ('银行', '农行基本户', 0), ('银行', '旧支票户', 1);
+insert into 供应商 (供应商名称, 拼音码, 供应商地址, 联系人, 联系电话, 供应商类型, ID_结算方式, 供应商折扣, 期初应付额, 应付额) values
+    ('文具厂', 'WJC', '城东路1号', '李四', '0571-1234567', '', 2, 95, 300, 300),
+    ('电子厂', 'DZC', '城西路2号', '王五', '0571-7654321', '', 1, 0, 0, 0);
+insert into 供应商附加信息 (供应商ID, 名称, 信息) values (1, '开户行', '农行城东支行');

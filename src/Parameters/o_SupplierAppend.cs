@@ -1,0 +1,13 @@
+namespace Parameters
+{
+    /// <summary>
+    /// 供应商的一条附加信息（名称 + 信息）：表 供应商附加信息 的一行
+    /// </summary>
+    public class o_SupplierAppend
+    {
+        public int 信息ID { get; set; }
+        public int 供应商ID { get; set; }
+        public string 名称 { get; set; } = "";
+        public string 信息 { get; set; } = "";
+    }
+}
