@@ -28,11 +28,9 @@ namespace Common
             // SelectedValue on this combo box from the supplier's settlement ID.
             Refresh_cb付款方式_and_欠款();
             ShowTexts();
+            ListSupplierAppend = new List<Parameters.o_SupplierAppend>();
             set_附加信息();
             set_只读状态();
-            // The append list is created after set_附加信息 has run, so refresh_Dgv详细信息 runs before
-            // this list exists.
-            ListSupplierAppend = new List<Parameters.o_SupplierAppend>();
         }
 
         /// <summary>
@@ -41,8 +39,9 @@ namespace Common
         private void Refresh_cb付款方式_and_欠款()
         {
             string cmdText = "Select * From Finance_ZiChan Where 有效 = 1";
-            DataSet ds = (DataSet)Input.DbOpers.GetDataBySql(new Parameters.db_Finance_ZiChan(), cmdText);
-            ul.AddItems(cb_默认付款方式, Method.Datas.GetColumnFromData(ds, 0));
+            cb_默认付款方式.DisplayMember = "名称";
+            cb_默认付款方式.ValueMember = "资产分类ID";
+            cb_默认付款方式.DataSource = new Parameters.db_Finance_ZiChan().SelectByCond(cmdText);
         }
 
         /// <summary>
@@ -50,8 +49,8 @@ namespace Common
         /// </summary>
         private void set_附加信息()
         {
-            // Extra information is loaded only in view mode or with an empty operator type.
-            if (_strOperatorType != "" && _strOperatorType != "查看")
+            // Extra information is loaded only in edit or view mode.
+            if (_strOperatorType != "修改" && _strOperatorType != "查看")
             {
                 return;
             }
@@ -77,7 +76,7 @@ namespace Common
                 // not locked and a renamed type is skipped without error.
                 switch (control.GetType().ToString())
                 {
-                    case "Frame.MyComboBox":
+                    case "Common.MyComboBox":
                         ((MyComboBox)control).Enabled = false;
                         ((MyComboBox)control).Editable = false;
                         break;
@@ -131,16 +130,15 @@ namespace Common
             lb_Msg.Text = "";
             // With no operator type the whole main panel is disabled and nothing is loaded, and
             // set_只读状态 does not run its locking either, since the type is not "查看".
-            if (_strOperatorType.ZhTrim() == "")
+            if (_strOperatorType.Trim() == "")
             {
                 lb_Msg.Text = "";
                 panel_Main.Enabled = false;
                 return;
             }
             lb_Caption.Text = _strOperatorType + _strObjectName + "档案";
-            // An empty operator type cannot reach this branch, because the blank check above has
-            // already returned, so only "查看" locks the opening payable and prepayment boxes.
-            if (_strOperatorType == "" || _strOperatorType == "查看")
+            // Editing and viewing lock the opening payable and prepayment boxes.
+            if (_strOperatorType == "修改" || _strOperatorType == "查看")
             {
                 if (_oSupplier == null)
                 {
@@ -174,21 +172,21 @@ namespace Common
                 txt_联系人.Text = _oSupplier.联系人.ToString();
                 txt_联系电话.Text = _oSupplier.联系电话.ToString();
                 txt_联系电话2.Text = _oSupplier.联系电话2.ToString();
-                // Opening balances, current payable and prepayment are filled only in view mode;
-                // when adding or editing, these boxes keep whatever they held before.
-                if (_strOperatorType == "" || _strOperatorType == "查看")
+                // Opening balances, current payable and prepayment are filled only in edit and view
+                // mode; when adding, these boxes keep whatever they held before.
+                if (_strOperatorType == "修改" || _strOperatorType == "查看")
                 {
                     txt_期初应付额.Text = _oSupplier.期初应付额.ToString();
                 }
-                if (_strOperatorType == "" || _strOperatorType == "查看")
+                if (_strOperatorType == "修改" || _strOperatorType == "查看")
                 {
                     txt_期初预付额.Text = _oSupplier.期初预付额.ToString();
                 }
-                if (_strOperatorType == "" || _strOperatorType == "查看")
+                if (_strOperatorType == "修改" || _strOperatorType == "查看")
                 {
                     txt_应付额.Text = _oSupplier.应付额.ToString();
                 }
-                if (_strOperatorType == "" || _strOperatorType == "查看")
+                if (_strOperatorType == "修改" || _strOperatorType == "查看")
                 {
                     txt_预付款.Text = _oSupplier.首付款.ToString();
                 }
@@ -200,9 +198,8 @@ namespace Common
                 txt_税号.Text = _oSupplier.供应商税号;
                 txt_帐号.Text = _oSupplier.供应商开户行帐号;
                 cb_默认付款方式.SelectedValue = _oSupplier.ID_结算方式;
-                // A stored discount of 0 is read as 1 before dividing by 100, so the box shows
-                // 0.01 rather than 0.00; a stored 95 shows as 0.95.
-                decimal tmp_折扣 = (_oSupplier.供应商折扣 == 0 ? 1 : _oSupplier.供应商折扣) / 100;
+                // A stored discount of 0 means none and shows as 1.00; a stored 95 shows as 0.95.
+                decimal tmp_折扣 = (_oSupplier.供应商折扣 == 0 ? 100 : _oSupplier.供应商折扣) / 100;
                 txt_采购折扣.Text = tmp_折扣.ToString("#0.00");
             }
         }

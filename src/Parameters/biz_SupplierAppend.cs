@@ -4,12 +4,12 @@ using Frame.Database;
 namespace Parameters
 {
     /// <summary>
-    /// 供应商附加信息的业务调用；出错时返回 null 或 false，原因在 base_db.dbFunction.sErrMsg
+    /// 供应商的名称信息的业务调用；出错时返回 null 或 false，原因在 base_db.dbFunction.sErrMsg
     /// </summary>
     public static class biz_SupplierAppend
     {
         /// <summary>
-        /// 条件或整条 select 语句查出的附加信息
+        /// 条件或整条 select 语句查出的供应商的名称信息
         /// </summary>
         public static os_SupplierAppend Query_osByCond(string strCond, params object[] nameValues)
         {
@@ -25,7 +25,7 @@ namespace Parameters
         }
 
         /// <summary>
-        /// 新增一条附加信息，新的信息ID写回 o
+        /// 新增一条，新的信息ID写回 o
         /// </summary>
         public static bool Add(o_SupplierAppend o)
         {

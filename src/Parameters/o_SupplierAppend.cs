@@ -1,7 +1,7 @@
 namespace Parameters
 {
     /// <summary>
-    /// 供应商的一条附加信息（名称 + 信息）：表 供应商附加信息 的一行
+    /// 供应商的一条名称信息：表 供应商附加信息 的一行
     /// </summary>
     public class o_SupplierAppend
     {
