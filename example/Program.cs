@@ -356,6 +356,28 @@ namespace Example
                     Console.WriteLine(o.信息ID + " " + o.名称 + "=" + o.信息);
                 }
             },
+            ["FrmD_InputSupplier"] = a =>
+            {
+                FrmD_InputSupplier frm = new FrmD_InputSupplier();
+                frm._strOperatorType = Arg(a, 0, "");
+                if (a.Length > 1)
+                {
+                    Parameters.os_Supplier oss = Parameters.biz_Supplier.Query_osByCond("供应商名称=@名称", "@名称", a[1]);
+                    frm._oSupplier = oss != null && oss.objs.Length > 0 ? oss.objs[0] : null;
+                }
+                Console.WriteLine(frm.ShowDialog());
+                if (frm.DialogResult == DialogResult.OK)
+                {
+                    Parameters.o_Supplier o = frm._oSupplier;
+                    Console.WriteLine("ID_供应商=" + o.ID_供应商 + " 供应商名称=" + o.供应商名称 + " 拼音码=" + o.拼音码 + " 联系人=" + o.联系人 + " 联系电话=" + o.联系电话
+                        + " 供应商类型=" + o.供应商类型 + " ID_结算方式=" + o.ID_结算方式 + " 供应商折扣=" + o.供应商折扣 + " 是否停用=" + o.是否停用 + " 是否默认=" + o.是否默认
+                        + " 期初应付额=" + o.期初应付额 + " 期初预付额=" + o.期初预付额 + " 应付额=" + o.应付额 + " 首付款=" + o.首付款);
+                    foreach (Parameters.o_SupplierAppend x in Parameters.biz_SupplierAppend.Query_osByCond("供应商ID=@ID", "@ID", o.ID_供应商).objs)
+                    {
+                        Console.WriteLine("附加信息 " + x.名称 + "=" + x.信息);
+                    }
+                }
+            },
         };
 
         private static string Arg(string[] a, int i, string defaultValue)
