@@ -221,3 +221,37 @@ create table 顾客类型 (
 alter table Finance_ZiChan add column 有效 int generated always as (1 - 停用) stored;
 
 insert into 顾客类型 (名称, Ndiscount) values ('零售', 1), ('批发', 0.85);
+
+-- issue 15: 供应商（FrmD_InputSupplier；附加信息在 issue 14 的 供应商附加信息）；供应商折扣是百分数，0 为不打折
+create table 供应商 (
+    ID_供应商 serial primary key,
+    供应商名称 varchar(100) not null default '',
+    拼音码 varchar(50) not null default '',
+    供应商地址 varchar(100) not null default '',
+    联系人 varchar(50) not null default '',
+    联系电话 varchar(50) not null default '',
+    联系电话2 varchar(50) not null default '',
+    供应商备注 varchar(200) not null default '',
+    供应商类型 varchar(50) not null default '',
+    供应商税号 varchar(50) not null default '',
+    供应商开户行帐号 varchar(50) not null default '',
+    ID_结算方式 int not null default 0,
+    供应商折扣 numeric(18, 2) not null default 0,
+    是否停用 int not null default 0,
+    是否默认 int not null default 0,
+    期初应付额 numeric(18, 2) not null default 0,
+    期初预付额 numeric(18, 2) not null default 0,
+    应付额 numeric(18, 2) not null default 0,
+    首付款 numeric(18, 2) not null default 0
+);
+
+-- 付款方式列表只列有效（未停用）的资产科目
+alter table Finance_ZiChan add column 有效 int generated always as (case when 停用 = 1 then 0 else 1 end) stored;
+
+-- 例子（./run.sh FrmD_InputSupplier …）用的付款帐户、供应商分类与供应商
+insert into Finance_ZiChan (资产类别, 名称, 停用) values ('现金', '库存现金', 0), ('银行', '农行基本户', 0), ('银行', '旧支票户', 1);
+insert into 小资料 (资料分类, 名称) values ('供应商分类', '文具'), ('供应商分类', '电子');
+insert into 供应商 (供应商名称, 拼音码, 供应商地址, 联系人, 联系电话, 供应商类型, ID_结算方式, 供应商折扣, 期初应付额, 应付额) values
+    ('文具厂', 'WJC', '城东路1号', '李四', '0571-1234567', '文具', 2, 95, 300, 300),
+    ('电子厂', 'DZC', '城西路2号', '王五', '0571-7654321', '电子', 1, 0, 0, 0);
+insert into 供应商附加信息 (供应商ID, 名称, 信息) values (1, '开户行', '农行城东支行');

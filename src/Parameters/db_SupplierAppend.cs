@@ -28,5 +28,10 @@ namespace Parameters
         {
             return db_Mapper.Update(tableName, keyName, o);
         }
+
+        public int Delete(o_SupplierAppend o)
+        {
+            return base_db.dbFunction.ExecuteSQL("delete from 供应商附加信息 where 信息ID=@信息ID", "@信息ID", o.信息ID);
+        }
     }
 }
