@@ -245,9 +245,6 @@ create table 供应商 (
     首付款 numeric(18, 2) not null default 0
 );
 
--- 付款方式列表只列有效（未停用）的资产科目
-alter table Finance_ZiChan add column 有效 int generated always as (case when 停用 = 1 then 0 else 1 end) stored;
-
 -- 例子（./run.sh FrmD_InputSupplier …）用的付款帐户、供应商分类与供应商
 insert into Finance_ZiChan (资产类别, 名称, 停用) values ('现金', '库存现金', 0), ('银行', '农行基本户', 0), ('银行', '旧支票户', 1);
 insert into 小资料 (资料分类, 名称) values ('供应商分类', '文具'), ('供应商分类', '电子');
