@@ -90,9 +90,10 @@ namespace Common.Tests
             {
                 Assert.False(Ui.Find<Control>(frm, "panel_Bottom").Visible);
                 Assert.True(Ui.Find<TextBox>(frm, "txt_名称").ReadOnly);
-                Assert.False(Ui.Find<ComboBox>(frm, "cb_默认付款方式").Enabled);
-                Assert.Equal("农行基本户", Ui.Find<ComboBox>(frm, "cb_默认付款方式").Text);
-                Assert.Equal(2, Ui.Find<ComboBox>(frm, "cb_默认付款方式").Items.Count);
+                ComboBox cb = Ui.Find<ComboBox>(frm, "cb_默认付款方式");
+                Assert.False(cb.Enabled);
+                Assert.Equal("农行基本户", cb.Text);
+                Assert.DoesNotContain("旧支票户", cb.Items.Cast<object>().Select(cb.GetItemText));
                 Assert.Equal(1, Ui.Find<DataGridView>(frm, "dgv_Main").Rows.Count);
                 Assert.False(Ui.Find<Button>(frm, "btn_新增").Enabled);
             }
