@@ -15,6 +15,7 @@ namespace Common
         {
             InitializeComponent();
             this.ID_供应商 = "";
+            this._strObjectName = "供应商";
         }
 
 

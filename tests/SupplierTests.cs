@@ -71,6 +71,7 @@ namespace Common.Tests
 
             using (FrmD_InputSupplier frm = Open("修改", o))
             {
+                Assert.Equal("修改供应商档案", Ui.Find<Control>(frm, "lb_Caption").Text);
                 Assert.Equal("1.00", Ui.Find<TextBox>(frm, "txt_采购折扣").Text);
                 Assert.Equal("100.00", Ui.Find<TextBox>(frm, "txt_应付额").Text);
                 Assert.True(Ui.Find<TextBox>(frm, "txt_期初应付额").ReadOnly);
