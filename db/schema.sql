@@ -211,6 +211,17 @@ create table 供应商附加信息 (
 insert into 小资料 (资料分类, 名称) values ('单位', '个'), ('单位', '箱'), ('所属区域', '城东'), ('所属区域', '城西');
 insert into 顾客 (顾客名称, 拼音码, 条码, 所属区域, 开户日期, 联系电话) values ('张三', 'ZS', '6900001', '城东', '2024-01-02', '13800000001');
 
+create table 顾客类型 (
+    顾客类型ID serial primary key,
+    名称 varchar(20) not null default '',
+    Ndiscount numeric(18, 4) not null default 1
+);
+
+-- 收款方式：有效 = 未停用
+alter table Finance_ZiChan add column 有效 int generated always as (1 - 停用) stored;
+
+insert into 顾客类型 (名称, Ndiscount) values ('零售', 1), ('批发', 0.85);
+
 -- issue 15: 供应商（FrmD_InputSupplier；附加信息在 issue 14 的 供应商附加信息）；供应商折扣是百分数，0 为不打折
 create table 供应商 (
     ID_供应商 serial primary key,
@@ -233,9 +244,6 @@ create table 供应商 (
     应付额 numeric(18, 2) not null default 0,
     首付款 numeric(18, 2) not null default 0
 );
-
--- 付款方式列表只列有效（未停用）的资产科目
-alter table Finance_ZiChan add column 有效 int generated always as (case when 停用 = 1 then 0 else 1 end) stored;
 
 -- 例子（./run.sh FrmD_InputSupplier …）用的付款帐户、供应商分类与供应商
 insert into Finance_ZiChan (资产类别, 名称, 停用) values ('现金', '库存现金', 0), ('银行', '农行基本户', 0), ('银行', '旧支票户', 1);

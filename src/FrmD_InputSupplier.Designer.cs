@@ -49,9 +49,9 @@ namespace Common
             this.chk_默认供应商 = new System.Windows.Forms.CheckBox();
             this.tabControl1 = new DevComponents.DotNetBar.TabControl();
             this.tabControlPanel_供应商资料 = new DevComponents.DotNetBar.TabControlPanel();
-            this.tabItem_供应商资料 = new DevComponents.DotNetBar.TabItem();
+            this.tabItem_供应商资料 = new DevComponents.DotNetBar.TabItem(this.components);
             this.tabControlPanel_附加信息 = new DevComponents.DotNetBar.TabControlPanel();
-            this.tabItem_附加信息 = new DevComponents.DotNetBar.TabItem();
+            this.tabItem_附加信息 = new DevComponents.DotNetBar.TabItem(this.components);
             this.dgv_Main = new DevComponents.DotNetBar.Controls.DataGridViewX();
             this.信息ID = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.供应商ID = new System.Windows.Forms.DataGridViewTextBoxColumn();
