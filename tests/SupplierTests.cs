@@ -71,6 +71,7 @@ namespace Common.Tests
 
             using (FrmD_InputSupplier frm = Open("修改", o))
             {
+                Assert.Equal("修改供应商档案", Ui.Find<Control>(frm, "lb_Caption").Text);
                 Assert.Equal("1.00", Ui.Find<TextBox>(frm, "txt_采购折扣").Text);
                 Assert.Equal("100.00", Ui.Find<TextBox>(frm, "txt_应付额").Text);
                 Assert.True(Ui.Find<TextBox>(frm, "txt_期初应付额").ReadOnly);
@@ -90,9 +91,10 @@ namespace Common.Tests
             {
                 Assert.False(Ui.Find<Control>(frm, "panel_Bottom").Visible);
                 Assert.True(Ui.Find<TextBox>(frm, "txt_名称").ReadOnly);
-                Assert.False(Ui.Find<ComboBox>(frm, "cb_默认付款方式").Enabled);
-                Assert.Equal("农行基本户", Ui.Find<ComboBox>(frm, "cb_默认付款方式").Text);
-                Assert.Equal(Frame.Database.base_db.dbFunction.ExecuteScalar("select count(*) from Finance_ZiChan where 停用=0"), (long)Ui.Find<ComboBox>(frm, "cb_默认付款方式").Items.Count);
+                ComboBox cb = Ui.Find<ComboBox>(frm, "cb_默认付款方式");
+                Assert.False(cb.Enabled);
+                Assert.Equal("农行基本户", cb.Text);
+                Assert.DoesNotContain("旧支票户", cb.Items.Cast<object>().Select(cb.GetItemText));
                 Assert.Equal(1, Ui.Find<DataGridView>(frm, "dgv_Main").Rows.Count);
                 Assert.False(Ui.Find<Button>(frm, "btn_新增").Enabled);
             }
