@@ -244,3 +244,71 @@ insert into 供应商 (供应商名称, 拼音码, 供应商地址, 联系人, �
     ('文具厂', 'WJC', '城东路1号', '李四', '0571-1234567', '文具', 2, 95, 300, 300),
     ('电子厂', 'DZC', '城西路2号', '王五', '0571-7654321', '电子', 1, 0, 0, 0);
 insert into 供应商附加信息 (供应商ID, 名称, 信息) values (1, '开户行', '农行城东支行');
+
+-- issue 19: 数据检查（CheckData、Common_库存唯一标识）：商品的库存合计与标志、各种票及其明细（明细的 库存ID 是所出、所入的现存量）、应收应付记录
+alter table 商品
+    add column 库存数量 numeric(18, 4) not null default 0,
+    add column 不计算库存 int not null default 0,
+    add column 启用序列号 int not null default 0;
+
+-- 入库票：票类型 采购、新商品入库；欠款 是票上未付的金额
+create table Piao_In (
+    票ID serial primary key,
+    日期 timestamp not null default now(),
+    票类型 varchar(20) not null default '采购',
+    供应商ID int not null default 0,
+    金额 numeric(18, 2) not null default 0,
+    欠款 numeric(18, 2) not null default 0
+);
+create table Piao_In_Detail (
+    明细ID serial primary key,
+    票ID int not null,
+    商品ID int not null,
+    库存ID int not null,
+    数量 numeric(18, 4) not null default 0,
+    金额 numeric(18, 2) not null default 0
+);
+
+alter table Piao_Out
+    add column 顾客ID int not null default 0,
+    add column 金额 numeric(18, 2) not null default 0,
+    add column 欠款 numeric(18, 2) not null default 0;
+create table Piao_Out_Detail (
+    明细ID serial primary key,
+    票ID int not null,
+    商品ID int not null,
+    库存ID int not null,
+    数量 numeric(18, 4) not null default 0,
+    金额 numeric(18, 2) not null default 0
+);
+
+-- 转库票、换货票、采购订单、销售订单：检查只看有没有明细
+create table Piao_To (票ID serial primary key, 日期 timestamp not null default now());
+create table Piao_To_Detail (明细ID serial primary key, 票ID int not null);
+create table Piao_Change (票ID serial primary key, 日期 timestamp not null default now());
+create table Piao_Change_Detail (明细ID serial primary key, 票ID int not null);
+create table Piao_In_Order (票ID serial primary key, 日期 timestamp not null default now());
+create table Piao_In_Order_Detail (明细ID serial primary key, 票ID int not null);
+create table Piao_Out_Order (票ID serial primary key, 日期 timestamp not null default now());
+create table Piao_Out_Order_Detail (明细ID serial primary key, 票ID int not null);
+
+-- 应收应付记录：供应商的 应付额、预付款，顾客的 应收额、预收款 的增减（欠款为正，付款、收款为负）
+create table YingSF_rec (
+    记录ID serial primary key,
+    日期 timestamp not null default now(),
+    供应商ID int not null default 0,
+    顾客ID int not null default 0,
+    应付额 numeric(18, 2) not null default 0,
+    预付款 numeric(18, 2) not null default 0,
+    应收额 numeric(18, 2) not null default 0,
+    预收款 numeric(18, 2) not null default 0
+);
+
+-- 例子（./run.sh CheckData、./run.sh Common_库存唯一标识 …）：铅笔的库存合计；采购票 1 入库 1 的 30 支现只剩 20；
+-- 销售票 1 从库存 2（10 支）出 12 支，欠款 20 未记入张三的应收额；销售票 2 是空票
+update 商品 set 库存数量 = 30 where 品名 = '铅笔';
+update 商品 set 启用序列号 = 1 where 品名 = '计算器';
+insert into Piao_In (票类型, 供应商ID, 金额, 欠款) values ('采购', 1, 36, 0);
+insert into Piao_In_Detail (票ID, 商品ID, 库存ID, 数量, 金额) values (1, 1, 1, 30, 36);
+insert into Piao_Out (顾客ID, 金额, 欠款) values (1, 24, 20), (1, 0, 0);
+insert into Piao_Out_Detail (票ID, 商品ID, 库存ID, 数量, 金额) values (1, 1, 2, 12, 24);

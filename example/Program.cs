@@ -378,6 +378,68 @@ namespace Example
                     }
                 }
             },
+            ["CheckData"] = a =>
+            {
+                // 数据检查工具：逐项检查，打印每项的结果（不符时带统计出的值）
+                Func<bool, decimal, string> 结果 = (ok, n) => ok ? "正确" : "不符，统计为 " + n;
+                foreach (DataRow r in CheckData.Get_当前商品库存().Rows)
+                {
+                    decimal n = 0, m = 0;
+                    bool ok = CheckData.Check_库存与统计库存(r["商品ID"].ToString(), (decimal)r["库存数量"], (decimal)r["库存总金额"], ref n, ref m);
+                    Console.WriteLine("商品 " + r["品名"] + " 库存 " + r["库存数量"] + "/" + r["库存总金额"] + ": " + (ok ? "正确" : "不符，统计为 " + n + "/" + m));
+                }
+                foreach (DataRow r in CheckData.Get_所有供应商().Rows)
+                {
+                    string id = r["ID_供应商"].ToString();
+                    decimal n1 = 0, n2 = 0, n3 = 0;
+                    Console.WriteLine("供应商 " + r["供应商名称"] + " 应付额 " + r["应付额"] + " 按付款记录: " + 结果(CheckData.Check_应付_By付款记录(id, (decimal)r["应付额"], (decimal)r["期初应付额"], ref n1), n1)
+                        + "；按票: " + 结果(CheckData.Check_应付_By票(id, (decimal)r["应付额"], (decimal)r["期初应付额"], ref n2), n2)
+                        + "；预付款 " + r["首付款"] + ": " + 结果(CheckData.Check_预付(id, (decimal)r["首付款"], (decimal)r["期初预付额"], ref n3), n3));
+                }
+                foreach (DataRow r in CheckData.Get_全部顾客().Rows)
+                {
+                    string id = r["顾客ID"].ToString();
+                    decimal n1 = 0, n2 = 0, n3 = 0;
+                    Console.WriteLine("顾客 " + r["顾客名称"] + " 应收额 " + r["应收额"] + " 按收款记录: " + 结果(CheckData.Check_应收_By收款记录(id, (decimal)r["应收额"], (decimal)r["期初应收额"], ref n1), n1)
+                        + "；按票: " + 结果(CheckData.Check_应收_By票(id, (decimal)r["应收额"], (decimal)r["期初应收额"], ref n2), n2)
+                        + "；预收款 " + r["预收款"] + ": " + 结果(CheckData.Check_预收(id, (decimal)r["预收款"], (decimal)r["期初预收额"], ref n3), n3));
+                }
+                foreach (DataRow r in CheckData.Get_全部启用了序列号管理且有库存的商品().Rows)
+                {
+                    decimal n = 0;
+                    Console.WriteLine("商品 " + r["品名"] + " 序列号数与库存 " + r["库存数量"] + ": " + 结果(CheckData.Check_商品序列号数(r["商品ID"].ToString(), (decimal)r["库存数量"], ref n), n));
+                }
+                int[] 错误 = new int[6];
+                for (int i = 1; i <= 9; i++)
+                {
+                    CheckData.Check_票据(i, ref 错误);
+                }
+                Console.WriteLine("有问题的票: 入库票 " + 错误[0] + "，销售票 " + 错误[1] + "，转库票 " + 错误[2] + "，换货票 " + 错误[3] + "，采购订单 " + 错误[4] + "，销售订单 " + 错误[5]);
+            },
+            ["Common_库存唯一标识"] = a =>
+            {
+                // 宿主保存票据前的检查：销售 票ID；入库 票ID 仓库ID 操作；或 商品名称 仓库ID 数量（超库存检查）
+                try
+                {
+                    if (a[0] == "销售")
+                    {
+                        Console.WriteLine(Common_库存唯一标识.Check销售票_数量超过库存(a[1]));
+                    }
+                    else if (a[0] == "入库")
+                    {
+                        Console.WriteLine(Common_库存唯一标识.Check入库票_数量超出库存(a[1], a[2], Arg(a, 3, "删除")));
+                    }
+                    else
+                    {
+                        Parameters.o_Goods g = Parameters.biz_Goods.Get_o("品名=@品名", "@品名", a[0]);
+                        Console.WriteLine(Common_库存唯一标识.Check_检查超库存数量ok(g == null ? "" : g.商品ID.ToString(), a[1], "", "", 0, decimal.Parse(a[2])));
+                    }
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine(ex.GetType().Name + ": " + ex.Message);
+                }
+            },
         };
 
         private static string Arg(string[] a, int i, string defaultValue)

@@ -43,7 +43,7 @@ namespace Common
             db_Goods p = new db_Goods();
             ds = p.Select_单品进销(str_商品ID);
 
-            if (ds != null)
+            if (ds != null && ds.Tables[0].Rows.Count > 0)
             {
                 deci_统计数量 = Frame.DataType.decimal_from_obj(ds.Tables[0].Rows[0]["库存数量合计"]);
             }
@@ -60,7 +60,7 @@ namespace Common
             }
             else if (global_Set.str_成本核算 == Type_成本核算.移动平均法.ToString())
             {
-                if (ds != null)
+                if (ds != null && ds.Tables[0].Rows.Count > 0)
                 {
                     deci_统计金额 = Frame.DataType.decimal_from_obj(ds.Tables[0].Rows[0]["库存金额合计"]);
                 }
@@ -74,7 +74,7 @@ namespace Common
                     return false;
                 }
 
-                if (deci_差额 > Frame.DataType.strToDecimal("误差范围"))
+                if (deci_差额 > Frame.DataType.strToDecimal(global_Set.str_误差范围))
                 {
                     return false;
                 }

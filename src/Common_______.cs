@@ -128,6 +128,10 @@ namespace Common
 			int result = -1;
 			foreach (DataGridViewRow dataGridViewRow in dgv.Rows)
 			{
+				if (dataGridViewRow.IsNewRow)
+				{
+					continue;
+				}
 				if (Frame.DataType.strToInt(dataGridViewRow.Cells[GetText(6056)].Value.ToString()) != int_商品ID)
 				{
 					continue;

@@ -25,6 +25,22 @@ namespace Frame
         }
 
         /// <summary>
+        /// 对象转为int，空或不是整数时为0
+        /// </summary>
+        public static int int_from_obj(object obj)
+        {
+            return strToInt(obj == null ? "" : obj.ToString());
+        }
+
+        /// <summary>
+        /// 对象转为文本，空时为 ""
+        /// </summary>
+        public static string string_from_obj(object obj)
+        {
+            return obj == null ? "" : obj.ToString();
+        }
+
+        /// <summary>
         /// 文本转为int，空或不是整数时为0
         /// </summary>
         public static int strToInt(string str)

@@ -82,6 +82,18 @@ namespace Frame
         public static bool is_商品条码生成 = false;
         public static string str_商品条码前缀 = "";
         public static int i商品条码数字位数 = 4;
+        /// <summary>
+        /// 成本核算方式：Type_成本核算 的名称
+        /// </summary>
+        public static string str_成本核算 = Type_成本核算.移动平均法.ToString();
+        /// <summary>
+        /// 移动平均法下库存金额与统计金额允许的误差
+        /// </summary>
+        public static string str_误差范围 = "0.01";
+        /// <summary>
+        /// 同一商品按供应商分开库存
+        /// </summary>
+        public static bool Is_启用库存区分供应商 = false;
 
         private static string GetServerSetting(string name, string defaultValue)
         {
@@ -114,6 +126,9 @@ namespace Frame
                 is_商品条码生成 = GetServerSetting("商品条码生成", bool.FalseString) == bool.TrueString;
                 str_商品条码前缀 = GetServerSetting("商品条码前缀", "");
                 i商品条码数字位数 = int.Parse(GetServerSetting("商品条码数字位数", "4"));
+                str_成本核算 = GetServerSetting("成本核算", Type_成本核算.移动平均法.ToString());
+                str_误差范围 = GetServerSetting("误差范围", "0.01");
+                Is_启用库存区分供应商 = GetServerSetting("启用库存区分供应商", bool.FalseString) == bool.TrueString;
                 return true;
             }
             catch (Exception ex)
@@ -135,6 +150,9 @@ namespace Frame
                 SetServerSetting("商品条码生成", is_商品条码生成);
                 SetServerSetting("商品条码前缀", str_商品条码前缀);
                 SetServerSetting("商品条码数字位数", i商品条码数字位数);
+                SetServerSetting("成本核算", str_成本核算);
+                SetServerSetting("误差范围", str_误差范围);
+                SetServerSetting("启用库存区分供应商", Is_启用库存区分供应商);
                 return LoadAll_ServerSetting();
             }
             catch (Exception ex)

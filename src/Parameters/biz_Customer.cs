@@ -15,7 +15,7 @@ namespace Parameters
         {
             try
             {
-                return new os_Customer { objs = db_Mapper.ToObjects<o_Customer>(new db_Customer().SelectByCond(strCond, nameValues)) };
+                return new os_Customer { objs = db_Mapper.ToObjects<o_Customer>(new db_Customer().SelectByCond(strCond, nameValues).Tables[0]) };
             }
             catch (Exception ex)
             {

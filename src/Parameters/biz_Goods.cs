@@ -26,6 +26,14 @@ namespace Parameters
         }
 
         /// <summary>
+        /// 按商品ID查出的商品，没有时为 null
+        /// </summary>
+        public static o_Goods Query_oByID(string strID)
+        {
+            return Get_o("商品ID=@商品ID", "@商品ID", Frame.DataType.strToInt(strID));
+        }
+
+        /// <summary>
         /// 按条码条件查出的商品（空条件：全部商品）
         /// </summary>
         public static os_Goods QueryBy条码(string strWhere)

@@ -23,5 +23,13 @@ namespace Parameters
                 return null;
             }
         }
+
+        /// <summary>
+        /// 满足条件的现存量的数量合计（条件由调用者拼成）；查询出错时抛出
+        /// </summary>
+        public static decimal QueryShuLiang_ByCond(string strCond)
+        {
+            return Frame.DataType.decimal_from_obj(base_db.dbFunction.ExecuteScalar("select sum(数量) from " + db_NowLib.tableName + " where " + strCond));
+        }
     }
 }

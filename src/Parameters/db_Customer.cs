@@ -12,11 +12,13 @@ namespace Parameters
         public const string keyName = "顾客ID";
 
         /// <summary>
-        /// 条件或整条 select 语句，值按 "@名称", 值 成对传入
+        /// 条件或整条 select 语句，值按 "@名称", 值 成对传入；"全部" 查全部
         /// </summary>
-        public DataTable SelectByCond(string strCond, params object[] nameValues)
+        public DataSet SelectByCond(string strCond, params object[] nameValues)
         {
-            return base_db.dbFunction.GetDataTable(db_Mapper.SelectSql(tableName, strCond), nameValues);
+            DataSet ds = new DataSet();
+            ds.Tables.Add(base_db.dbFunction.GetDataTable(db_Mapper.SelectSql(tableName, strCond == "全部" ? "" : strCond), nameValues));
+            return ds;
         }
 
         public int Insert(o_Customer o)

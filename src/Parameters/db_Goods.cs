@@ -21,6 +21,30 @@ namespace Parameters
             return ds;
         }
 
+        /// <summary>
+        /// 计算库存的商品，带其库存数量与库存总金额
+        /// </summary>
+        public DataSet Select_带库存信息的单品明细()
+        {
+            return SelectByCond("select 商品ID, 品名, 规格, 库存数量, 库存总金额 from 商品 where 不计算库存=0 order by 商品ID");
+        }
+
+        /// <summary>
+        /// 商品各批次（现存量）的合计：库存数量合计，库存金额合计（按商品的成本价）；没有批次时没有行
+        /// </summary>
+        public DataSet Select_单品进销(string str_商品ID)
+        {
+            DataSet ds = new DataSet();
+            ds.Tables.Add(base_db.dbFunction.GetDataTable("select sum(s.数量) as 库存数量合计, sum(s.数量) * max(g.进价) as 库存金额合计 from 现存量 s join 商品 g on g.商品ID=s.商品ID where s.商品ID=@商品ID group by s.商品ID",
+                "@商品ID", Frame.DataType.strToInt(str_商品ID)));
+            return ds;
+        }
+
+        public DataSet Select_全部启用了序列号管理且有库存的商品()
+        {
+            return SelectByCond("select 商品ID, 品名, 规格, 库存数量 from 商品 where 启用序列号=1 and 库存数量<>0 order by 商品ID");
+        }
+
         public int Update_条码(o_Goods o)
         {
             return base_db.dbFunction.ExecuteSQL("update 商品 set 条码=@条码 where 商品ID=@商品ID", "@条码", o.条码, "@商品ID", o.商品ID);

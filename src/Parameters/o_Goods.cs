@@ -18,5 +18,9 @@ namespace Parameters
         /// </summary>
         public decimal 进价 { get; set; }
         public decimal 库存总金额 { get; set; }
+        /// <summary>
+        /// 1 = 不计算库存
+        /// </summary>
+        public int 不计算库存 { get; set; }
     }
 }
