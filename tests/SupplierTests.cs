@@ -92,7 +92,7 @@ namespace Common.Tests
                 Assert.True(Ui.Find<TextBox>(frm, "txt_名称").ReadOnly);
                 Assert.False(Ui.Find<ComboBox>(frm, "cb_默认付款方式").Enabled);
                 Assert.Equal("农行基本户", Ui.Find<ComboBox>(frm, "cb_默认付款方式").Text);
-                Assert.Equal(2, Ui.Find<ComboBox>(frm, "cb_默认付款方式").Items.Count);
+                Assert.Equal(System.Convert.ToInt32(base_db.dbFunction.ExecuteScalar("select count(*) from Finance_ZiChan where 有效=1")), Ui.Find<ComboBox>(frm, "cb_默认付款方式").Items.Count);
                 Assert.Equal(1, Ui.Find<DataGridView>(frm, "dgv_Main").Rows.Count);
                 Assert.False(Ui.Find<Button>(frm, "btn_新增").Enabled);
             }
