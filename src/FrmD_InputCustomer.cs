@@ -158,7 +158,7 @@ namespace Common
         /// <summary>
         /// 原始对象名称
         /// </summary>
-        string _strObjectName;
+        string _strObjectName = "顾客";
 
         /// <summary>
         /// 顾客ID
