@@ -33,7 +33,7 @@ namespace Common
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static Windows.FrmD_SelectGoodsX GetWindows_SelectGoods()
+        public static FrmD_SelectGoodsX GetWindows_SelectGoods()
         {
             return Frame.global_Set.IInteraction.GetWindows_SelectGoods();
         }

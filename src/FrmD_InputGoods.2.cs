@@ -33,7 +33,7 @@ namespace Common
                     {
                         // Excludes the record being edited so its own barcode is not reported as a
                         // duplicate.
-                        strExclude = " and ID商品<>" + _oGoods.ID商品;
+                        strExclude = " and ID商品<>" + _oGoods.商品ID;
                     }
                     for (int i = 0; i < strBarCode.Length; i++)
                     {
@@ -56,7 +56,7 @@ namespace Common
                     strWhere = "条码='" + txt_条码.Text.Trim().Replace("'", "''") + "'";
                     if (_strOperatorType == "修改")
                     {
-                        strWhere += " and ID商品<>" + _oGoods.ID商品;
+                        strWhere += " and ID商品<>" + _oGoods.商品ID;
                     }
                     if (Parameters.biz_Goods.Get_o(strWhere) != null)
                     {
@@ -81,7 +81,7 @@ namespace Common
             strWhere = "品名='" + txt_品名.Text.Replace("'", "''") + "' and 规格='" + txt_规格.Text.Replace("'", "''") + "' and 单位='" + cb_单位.Text.Replace("'", "''") + "'";
             if (_strOperatorType == "修改")
             {
-                strWhere += " and ID商品<>" + _oGoods.ID商品;
+                strWhere += " and ID商品<>" + _oGoods.商品ID;
             }
             // Same name, spec and unit is also a soft warning; only Cancel stops the save.
             if (Parameters.biz_Goods.Get_o(strWhere) != null)
@@ -126,7 +126,7 @@ namespace Common
                     // On edit the new record takes the form's own ID; an empty _ID_商品 yields
                     // int.MinValue, which then drives the stock lookup and every "ID商品<>"
                     // exclusion below.
-                    _oGoods.ID商品 = Convert.ToInt32(_ID_商品 != "" ? _ID_商品 : int.MinValue.ToString());
+                    _oGoods.商品ID = Convert.ToInt32(_ID_商品 != "" ? _ID_商品 : int.MinValue.ToString());
                 }
 
                 // Toggling serial-number management is only allowed while the item's stock is
@@ -134,7 +134,7 @@ namespace Common
                 if (_是否启用序列号管理 != chk_启用序列号.Checked)
                 {
                     Parameters.db_NowLib cls_公共 = new Parameters.db_NowLib();
-                    decimal dev = cls_公共.f_商品库存(_oGoods.ID商品.ToString());
+                    decimal dev = cls_公共.f_商品库存(_oGoods.商品ID.ToString());
                     if (dev != 0)//库存不为0时不能修改序列号管理
                     {
                         Frame.clsMessageBoxEx.ShowWarning("商品库存不为零，不能修改序列号管理设置!");
@@ -143,7 +143,7 @@ namespace Common
                 }
 
                 strStep = "类别";
-                _oGoods.ID小类 = _GoodsTypeNumber;
+                _oGoods.分类编号 = _GoodsTypeNumber;
 
                 // When no pinyin code was entered it is derived from the name and upper-cased, and
                 // written back into the box.
@@ -222,7 +222,7 @@ namespace Common
                 if (_oGoods.不计算库存 != default不计算库存)//修改是否计算库存时，检查库存和单据
                 {
                     // This filter uses the column ID_商品, not ID商品 as in the product-table queries.
-                    strWhere = " ID_商品=" + _oGoods.ID商品.ToString();
+                    strWhere = " ID_商品=" + _oGoods.商品ID.ToString();
 
                     Parameters.os_NowLib os = (Parameters.os_NowLib)Parameters.biz_NowLib.Get_os(strWhere);
                     if (os != null && os.objs != null && os.objs.Length > 0)
@@ -250,7 +250,7 @@ namespace Common
                 // unlike barcodes.
                 if (txt_商家编码.Text.Trim() != "")//验证商家编码是否重复
                 {
-                    strWhere = "商家编码='" + txt_商家编码.Text.Trim().Replace("'", "''") + "' and ID商品<>" + _oGoods.ID商品.ToString();
+                    strWhere = "商家编码='" + txt_商家编码.Text.Trim().Replace("'", "''") + "' and ID商品<>" + _oGoods.商品ID.ToString();
                     if (Parameters.biz_Goods.Get_o(strWhere) != null)
                     {
                         Frame.clsMessageBoxEx.ShowWarning("商家编码【" + txt_商家编码.Text + "】已存在，请重新输入!");
@@ -285,7 +285,7 @@ namespace Common
                 }
                 // A new item has no ID until Add succeeds; it is copied into the record so the
                 // picture save can use it.
-                _oGoods.ID商品 = iMsgCodeBusiness;
+                _oGoods.商品ID = iMsgCodeBusiness;
             }
 
             // The picture is stored only after the product row is saved, and its result decides

@@ -218,21 +218,21 @@ namespace Common
             {
                 // The unit settings need the product's key, so they are saved only after Save_商品资料
                 // has succeeded.
-                if (!save_多单位设置(_oGoods.Col_主键, _oGoods.品名.ToString())) return;
+                if (!save_多单位设置(_oGoods.商品ID, _oGoods.品名.ToString())) return;
             }
 
             // The parent and child product names are updated with the saved name; any failure
             // keeps the dialog open, but the product itself is already saved.
             if (chk_设置上级商品.Checked || chk_设置下级商品.Checked)
             {
-                string msg = this.Update_上级商品品名(_oGoods.Col_主键, _oGoods.品名.ToString());
+                string msg = this.Update_上级商品品名(_oGoods.商品ID, _oGoods.品名.ToString());
                 if (msg != "")
                 {
                     Lib.Show_Err_Msg(msg);
                     return;
                 }
 
-                msg = this.Update_下级商品品名(_oGoods.Col_主键, _oGoods.品名.ToString());
+                msg = this.Update_下级商品品名(_oGoods.商品ID, _oGoods.品名.ToString());
                 if (msg != "")
                 {
                     Lib.Show_Err_Msg(msg);
@@ -252,7 +252,7 @@ namespace Common
             os_Picture os_Picture = null;
             if (_strOperatorType != SelectType.New)
             {
-                os_Picture = (Parameters.os_Picture)LiberQuote.Get_DbHelper().GetObject(  db_Picture.tableName, LiberQuote.Get_DbHelper().MakeWhere("对象主键", _oGoods.Col_主键.ToString()));
+                os_Picture = (Parameters.os_Picture)LiberQuote.Get_DbHelper().GetObject(  db_Picture.tableName, LiberQuote.Get_DbHelper().MakeWhere("对象主键", _oGoods.商品ID.ToString()));
                 if (os_Picture != null)
                 {
                     // Only the first picture found for this product is shown; once one exists, a
@@ -291,7 +291,7 @@ namespace Common
             {
                 o_Picture = new Parameters.o_Picture();
                 o_Picture.set_类型(db_Picture.tableName);
-                o_Picture.set_对象主键(_oGoods.Col_主键.ToString());
+                o_Picture.set_对象主键(_oGoods.商品ID.ToString());
                 o_Picture.set_卡通主键("");
                 o_Picture.set_备注("");
                 o_Picture.图片 = (Bitmap)this.pic_商品.Image;
@@ -309,7 +309,7 @@ namespace Common
             {
                 // The existing record is loaded again before updating; if it is gone, the save
                 // fails.
-                os_Picture = (Parameters.os_Picture)LiberQuote.Get_DbHelper().GetObject( db_Picture.tableName, LiberQuote.Get_DbHelper().MakeWhere("对象主键", _oGoods.Col_主键.ToString()));
+                os_Picture = (Parameters.os_Picture)LiberQuote.Get_DbHelper().GetObject( db_Picture.tableName, LiberQuote.Get_DbHelper().MakeWhere("对象主键", _oGoods.商品ID.ToString()));
                 if (os_Picture == null)
                 {
                     Lib.Show_Err_Msg("异常代码:100043，存储图片异常！");

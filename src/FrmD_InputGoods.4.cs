@@ -70,7 +70,7 @@ namespace Common
                 {
                     // The picture row is looked up by the product's ID, so this branch needs
                     // _oGoods to be set, which holds in edit mode.
-                    os_Picture os = (os_Picture)Database.Db_select_byID(DataBaseName.s_Picture.ToString(), _oGoods.f_ID.ToString());
+                    os_Picture os = (os_Picture)Database.Db_select_byID(DataBaseName.s_Picture.ToString(), _oGoods.商品ID.ToString());
                     if (os == null)
                     {
                         Function.ShowInfo("数据库里没有该商品的图片。");
@@ -231,13 +231,13 @@ namespace Common
                 o_Goods goods = (o_Goods)Database.Db_select_Goods_byID(goodsID.ToString());
                 if (goods != null)
                 {
-                    lb_规格_上级商品.Text = goods.f_规格;
-                    lb_单位_上级商品.Text = goods.f_单位;
-                    lb_售价_上级商品.Text = goods.f_售价.ToString("0.00");
-                    lb_换算说明_上级商品.Text = "1" + goods.f_单位 + " = ";
+                    lb_规格_上级商品.Text = goods.规格;
+                    lb_单位_上级商品.Text = goods.单位;
+                    lb_售价_上级商品.Text = goods.零售价.ToString("0.00");
+                    lb_换算说明_上级商品.Text = "1" + goods.单位 + " = ";
                     // Puts the stored unit into the disabled combo box too, so its TextChanged
                     // keeps the unit label in step with the selected product.
-                    cb_单位_上级商品.Text = goods.f_单位;
+                    cb_单位_上级商品.Text = goods.单位;
                 }
             }
         }
@@ -265,13 +265,13 @@ namespace Common
                 o_Goods goods = (o_Goods)Database.Db_select_Goods_byID(goodsID.ToString());
                 if (goods != null)
                 {
-                    lb_规格_下级商品.Text = goods.f_规格;
-                    lb_单位_下级商品.Text = goods.f_单位;
-                    lb_售价_下级商品.Text = goods.f_售价.ToString("0.00");
+                    lb_规格_下级商品.Text = goods.规格;
+                    lb_单位_下级商品.Text = goods.单位;
+                    lb_售价_下级商品.Text = goods.零售价.ToString("0.00");
                     // The conversion text starts from the current product's unit, not the smaller
                     // product's, reading as 1 current unit = n smaller units.
                     lb_换算说明_下级商品.Text = "1" + lb_单位_当前商品.Text + " = ";
-                    cb_单位_下级商品.Text = goods.f_单位;
+                    cb_单位_下级商品.Text = goods.单位;
                 }
             }
         }
@@ -287,7 +287,7 @@ namespace Common
             {
                 // Passes the edited product's ID so the list can leave it out; 0 when adding a new
                 // product.
-                temp_id = _oGoods.f_ID; //filter
+                temp_id = _oGoods.商品ID; //filter
             }
             if (chk_设置上级商品.Checked)
             {
@@ -318,7 +318,7 @@ namespace Common
             int temp_id = 0;
             if (_oGoods != null)
             {
-                temp_id = _oGoods.f_ID; //filter
+                temp_id = _oGoods.商品ID; //filter
             }
             if (chk_设置下级商品.Checked)
             {

@@ -29,14 +29,14 @@ namespace Common
                 return;
             }
             //根据传递进来的商品信息，查询是否有关联的还原品信息
-            _oGoodsBili_上级 = dB.GetSingleOrDefault<o_GoodsBili>("商品名2=" + _oGoods.商品__ID);
+            _oGoodsBili_上级 = dB.GetSingleOrDefault<o_GoodsBili>("商品名2=" + _oGoods.商品ID);
             if (_oGoodsBili_上级 != null)
             {
                 chk_设置上级商品.Checked = true;
-                refresh_上级品名列表(oGoods.品名, oGoods.商品__ID);
-                cb_选择上级商品.SelectedValue = _oGoodsBili_上级.商品名1;
+                refresh_上级品名列表(oGoods.品名, oGoods.商品ID);
+                cb_选择上级商品.SelectedValue = _oGoodsBili_上级.上级ID;
 
-                int int_商品ID = _oGoodsBili_上级.商品名1;
+                int int_商品ID = _oGoodsBili_上级.上级ID;
                 o_Goods oGoodsTemp1;
                 oGoodsTemp1 = (dB.GetSingleOrDefault<o_Goods>("商品__ID=" + int_商品ID.ToString()));
                 if (oGoodsTemp1 != null)
@@ -45,11 +45,11 @@ namespace Common
 
                     lb_单位_上级商品.Text = oGoodsTemp1.单位;
 
-                    lb_售价_上级商品.Text = oGoodsTemp1.售价.ToString("0.00");
+                    lb_售价_上级商品.Text = oGoodsTemp1.零售价.ToString("0.00");
 
                     lb_换算说明_上级商品.Text = "1" + oGoodsTemp1.单位 + "=";
 
-                    txt_换算比例_上级商品.Text = _oGoodsBili_上级.换算比例.ToString("0.00");
+                    txt_换算比例_上级商品.Text = _oGoodsBili_上级.拆分比例.ToString("0.00");
 
                     cb_单位_上级商品.Text = oGoodsTemp1.单位;
                 }
@@ -58,14 +58,14 @@ namespace Common
                 cb_单位_上级商品.Enabled = txt_规格_上级商品.Enabled = txt_售价_上级商品.Enabled = btn_编辑单位_上级商品.Enabled = false;
             }
 
-            _oGoodsBili_下级 = dB.GetSingleOrDefault<o_GoodsBili>("商品名1=" + oGoods.商品__ID.ToString());
+            _oGoodsBili_下级 = dB.GetSingleOrDefault<o_GoodsBili>("商品名1=" + oGoods.商品ID.ToString());
             if (_oGoodsBili_下级 != null)
             {
                 chk_设置下级商品.Checked = true;
-                refresh_下级品名列表(oGoods.品名, oGoods.商品__ID);
-                cb_选择下级商品.SelectedValue = _oGoodsBili_下级.商品名2;
+                refresh_下级品名列表(oGoods.品名, oGoods.商品ID);
+                cb_选择下级商品.SelectedValue = _oGoodsBili_下级.下级ID;
 
-                int int_商品ID = _oGoodsBili_下级.商品名2;
+                int int_商品ID = _oGoodsBili_下级.下级ID;
                 o_Goods oGoodsTemp2;
                 oGoodsTemp2 =(dB.GetSingleOrDefault<o_Goods>("商品__ID=" + int_商品ID.ToString()));
                 if (oGoodsTemp2 != null)
@@ -74,7 +74,7 @@ namespace Common
 
                     lb_单位_下级商品.Text = oGoodsTemp2.单位;
 
-                    decimal dec_小单位售价 = oGoodsTemp2.售价;
+                    decimal dec_小单位售价 = oGoodsTemp2.零售价;
 
                     lb_售价_下级商品.Text = dec_小单位售价.ToString("0.00");
 
@@ -82,7 +82,7 @@ namespace Common
 
                     // A ratio shown as "0.00" means 1 unit of the child equals that many units of
                     // this item, e.g. 12.00 pieces per box.
-                    txt_换算比例_下级商品.Text = _oGoodsBili_下级.换算比例.ToString("0.00");
+                    txt_换算比例_下级商品.Text = _oGoodsBili_下级.拆分比例.ToString("0.00");
 
                     cb_单位_下级商品.Text = oGoodsTemp2.单位;
                 }
@@ -136,7 +136,7 @@ namespace Common
                             // The link is allowed only when the parent's child is the current
                             // goods item, so one parent item can never be split into two different
                             // child items.
-                            if (oGoodsBili.商品名2 != _oGoods.商品__ID)
+                            if (oGoodsBili.下级ID != _oGoods.商品ID)
                             {
                                 MessageBox.Show("这个上级商品已经关联了下级品名，板材切割只能双向设置，尝试交换品名配置吧！");
                                 tabControl1.SelectedTab = tabItem_设置多单位;
@@ -181,7 +181,7 @@ namespace Common
                         {
                             // This mirrors the parent check: a child may keep only the link whose
                             // parent is the current goods item.
-                            if (oGoodsBili.商品名1 != _oGoods.商品__ID)
+                            if (oGoodsBili.上级ID != _oGoods.商品ID)
                             {
                                 MessageBox.Show("这个下级商品已经关联了上级品名，尝试交换品名配置吧！");
                                 tabControl1.SelectedTab = tabItem_设置多单位;
@@ -210,18 +210,18 @@ namespace Common
             // the linked ID; a stored row whose 商品名1 equals 商品名2 is let through.
             if (chk_设置上级商品.Checked == false && _oGoodsBili_上级 != null)
             {
-                if (_oGoodsBili_上级.商品名1.ToString() != _oGoodsBili_上级.商品名2.ToString())
+                if (_oGoodsBili_上级.上级ID.ToString() != _oGoodsBili_上级.下级ID.ToString())
                 {
-                    MessageBox.Show("选择的上级品名ID：" + _oGoodsBili_上级.商品名1.ToString());
+                    MessageBox.Show("选择的上级品名ID：" + _oGoodsBili_上级.上级ID.ToString());
                     return false;
                 }
             }
             // 保存下级商品设置信息
             if (chk_设置下级商品.Checked == false && _oGoodsBili_下级 != null)
             {
-                if (_oGoodsBili_下级.商品名1.ToString() != _oGoodsBili_下级.商品名2.ToString())
+                if (_oGoodsBili_下级.上级ID.ToString() != _oGoodsBili_下级.下级ID.ToString())
                 {
-                    MessageBox.Show("选择的下级品名ID：" + _oGoodsBili_下级.商品名1.ToString());
+                    MessageBox.Show("选择的下级品名ID：" + _oGoodsBili_下级.上级ID.ToString());
                     return false;
                 }
             }

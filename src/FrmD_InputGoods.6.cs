@@ -6,7 +6,7 @@ namespace Common
     using System.Windows.Forms;
     using Frame;
     using Parameters;
-    using Msg = Frame.MessageBox;
+    using Msg = System.Windows.Forms.MessageBox;
 
     #endregion
 
@@ -105,21 +105,21 @@ namespace Common
                 // current product's name and category plus the upper-unit fields; the sale price
                 // must parse as a double or Convert throws.
                 oGoods_上级 = new o_Goods();
-                oGoods_上级.pt_ID = _oGoods.pt_ID;
-                oGoods_上级.pt_名称 = _oGoods.pt_名称;
-                oGoods_上级.gi_uName = cb_单位_上级商品.Text;
-                oGoods_上级._or_规格 = txt_规格_上级商品.Text;
-                oGoods_上级._oov_零售价 = Convert.ToDouble(txt_售价_上级商品.Text);
-                oGoods_上级.gi_Name = _oGoods.gi_Name;
-                oGoods_上级._ois_拆分小数点 = _oGoods._ois_拆分小数点;
-                oGoods_上级.sp_ConversionObjectID = _oGoods.sp_ConversionObjectID;
+                oGoods_上级.商品ID = _oGoods.商品ID;
+                oGoods_上级.品名 = _oGoods.品名;
+                oGoods_上级.单位 = cb_单位_上级商品.Text;
+                oGoods_上级.规格 = txt_规格_上级商品.Text;
+                oGoods_上级.零售价 = Convert.ToDouble(txt_售价_上级商品.Text);
+                oGoods_上级.品名 = _oGoods.品名;
+                oGoods_上级.拆分小数位 = _oGoods.拆分小数位;
+                oGoods_上级.换算商品ID = _oGoods.换算商品ID;
 
                 int int_商品ID_上级 = 0;
                 if (Parameters.biz_Goods.Add(oGoods_上级, ref int_商品ID_上级))
                 {
                     // The new ID must be set before the ratio record below, which stores it as the
                     // upper ID.
-                    oGoods_上级.ID = int_商品ID_上级;
+                    oGoods_上级.商品ID = int_商品ID_上级;
                 }
                 else
                 {
@@ -130,12 +130,12 @@ namespace Common
 
             // A link with the current product as the lower side is looked up only to run the check
             // below; the result is then replaced by a new record on the next line.
-            _oGoodsBili_上级 = (o_GoodsBili)biz_GoodsBili.GetObject(" 商品ID=" + _oGoods.ID);
+            _oGoodsBili_上级 = (o_GoodsBili)biz_GoodsBili.GetObject(" 商品ID=" + _oGoods.商品ID);
             if (_oGoodsBili_上级 != null)
             {
-                int_商品品项ID_上级 = _oGoodsBili_上级.ID;
+                int_商品品项ID_上级 = _oGoodsBili_上级.比例ID;
                 // 商品重名检查
-                if (!string.Equals(int_商品品项ID_上级.ToString(), _oGoodsBili_上级._上商品ID.ToString()))
+                if (!string.Equals(int_商品品项ID_上级.ToString(), _oGoodsBili_上级.上级ID.ToString()))
                 {
                     MsgDo.NormalWarning("直接上级不能是当前商品!");
                     return false;
@@ -145,11 +145,11 @@ namespace Common
             // lookup.
             _oGoodsBili_上级 = new o_GoodsBili();
 
-            _oGoodsBili_上级._上商品ID = oGoods_上级.ID;
-            _oGoodsBili_上级._下商品ID = _oGoods.ID;
+            _oGoodsBili_上级.上级ID = oGoods_上级.商品ID;
+            _oGoodsBili_上级.下级ID = _oGoods.商品ID;
             // The ratio links one upper unit to the current product; the text must parse as a
             // double.
-            _oGoodsBili_上级._换算因子 = Convert.ToDouble(txt_换算比例_上级商品.Text);
+            _oGoodsBili_上级.拆分比例 = Convert.ToDouble(txt_换算比例_上级商品.Text);
             //
             if (biz_GoodsBili.Save(_oGoodsBili_上级))
             {
@@ -174,19 +174,19 @@ namespace Common
             if (oGoods_下级 == null)
             {
                 oGoods_下级 = new o_Goods();
-                oGoods_下级.pt_ID = _oGoods.pt_ID;
-                oGoods_下级.pt_名称 = _oGoods.pt_名称;
-                oGoods_下级._ois_拆分小数点 = _oGoods._ois_拆分小数点;
-                oGoods_下级.gi_uName = cb_单位_下级商品.Text;
-                oGoods_下级._or_规格 = txt_规格_下级商品.Text;
-                oGoods_下级._oov_零售价 = Convert.ToDouble(txt_售价_下级商品.Text);
-                oGoods_下级.gi_Name = _oGoods.gi_Name;
-                oGoods_下级.sp_ConversionObjectID = _oGoods.sp_ConversionObjectID;
+                oGoods_下级.商品ID = _oGoods.商品ID;
+                oGoods_下级.品名 = _oGoods.品名;
+                oGoods_下级.拆分小数位 = _oGoods.拆分小数位;
+                oGoods_下级.单位 = cb_单位_下级商品.Text;
+                oGoods_下级.规格 = txt_规格_下级商品.Text;
+                oGoods_下级.零售价 = Convert.ToDouble(txt_售价_下级商品.Text);
+                oGoods_下级.品名 = _oGoods.品名;
+                oGoods_下级.换算商品ID = _oGoods.换算商品ID;
 
                 int int_商品ID_下级 = 0;
                 if (Parameters.biz_Goods.Add(oGoods_下级, ref int_商品ID_下级))
                 {
-                    oGoods_下级.ID = int_商品ID_下级;
+                    oGoods_下级.商品ID = int_商品ID_下级;
                 }
                 else
                 {
@@ -196,11 +196,11 @@ namespace Common
             }
 
             // Mirror of the upper case: the current product is the upper side of this link.
-            _oGoodsBili_下级 = (o_GoodsBili)biz_GoodsBili.GetObject(" 上商品ID=" + _oGoods.ID);
+            _oGoodsBili_下级 = (o_GoodsBili)biz_GoodsBili.GetObject(" 上商品ID=" + _oGoods.商品ID);
             if (_oGoodsBili_下级 != null)
             {
-                int_商品品项ID_下级 = _oGoodsBili_下级.ID;
-                if (!string.Equals(int_商品品项ID_下级.ToString(), _oGoodsBili_下级._上商品ID.ToString()))
+                int_商品品项ID_下级 = _oGoodsBili_下级.比例ID;
+                if (!string.Equals(int_商品品项ID_下级.ToString(), _oGoodsBili_下级.上级ID.ToString()))
                 {
                     MsgDo.NormalWarning("直接上级不能是当前商品!");
                     return false;
@@ -210,9 +210,9 @@ namespace Common
 
             // The current product is the upper side and the selected or new lower unit is the
             // lower side.
-            _oGoodsBili_下级._上商品ID = _oGoods.ID;
-            _oGoodsBili_下级._下商品ID = oGoods_下级.ID;
-            _oGoodsBili_下级._换算因子 = Convert.ToDouble(txt_换算比例_下级商品.Text);
+            _oGoodsBili_下级.上级ID = _oGoods.商品ID;
+            _oGoodsBili_下级.下级ID = oGoods_下级.商品ID;
+            _oGoodsBili_下级.拆分比例 = Convert.ToDouble(txt_换算比例_下级商品.Text);
             //
             if (biz_GoodsBili.Save(_oGoodsBili_下级))
             {

@@ -8,24 +8,6 @@ namespace Common
     public partial class FrmD_InputGoods : Frame.FrmBaseDialog
     {
 
-        #region 窗体控件
-
-        private DevComponents.DotNetBar.ButtonX btn_多条码;
-        private CheckBox chk_已停用;
-        private CheckBox chk_是否特价商品;
-        private MyComboBox cb_单位;
-        private btn_SmallDoc btn_小资料;
-        private DevComponents.DotNetBar.TabControlPanel tabControlPanel1;
-        private DevComponents.DotNetBar.ButtonX btn_商品分类;
-        private MyComboBox cb_副单位;
-        private TextNumBox txt_副单位比率;
-        private DevComponents.DotNetBar.ButtonX btn_删除图片;
-        private DevComponents.DotNetBar.ButtonX btn_选择图片;
-
-
-        
-        #endregion
-
         #region 设置窗口只读
         /// <summary>
         /// Puts the dialog into read-only view. When ConstVar.EditBasicInfo is true, only the

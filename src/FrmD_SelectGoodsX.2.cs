@@ -29,7 +29,7 @@ namespace Common
                 return;
             }
 
-            sErr = _rule.Check_选择商品(_rule.单据类型, _rule.仓库ID);
+            sErr = _rule.InitRule(_rule.int_顾客ID, _rule.int_仓库ID);
             if (sErr != "")
             {
                 MessageBox.Show("无法选择商品：" + sErr);
@@ -38,12 +38,12 @@ namespace Common
 
             // A warehouse ID of 0 or less means no single warehouse, and the label later shows
             // "全部".
-            if (_rule.仓库ID > 0)
+            if (_rule.int_仓库ID > 0)
             {
-                this._oLib = CommonFunction.Get_仓库(_rule.仓库ID.ToString());
+                this._oLib = CommonFunction.Get_仓库(_rule.int_仓库ID.ToString());
                 if (_oLib == null)
                 {
-                    MessageBox.Show("找不到指定的仓库，仓库ID：" + _rule.仓库ID.ToString());
+                    MessageBox.Show("找不到指定的仓库，仓库ID：" + _rule.int_仓库ID.ToString());
                     return;
                 }
             }
@@ -96,7 +96,7 @@ namespace Common
             dgv_NowLib.Columns["Column_Date"].Visible = Frame.global_Set.Is_启用有效期;
 
             //批量添加显隐
-            if (_strType.Trim() != "" && _dgv_Main != null && _rule.WhetherBatch())
+            if (_strType.Trim() != "" && _dgv_Main != null && _rule.isShow_批量添加按钮)
             {
                 chk_批量添加商品.Visible = true;
             }
@@ -113,7 +113,7 @@ namespace Common
 
             //仓库显示
             if (_oLib != null)
-                lb_仓库.Text = "仓库：【" + this._oLib.Fildname_名称 + "】";
+                lb_仓库.Text = "仓库：【" + this._oLib.仓库名称 + "】";
             else
                 lb_仓库.Text = "仓库：全部";
 

@@ -50,7 +50,7 @@ namespace Common
             // The store-type filter applies only when a store is set and the rule does not match
             // all stores.
             if (_oLib != null && _rule.MatchDocNo != "全部库房")
-                strLibCondition = "t_Lib.LibType= " + ((int)this._oLib.LibType).ToString();
+                strLibCondition = "t_Lib.LibType= " + ((int)this._oLib.库类型).ToString();
 
             db_NowLib _db_NowLib;
 
@@ -92,7 +92,7 @@ namespace Common
             int intGoodsID = Convert.ToInt32(dgv_Goods.CurrentRow.Cells["ID"].Value);
             string strGoodsCondition = "t_Goods.ID = " + intGoodsID.ToString();
             if (_oLib != null)
-                strGoodsCondition = strGoodsCondition + " AND t_Lib.LibType= " + ((int)this._oLib.LibType).ToString();
+                strGoodsCondition = strGoodsCondition + " AND t_Lib.LibType= " + ((int)this._oLib.库类型).ToString();
             string strMatchDocNo = _rule.MatchDocNo;
 
             DataSet ds = new db_NowLib().GetAll_Detail(strGoodsCondition, strMatchDocNo, _rule.单据付款上限时间条件, Frame.global_Set.type_显示虚拟库存方式);
@@ -115,7 +115,7 @@ namespace Common
             dgv_NowLib.Visible = true;
 
             // For sales outbound, the first row with stock above zero replaces the remembered row.
-            if (_rule != null && _rule.Type_选择商品类型 == enum_选择商品类型.销售出库)
+            if (_rule != null && _rule.thisType == enum_选择商品类型.销售出库)
             {
                 foreach (DataGridViewRow dr in dgv_NowLib.Rows)
                 {
@@ -193,7 +193,7 @@ namespace Common
             }
             // The value passed as the sale price is the purchase price when UserSellPrice is 商品进价,
             // and Price_进价 otherwise.
-            decimal decPrice_销售价 = enUserSellPrice.商品进价 == _oGoods.UserSellPrice ? _oGoods.Price_采购价 : _oGoods.Price_进价;
+            decimal decPrice_销售价 = enUserSellPrice.商品进价 == _oGoods.UserSellPrice ? _oGoods.进价 : _oGoods.进价;
             // The store default sale price comes from setCurrentValue_Lib and is passed as the
             // purchase-price argument.
             decimal decPrice_进价 = SetValue.ToDecimal(setCurrentValue_Lib("加载商品库房记录时取出库房默认销售价"));
@@ -246,7 +246,7 @@ namespace Common
             {
                 _oNowLib = db_NowLib.GetModel(dgv_NowLib.CurrentRow.Cells["NowLibID"].Value.ToString());
             }
-            else if (_rule.Is_允许无库存 || _oGoods.Num_当前库存 != 0)
+            else if (_rule.is_允许无库存选择 || _oGoods.库存数量 != 0)
             {
                 _oNowLib = null;
             }

@@ -93,7 +93,7 @@ namespace Common
             // Refuse only when negative stock is not allowed, no warehouse row is selected, and
             // the goods' total current stock is below 1. With a warehouse selected the check is
             // skipped, so the bulk dialog receives that warehouse object instead.
-            if (!_rule.Is允许负库存 && oNow == null && oo.Count_Now < 1)
+            if (!_rule.Is允许负库存 && oNow == null && oo.库存数量 < 1)
             {
                 MessageBox.Show("该商品没有库存!");
                 return;
@@ -107,7 +107,7 @@ namespace Common
             frm._oGoods = oo;
             frm._oNowLib = oNow;
             frm.dec_折扣 = dec_折扣;
-            frm._sCustomerID = _rule.CustomerID.ToString();
+            frm._sCustomerID = _rule.int_顾客ID.ToString();
             frm._IsHave_低于进价销售权 = _IsHave_低于进价销售权;
             frm._IsHave_修改销售价权 = _IsHave_修改销售价权;
             // Each document type maps to one operation type; a type not listed leaves the dialog's
@@ -152,11 +152,11 @@ namespace Common
             {
                 frm._strType = FrmD_批量添加商品.en_操作类型.加工模板;
             }
-            // The Boiled event is forwarded only for sales out and sales returns, and only when a
-            // handler v exists; other types never raise it to the caller.
-            if ((_strType == RuleType._T销售出库.ToString() || _strType == RuleType._T销售退货.ToString()) && v != null)
+            // The event is forwarded only for sales out and sales returns, and only when a
+            // handler exists; other types never raise it to the caller.
+            if ((_strType == RuleType._T销售出库.ToString() || _strType == RuleType._T销售退货.ToString()) && selectionHandler != null)
             {
-                frm.Boiled += new FrmD_批量添加商品.BoiledEventHandler(v.Invoke);
+                frm.do_销售出库_对赠品标记为红色字体 += new FrmD_批量添加商品.BoiledEventHandler(selectionHandler.Invoke);
             }
             // A cancelled bulk add keeps the current focus; only a confirmed one returns to the
             // code box for the next entry.

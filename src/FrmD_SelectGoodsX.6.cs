@@ -97,12 +97,12 @@ namespace Common
                     {
                         // _HIR is blanked so the record opened in 新增 mode does not carry that
                         // value over.
-                        oGoods._HIR = "";
-                        o_GoodsType oGoodsType = (o_GoodsType)biz_Base.GetClass(biz_Base.GetDataRow("biz_GoodsType", oGoods._GoodsTypeNumber, "tg_GoodsType"));
+                        oGoods.商家编码 = "";
+                        o_GoodsType oGoodsType = (o_GoodsType)biz_Base.GetClass(biz_Base.GetDataRow("biz_GoodsType", oGoods.分类编号, "tg_GoodsType"));
                         FrmD_InputGoods frmD_InputGoods = new FrmD_InputGoods();
                         frmD_InputGoods._strOperatorType = "新增";
                         frmD_InputGoods._oGoods = oGoods;
-                        frmD_InputGoods._GoodsTypeNumber = oGoods._GoodsTypeNumber;
+                        frmD_InputGoods._GoodsTypeNumber = oGoods.分类编号;
                         if (oGoodsType != null)
                         {
                             // The type name is left unset when the type row cannot be found.
@@ -143,11 +143,11 @@ namespace Common
                     o_Goods oGoods = (o_Goods)biz_Goods.GetGoodsInfoClass(Goods_ID); 
                     if(oGoods!=null)
                     {
-                        o_GoodsType oGoodsType = (o_GoodsType)biz_Base.GetClass(biz_Base.GetDataRow("biz_GoodsType", oGoods._GoodsTypeNumber, "tg_GoodsType"));
+                        o_GoodsType oGoodsType = (o_GoodsType)biz_Base.GetClass(biz_Base.GetDataRow("biz_GoodsType", oGoods.分类编号, "tg_GoodsType"));
                         FrmD_InputGoods frmD_InputGoods = new FrmD_InputGoods();
                         frmD_InputGoods._strOperatorType = "修改";
                         frmD_InputGoods._oGoods = oGoods;
-                        frmD_InputGoods._GoodsTypeNumber = oGoods._GoodsTypeNumber;
+                        frmD_InputGoods._GoodsTypeNumber = oGoods.分类编号;
                         if (oGoodsType != null)
                         {
                             frmD_InputGoods._GoodsTypeName = oGoodsType.名称;

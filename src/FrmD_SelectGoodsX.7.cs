@@ -10,16 +10,10 @@ namespace Common
 {
     public partial class FrmD_SelectGoodsX : FrmBaseDialog
     {
-        /// <summary>
-        /// 选择商品数据框
-        /// </summary>
-        /// <param name="oLib">当前商品数据</param>
-        public delegate void BoiledEventHandler(Parameters.o_Lib oLib, int IsGive, string RetailType, string Deposit, string negativeFlag);
-
         public event BoiledEventHandler do_销售出库_对赠品标记为红色字体
         {
-            add { v += value; }
-            remove { v -= value; }
+            add { selectionHandler += value; }
+            remove { selectionHandler -= value; }
         }
 
         /// <summary>
@@ -49,8 +43,8 @@ namespace Common
             // reference type, both stay empty strings.
             if (_oLib != null && _rule._str_开单参考库存库类型 == Properties.Resources.String_本柜台)
             {
-                _dep_id = "" + _oLib.i仓库编号.ToString();
-                _dep_name = "" + _oLib.i仓库编号.ToString();
+                _dep_id = "" + _oLib.仓库ID.ToString();
+                _dep_name = "" + _oLib.仓库ID.ToString();
             }
 
             //根据条码查商品当前库存

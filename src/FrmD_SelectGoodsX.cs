@@ -279,13 +279,13 @@ namespace Common
         {
             // set_窗口功能类型 must be called before this, because _rule is only created there and a
             // null _rule throws here.
-            _rule.set_LibID(int_仓库ID);
+            _rule.set_仓库ID(int_仓库ID);
 
             // A warehouse ID of zero or less skips the lookup and leaves any earlier _oLib in
             // place.
-            if (_rule.get_LibID() > 0)
+            if (_rule.int_仓库ID > 0)
             {
-                _oLib = (Parameters.o_Lib)_rule.getLib(_rule.get_LibID().ToString());
+                _oLib = (Parameters.o_Lib)CommonFunction.Get_仓库(_rule.int_仓库ID.ToString());
             }
         }
 
@@ -293,7 +293,7 @@ namespace Common
         public void set_顾客ID(int int_顾客ID)
         {
             // This also needs set_窗口功能类型 to have run first, or _rule is null.
-            _rule.set_CustID(int_顾客ID);
+            _rule.set_顾客ID(int_顾客ID);
         }
     }
 }

@@ -27,10 +27,10 @@ namespace Common
 
             // The stored ratio of the current item, if any, names the lower item that was set up
             // before; the second comparison below is made against that item.
-            o_拆分比例 = osf_Goods.gf_GetGoodsBili("goods_id=" + _oGoods_当前商品.int_商品ID.ToString());
+            o_拆分比例 = osf_Goods.gf_GetGoodsBili("goods_id=" + _oGoods_当前商品.商品ID.ToString());
             if (o_拆分比例 != null)
             {
-                int iGoods_ID = o_拆分比例.int_下级商品ID;
+                int iGoods_ID = o_拆分比例.下级ID;
                 o_选中 = osf_Goods.gf_GetGoods(iGoods_ID.ToString());
             }
 
@@ -59,12 +59,12 @@ namespace Common
             {
                 return true;
             }
-            if (o_选中.str_规格.ToUpper() == lb_规格_下级商品.Text.Trim().ToUpper()
+            if (o_选中.规格.ToUpper() == lb_规格_下级商品.Text.Trim().ToUpper()
                 && lb_规格_下级商品.Text.Trim() != "")
             {
                 s += "\r\n下级规格为空！";
             }
-            if (o_选中.str_单位.ToUpper() == lb_单位_下级商品.Text.Trim().ToUpper()
+            if (o_选中.单位.ToUpper() == lb_单位_下级商品.Text.Trim().ToUpper()
                 && lb_单位_下级商品.Text.Trim() != "")
             {
                 s += "\r\n单位名称不相同。";
@@ -156,7 +156,7 @@ namespace Common
             {
                 o_GoodsBili item = objs[i];
 
-                if (item.int_下级商品ID != _oGoods_当前商品.int_商品ID)
+                if (item.下级ID != _oGoods_当前商品.商品ID)
                 {
                     cb_选择下级商品.Focus();
                     return "当前商品ID中不含有下级指定的商品ID";
@@ -242,7 +242,7 @@ namespace Common
                 return;
             }
 
-            s = save_拆分(iWlb, _oGoods_当前商品.int_商品ID, deci_拆分数量, iNowLibID);
+            s = save_拆分(iWlb, _oGoods_当前商品.商品ID, deci_拆分数量, iNowLibID);
             if (s != "")
             {
                 MessageBox.Show(s);
@@ -260,7 +260,7 @@ namespace Common
             int iWlb;
             decimal _deci_当前数量;
             iWlb = Convert.ToInt32(cb_仓库_当前商品.SelectedValue);
-            _deci_当前数量 = new db_NowLib().get_当前数量(_oGoods_当前商品.int_商品ID, iWlb);
+            _deci_当前数量 = new db_NowLib().get_当前数量(_oGoods_当前商品.商品ID, iWlb);
             // "0.00######" keeps at least two and up to eight decimals: 5 shows as "5.00", 1.2345
             // as "1.2345".
             txt_数量_当前商品.Text = _deci_当前数量.ToString("0.00######");
@@ -288,7 +288,7 @@ namespace Common
             int iGoods_id;//所拆的商品id
             o_Goods _o_Goods = null;
 
-            iGoods_id = _oGoods_当前商品.int_商品ID;
+            iGoods_id = _oGoods_当前商品.商品ID;
             _o_Goods = osf_Goods.gf_GetGoods(iGoods_id.ToString());
             if (_o_Goods == null)
             {
@@ -302,16 +302,6 @@ namespace Common
             }
 
             return "";
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
     }
 }

@@ -24,7 +24,7 @@ namespace Common
             bili = db_GoodsBili.GetObj("父ID_CODE=" + int_商品ID.ToString());
             if (bili != null)
             {
-                goods = db_Goods.GetObjByID(bili.int_子ID_CODE.ToString());
+                goods = db_Goods.GetObjByID(bili.下级ID.ToString());
             }
 
             errStr = "";
@@ -55,12 +55,12 @@ namespace Common
             {
                 return true;
             }
-            if (Str.国际化中文(goods.str_规格) == Str.国际化中文(lb_规格_上级商品.Text.Trim())
+            if (Str.国际化中文(goods.规格) == Str.国际化中文(lb_规格_上级商品.Text.Trim())
                 && lb_规格_上级商品.Text.Trim() != "")
             {
                 errStr += "*转换后的商品的规格应该和转换前的商品的规格不一样\r\n";
             }
-            if (Str.国际化中文(goods.str_单位) == Str.国际化中文(lb_单位_上级商品.Text.Trim())
+            if (Str.国际化中文(goods.单位) == Str.国际化中文(lb_单位_上级商品.Text.Trim())
                 && lb_单位_上级商品.Text.Trim() != "")
             {
                 errStr += "*转换后的商品的单位和转换前的商品的单位一样\r\n";
@@ -131,7 +131,7 @@ namespace Common
                     for (int i = 0; i < objs.Length; i++)
                     {
                         o_GoodsBili bli = objs[i];
-                        if (bli.int_子ID_CODE != _oGoods_当前商品.ID)
+                        if (bli.下级ID != _oGoods_当前商品.ID)
                         {
                             cb_选择上级商品.Focus();
                             return "*所选的上级商品已经设置了其他的下级商品";
@@ -264,7 +264,7 @@ namespace Common
             {
                 return "没有找到,该商品的父商品，请重启软件后重新尝试，这是什么原因？";
             }
-            if (goods.int_启用序列号 == 1)
+            if (goods.启用序列号 == 1)
             {
                 return "根据该商品的设置，该商品启用了序列号管理, 请使用采购（委托代销）->采购拆分界面进行拆分";
             }

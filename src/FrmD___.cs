@@ -48,49 +48,6 @@ namespace Common
         public o_NowLib nowLib = null;
         #endregion
 
-        #region 控件
-        private System.ComponentModel.IContainer components;
-        private MyComboBox cb_选择下级商品;
-        private MyComboBox cb_单位_下级商品;
-        private Frame.TextNumBox txt_售价_下级商品;
-        private Frame.TextNumBox txt_规格_下级商品;
-        private Frame.MyControls.LableLine lb_售价_下级商品;
-        private DevComponents.DotNetBar.Controls.GroupPanel groupPanel_当前商品;
-        private Frame.MyControls.LableLine lb_售价_当前商品;
-        private Frame.MyControls.LableLine lb_单位_当前商品;
-        private Frame.MyControls.LableLine lb_规格_当前商品;
-        private System.Windows.Forms.Label label19;
-        private System.Windows.Forms.Label label18;
-        private System.Windows.Forms.Label label17;
-        private System.Windows.Forms.Label lb_品名_当前商品;
-        private Frame.MyControls.LableLine lb_单位_下级商品;
-        private Frame.MyControls.LableLine lb_规格_下级商品;
-        private System.Windows.Forms.Label label24;
-        private System.Windows.Forms.Label label14;
-        private System.Windows.Forms.Label label23;
-        private System.Windows.Forms.Label label16;
-        private System.Windows.Forms.Label lb_换算说明_下级商品;
-        private System.Windows.Forms.Label label22;
-        private btn_SmallDoc btn_编辑单位_下级商品;
-        private System.Windows.Forms.Label lb_拆分数量;
-        private Frame.TextNumBox txt_拆分数量;
-        private DevComponents.DotNetBar.LabelX lb_箭头标志;
-        private Frame.MyControls.LableLine txt_拆后数量;
-        private System.Windows.Forms.Label lb_拆后数量说明;
-        private DevComponents.DotNetBar.PanelEx panel_商品转换;
-        private Frame.MyControls.LableLine txt_仓库_当前商品;
-        private System.Windows.Forms.Label label1;
-        private Frame.MyControls.LableLine txt_数量_当前商品;
-        private System.Windows.Forms.Label label2;
-        private DevComponents.DotNetBar.Controls.GroupPanel groupPanel_下级商品;
-        private MyComboBox cb_仓库_当前商品;
-        private System.Windows.Forms.Label lb_说明_选择下级商品;
-        private System.Windows.Forms.Label lb_换算说明_下级单位;
-        private Frame.MyControls.LableLine lb_换算比例;
-        private DevComponents.DotNetBar.ButtonX btn_编辑下级商品;
-        private System.Windows.Forms.CheckBox chk_指定批次;
-        private Frame.TextNumBox txt_拆分比例;
-        #endregion
 
         #region 界面事件
         /// <summary>
@@ -119,18 +76,18 @@ namespace Common
             #region ——————————————当前商品信息
 
             //商品名
-            lb_品名_当前商品.Text = _oGoods_当前商品.CommonName;
+            lb_品名_当前商品.Text = _oGoods_当前商品.品名;
 
             //当前商品规格
-            lb_规格_当前商品.Text = _oGoods_当前商品.Spec;
+            lb_规格_当前商品.Text = _oGoods_当前商品.规格;
 
             //当前商品单位
-            lb_单位_当前商品.Text = _oGoods_当前商品.Unit;
+            lb_单位_当前商品.Text = _oGoods_当前商品.单位;
 
-            lb_售价_当前商品.Text = _oGoods_当前商品.PriceSale.ToString();
+            lb_售价_当前商品.Text = _oGoods_当前商品.零售价.ToString();
 
             //换算说明
-            lb_换算说明_下级商品.Text = "1" + _oGoods_当前商品.Unit + " 拆分为";
+            lb_换算说明_下级商品.Text = "1" + _oGoods_当前商品.单位 + " 拆分为";
 
             // 连锁模式下系统限制了单个库位,则固定为该库位
             if (global_Set.LimitLibID != 0 && global_Set.is_连锁模式)
@@ -147,7 +104,7 @@ namespace Common
             {
                 // The warehouse passed in by the caller is fixed here, and the combo is hidden so
                 // it cannot be changed.
-                cb_仓库_当前商品.SelectedValue = _oLib.ID;
+                cb_仓库_当前商品.SelectedValue = _oLib.仓库ID;
                 txt_仓库_当前商品.Text = cb_仓库_当前商品.Text;
                 cb_仓库_当前商品.Visible = false;
             }
@@ -156,7 +113,7 @@ namespace Common
             int limitLibId = Convert.ToInt32(cb_仓库_当前商品.SelectedValue);
 
             //从仓库中返回数量
-            decimal num = new Parameters.db_NowLib().GetNum(_oGoods_当前商品.ID, limitLibId);
+            decimal num = new Parameters.db_NowLib().GetNum(_oGoods_当前商品.商品ID, limitLibId);
             //库存数量
             txt_数量_当前商品.Text = num.ToString();
 
@@ -164,7 +121,7 @@ namespace Common
 
             #region ——————————————下级商品信息
             //绑定数据源
-            cb_选择下级商品.DataSource = Parameters.biz_Goods.GetMsg(_oGoods_当前商品.CommonName, _oGoods_当前商品.ID);
+            cb_选择下级商品.DataSource = Parameters.biz_Goods.GetMsg(_oGoods_当前商品.品名, _oGoods_当前商品.商品ID);
             cb_选择下级商品.DisplayMember = "CommonName";
             cb_选择下级商品.ValueMember = "ID";
             // Selecting the last entry raises SelectedIndexChanged, which fills the
@@ -177,14 +134,14 @@ namespace Common
             }
 
             //获取当前商品(拆分对下级商品)
-            _oGoodsBili_下级 = Parameters.biz_GoodsBili.GetModel("select * from T_GoodsBili where Source_GoodsID = " + _oGoods_当前商品.ID.ToString());
+            _oGoodsBili_下级 = Parameters.biz_GoodsBili.GetModel("select * from T_GoodsBili where Source_GoodsID = " + _oGoods_当前商品.商品ID.ToString());
             if (_oGoodsBili_下级 != null)
             {
                 //拆分比例
-                txt_拆分比例.Text = _oGoodsBili_下级.Value.ToString();
+                txt_拆分比例.Text = _oGoodsBili_下级.拆分比例.ToString();
                 // Setting SelectedValue fires SelectedIndexChanged again, so the stored target
                 // product replaces the default pick made above.
-                cb_选择下级商品.SelectedValue = _oGoodsBili_下级.Target_GoodsID;
+                cb_选择下级商品.SelectedValue = _oGoodsBili_下级.下级ID;
                 // When a ratio already exists, the product picker and ratio box stay hidden until
                 // the edit button shows them again.
                 lb_说明_选择下级商品.Visible = cb_选择下级商品.Visible = txt_拆分比例.Visible = false;
@@ -225,11 +182,11 @@ namespace Common
                 if (_oGoods_下级商品 != null)
                 {
                     //刷新商品数据
-                    lb_规格_下级商品.Text = _oGoods_下级商品.Spec;
-                    lb_换算说明_下级单位.Text = lb_单位_下级商品.Text = _oGoods_下级商品.Unit;
-                    lb_售价_下级商品.Text = _oGoods_下级商品.PriceSale.ToString();
-                    cb_选择下级商品.SelectedValue = _oGoods_下级商品.ID;
-                    cb_单位_下级商品.Text = _oGoods_下级商品.Unit;
+                    lb_规格_下级商品.Text = _oGoods_下级商品.规格;
+                    lb_换算说明_下级单位.Text = lb_单位_下级商品.Text = _oGoods_下级商品.单位;
+                    lb_售价_下级商品.Text = _oGoods_下级商品.零售价.ToString();
+                    cb_选择下级商品.SelectedValue = _oGoods_下级商品.商品ID;
+                    cb_单位_下级商品.Text = _oGoods_下级商品.单位;
                 }
             }
 
@@ -310,16 +267,16 @@ namespace Common
                 os = new Parameters.o_Goods();
                 // Price split mode and the flag are copied from the current product so both units
                 // follow the same rules.
-                os.CommonName = _oGoods_当前商品.CommonName;
-                os.Unit = cb_单位_下级商品.Text;//单位
-                os.Spec = txt_规格_下级商品.Text;//规格
-                os.PriceSale = Convert.ToDecimal(txt_售价_下级商品.Text);//售价
-                os.IsHaveSomeBit = _oGoods_当前商品.IsHaveSomeBit;
-                os.PriceSeperate = _oGoods_当前商品.PriceSeperate;
+                os.品名 = _oGoods_当前商品.品名;
+                os.单位 = cb_单位_下级商品.Text;//单位
+                os.规格 = txt_规格_下级商品.Text;//规格
+                os.零售价 = Convert.ToDecimal(txt_售价_下级商品.Text);//售价
+                os.拆分小数位 = _oGoods_当前商品.拆分小数位;
+                os.零售价 = _oGoods_当前商品.零售价;
                 // The new product has the same CommonName as the current one, so its pinyin code
                 // is built from that name and stored in upper case.
-                string py = Frame.Tools.GetPY(_oGoods_当前商品.CommonName);
-                os.PY = py.ToUpper();
+                string py = Frame.Tools.GetPY(_oGoods_当前商品.品名);
+                os.拼音码 = py.ToUpper();
 
                 int newId = 0;
                 //商品插入
@@ -329,11 +286,11 @@ namespace Common
                 }
                 // The new ID has to be copied back before the ratio row is built, because that
                 // row's target ID comes from this object.
-                os.ID = newId;
+                os.商品ID = newId;
             }
 
             //查询当前商品已有的拆分比例
-            Parameters.os_GoodsBili list = Parameters.biz_GoodsBili.GetList("select * from T_GoodsBili where Source_GoodsID = " + _oGoods_当前商品.ID.ToString());
+            Parameters.os_GoodsBili list = Parameters.biz_GoodsBili.GetList("select * from T_GoodsBili where Source_GoodsID = " + _oGoods_当前商品.商品ID.ToString());
             if (list != null)
             {
                 foreach (o_GoodsBili item in list.objs)
@@ -341,7 +298,7 @@ namespace Common
                     // Rows whose source and target are the same product are ignored. Any other row
                     // for this source blocks the save, so a product keeps at most one real split
                     // target.
-                    if (item.Source_GoodsID.ToString() != item.Target_GoodsID.ToString())
+                    if (item.上级ID.ToString() != item.下级ID.ToString())
                     {
                         return "该商品已存在拆分比例信息!";
                     }
@@ -350,9 +307,9 @@ namespace Common
 
             //把商品拆分信息插入到拆分表中
             o_GoodsBili bili = new o_GoodsBili();
-            bili.Source_GoodsID = _oGoods_当前商品.ID;
-            bili.Target_GoodsID = os.ID;
-            bili.Value = Convert.ToDecimal(txt_拆分比例.Text);
+            bili.上级ID = _oGoods_当前商品.商品ID;
+            bili.下级ID = os.商品ID;
+            bili.拆分比例 = Convert.ToDecimal(txt_拆分比例.Text);
 
             if (Parameters.biz_GoodsBili.Add(bili))
             {

@@ -10,10 +10,6 @@ namespace Common
     /// </summary>
     public partial class FrmD_合并 : Frame.FrmBaseDialog
     {
-        public FrmD_合并()
-        {
-            InitializeComponent();
-        }
         private void FrmD_合并数量_Load(object sender, EventArgs e)
         {
             if (_oGoods_当前商品 == null)
@@ -169,15 +165,15 @@ namespace Common
             if (o == null)
             {
                 o = new o_Goods();
-                o.s_GoodsName = _oGoods_当前商品.s_GoodsName;
-                o.s_GoodsUnit = cb_单位_上级商品.Text;
-                o.s_GoodsModel = txt_规格_上级商品.Text;
+                o.品名 = _oGoods_当前商品.s_GoodsName;
+                o.单位 = cb_单位_上级商品.Text;
+                o.规格 = txt_规格_上级商品.Text;
                 // Convert.ToDecimal throws on a blank or non-numeric price.
-                o.f_PreSellPri = Convert.ToDecimal(txt_售价_上级商品.Text);
-                o.s_GoodsManufactor = _oGoods_当前商品.s_GoodsManufactor;
-                o.s_GoodsType = _oGoods_当前商品.s_GoodsType;
+                o.零售价 = Convert.ToDecimal(txt_售价_上级商品.Text);
+                o.产地 = _oGoods_当前商品.s_GoodsManufactor;
+                o.分类编号 = _oGoods_当前商品.s_GoodsType;
                 string s_简码 = Frame.global_Fun.GetPYCode(_oGoods_当前商品.s_GoodsName);
-                o.s_GoodsPYCode = s_简码.ToUpper();
+                o.拼音码 = s_简码.ToUpper();
                 int maxId = 0;
 
                 if (Parameters.biz_Goods.Add(o, ref maxId) == false)
@@ -186,7 +182,7 @@ namespace Common
                 }
                 // The id assigned by the insert is written back so the ratio record below links to
                 // the new row.
-                o.i_GoodsID = maxId;
+                o.商品ID = maxId;
             }
             // Loads every ratio record whose small-unit item is the current item; finding one
             // whose max and min ids are equal stops the save with an error message.
@@ -198,16 +194,16 @@ namespace Common
                 for (int i = 0; i < obs.Length; i++)
                 {
                     o_GoodsBili obb = obs[i];
-                    if (obb.i_GoodsMaxID.ToString() == obb.i_GoodsMinID.ToString())
+                    if (obb.上级ID.ToString() == obb.下级ID.ToString())
                     {
                         return Parameters.Msg.good_message_该货品合并比率已在指定的一级商品下存在_DBParam;
                     }
                 }
             }
             o_GoodsBili ob = new o_GoodsBili();
-            ob.i_GoodsMaxID = o.i_GoodsID;
-            ob.i_GoodsMinID = _oGoods_当前商品.i_GoodsID;
-            ob.d_Rate = Convert.ToDecimal(this.txt_拆分比例.Text);
+            ob.上级ID = o.商品ID;
+            ob.下级ID = _oGoods_当前商品.i_GoodsID;
+            ob.拆分比例 = Convert.ToDecimal(this.txt_拆分比例.Text);
             if (Parameters.biz_GoodsBili.Add(ob))
             {
                 return "";

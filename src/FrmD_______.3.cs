@@ -60,12 +60,12 @@ namespace Common
                 // batch, or leaves it blank when no batch is set.
                 if (this._strType != en_操作类型.采购入库)
                 {
-                    this.txt_批号_入库.Text = this._oNowLib != null ? this._oNowLib.s_批号_批次编码 : "";
+                    this.txt_批号_入库.Text = this._oNowLib != null ? this._oNowLib.批号 : "";
                 }
 
                 if (this._strType == en_操作类型.采购入库)
                 {
-                    this.txt_进价_入库.Text = this._oGoods.n_进价.ToString("F");
+                    this.txt_进价_入库.Text = this._oGoods.进价.ToString("F");
                     // In price input mode "3" a positive dec_折扣 scales the goods cost, e.g. 0.9 ×
                     // 10.00 gives 9.00.
                     if (Frame.global_Set.type_入库价格输入 == "3" && this.dec_折扣 > 0)
@@ -77,7 +77,7 @@ namespace Common
                 else if (this._oNowLib != null)
                 {
                     //2014-12-26增加按照库存批次的成本价取
-                    this.txt_进价_入库.Text = this._oNowLib.n_成本价.ToString("F");
+                    this.txt_进价_入库.Text = this._oNowLib.进价.ToString("F");
                 }
 
                 if (this._strType == en_操作类型.报损)
@@ -91,7 +91,7 @@ namespace Common
                 // any discount from above is lost and the box is disabled.
                 if (this._strType == en_操作类型.采购入库 && Frame.global_Set.Is_入库窗口禁止修改成本价)
                 {
-                    this.txt_进价_入库.Text = this._oGoods.n_进价.ToString();
+                    this.txt_进价_入库.Text = this._oGoods.进价.ToString();
                     this.txt_进价_入库.Enabled = false;
                 }
             }
@@ -102,7 +102,7 @@ namespace Common
 
                 this.rb_正常销售.Visible = this.rb_赠品销售.Visible = this._IsHave_赠品销售权;
 
-                string sGoodsID = this._oGoods != null ? this._oGoods.n_商品ID.ToString() : "";
+                string sGoodsID = this._oGoods != null ? this._oGoods.商品ID.ToString() : "";
                 decimal oprice = 0;
                 // The customer's last price is used only when both the customer and goods IDs are
                 // non-empty. If a customer is set but there are no goods, the price stays 0.
@@ -112,7 +112,7 @@ namespace Common
                 }
                 else if (this._oGoods != null)
                 {
-                    oprice = this._oGoods.n_销售价;
+                    oprice = this._oGoods.零售价;
                 }
                 // A price of zero or below leaves the box blank, so the user must type one unless
                 // it is a gift sale.
@@ -138,11 +138,11 @@ namespace Common
             {
                 if (this._strType == en_操作类型.采购订单)
                 {
-                    this.txt_价格_订单.Text = this._oGoods.n_进价.ToString("F");
+                    this.txt_价格_订单.Text = this._oGoods.进价.ToString("F");
                 }
                 if (this._strType == en_操作类型.销售订单)
                 {
-                    string sGoodsID = this._oGoods != null ? this._oGoods.n_商品ID.ToString() : "";
+                    string sGoodsID = this._oGoods != null ? this._oGoods.商品ID.ToString() : "";
                     decimal oprice = 0;
                     if (this._sCustomerID != "" && sGoodsID != "")
                     {
@@ -150,7 +150,7 @@ namespace Common
                     }
                     else if (this._oGoods != null)
                     {
-                        oprice = this._oGoods.n_销售价;
+                        oprice = this._oGoods.零售价;
                     }
                     this.txt_单价_出库.Text = oprice > 0 ? oprice.ToString("F") : "";
                     this.txt_价格_订单.Text = oprice > 0 ? oprice.ToString("F") : "";
@@ -206,7 +206,7 @@ namespace Common
                 //小于进货价格报警
                 if (_IsHave_低于进价销售权 == false && this._oNowLib != null && this.rb_赠品销售.Checked == false
                     && this.txt_单价_出库.Text != ""
-                    && this._oNowLib.n_成本价 > Convert.ToDecimal(this.txt_单价_出库.Text))
+                    && this._oNowLib.进价 > Convert.ToDecimal(this.txt_单价_出库.Text))
                 {
                     strCells = strCells + "输入价格低于成本价格! \r\n";
                     this.txt_单价_出库.Focus();
@@ -215,16 +215,16 @@ namespace Common
                 // The stock check runs only for sales out, not returns. It applies when negative
                 // stock is off both globally and for this goods (n_允许负库存 < 1). E.g. stock 5,
                 // quantity 8 adds "出库数量8.00大于当前库存量5.00! ".
-                if (strType == en_操作类型.销售出库 && Frame.global_Set.Allow产生负库存 == false && this._oGoods.n_允许负库存 < 1
+                if (strType == en_操作类型.销售出库 && Frame.global_Set.Allow产生负库存 == false && this._oGoods.允许负库存 < 1
                     && this._oNowLib != null && this.txt_数量_出库.Text != ""
-                    && this._oNowLib.n_库存数量 < Convert.ToDecimal(this.txt_数量_出库.Text))
+                    && this._oNowLib.数量 < Convert.ToDecimal(this.txt_数量_出库.Text))
                 {
                     string[] comp = new string[6];
                     comp[0] = strCells;
                     comp[1] = "出库数量";
                     comp[2] = Convert.ToDecimal(this.txt_数量_出库.Text).ToString("F");
                     comp[3] = "大于当前库存量";
-                    comp[4] = this._oNowLib.n_库存数量.ToString("F");
+                    comp[4] = this._oNowLib.数量.ToString("F");
                     comp[5] = "! \r\n";
                     strCells = string.Concat(comp);
                     this.txt_数量_出库.Focus();

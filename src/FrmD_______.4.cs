@@ -96,25 +96,25 @@ namespace Common
             {
                 // The goods type is looked up in the cache by the product's type ID. A cache miss
                 // leaves the cell unset.
-                o_GoodsType oGoodsType = (o_GoodsType)Cache.GetCahceValue(en_CacheType.商品类型存储区域, oGoods.Str_商品类型ID);
+                o_GoodsType oGoodsType = (o_GoodsType)Cache.GetCahceValue(en_CacheType.商品类型存储区域, oGoods.分类编号);
                 if (oGoodsType != null)
                 {
                     oRow.Cells["商品类型"].Value = oGoodsType;
                 }
             }
-            oRow.Cells["保质期时间"].Value = oGoods.Dat_保质期时间;
+            oRow.Cells["保质期时间"].Value = oGoods.保质期;
             // Not every document grid has this column, so it is written only when present.
             if (dgv_Main.Columns.Contains("货位"))
             {
-                oRow.Cells["货位"].Value = oGoods.Hw;
+                oRow.Cells["货位"].Value = oGoods.货位;
             }
-            oRow.Cells["商品编号"].Value = oGoods.str_商品编号;
-            oRow.Cells["名称"].Value = oGoods.Str_商品名称;
-            oRow.Cells["规格"].Value = oGoods.dec_规格;
-            oRow.Cells["产地"].Value = oGoods.str_生产地;
-            oRow.Cells["借单位"].Value = oGoods.Str_小单位;
-            oRow.Cells["实单位"].Value = oGoods.Str_大单位;
-            oRow.Cells["名字拼音"].Value = oGoods.Str_名字拼音;
+            oRow.Cells["商品编号"].Value = oGoods.商家编码;
+            oRow.Cells["名称"].Value = oGoods.品名;
+            oRow.Cells["规格"].Value = oGoods.规格;
+            oRow.Cells["产地"].Value = oGoods.产地;
+            oRow.Cells["借单位"].Value = oGoods.单位;
+            oRow.Cells["实单位"].Value = oGoods.副单位;
+            oRow.Cells["名字拼音"].Value = oGoods.拼音码;
             oRow.Cells["进价"].Value = deci_进价;
             oRow.Cells["实数量"].Value = deci_数量;
             oRow.Cells["货位批号"].Value = deci_批号;
@@ -130,7 +130,7 @@ namespace Common
 
             if (dgv_Main.Columns.Contains("现库存"))
             {
-                oRow.Cells["现库存"].Value = oNowlib.int_数量;
+                oRow.Cells["现库存"].Value = oNowlib.数量;
             }
         }
 
@@ -156,27 +156,27 @@ namespace Common
 
             if (dgv_Main.Columns.Contains("商品类型"))
             {
-                o_GoodsType oGoodsType = (o_GoodsType)Cache.GetCahceValue(en_CacheType.商品类型存储区域, oGoods.Str_商品类型ID);
+                o_GoodsType oGoodsType = (o_GoodsType)Cache.GetCahceValue(en_CacheType.商品类型存储区域, oGoods.分类编号);
                 if (oGoodsType != null)
                 {
                     oRow.Cells["商品类型"].Value = oGoodsType;
                 }
             }
-            oRow.Cells["保质期时间"].Value = oGoods.Dat_保质期时间;
-            oRow.Cells["货位"].Value = oGoods.Hw;
-            oRow.Cells["商品编号"].Value = oGoods.str_商品编号;
-            oRow.Cells["名称"].Value = oGoods.Str_商品名称;
-            oRow.Cells["规格"].Value = oGoods.dec_规格;
-            oRow.Cells["产地"].Value = oGoods.str_生产地;
-            oRow.Cells["借单位"].Value = oGoods.Str_小单位;
-            oRow.Cells["实单位"].Value = oGoods.Str_大单位;
-            oRow.Cells["名字拼音"].Value = oGoods.Str_名字拼音;
-            oRow.Cells["小单价"].Value = oGoods.dec_零售价;
-            oRow.Cells["批发价"].Value = oGoods.dec_批发价;
-            oRow.Cells["会员价"].Value = oGoods.dec_会员价;
+            oRow.Cells["保质期时间"].Value = oGoods.保质期;
+            oRow.Cells["货位"].Value = oGoods.货位;
+            oRow.Cells["商品编号"].Value = oGoods.商家编码;
+            oRow.Cells["名称"].Value = oGoods.品名;
+            oRow.Cells["规格"].Value = oGoods.规格;
+            oRow.Cells["产地"].Value = oGoods.产地;
+            oRow.Cells["借单位"].Value = oGoods.单位;
+            oRow.Cells["实单位"].Value = oGoods.副单位;
+            oRow.Cells["名字拼音"].Value = oGoods.拼音码;
+            oRow.Cells["小单价"].Value = oGoods.零售价;
+            oRow.Cells["批发价"].Value = oGoods.批发价;
+            oRow.Cells["会员价"].Value = oGoods.会员价;
             // Stores the sale price as a ratio of the retail price, for example 8 / 10 = 0.8. A
             // retail price of zero gives 1, which avoids dividing by zero.
-            oRow.Cells["会员折扣"].Value = oGoods.dec_零售价 == 0 ? 1 : deci_卖价 / oGoods.dec_零售价;
+            oRow.Cells["会员折扣"].Value = oGoods.零售价 == 0 ? 1 : deci_卖价 / oGoods.零售价;
             oRow.Cells["卖价"].Value = deci_卖价;
             oRow.Cells["实数量"].Value = deci_数量;
             // The line total is sale price times quantity, before any gift override below.
@@ -184,20 +184,20 @@ namespace Common
 
             // Stock details (batch, cost, stock, expiry, warehouse) are filled only when 规格单位 is
             // not 1. Otherwise the stock-related cells are set to empty or zero.
-            if (oGoods.dec_规格单位 != 1)
+            if (oGoods.副单位比率 != 1)
             {
-                oRow.Cells["小数量"].Value = oGoods.dec_进价 * deci_数量;
-                oRow.Cells["货位批号"].Value = oNowLib.str_批号;
-                oRow.Cells["进价"].Value = oGoods.dec_进价;
-                oRow.Cells["小库存"].Value = oNowLib.Int_库存参数ID;
-                oRow.Cells["现库存"].Value = oNowLib.int_数量;
+                oRow.Cells["小数量"].Value = oGoods.进价 * deci_数量;
+                oRow.Cells["货位批号"].Value = oNowLib.批号;
+                oRow.Cells["进价"].Value = oGoods.进价;
+                oRow.Cells["小库存"].Value = oNowLib.库存ID;
+                oRow.Cells["现库存"].Value = oNowLib.数量;
                 // DateTime.MinValue on the stock record means it has no expiry date, so the cell
                 // is left empty.
-                if (dgv_Main.Columns.Contains("有效期") && oNowLib.Dat_库存有效期 != DateTime.MinValue)
+                if (dgv_Main.Columns.Contains("有效期") && oNowLib.有效期 != DateTime.MinValue)
                 {
-                    oRow.Cells["有效期"].Value = oNowLib.Dat_库存有效期;
+                    oRow.Cells["有效期"].Value = oNowLib.有效期;
                 }
-                int o_NowLib_参数ID = oNowLib.Int_库存参数ID;
+                int o_NowLib_参数ID = oNowLib.库存ID;
                 // The warehouse cache is keyed by the stock parameter ID as a string. On a cache
                 // miss the 仓库 cell is left unset.
                 o_Lib oLib = (o_Lib)Cache.GetCahceValue(en_CacheType.仓库存储区域, o_NowLib_参数ID.ToString());

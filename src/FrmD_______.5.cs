@@ -15,10 +15,10 @@ namespace Common
         /// </summary>
         private void Add_新行(DataGridViewRow row, o_Goods oGoods, string str_原料或产品, o_NowLib oNowLib, decimal deci_原料数量 )
         {
-            row.Cells[j_Gsp_原批发价.Name + str_原料或产品].Value = oGoods.GoodsSalePrice;
-            row.Cells[j_Gsp_最新库存数量.Name + str_原料或产品].Value = oGoods.GoodsLibCount;
-            row.Cells[j_Gsp_最新销售成本.Name + str_原料或产品].Value = oGoods.GoodsNewSaleCost;
-            row.Cells[j_Gsp_销售单价.Name + str_原料或产品].Value = oGoods.GoodsNewQuotePrice;
+            row.Cells[j_Gsp_原批发价.Name + str_原料或产品].Value = oGoods.零售价;
+            row.Cells[j_Gsp_最新库存数量.Name + str_原料或产品].Value = oGoods.库存数量;
+            row.Cells[j_Gsp_最新销售成本.Name + str_原料或产品].Value = oGoods.进价;
+            row.Cells[j_Gsp_销售单价.Name + str_原料或产品].Value = oGoods.参考售价;
 
             // Only material rows get a stock location: the given one, or else the first default
             // warehouse. If neither is found the id stays 0 and the name stays empty.
@@ -29,8 +29,8 @@ namespace Common
                 string strLibName = "";
                 if (oNowLib != null)
                 {
-                    int_Id_NowLib = oNowLib.IdNowLib;
-                    Int32 int_Id_nowLib = oNowLib.IdNowLib;
+                    int_Id_NowLib = oNowLib.库存ID;
+                    Int32 int_Id_nowLib = oNowLib.库存ID;
                     oLib = (o_Lib)o_Lib.SearchModel(int_Id_nowLib.ToString());
                     if (oLib != null)
                         strLibName = (string)IFTB_UserRight.GetModelPro(oLib, j_Lib.LibName);
@@ -43,7 +43,7 @@ namespace Common
                         // Assumes the default warehouse list has at least one entry when it is not
                         // null.
                         oLib = oNowLibs.objs[0];
-                        int_Id_NowLib = oLib.IdLib;
+                        int_Id_NowLib = oLib.仓库ID;
                         strLibName = (string)IFTB_UserRight.GetModelPro(oLib, j_Lib.LibName);
                     }
                 }
@@ -52,7 +52,7 @@ namespace Common
                 row.Cells[j_Gsp_原料数量.Name].Value = deci_原料数量;
             }
 
-            row.Cells[j_Gsp_销售库存.Name + str_原料或产品].Value = oGoods.GoodsLibCount;
+            row.Cells[j_Gsp_销售库存.Name + str_原料或产品].Value = oGoods.库存数量;
             // Cleared after the material branch, so it only affects the suffixed column, not the
             // unsuffixed one set at line 48.
             row.Cells[j_Gsp_原料数量.Name + str_原料或产品].Value = "";
@@ -74,7 +74,7 @@ namespace Common
             decimal Price_销售价 = StrFunc.StringToDecimal((txt_单价_出库).Text);
             // With no stock location chosen the cost counts as 0, so the below-cost check cannot
             // fail.
-            decimal Price_进价 = (this._oNowLib == null) ? new decimal(0) : (this._oNowLib.LibCostPrice);
+            decimal Price_进价 = (this._oNowLib == null) ? new decimal(0) : (this._oNowLib.进价);
 
             if (check_修改销售价权(Price_进价, Price_销售价) == false)
                 return false;

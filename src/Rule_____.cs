@@ -49,6 +49,27 @@ namespace Common
         public int int_顾客ID { get { return _int_顾客ID; } }
         public int int_仓库ID { get { return _int_仓库ID; } }
 
+        /// <summary>付款方式（价格类型），小于 1 时不显示历史价</summary>
+        public int _付款方式 = 0;
+        /// <summary>开单参考的库存库类型：Resources.String_本柜台 时查看数量只算本仓库</summary>
+        public string _str_开单参考库存库类型 = "";
+
+        /// <summary>没有指定仓库时为 "全部库房"：库存不按库类型过滤</summary>
+        public string MatchDocNo { get { return _int_仓库ID > 0 ? "" : "全部库房"; } }
+        /// <summary>单据付款上限时间的 SQL 条件；空 = 不限</summary>
+        public string 单据付款上限时间条件 { get { return ""; } }
+        /// <summary>指定仓库的库类型（0 = 不限）</summary>
+        public int LibType
+        {
+            get
+            {
+                Parameters.o_Lib o = _int_仓库ID > 0 ? CommonFunction.Get_仓库(_int_仓库ID.ToString()) : null;
+                return o == null ? 0 : o.库类型;
+            }
+        }
+        /// <summary>允许出库后库存为负</summary>
+        public bool Is允许负库存 { get { return Frame.global_Set.Allow产生负库存; } }
+
         public Rule_公共付款(enum_选择商品类型 IniType)
         {
             _thisType = IniType;
@@ -65,10 +86,8 @@ namespace Common
 
         public string InitRule(int int_顾客ID_, int int_仓库ID_)
         {
-            // Validation reads the stored customer and warehouse IDs, not the parameters, so
-            // set_顾客ID and set_仓库ID must be called before this. A non-empty return is an error
-            // message and leaves every rule unchanged.
-            string cw = check_输入的参数();
+            // A non-empty return is an error message and leaves every rule unchanged.
+            string cw = check_输入的参数(int_顾客ID_, int_仓库ID_);
             if (cw != "") return cw;
 
             ///////////////  公共设置
@@ -158,7 +177,7 @@ namespace Common
 
             return "";
         }
-        private string check_输入的参数()
+        private string check_输入的参数(int _int_顾客ID, int _int_仓库ID)
         {
             // Zero is treated as "no type chosen".
             if ((int)_thisType == 0) return "选择商品分类异常";

@@ -32,5 +32,21 @@ namespace Frame
             int i;
             return int.TryParse((str ?? "").Trim(), out i) ? i : 0;
         }
+
+        /// <summary>
+        /// 对象转为int，空或不是整数时为0
+        /// </summary>
+        public static int int_from_obj(object obj)
+        {
+            return obj == null ? 0 : strToInt(obj.ToString());
+        }
+
+        /// <summary>
+        /// 对象转为文本，空（null、DBNull）时为 ""
+        /// </summary>
+        public static string string_from_obj(object obj)
+        {
+            return obj == null || obj == DBNull.Value ? "" : obj.ToString();
+        }
     }
 }

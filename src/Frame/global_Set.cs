@@ -165,5 +165,36 @@ namespace Frame
         /// </summary>
         public static string sNowOperatorName = "";
         #endregion
+
+        #region 商品组（issue 21）
+        /// <summary>
+        /// 宿主窗口上 库存、现金、应收、应付 四个模块的按钮（Frm_ActionForm 的动作以它们为起止点）
+        /// </summary>
+        public static System.Windows.Forms.Control Ctrl_库存;
+        public static System.Windows.Forms.Control Ctrl_现金;
+        public static System.Windows.Forms.Control Ctrl_应收;
+        public static System.Windows.Forms.Control Ctrl_应付;
+        /// <summary>
+        /// 连锁模式下本单位限定的仓库ID；0 = 不限
+        /// </summary>
+        public static int LimitLibID = 0;
+        /// <summary>
+        /// 选择商品的方式，Type_商品选择方式 的名称；选择商品窗口关闭时写入
+        /// </summary>
+        public static string type_商品选择模式 = Type_商品选择方式.按编码.ToString();
+        /// <summary>
+        /// 售价方案，Type_售价方案 的数值
+        /// </summary>
+        public static string is_售价方案 = ((int)Type_售价方案.普通售价方案).ToString();
+        public static en_软件版本 en_版本名称 = en_软件版本.专业版;
+        public static string Is_启用副单位 = "否";
+        public static bool is_显示虚拟库存 = false;
+        public static bool Is_启用有效期 = false;
+        public static int i商品近效期天数 = 30;
+        public static string str_售价取整单位 = "小数点后两位";
+        public static string str_售价进位规则 = "四舍五入";
+        public static string type_入库价格输入 = "";
+        public static bool Is_入库窗口禁止修改成本价 = false;
+        #endregion
     }
 }

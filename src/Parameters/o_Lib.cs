@@ -16,5 +16,9 @@ namespace Parameters
         /// 1 = 已停用
         /// </summary>
         public int 已停用 { get; set; }
+        /// <summary>
+        /// 库类型（选择商品按它过滤库存：t_Lib.LibType）
+        /// </summary>
+        public int 库类型 { get; set; }
     }
 }

@@ -9,5 +9,8 @@ namespace Parameters
         public int 商品ID { get; set; }
         public int 仓库ID { get; set; }
         public decimal 数量 { get; set; }
+        public decimal 进价 { get; set; }
+        public string 批号 { get; set; } = "";
+        public System.DateTime? 有效期 { get; set; }
     }
 }

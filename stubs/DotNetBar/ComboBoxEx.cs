@@ -6,7 +6,7 @@ namespace DevComponents.DotNetBar
 {
     public enum eDotNetBarStyle
     {
-        Office2000, OfficeXP, Office2003, VS2005, Office2007, StyleManagerControlled
+        Office2000, OfficeXP, Office2003, VS2005, Office2007, StyleManagerControlled, Office
     }
 }
 

@@ -7,5 +7,7 @@ namespace DevComponents.DotNetBar
     public class PanelEx : Panel
     {
         public ItemStyle Style { get; } = new ItemStyle();
+        public System.Drawing.Color CanvasColor { get; set; }
+        public eDotNetBarStyle ColorSchemeStyle { get; set; }
     }
 }

@@ -23,6 +23,8 @@ namespace DevComponents.DotNetBar
         public ColorEx BorderColor { get; } = new ColorEx();
         public ColorEx ForeColor { get; } = new ColorEx();
         public int GradientAngle { get; set; }
+        public eBorderType Border { get; set; }
+        public eBorderSide BorderSide { get; set; }
     }
 
     public class ElementStyle
@@ -42,5 +44,12 @@ namespace DevComponents.DotNetBar
         public int BorderBottomWidth { get; set; }
         public int BorderLeftWidth { get; set; }
         public int BorderRightWidth { get; set; }
+        public Color BorderBottomColor { get; set; }
+        public Color BorderColor { get; set; }
+        public int CornerDiameter { get; set; }
+        public eCornerType CornerType { get; set; }
+        public eStyleTextAlignment TextAlignment { get; set; }
+        public eStyleTextAlignment TextLineAlignment { get; set; }
+        public eColorSchemePart TextColorSchemePart { get; set; }
     }
 }

@@ -3,6 +3,6 @@ namespace DevComponents.DotNetBar
 {
     public enum eButtonColor
     {
-        OrangeWithBackground
+        OrangeWithBackground, Flat
     }
 }
