@@ -210,3 +210,16 @@ create table 供应商附加信息 (
 -- 例子（./run.sh btn_SmallDoc 单位、FrmD_InputCustomer EDIT 张三 …）用的小资料和顾客
 insert into 小资料 (资料分类, 名称) values ('单位', '个'), ('单位', '箱'), ('所属区域', '城东'), ('所属区域', '城西');
 insert into 顾客 (顾客名称, 拼音码, 条码, 所属区域, 开户日期, 联系电话) values ('张三', 'ZS', '6900001', '城东', '2024-01-02', '13800000001');
+
+-- issue 21: 操作员与权限（biz_Right）；例子登录的 管理员 有全部权限
+create table 操作员 (
+    操作员 varchar(50) primary key,
+    全部权限 int not null default 0
+);
+create table 操作员权限 (
+    操作员 varchar(50) not null,
+    模块 varchar(50) not null,
+    权限 varchar(50) not null,
+    primary key (操作员, 模块, 权限)
+);
+insert into 操作员 (操作员, 全部权限) values ('管理员', 1);

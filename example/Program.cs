@@ -382,6 +382,8 @@ namespace Example
                 Console.WriteLine("连接数据库失败: " + base_db.dbFunction.sErrMsg);
                 return 1;
             }
+            // 登录 schema 中有全部权限的操作员
+            Parameters.biz_Right.Login("管理员");
             string[] rest = new string[args.Length - 1];
             Array.Copy(args, 1, rest, 0, rest.Length);
             Parts[args[0]](rest);
