@@ -27,11 +27,11 @@ namespace Common
 
             // The stored ratio of the current item, if any, names the lower item that was set up
             // before; the second comparison below is made against that item.
-            o_拆分比例 = osf_Goods.gf_GetGoodsBili("goods_id=" + _oGoods_当前商品.商品ID.ToString());
+            o_拆分比例 = biz_GoodsBili.Query_oByCond("上级ID=" + _oGoods_当前商品.商品ID.ToString());
             if (o_拆分比例 != null)
             {
                 int iGoods_ID = o_拆分比例.下级ID;
-                o_选中 = osf_Goods.gf_GetGoods(iGoods_ID.ToString());
+                o_选中 = biz_Goods.Query_oByID(iGoods_ID.ToString());
             }
 
             s = "";
@@ -95,11 +95,9 @@ namespace Common
             o_GoodsBili[] objs;
             int i;
 
-            // The warehouse and quantities are read before any check, so the text boxes must hold
-            // numbers by the time this runs.
             _iWlbID = Convert.ToInt32(cb_仓库_当前商品.SelectedValue);
-            _deci_当前数量 = decimal.Parse(txt_数量_当前商品.Text);
-            _deci_拆分数量 = Convert.ToDecimal(txt_拆分数量.Text);
+            _deci_当前数量 = DataType.decimal_from_obj(txt_数量_当前商品.Text);
+            _deci_拆分数量 = DataType.decimal_from_obj(txt_拆分数量.Text);
 
             if (_iWlbID < 1)
             {
@@ -143,20 +141,20 @@ namespace Common
                 return "";
             }
 
-            _o下级转换数量 = osf_Goods.gf_GetGoodsBilis("goods_id=" + _iGoodsID.ToString());
+            _o下级转换数量 = biz_GoodsBili.Query_osByCond("下级ID=" + _iGoodsID.ToString());
             if (_o下级转换数量 == null)
             {
                 return "";
             }
 
             objs = _o下级转换数量.objs;
-            // Every ratio row of the chosen lower item must point back to the current item; a
-            // single mismatch rejects the whole split.
+            // Every ratio row that has the chosen lower item below must come from the current item;
+            // a lower item of another product rejects the whole split.
             for (i = 0; i < objs.Length; i++)
             {
                 o_GoodsBili item = objs[i];
 
-                if (item.下级ID != _oGoods_当前商品.商品ID)
+                if (item.上级ID != _oGoods_当前商品.商品ID)
                 {
                     cb_选择下级商品.Focus();
                     return "当前商品ID中不含有下级指定的商品ID";
@@ -177,7 +175,7 @@ namespace Common
             // Order matters: the serial-number rule runs first, then the conversion checks, then
             // the unit and spec prompts, so the user is never asked to confirm a split that a hard
             // rule would reject.
-            deci_拆分数量 = Convert.ToDecimal(txt_拆分数量.Text);
+            deci_拆分数量 = DataType.decimal_from_obj(txt_拆分数量.Text);
 
             s = check_拆分的商品是否启用了序列号管理();
             if (s != "")
@@ -260,7 +258,7 @@ namespace Common
             int iWlb;
             decimal _deci_当前数量;
             iWlb = Convert.ToInt32(cb_仓库_当前商品.SelectedValue);
-            _deci_当前数量 = new db_NowLib().get_当前数量(_oGoods_当前商品.商品ID, iWlb);
+            _deci_当前数量 = new db_NowLib().SelectByID_库存数量(_oGoods_当前商品.商品ID, iWlb);
             // "0.00######" keeps at least two and up to eight decimals: 5 shows as "5.00", 1.2345
             // as "1.2345".
             txt_数量_当前商品.Text = _deci_当前数量.ToString("0.00######");
@@ -289,7 +287,7 @@ namespace Common
             o_Goods _o_Goods = null;
 
             iGoods_id = _oGoods_当前商品.商品ID;
-            _o_Goods = osf_Goods.gf_GetGoods(iGoods_id.ToString());
+            _o_Goods = biz_Goods.Query_oByID(iGoods_id.ToString());
             if (_o_Goods == null)
             {
                 return "在数据库中读取指定的商品信息出错！";

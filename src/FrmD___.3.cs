@@ -457,7 +457,7 @@ namespace Common
         /// </summary>
         internal static void ReleaseForm(object form, bool disposing)
         {
-            ((FrmBaseDialog)form).Dispose(disposing);
+            ((FrmD_拆分)form).Dispose(disposing);
         }
 
         /// <summary>

@@ -18,13 +18,13 @@ namespace Common
             o_GoodsBili bili = null;
             string errStr = "";
 
-            int int_商品ID = _oGoods_当前商品.ID;
+            int int_商品ID = _oGoods_当前商品.商品ID;
             // Looks up an existing child link of the current item, so the chosen parent can also
             // be compared against that child's spec and unit.
-            bili = db_GoodsBili.GetObj("父ID_CODE=" + int_商品ID.ToString());
+            bili = biz_GoodsBili.Query_oByCond("上级ID=" + int_商品ID.ToString());
             if (bili != null)
             {
-                goods = db_Goods.GetObjByID(bili.下级ID.ToString());
+                goods = biz_Goods.Query_oByID(bili.下级ID.ToString());
             }
 
             errStr = "";
@@ -78,20 +78,20 @@ namespace Common
         string check_转换条件()
         {
             int int_仓库ID = Convert.ToInt32(cb_仓库_当前商品.SelectedValue);
-            decimal deci_合并数量 = Str.ToDecimal(txt_合并数量.Text);
+            decimal deci_合并数量 = DataType.decimal_from_obj(txt_合并数量.Text);
 
             if (int_仓库ID < 1)
             {
                 return "*必须选择当前商品所在的仓库";
             }
 
-            if (txt_拆分比例.Text.Trim() == "" || Str.ToDecimal(txt_拆分比例.Text) <= new decimal(0))
+            if (txt_拆分比例.Text.Trim() == "" || DataType.decimal_from_obj(txt_拆分比例.Text) <= new decimal(0))
             {
                 txt_拆分比例.Focus();
                 return "请输入拆分比例";
             }
 
-            if (txt_合并数量.Text.Trim() == "" || Str.ToDecimal(txt_合并数量.Text) <= new decimal(0))
+            if (txt_合并数量.Text.Trim() == "" || DataType.decimal_from_obj(txt_合并数量.Text) <= new decimal(0))
             {
                 txt_合并数量.SelectAll();
                 txt_合并数量.Focus();
@@ -123,7 +123,7 @@ namespace Common
             // is the current item, so relinking the same pair is allowed.
             if (int_上层货物ID > 0)
             {
-                os_GoodsBili bilis = db_GoodsBili.GetObjs("父ID_CODE=" + int_上层货物ID.ToString());
+                os_GoodsBili bilis = biz_GoodsBili.Query_osByCond("上级ID=" + int_上层货物ID.ToString());
                 if (bilis != null)
                 {
                     var objs = bilis.objs;
@@ -131,7 +131,7 @@ namespace Common
                     for (int i = 0; i < objs.Length; i++)
                     {
                         o_GoodsBili bli = objs[i];
-                        if (bli.下级ID != _oGoods_当前商品.ID)
+                        if (bli.下级ID != _oGoods_当前商品.商品ID)
                         {
                             cb_选择上级商品.Focus();
                             return "*所选的上级商品已经设置了其他的下级商品";
@@ -144,7 +144,7 @@ namespace Common
         private void btn_Ok_Click(object sender, EventArgs e)
         {
             int int_仓库ID = Convert.ToInt32(cb_仓库_当前商品.SelectedValue);
-            decimal deci_数量 = Str.ToDecimal(txt_合并数量.Text);
+            decimal deci_数量 = DataType.decimal_from_obj(txt_合并数量.Text);
             string str_result = "";
             int int_库存ID = 0;
 
@@ -215,7 +215,7 @@ namespace Common
 
             // The merge rewrites the current item to the parent in documents and clears its stock,
             // as the confirmation text warns.
-            str_result = db_Goods.合并商品(int_仓库ID, _oGoods_当前商品.ID, deci_数量, int_库存ID);
+            str_result = db_Goods.合并商品(int_仓库ID, _oGoods_当前商品.商品ID, deci_数量, int_库存ID);
             if (str_result != "")
             {
                 MessageBox.Show(str_result);
@@ -231,7 +231,7 @@ namespace Common
 
             // Refreshes the displayed stock for the selected warehouse; check_转换条件 compares the
             // merge quantity against this text.
-            decimal deci_库存数量 = new db_NowLib().Get库存数量(_oGoods_当前商品.ID, int_仓库ID);
+            decimal deci_库存数量 = new db_NowLib().SelectByID_库存数量(_oGoods_当前商品.商品ID, int_仓库ID);
 
             txt_数量_当前商品.Text = deci_库存数量.ToString("0.##");
 
@@ -251,15 +251,15 @@ namespace Common
             lb_单位_上级商品.Text = cb_单位_上级商品.Text;
             // For example, a parent unit of "box" shows "换算单位是: box /1".
             lb_换算说明_上级商品.Text = "换算单位是: " + lb_单位_上级商品.Text + " /1";
-            lb_当前商品_单位.Text = _oGoods_当前商品.str_单位;
+            lb_当前商品_单位.Text = _oGoods_当前商品.单位;
         }
 
         string check_合并的商品是否启用了序列号管理()
         {
             o_Goods goods = null;
-            int int_商品ID = _oGoods_当前商品.ID;
+            int int_商品ID = _oGoods_当前商品.商品ID;
 
-            goods = db_Goods.GetObjByID(int_商品ID.ToString());
+            goods = biz_Goods.Query_oByID(int_商品ID.ToString());
             if (goods == null)
             {
                 return "没有找到,该商品的父商品，请重启软件后重新尝试，这是什么原因？";

@@ -134,9 +134,9 @@ namespace Common
             this.txt_售价_下级商品.AutoSelectAll = true;
             this.txt_售价_下级商品.Border.Class = "";
             this.txt_售价_下级商品.DecimalPlaces = 4;
-            this.txt_售价_下级商品.EnterToTab = true;
+            this.txt_售价_下级商品.allowEnter = true;
             this.txt_售价_下级商品.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_售价_下级商品.M_Controlstyle = Frame.TextNumBox.enum_字符输入控制.数字控制;
+            this.txt_售价_下级商品.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.数字控制;
             this.txt_售价_下级商品.InputType = Frame.TextNumBox.enumInputType.Decimal;
             this.txt_售价_下级商品.Location = new System.Drawing.Point(60, 103);
             this.txt_售价_下级商品.MaxLength = 40;
@@ -152,9 +152,9 @@ namespace Common
             this.txt_规格_下级商品.AutoSelectAll = true;
             this.txt_规格_下级商品.Border.Class = "";
             this.txt_规格_下级商品.DecimalPlaces = 4;
-            this.txt_规格_下级商品.EnterToTab = true;
+            this.txt_规格_下级商品.allowEnter = true;
             this.txt_规格_下级商品.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.txt_规格_下级商品.M_Controlstyle = Frame.TextNumBox.enum_字符输入控制.数字控制;
+            this.txt_规格_下级商品.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.None;
             this.txt_规格_下级商品.InputType = Frame.TextNumBox.enumInputType.String;
             this.txt_规格_下级商品.Location = new System.Drawing.Point(60, 47);
             this.txt_规格_下级商品.MaxLength = 40;
@@ -495,9 +495,9 @@ namespace Common
             this.txt_拆分数量.AutoSelectAll = true;
             this.txt_拆分数量.Border.Class = "";
             this.txt_拆分数量.DecimalPlaces = 4;
-            this.txt_拆分数量.EnterToTab = true;
+            this.txt_拆分数量.allowEnter = true;
             this.txt_拆分数量.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.txt_拆分数量.M_Controlstyle = Frame.TextNumBox.enum_字符输入控制.数字控制;
+            this.txt_拆分数量.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.数字控制;
             this.txt_拆分数量.InputType = Frame.TextNumBox.enumInputType.Decimal;
             this.txt_拆分数量.Location = new System.Drawing.Point(95, 246);
             this.txt_拆分数量.MaxLength = 40;
@@ -626,7 +626,7 @@ namespace Common
             this.txt_拆分比例.AutoSelectAll = true;
             this.txt_拆分比例.Border.Class = "";
             this.txt_拆分比例.DecimalPlaces = 4;
-            this.txt_拆分比例.M_Controlstyle = Frame.TextNumBox.enum_字符输入控制.数字控制;
+            this.txt_拆分比例.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.数字控制;
             this.txt_拆分比例.InputType = Frame.TextNumBox.enumInputType.Decimal;
             this.txt_拆分比例.Location = new System.Drawing.Point(60, 148);
             this.txt_拆分比例.Name = "txt_拆分比例";
@@ -671,7 +671,7 @@ namespace Common
             this.btn_编辑单位_下级商品.BackColor = System.Drawing.Color.Transparent;
             this.btn_编辑单位_下级商品.Location = new System.Drawing.Point(175, 76);
             this.btn_编辑单位_下级商品.Name = "btn_编辑单位_下级商品";
-            this.btn_编辑单位_下级商品.RelatedCombo = this.cb_单位_下级商品;
+            this.btn_编辑单位_下级商品.Set_绑定MyComboBox = this.cb_单位_下级商品;
             this.btn_编辑单位_下级商品.Size = new System.Drawing.Size(28, 25);
             this.btn_编辑单位_下级商品.TabIndex = 146;
             // 

@@ -59,7 +59,7 @@ namespace Common
             if (_oGoods_当前商品 == null)
             {
                 // The form stays open with empty fields after this message.
-                Msg.ShowError("未指定要拆分的商品!");
+                MessageBox.Show("未指定要拆分的商品!");
                 return;
             }
 
@@ -113,7 +113,7 @@ namespace Common
             int limitLibId = Convert.ToInt32(cb_仓库_当前商品.SelectedValue);
 
             //从仓库中返回数量
-            decimal num = new Parameters.db_NowLib().GetNum(_oGoods_当前商品.商品ID, limitLibId);
+            decimal num = new Parameters.db_NowLib().SelectByID_库存数量(_oGoods_当前商品.商品ID, limitLibId);
             //库存数量
             txt_数量_当前商品.Text = num.ToString();
 
@@ -121,9 +121,9 @@ namespace Common
 
             #region ——————————————下级商品信息
             //绑定数据源
-            cb_选择下级商品.DataSource = Parameters.biz_Goods.GetMsg(_oGoods_当前商品.品名, _oGoods_当前商品.商品ID);
-            cb_选择下级商品.DisplayMember = "CommonName";
-            cb_选择下级商品.ValueMember = "ID";
+            cb_选择下级商品.DataSource = CommonBiz.Get_同名商品(_oGoods_当前商品.品名, _oGoods_当前商品.商品ID);
+            cb_选择下级商品.DisplayMember = "品名";
+            cb_选择下级商品.ValueMember = "商品ID";
             // Selecting the last entry raises SelectedIndexChanged, which fills the
             // smaller-product fields before any stored ratio is applied.
             cb_选择下级商品.SelectedIndex = cb_选择下级商品.Items.Count - 1;
@@ -134,7 +134,7 @@ namespace Common
             }
 
             //获取当前商品(拆分对下级商品)
-            _oGoodsBili_下级 = Parameters.biz_GoodsBili.GetModel("select * from T_GoodsBili where Source_GoodsID = " + _oGoods_当前商品.商品ID.ToString());
+            _oGoodsBili_下级 = Parameters.biz_GoodsBili.Query_oByCond("上级ID=" + _oGoods_当前商品.商品ID.ToString());
             if (_oGoodsBili_下级 != null)
             {
                 //拆分比例
@@ -162,7 +162,7 @@ namespace Common
         private void FrmD_拆分_Shown(object sender, EventArgs e)
         {
             //设置焦点控件
-            Frame.Tools.SetFocusedControl(txt_拆分数量);
+            txt_拆分数量.Focus();
         }
 
         /// <summary>
@@ -177,7 +177,7 @@ namespace Common
             {
                 int id = Convert.ToInt32(cb_选择下级商品.SelectedValue);
                 //查询信息,并显示
-                _oGoods_下级商品 = Parameters.biz_Goods.GetModel(id.ToString());
+                _oGoods_下级商品 = Parameters.biz_Goods.Query_oByID(id.ToString());
 
                 if (_oGoods_下级商品 != null)
                 {
@@ -243,7 +243,7 @@ namespace Common
             }
 
             //拆分数量
-            num = Convert.ToDecimal(txt_拆分数量.Text.Trim());
+            num = DataType.decimal_from_obj(txt_拆分数量.Text.Trim());
 
             //返回拆分数量
             txt_拆后数量.Text = (num * n2).ToString();
@@ -259,7 +259,7 @@ namespace Common
             int id = Convert.ToInt32(cb_选择下级商品.SelectedValue);
 
             //获取下级商品信息
-            Parameters.o_Goods os = Parameters.biz_Goods.GetModel(id.ToString());
+            Parameters.o_Goods os = Parameters.biz_Goods.Query_oByID(id.ToString());
 
             //下级商品不存在,则新增
             if (os == null)
@@ -270,12 +270,12 @@ namespace Common
                 os.品名 = _oGoods_当前商品.品名;
                 os.单位 = cb_单位_下级商品.Text;//单位
                 os.规格 = txt_规格_下级商品.Text;//规格
-                os.零售价 = Convert.ToDecimal(txt_售价_下级商品.Text);//售价
+                os.零售价 = DataType.decimal_from_obj(txt_售价_下级商品.Text);//售价
                 os.拆分小数位 = _oGoods_当前商品.拆分小数位;
                 os.零售价 = _oGoods_当前商品.零售价;
                 // The new product has the same CommonName as the current one, so its pinyin code
                 // is built from that name and stored in upper case.
-                string py = Frame.Tools.GetPY(_oGoods_当前商品.品名);
+                string py = Frame.My_数据转换.ShuRuMa(_oGoods_当前商品.品名);
                 os.拼音码 = py.ToUpper();
 
                 int newId = 0;
@@ -290,11 +290,16 @@ namespace Common
             }
 
             //查询当前商品已有的拆分比例
-            Parameters.os_GoodsBili list = Parameters.biz_GoodsBili.GetList("select * from T_GoodsBili where Source_GoodsID = " + _oGoods_当前商品.商品ID.ToString());
+            Parameters.os_GoodsBili list = Parameters.biz_GoodsBili.Query_osByCond("上级ID=" + _oGoods_当前商品.商品ID.ToString());
             if (list != null)
             {
                 foreach (o_GoodsBili item in list.objs)
                 {
+                    // The stored ratio to this same lower product is used as it is.
+                    if (item.下级ID == os.商品ID && item.拆分比例 == Convert.ToDecimal(txt_拆分比例.Text))
+                    {
+                        return "";
+                    }
                     // Rows whose source and target are the same product are ignored. Any other row
                     // for this source blocks the save, so a product keeps at most one real split
                     // target.
@@ -318,6 +323,15 @@ namespace Common
                 return "";
             }
             return "插入商品拆分比例信息失败!";
+        }
+
+        /// <summary>
+        /// 按保存的拆分比例，把仓库中 数量 个当前商品拆成下级商品（库存ID：从这一批次拆出，0 为该仓库的第一批次）；成功返回 ""
+        /// </summary>
+        private string save_拆分(int int_仓库ID, int int_商品ID, decimal deci_数量, int int_库存ID)
+        {
+            o_GoodsBili o = Parameters.biz_GoodsBili.Query_oByCond("上级ID=" + int_商品ID);
+            return Parameters.KuCun.拆分合并加工.Do_商品拆分(int_商品ID, o == null ? 0 : o.下级ID, deci_数量, int_仓库ID, int_库存ID);
         }
         #endregion
     }

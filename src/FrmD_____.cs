@@ -22,10 +22,10 @@ namespace Common
                 this.chk_指定批次.Checked = true;
             }
             _IsHave_进价利润查看权 = Parameters.biz_Right.os_NowOperatorRights.IsHaveRight("售价_查看", "售价_修改");
-            lb_品名_当前商品.Text = _oGoods_当前商品.s_GoodsName;
-            lb_规格_当前商品.Text = _oGoods_当前商品.s_GoodsModel;
-            lb_单位_当前商品.Text = _oGoods_当前商品.s_GoodsUnit;
-            lb_售价_当前商品.Text = _oGoods_当前商品.f_PreSellPri.ToString("0.00");
+            lb_品名_当前商品.Text = _oGoods_当前商品.品名;
+            lb_规格_当前商品.Text = _oGoods_当前商品.规格;
+            lb_单位_当前商品.Text = _oGoods_当前商品.单位;
+            lb_售价_当前商品.Text = _oGoods_当前商品.零售价.ToString("0.00");
             // In chain mode with a fixed warehouse, that warehouse takes precedence over one
             // passed in, and the choice is locked.
             if (Frame.global_Set.LimitLibID != 0 && Frame.global_Set.is_连锁模式)
@@ -36,7 +36,7 @@ namespace Common
             }
             else if (this._oLib != null)
             {
-                this.cb_仓库_当前商品.SelectedValue = this._oLib.i_LibID;
+                this.cb_仓库_当前商品.SelectedValue = this._oLib.仓库ID;
                 this.txt_仓库_当前商品.Text = this.cb_仓库_当前商品.Text;
                 this.cb_仓库_当前商品.Enabled = false;
             }
@@ -45,13 +45,13 @@ namespace Common
             // selected the value converts to 0.
             int libId = Convert.ToInt32(cb_仓库_当前商品.SelectedValue);
             db_NowLib dbnowLib = new db_NowLib();
-            decimal nowLibNum = dbnowLib.GetNumByGoodsId(_oGoods_当前商品.i_GoodsID, libId);
-            txt_数量_当前商品.Text = nowLibNum.ToString("0");
+            decimal nowLibNum = dbnowLib.SelectByID_库存数量(_oGoods_当前商品.商品ID, libId);
+            txt_数量_当前商品.Text = nowLibNum.ToString("0.##");
 
-            Parameters.o_Goods[] os = biz_GoodsBili.Get大类(_oGoods_当前商品.s_GoodsName, _oGoods_当前商品.i_GoodsID);
+            Parameters.o_Goods[] os = CommonBiz.Get_同名商品(_oGoods_当前商品.品名, _oGoods_当前商品.商品ID);
             cb_选择上级商品.DataSource = os;
-            cb_选择上级商品.DisplayMember = "s_GoodsName";
-            cb_选择上级商品.ValueMember = "i_GoodsID";
+            cb_选择上级商品.DisplayMember = "品名";
+            cb_选择上级商品.ValueMember = "商品ID";
             // The last entry is selected by default; with an empty list this index is -1.
             cb_选择上级商品.SelectedIndex = cb_选择上级商品.Items.Count - 1;
             if (cb_单位_上级商品.Items.Count > 0)
@@ -61,11 +61,11 @@ namespace Common
 
             // An existing ratio record locks the parent choice and ratio; the user must press the
             // edit button to change them.
-            _oGoodsBili = (o_GoodsBili)biz_GoodsBili.GetObj(Parameters.Biz_GetString.GetWhere(Parameters.DBCdName.i_GoodsMinID, _oGoods_当前商品.i_GoodsID.ToString()));
+            _oGoodsBili = biz_GoodsBili.Query_oByCond("下级ID=" + _oGoods_当前商品.商品ID.ToString());
             if (_oGoodsBili != null)
             {
-                txt_拆分比例.Text = _oGoodsBili.d_Rate.ToString("0.00");
-                cb_选择上级商品.SelectedValue = _oGoodsBili.i_GoodsMaxID;
+                txt_拆分比例.Text = _oGoodsBili.拆分比例.ToString("0.00");
+                cb_选择上级商品.SelectedValue = _oGoodsBili.上级ID;
                 cb_选择上级商品.Enabled = lb_说明_选择上级商品.Enabled = txt_拆分比例.Enabled = false;
                 btn_编辑上级商品.Enabled = true;
             }
@@ -91,18 +91,18 @@ namespace Common
             if (!isNew)
             {
                 int id = Convert.ToInt32(cb_选择上级商品.SelectedValue);
-                _oGoods_上级商品 = (o_Goods)biz_Goods.GetObjByID(id.ToString());
+                _oGoods_上级商品 = biz_Goods.Query_oByID(id.ToString());
                 if (_oGoods_上级商品 != null)
                 {
-                    lb_规格_上级商品.Text = _oGoods_上级商品.s_GoodsModel;
-                    lb_单位_上级商品.Text = _oGoods_上级商品.s_GoodsUnit;
-                    lb_售价_上级商品.Text = _oGoods_上级商品.f_PreSellPri.ToString("0.00");
+                    lb_规格_上级商品.Text = _oGoods_上级商品.规格;
+                    lb_单位_上级商品.Text = _oGoods_上级商品.单位;
+                    lb_售价_上级商品.Text = _oGoods_上级商品.零售价.ToString("0.00");
                     // Setting SelectedValue on the combo it was read from can raise
                     // SelectedIndexChanged again, which calls back into this method.
-                    cb_选择上级商品.SelectedValue = _oGoods_上级商品.i_GoodsID;
-                    cb_单位_上级商品.Text = _oGoods_上级商品.s_GoodsUnit;
-                    lb_换算说明_上级商品.Text = String.Format("请在 {0} 下方输入{1}", _oGoods_上级商品.s_GoodsUnit, "合并比率");
-                    lb_当前商品_单位.Text = _oGoods_当前商品.s_GoodsUnit;
+                    cb_选择上级商品.SelectedValue = _oGoods_上级商品.商品ID;
+                    cb_单位_上级商品.Text = _oGoods_上级商品.单位;
+                    lb_换算说明_上级商品.Text = String.Format("请在 {0} 下方输入{1}", _oGoods_上级商品.单位, "合并比率");
+                    lb_当前商品_单位.Text = _oGoods_当前商品.单位;
                 }
             }
             btn_编辑单位_下级商品.Enabled = txt_售价_上级商品.Enabled = txt_规格_上级商品.Enabled = cb_单位_上级商品.Enabled = isNew;
@@ -141,14 +141,12 @@ namespace Common
             {
                 return;
             }
-            // An empty merge quantity makes Convert.ToDecimal throw here, since only the ratio
-            // field is checked for blank.
-            c_要拆分数量 = Convert.ToDecimal(txt_合并数量.Text.Trim());
-            // Merged quantity is the small-unit quantity divided by the ratio and shown with no
-            // decimals, so 25 at ratio 12 gives 2.08, displayed as "2"; the remainder is not
-            // shown.
+            // An empty merge quantity counts as 0.
+            c_要拆分数量 = DataType.decimal_from_obj(txt_合并数量.Text.Trim());
+            // Merged quantity is the small-unit quantity divided by the ratio, so 25 at ratio 12
+            // shows as "2.08".
             d_拆分后数量 = c_要拆分数量 / c_拆分比例;
-            txt_合并后数量.Text = d_拆分后数量.ToString("0");
+            txt_合并后数量.Text = d_拆分后数量.ToString("0.##");
         }
 
 
@@ -158,21 +156,21 @@ namespace Common
         string save_合并比例()
         {
             int id = Convert.ToInt32(cb_选择上级商品.SelectedValue);
-            o_Goods o = (o_Goods)biz_Goods.GetObjByID(id.ToString());
+            o_Goods o = biz_Goods.Query_oByID(id.ToString());
             // When no item has the selected id, a new parent item is built from the current item's
             // name, maker, type and pinyin code plus the unit, model and price typed in the
             // dialog.
             if (o == null)
             {
                 o = new o_Goods();
-                o.品名 = _oGoods_当前商品.s_GoodsName;
+                o.品名 = _oGoods_当前商品.品名;
                 o.单位 = cb_单位_上级商品.Text;
                 o.规格 = txt_规格_上级商品.Text;
-                // Convert.ToDecimal throws on a blank or non-numeric price.
-                o.零售价 = Convert.ToDecimal(txt_售价_上级商品.Text);
-                o.产地 = _oGoods_当前商品.s_GoodsManufactor;
-                o.分类编号 = _oGoods_当前商品.s_GoodsType;
-                string s_简码 = Frame.global_Fun.GetPYCode(_oGoods_当前商品.s_GoodsName);
+                // A blank price counts as 0.
+                o.零售价 = DataType.decimal_from_obj(txt_售价_上级商品.Text);
+                o.产地 = _oGoods_当前商品.产地;
+                o.分类编号 = _oGoods_当前商品.分类编号;
+                string s_简码 = Frame.My_数据转换.ShuRuMa(_oGoods_当前商品.品名);
                 o.拼音码 = s_简码.ToUpper();
                 int maxId = 0;
 
@@ -184,9 +182,9 @@ namespace Common
                 // the new row.
                 o.商品ID = maxId;
             }
-            // Loads every ratio record whose small-unit item is the current item; finding one
-            // whose max and min ids are equal stops the save with an error message.
-            os_GoodsBili os = (os_GoodsBili)biz_GoodsBili.GetsObj(Parameters.Biz_GetString.GetWhere(Parameters.DBCdName.i_GoodsMinID, _oGoods_当前商品.i_GoodsID.ToString()));
+            // Loads every ratio record whose small-unit item is the current item: the same pair with
+            // the same ratio is kept as it is, a link to another parent stops the save.
+            os_GoodsBili os = biz_GoodsBili.Query_osByCond("下级ID=" + _oGoods_当前商品.商品ID.ToString());
             if (os != null)
             {
                 o_GoodsBili[] obs = os.objs;
@@ -194,7 +192,11 @@ namespace Common
                 for (int i = 0; i < obs.Length; i++)
                 {
                     o_GoodsBili obb = obs[i];
-                    if (obb.上级ID.ToString() == obb.下级ID.ToString())
+                    if (obb.上级ID == o.商品ID && obb.拆分比例 == Convert.ToDecimal(this.txt_拆分比例.Text))
+                    {
+                        return "";
+                    }
+                    if (obb.上级ID.ToString() != obb.下级ID.ToString())
                     {
                         return Parameters.Msg.good_message_该货品合并比率已在指定的一级商品下存在_DBParam;
                     }
@@ -202,7 +204,7 @@ namespace Common
             }
             o_GoodsBili ob = new o_GoodsBili();
             ob.上级ID = o.商品ID;
-            ob.下级ID = _oGoods_当前商品.i_GoodsID;
+            ob.下级ID = _oGoods_当前商品.商品ID;
             ob.拆分比例 = Convert.ToDecimal(this.txt_拆分比例.Text);
             if (Parameters.biz_GoodsBili.Add(ob))
             {

@@ -475,7 +475,7 @@ namespace Common
         internal static void ResumeControlLayoutFlag(object b, bool c) => ((System.Windows.Forms.Control)b).ResumeLayout(c);
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void RunSharedInitialization() => Bootstrapper.Initializer.Initialize();
+        internal static void RunSharedInitialization() => cJxwT5Abi5ieaPFhYb.VGBw0HDkD6ecRxNgrT.PPOaFS9zlZ5ZO();
 
         /// <summary>
         /// Shows a modal box with an OK button and no owner window. It blocks until the user closes

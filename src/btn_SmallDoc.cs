@@ -28,7 +28,14 @@ namespace Common
         public MyComboBox Set_绑定MyComboBox
         {
             get { return _myComboBox_Using; }
-            set { _myComboBox_Using = value; }
+            set
+            {
+                _myComboBox_Using = value;
+                if (value != null)
+                {
+                    value.option = getSmall_CalssName(_showSmall_Class);
+                }
+            }
         }
 
         public btn_SmallDoc()

@@ -22,7 +22,25 @@ namespace Common
         public bool allowUp { get; set; }
         public bool allowDown { get; set; }
         public bool allowEnter { get; set; }
-        public EnumContentType ContentType { get; set; }
+        private EnumContentType _contentType;
+
+        /// <summary>
+        /// Libs：列表载入各仓库（显示 Text 为仓库名称，值 Value 为仓库ID）
+        /// </summary>
+        public EnumContentType ContentType
+        {
+            get { return _contentType; }
+            set
+            {
+                _contentType = value;
+                if (value == EnumContentType.Libs)
+                {
+                    this.DataSource = base_db.dbFunction.GetDataTable("select 仓库ID as \"Value\", 仓库名称 as \"Text\" from 仓库 order by 仓库ID");
+                    this.ValueMember = "Value";
+                    this.DisplayMember = "Text";
+                }
+            }
+        }
         private string _option = "";
 
         /// <summary>
@@ -81,5 +99,22 @@ namespace Common
                 e.Handled = true;
             }
         }
+
+        /// <summary>
+        /// false 时只能从列表中选
+        /// </summary>
+        public bool AllowInput
+        {
+            get { return this.DropDownStyle != ComboBoxStyle.DropDownList; }
+            set { this.DropDownStyle = value ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList; }
+        }
+
+        /// <summary>
+        /// DotNetBar 下拉框的外观选项，这里只记下
+        /// </summary>
+        public bool AutoDropDown { get; set; }
+        public bool AutoFilter { get; set; }
+        public bool ClearButtonVisible { get; set; }
+        public string ParaName { get; set; } = "";
     }
 }

@@ -37,6 +37,7 @@ namespace Frame
 
         protected override void OnKeyDown(KeyEventArgs e)
         {
+            e.SuppressKeyPress = (!AllowSpace && e.KeyCode == Keys.Space) || (!AllowPaste && e.Control && e.KeyCode == Keys.V);
             base.OnKeyDown(e);
             if (e.Handled || this.Parent == null)
             {
@@ -60,6 +61,35 @@ namespace Frame
             bool ok = (e.KeyChar == '.' && DecimalPlaces > 0 && !this.Text.Contains("."))
                 || (e.KeyChar == '-' && AllowNegative && this.SelectionStart == 0 && !this.Text.Contains("-"));
             e.Handled = !ok;
+        }
+
+        public bool AllowEmpty { get; set; } = true;
+        public bool AllowPaste { get; set; } = true;
+        public bool AllowSpace { get; set; } = true;
+        /// <summary>
+        /// 进入时全选
+        /// </summary>
+        public bool AutoSelectAll { get; set; }
+
+        protected override void OnEnter(EventArgs e)
+        {
+            base.OnEnter(e);
+            if (AutoSelectAll)
+            {
+                this.SelectAll();
+            }
+        }
+
+        /// <summary>
+        /// 不允许空时，空文本离开后为 0
+        /// </summary>
+        protected override void OnLeave(EventArgs e)
+        {
+            base.OnLeave(e);
+            if (!AllowEmpty && this.Text.Trim() == "")
+            {
+                this.Text = "0";
+            }
         }
     }
 }

@@ -62,5 +62,27 @@ namespace Parameters
                 return false;
             }
         }
+
+        public static o_Goods Query_oByID(string strID)
+        {
+            return Get_o("商品ID=@商品ID", "@商品ID", int.Parse(strID));
+        }
+
+        /// <summary>
+        /// 新增商品，新的商品ID写回 o 和 int_商品ID
+        /// </summary>
+        public static bool Add(o_Goods o, ref int int_商品ID)
+        {
+            try
+            {
+                int_商品ID = db_Mapper.Insert(db_Goods.tableName, db_Goods.keyName, o);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                base_db.dbFunction.sErrMsg = ex.Message;
+                return false;
+            }
+        }
     }
 }

@@ -34,5 +34,13 @@ namespace Parameters
             return base_db.dbFunction.ExecuteSQL("update 商品 set 进价=@进价, 库存总金额=@进价*(select coalesce(sum(数量), 0) from 现存量 where 商品ID=@商品ID) where 商品ID=@商品ID",
                 "@进价", 进价, "@商品ID", 商品ID);
         }
+
+        /// <summary>
+        /// 把仓库中 数量 个商品合并为它的上级商品（库存ID：从这一批次合并，0 为该仓库的第一批次）；成功返回 ""
+        /// </summary>
+        public static string 合并商品(int 仓库ID, int 商品ID, decimal 数量, int 库存ID)
+        {
+            return KuCun.拆分合并加工.Do_商品合并(商品ID, 数量, 仓库ID, 库存ID);
+        }
     }
 }

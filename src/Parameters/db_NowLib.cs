@@ -31,5 +31,32 @@ namespace Parameters
             ds.Tables.Add(dt);
             return ds;
         }
+
+        /// <summary>
+        /// 商品在仓库中的库存数量（仓库ID 为 0 时是各仓库的合计）
+        /// </summary>
+        public decimal SelectByID_库存数量(int 商品ID, int 仓库ID)
+        {
+            return Frame.DataType.decimal_from_obj(base_db.dbFunction.ExecuteScalar("select coalesce(sum(数量), 0) from 现存量 where 商品ID=@商品ID and (仓库ID=@仓库ID or @仓库ID=0)",
+                "@商品ID", 商品ID, "@仓库ID", 仓库ID));
+        }
+
+        /// <summary>
+        /// 商品在仓库中的库存加上 数量（可为负）：加在批次 库存ID 上，为 0 时加在该仓库的第一批次，没有批次时新增一行
+        /// </summary>
+        public void Add数量(int 商品ID, int 仓库ID, int 库存ID, decimal 数量)
+        {
+            if (库存ID == 0)
+            {
+                库存ID = Frame.DataType.int_from_obj(base_db.dbFunction.ExecuteScalar("select min(库存ID) from 现存量 where 商品ID=@商品ID and 仓库ID=@仓库ID",
+                    "@商品ID", 商品ID, "@仓库ID", 仓库ID));
+            }
+            if (库存ID == 0)
+            {
+                base_db.dbFunction.ExecuteSQL("insert into 现存量 (商品ID, 仓库ID, 数量) values (@商品ID, @仓库ID, @数量)", "@商品ID", 商品ID, "@仓库ID", 仓库ID, "@数量", 数量);
+                return;
+            }
+            base_db.dbFunction.ExecuteSQL("update 现存量 set 数量=数量+@数量 where 库存ID=@库存ID", "@数量", 数量, "@库存ID", 库存ID);
+        }
     }
 }

@@ -7,7 +7,7 @@ namespace Frame.MyControls
     /// <summary>
     /// 带下划线的标签：显示只读的值，底边画一条 LineColor 的线
     /// </summary>
-    public class LableLine : Label
+    public class LableLine : DevComponents.DotNetBar.LabelX
     {
         public Color LineColor { get; set; } = Color.Gray;
 
