@@ -356,7 +356,27 @@ namespace Example
                     Console.WriteLine(o.信息ID + " " + o.名称 + "=" + o.信息);
                 }
             },
+            ["FrmD_拆分"] = a => SplitOrMerge(new FrmD_拆分(), a),
+            ["FrmD_合并"] = a => SplitOrMerge(new FrmD_合并(), a),
         };
+
+        /// <summary>
+        /// 拆分或合并 GOODS（在仓库 WAREHOUSE 中），如 FrmD_SelectGoodsX 的菜单打开它们；打印结果和该商品同名商品的库存
+        /// </summary>
+        private static void SplitOrMerge(Form frm, string[] a)
+        {
+            Parameters.o_Goods g = Parameters.biz_Goods.Get_o("品名=@品名", "@品名", Arg(a, 0, ""));
+            frm.GetType().GetField("_oGoods_当前商品").SetValue(frm, g);
+            if (a.Length > 1)
+            {
+                frm.GetType().GetField("_oLib").SetValue(frm, Parameters.biz_Lib.Query_osByCond("仓库名称=@仓库名称", "@仓库名称", a[1]).objs[0]);
+            }
+            Console.WriteLine(frm.ShowDialog());
+            foreach (DataRow r in base_db.dbFunction.GetDataTable("select 商品.商品ID, 单位, coalesce(sum(数量), 0) as 数量 from 商品 left join 现存量 on 现存量.商品ID = 商品.商品ID where 品名=@品名 group by 商品.商品ID, 单位 order by 商品.商品ID", "@品名", g.品名).Rows)
+            {
+                Console.WriteLine(r[0] + " " + r[1] + " " + r[2]);
+            }
+        }
 
         private static string Arg(string[] a, int i, string defaultValue)
         {
