@@ -223,3 +223,14 @@ create table 操作员权限 (
     primary key (操作员, 模块, 权限)
 );
 insert into 操作员 (操作员, 全部权限) values ('管理员', 1);
+
+-- issue 21b: 图片（商品图片：类型 商品，对象主键 商品ID）
+create table 图片 (
+    图片ID serial primary key,
+    类型 varchar(50) not null default '',
+    对象主键 varchar(50) not null default '',
+    卡通主键 varchar(50) not null default '',
+    备注 varchar(200) not null default '',
+    Flag varchar(10) not null default '',
+    图片数据 bytea
+);

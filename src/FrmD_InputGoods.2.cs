@@ -149,7 +149,7 @@ namespace Common
                 // written back into the box.
                 if (txt_拼音码.Text == "")
                 {
-                    string strPy = Common.GetPy.GetPyLetters(txt_品名.Text);
+                    string strPy = Frame.My_数据转换.ShuRuMa(txt_品名.Text);
                     txt_拼音码.Text = strPy.ToUpper();
                 }
 
@@ -224,7 +224,7 @@ namespace Common
                     // This filter uses the column ID_商品, not ID商品 as in the product-table queries.
                     strWhere = " ID_商品=" + _oGoods.商品ID.ToString();
 
-                    Parameters.os_NowLib os = (Parameters.os_NowLib)Parameters.biz_NowLib.Get_os(strWhere);
+                    Parameters.os_NowLib os = (Parameters.os_NowLib)Parameters.biz_NowLib.Query_osByCond(strWhere);
                     if (os != null && os.objs != null && os.objs.Length > 0)
                     {
                         Frame.clsMessageBoxEx.ShowWarning("商品已有库存记录，不能修改是否计算库存设置!");

@@ -30,12 +30,12 @@ namespace Common
             {
                 //取商品名称简拼
                 string str = txt_品名.Text.Trim();
-                txt_拼音码.Text = Comm.cls_Change_Language.ConvertToAllSpell(str);
+                txt_拼音码.Text = My_数据转换.ShuRuMa(str);
             }
 
             // The name is converted from full-width to half-width characters after the code has
             // been built from it.
-            txt_品名.Text = Comm.cls_Change_Language.ConvertSBCtoDBC(txt_品名.Text.Trim());               
+            txt_品名.Text = My_数据转换.ConvertSBCtoDBC(txt_品名.Text.Trim());               
         }
 
         //计量单位_TextChanged
@@ -49,13 +49,13 @@ namespace Common
         {
             //取商品名称简拼
             string str = txt_品名.Text.Trim();
-            txt_拼音码.Text = Comm.cls_Change_Language.ConvertToAllSpell(str);
+            txt_拼音码.Text = My_数据转换.ShuRuMa(str);
 
             // The generated code is cut to the text box's MaxLength, so a long name cannot
             // overflow the field.
             txt_拼音码.Text = txt_拼音码.Text.Length > txt_拼音码.MaxLength ? txt_拼音码.Text.Substring(0, txt_拼音码.MaxLength) : txt_拼音码.Text;
 
-            txt_品名.Text = Comm.cls_Change_Language.ConvertSBCtoDBC(txt_品名.Text.Trim());
+            txt_品名.Text = My_数据转换.ConvertSBCtoDBC(txt_品名.Text.Trim());
         }
 
         //启用库存管理_Click
@@ -108,7 +108,7 @@ namespace Common
             System.Data.DataSet ds = dbGoods.ExecuteDataSet
                     (
                         "select top 1 条码 from {0} where {1} and {2}",//取当天最大流水
-                        dbGoods.tableName,
+                        db_Goods.tableName,
                         Biz_Goods条码规则.getTodaySqlWhere(Biz_Goods条码规则.get_商品规则()),
                         Biz_Goods条码规则.get_Where(Biz_Goods条码规则.get_商品规则())
                     );
@@ -252,7 +252,7 @@ namespace Common
             os_Picture os_Picture = null;
             if (_strOperatorType != SelectType.New)
             {
-                os_Picture = (Parameters.os_Picture)LiberQuote.Get_DbHelper().GetObject(  db_Picture.tableName, LiberQuote.Get_DbHelper().MakeWhere("对象主键", _oGoods.商品ID.ToString()));
+                os_Picture = Parameters.biz_Picture.Query_osByGroupAndName("商品", _oGoods.商品ID.ToString());
                 if (os_Picture != null)
                 {
                     // Only the first picture found for this product is shown; once one exists, a
@@ -290,14 +290,14 @@ namespace Common
             if (_Is_新增or修改图片 == SelectType.New)
             {
                 o_Picture = new Parameters.o_Picture();
-                o_Picture.set_类型(db_Picture.tableName);
-                o_Picture.set_对象主键(_oGoods.商品ID.ToString());
-                o_Picture.set_卡通主键("");
-                o_Picture.set_备注("");
+                o_Picture.类型 = "商品";
+                o_Picture.对象主键 = _oGoods.商品ID.ToString();
+                o_Picture.卡通主键 = "";
+                o_Picture.备注 = "";
                 o_Picture.图片 = (Bitmap)this.pic_商品.Image;
                 o_Picture.Flag = _sPicType;
 
-                if (o_Picture.Create())
+                if (Parameters.biz_Picture.Add(o_Picture))
                 {
                     return true;
                 }
@@ -309,7 +309,7 @@ namespace Common
             {
                 // The existing record is loaded again before updating; if it is gone, the save
                 // fails.
-                os_Picture = (Parameters.os_Picture)LiberQuote.Get_DbHelper().GetObject( db_Picture.tableName, LiberQuote.Get_DbHelper().MakeWhere("对象主键", _oGoods.商品ID.ToString()));
+                os_Picture = Parameters.biz_Picture.Query_osByGroupAndName("商品", _oGoods.商品ID.ToString());
                 if (os_Picture == null)
                 {
                     Lib.Show_Err_Msg("异常代码:100043，存储图片异常！");
@@ -319,7 +319,7 @@ namespace Common
                 os_Picture.objs[0].图片 = (Bitmap)this.pic_商品.Image;
                 os_Picture.objs[0].Flag = _sPicType;
 
-                if (os_Picture.objs[0].Update())
+                if (Parameters.biz_Picture.Update(os_Picture.objs[0]))
                 {
                     return true;
                 }

@@ -60,7 +60,7 @@ namespace Common
         {
             if (this.pic_商品.Image == null)
             {
-                Function.ShowInfo("你还没有选择过图片。");
+                Frame.clsMessageBoxEx.ShowInfo("你还没有选择过图片。");
                 return;
             }
             if (_Is_新增or修改图片 == "修改")
@@ -70,18 +70,18 @@ namespace Common
                 {
                     // The picture row is looked up by the product's ID, so this branch needs
                     // _oGoods to be set, which holds in edit mode.
-                    os_Picture os = (os_Picture)Database.Db_select_byID(DataBaseName.s_Picture.ToString(), _oGoods.商品ID.ToString());
+                    os_Picture os = biz_Picture.Query_osByGroupAndName("商品", _oGoods.商品ID.ToString());
                     if (os == null)
                     {
-                        Function.ShowInfo("数据库里没有该商品的图片。");
+                        Frame.clsMessageBoxEx.ShowInfo("数据库里没有该商品的图片。");
                         return;
                     }
                     // The first field of the picture row is the key passed to the delete call; if
                     // it is not numeric, Convert throws here.
-                    int _pictime = Convert.ToInt32(os.objs[0]);
+                    int _pictime = os.objs[0].图片ID;
                     // The image box and flags are cleared only after the database delete succeeds,
                     // so a failed delete leaves the picture shown and the mode unchanged.
-                    if (Database.Db_delete_Picture_byID(_pictime.ToString()))
+                    if (biz_Picture.Delete(_pictime))
                     {
                         this.pic_商品.Image = null;
                         // With the stored picture gone, a later save stores a new picture instead
@@ -91,7 +91,7 @@ namespace Common
                     }
                     else
                     {
-                        Function.ShowInfo("删除图片失败。");
+                        Frame.clsMessageBoxEx.ShowInfo("删除图片失败。");
                         return;
                     }
                 }
@@ -118,7 +118,7 @@ namespace Common
         private void lb_关于售价_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             string v = "http://www.vendor-help.example/smallplaysa/othdes1.htm";
-            Function.ShowInfo(v);
+            Frame.clsMessageBoxEx.ShowInfo(v);
         }
 
 

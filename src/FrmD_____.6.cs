@@ -59,7 +59,7 @@ namespace Common
                 Parameters.os_Picture m_图片 = Parameters.biz_Picture.Query_osByGroupAndName("商品", this._Current商品ID);
                 if (m_图片 != null)
                 {
-                    this.BackgroundImage = m_图片.objs[0].数据;
+                    this.BackgroundImage = m_图片.objs[0].图片;
                     this.lb_无图.Visible = false;
                 }
                 else

@@ -79,5 +79,13 @@ namespace Frame
             this.ResumeLayout(false);
         }
         #endregion
+    
+        /// <summary>
+        /// 把焦点移到 ctl
+        /// </summary>
+        protected void SetFocuCtl(Control ctl)
+        {
+            ctl.Focus();
+        }
     }
 }

@@ -31,5 +31,25 @@ namespace Frame
             }
             return sb.ToString();
         }
+    
+        /// <summary>
+        /// 全角字符转半角
+        /// </summary>
+        public static string ConvertSBCtoDBC(string str)
+        {
+            char[] c = (str ?? "").ToCharArray();
+            for (int i = 0; i < c.Length; i++)
+            {
+                if (c[i] == '\u3000')
+                {
+                    c[i] = ' ';
+                }
+                else if (c[i] > '\uFF00' && c[i] < '\uFF5F')
+                {
+                    c[i] = (char)(c[i] - 0xFEE0);
+                }
+            }
+            return new string(c);
+        }
     }
 }

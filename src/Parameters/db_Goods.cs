@@ -34,5 +34,15 @@ namespace Parameters
             return base_db.dbFunction.ExecuteSQL("update 商品 set 进价=@进价, 库存总金额=@进价*(select coalesce(sum(数量), 0) from 现存量 where 商品ID=@商品ID) where 商品ID=@商品ID",
                 "@进价", 进价, "@商品ID", 商品ID);
         }
+    
+        /// <summary>
+        /// 按格式拼成的 select 语句查出的行；没有行时返回 null
+        /// </summary>
+        public DataSet ExecuteDataSet(string strFormat, params object[] args)
+        {
+            DataSet ds = new DataSet();
+            ds.Tables.Add(base_db.dbFunction.GetDataTable(string.Format(strFormat, args)));
+            return ds.Tables[0].Rows.Count > 0 ? ds : null;
+        }
     }
 }
