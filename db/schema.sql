@@ -234,3 +234,14 @@ create table 图片 (
     Flag varchar(10) not null default '',
     图片数据 bytea
 );
+-- 出库、入库单据的商品行（改商品的 不计算库存 前查）
+create table Zhang_Out (
+    行ID serial primary key,
+    ID_商品 int not null default 0,
+    数量 numeric(18, 4) not null default 0
+);
+create table Zhang_In (
+    行ID serial primary key,
+    ID_商品 int not null default 0,
+    数量 numeric(18, 4) not null default 0
+);

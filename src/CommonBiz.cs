@@ -148,5 +148,14 @@ namespace Common
 
             return CommFun.To_四舍五入(deci_价格, digit, Frame.global_Set.str_售价进位规则);
         }
+    
+        /// <summary>
+        /// 商品的计量单位
+        /// </summary>
+        public static string Get_Goods_JLDW(int int_商品ID)
+        {
+            o_Goods o = biz_Goods.GetObject(int_商品ID.ToString());
+            return o == null ? "" : o.单位;
+        }
     }
 }

@@ -228,7 +228,7 @@ namespace Common
             else
             {
                 int goodsID = Convert.ToInt32(cb_选择上级商品.SelectedValue);
-                o_Goods goods = (o_Goods)Database.Db_select_Goods_byID(goodsID.ToString());
+                o_Goods goods = biz_Goods.GetObject(goodsID.ToString());
                 if (goods != null)
                 {
                     lb_规格_上级商品.Text = goods.规格;
@@ -262,7 +262,7 @@ namespace Common
             else
             {
                 int goodsID = Convert.ToInt32(cb_选择下级商品.SelectedValue);
-                o_Goods goods = (o_Goods)Database.Db_select_Goods_byID(goodsID.ToString());
+                o_Goods goods = biz_Goods.GetObject(goodsID.ToString());
                 if (goods != null)
                 {
                     lb_规格_下级商品.Text = goods.规格;

@@ -29,7 +29,7 @@ namespace Common
                 return;
             }
             //根据传递进来的商品信息，查询是否有关联的还原品信息
-            _oGoodsBili_上级 = dB.GetSingleOrDefault<o_GoodsBili>("商品名2=" + _oGoods.商品ID);
+            _oGoodsBili_上级 = biz_GoodsBili.Query_oByCond("下级ID=" + _oGoods.商品ID);
             if (_oGoodsBili_上级 != null)
             {
                 chk_设置上级商品.Checked = true;
@@ -38,7 +38,7 @@ namespace Common
 
                 int int_商品ID = _oGoodsBili_上级.上级ID;
                 o_Goods oGoodsTemp1;
-                oGoodsTemp1 = (dB.GetSingleOrDefault<o_Goods>("商品__ID=" + int_商品ID.ToString()));
+                oGoodsTemp1 = biz_Goods.GetObject(int_商品ID.ToString());
                 if (oGoodsTemp1 != null)
                 {
                     lb_规格_上级商品.Text = oGoodsTemp1.规格;
@@ -58,7 +58,7 @@ namespace Common
                 cb_单位_上级商品.Enabled = txt_规格_上级商品.Enabled = txt_售价_上级商品.Enabled = btn_编辑单位_上级商品.Enabled = false;
             }
 
-            _oGoodsBili_下级 = dB.GetSingleOrDefault<o_GoodsBili>("商品名1=" + oGoods.商品ID.ToString());
+            _oGoodsBili_下级 = biz_GoodsBili.Query_oByCond("上级ID=" + oGoods.商品ID.ToString());
             if (_oGoodsBili_下级 != null)
             {
                 chk_设置下级商品.Checked = true;
@@ -67,7 +67,7 @@ namespace Common
 
                 int int_商品ID = _oGoodsBili_下级.下级ID;
                 o_Goods oGoodsTemp2;
-                oGoodsTemp2 =(dB.GetSingleOrDefault<o_Goods>("商品__ID=" + int_商品ID.ToString()));
+                oGoodsTemp2 =biz_Goods.GetObject(int_商品ID.ToString());
                 if (oGoodsTemp2 != null)
                 {
                     lb_规格_下级商品.Text = oGoodsTemp2.规格;
@@ -118,7 +118,7 @@ namespace Common
 
                 if (int_上级商品ID > 0)
                 {
-                    os_GoodsBili os_上级关联 = dB.GetList<os_GoodsBili>("商品名1=" + int_上级商品ID.ToString());
+                    os_GoodsBili os_上级关联 = biz_GoodsBili.Query_osByCond("上级ID=" + int_上级商品ID.ToString());
                     if (os_上级关联 != null)
                     {
                         // For 进货 and 出入库 any existing link under this parent rejects the save,
@@ -167,7 +167,7 @@ namespace Common
 
                 if (int_下级商品ID > 0)
                 {
-                    os_GoodsBili os_下级关联 = dB.GetList<os_GoodsBili>("商品名2=" + int_下级商品ID.ToString());
+                    os_GoodsBili os_下级关联 = biz_GoodsBili.Query_osByCond("下级ID=" + int_下级商品ID.ToString());
                     if (os_下级关联 != null)
                     {
                         if (_strOperatorType == "进货" || _strOperatorType == "出入库")

@@ -109,7 +109,7 @@ namespace Common
                 oGoods_上级.品名 = _oGoods.品名;
                 oGoods_上级.单位 = cb_单位_上级商品.Text;
                 oGoods_上级.规格 = txt_规格_上级商品.Text;
-                oGoods_上级.零售价 = Convert.ToDouble(txt_售价_上级商品.Text);
+                oGoods_上级.零售价 = Convert.ToDecimal(txt_售价_上级商品.Text);
                 oGoods_上级.品名 = _oGoods.品名;
                 oGoods_上级.拆分小数位 = _oGoods.拆分小数位;
                 oGoods_上级.换算商品ID = _oGoods.换算商品ID;
@@ -123,7 +123,7 @@ namespace Common
                 }
                 else
                 {
-                    MsgDo.NormalWarning("上级商品保存失败!");
+                    Frame.clsMessageBoxEx.ShowWarning("上级商品保存失败!");
                     return false;
                 }
             }
@@ -137,7 +137,7 @@ namespace Common
                 // 商品重名检查
                 if (!string.Equals(int_商品品项ID_上级.ToString(), _oGoodsBili_上级.上级ID.ToString()))
                 {
-                    MsgDo.NormalWarning("直接上级不能是当前商品!");
+                    Frame.clsMessageBoxEx.ShowWarning("直接上级不能是当前商品!");
                     return false;
                 }
             }
@@ -149,7 +149,7 @@ namespace Common
             _oGoodsBili_上级.下级ID = _oGoods.商品ID;
             // The ratio links one upper unit to the current product; the text must parse as a
             // double.
-            _oGoodsBili_上级.拆分比例 = Convert.ToDouble(txt_换算比例_上级商品.Text);
+            _oGoodsBili_上级.拆分比例 = Convert.ToDecimal(txt_换算比例_上级商品.Text);
             //
             if (biz_GoodsBili.Save(_oGoodsBili_上级))
             {
@@ -157,7 +157,7 @@ namespace Common
             }
             else
             {
-                MsgDo.NormalWarning("上级商品拆分比例保存失败!");
+                Frame.clsMessageBoxEx.ShowWarning("上级商品拆分比例保存失败!");
                 return false;
             }
         }
@@ -179,7 +179,7 @@ namespace Common
                 oGoods_下级.拆分小数位 = _oGoods.拆分小数位;
                 oGoods_下级.单位 = cb_单位_下级商品.Text;
                 oGoods_下级.规格 = txt_规格_下级商品.Text;
-                oGoods_下级.零售价 = Convert.ToDouble(txt_售价_下级商品.Text);
+                oGoods_下级.零售价 = Convert.ToDecimal(txt_售价_下级商品.Text);
                 oGoods_下级.品名 = _oGoods.品名;
                 oGoods_下级.换算商品ID = _oGoods.换算商品ID;
 
@@ -190,7 +190,7 @@ namespace Common
                 }
                 else
                 {
-                    MsgDo.NormalWarning("下级商品保存失败!");
+                    Frame.clsMessageBoxEx.ShowWarning("下级商品保存失败!");
                     return false;
                 }
             }
@@ -202,7 +202,7 @@ namespace Common
                 int_商品品项ID_下级 = _oGoodsBili_下级.比例ID;
                 if (!string.Equals(int_商品品项ID_下级.ToString(), _oGoodsBili_下级.上级ID.ToString()))
                 {
-                    MsgDo.NormalWarning("直接上级不能是当前商品!");
+                    Frame.clsMessageBoxEx.ShowWarning("直接上级不能是当前商品!");
                     return false;
                 }
             }
@@ -212,7 +212,7 @@ namespace Common
             // lower side.
             _oGoodsBili_下级.上级ID = _oGoods.商品ID;
             _oGoodsBili_下级.下级ID = oGoods_下级.商品ID;
-            _oGoodsBili_下级.拆分比例 = Convert.ToDouble(txt_换算比例_下级商品.Text);
+            _oGoodsBili_下级.拆分比例 = Convert.ToDecimal(txt_换算比例_下级商品.Text);
             //
             if (biz_GoodsBili.Save(_oGoodsBili_下级))
             {
@@ -220,7 +220,7 @@ namespace Common
             }
             else
             {
-                MsgDo.NormalWarning("下级商品拆分比例保存失败!");
+                Frame.clsMessageBoxEx.ShowWarning("下级商品拆分比例保存失败!");
                 return false;
             }
         }
@@ -240,7 +240,7 @@ namespace Common
             // The selection is read before DataSource is replaced, because rebinding resets it; an
             // empty selection converts to 0.
             int int_selectId = Convert.ToInt32(this.cb_选择上级商品.SelectedValue);
-            o_Goods[] ao_Goods = (o_Goods[])biz_Goods.GetLdy_带拆分比例(str_品名, int_商品ID);
+            o_Goods[] ao_Goods = (o_Goods[])CommonBiz.Get_同名商品(str_品名, int_商品ID);
             // The result is bound through a copy of the array, so the combo box holds its own
             // array instance.
             o_Goods[] ao_Goods_1 = new o_Goods[ao_Goods.Length];
@@ -264,7 +264,7 @@ namespace Common
         private void refresh_下级品名列表(string str_品名, int int_商品ID)
         {
             int int_selectId = Convert.ToInt32(this.cb_选择下级商品.SelectedValue);
-            o_Goods[] ao_Goods = (o_Goods[])biz_Goods.GetLdy_带拆分比例(str_品名, int_商品ID);
+            o_Goods[] ao_Goods = (o_Goods[])CommonBiz.Get_同名商品(str_品名, int_商品ID);
             o_Goods[] ao_Goods_1 = new o_Goods[ao_Goods.Length];
             ao_Goods.CopyTo(ao_Goods_1, 0);
             this.cb_选择下级商品.DataSource = ao_Goods_1;

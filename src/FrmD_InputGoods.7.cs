@@ -110,7 +110,7 @@ namespace Common
         /// </summary>
         internal static void DisposeBaseDialog(object target, bool disposing)
         {
-            ((FrmBaseDialog)target).Dispose(disposing);
+            ((FrmD_InputGoods)target).Dispose(disposing);
         }
 
         internal static void SuspendControlLayout(object target)

@@ -17,7 +17,7 @@ namespace Common
             // goods. With ratios 10 and 12, 240 becomes 240 / 10 / 12 = 2.
             foreach ( Parameters.o_GoodsBili o in _dictionary_规则[int_ID] )
             {
-                if ( o.下级ID == o_goods.ID )
+                if ( o.下级ID == o_goods.商品ID )
                 {
                     continue;
                 }
@@ -34,7 +34,7 @@ namespace Common
             // * 10 = 240. The skip test here is on the upper unit, not the lower unit.
             for ( int i = _dictionary_规则[int_ID].Count - 1 ;i >= 0 ;i-- )
             {
-                if ( _dictionary_规则[int_ID][i].上级ID == o_goods.ID )
+                if ( _dictionary_规则[int_ID][i].上级ID == o_goods.商品ID )
                 {
                     continue;
                 }
@@ -60,7 +60,7 @@ namespace Common
 
                 foreach ( o_GoodsBili o in k.Value )
                 {
-                    if ( o.上级ID == o_goods.ID )
+                    if ( o.上级ID == o_goods.商品ID )
                     {
                         continue;
                     }
@@ -72,7 +72,7 @@ namespace Common
                     // unit. Parts are joined by a full-width comma.
                     str +=  o.拆分比例.ToString( ) + CommonBiz.Get_Goods_JLDW( o.上级ID ) + "=1" + CommonBiz.Get_Goods_JLDW( o.下级ID );
                 }
-                this.label单位.Text = CommonBiz.Get_Goods_JLDW( o_goods.ID ) + " " + str;
+                this.label单位.Text = CommonBiz.Get_Goods_JLDW( o_goods.商品ID ) + " " + str;
                 return;
             }
         }
@@ -142,7 +142,7 @@ namespace Common
 
             _dictionary_规则 = new Dictionary<int ,List<o_GoodsBili>>();
 
-            Parameters.o_GoodsBili[] os = Parameters.biz_GoodsBili.Query_osByCond( "上级ID=" + o_goods.ID + " or 下级ID=" + o_goods.ID );
+            Parameters.o_GoodsBili[] os = Parameters.biz_GoodsBili.Query_osByCond( "上级ID=" + o_goods.商品ID + " or 下级ID=" + o_goods.商品ID );
 
             if ( os == null || os.Length <= 0 )
             {
@@ -153,13 +153,13 @@ namespace Common
             {
                 // A rule where this goods is the lower unit with a ratio above 1 ends the
                 // application.
-                if ( o_goods.ID == os[i].下级ID && os[i].拆分比例 > 1 )
+                if ( o_goods.商品ID == os[i].下级ID && os[i].拆分比例 > 1 )
                 {
-                    Welmevia.Tool.PublicMessage.ShowErrDialog( "“" + o_goods.名称 + "”的单位折算规则中，单位【" + CommonBiz.Get_Goods_JLDW( os[i].上级ID ) + "】向下折算出来的单位【" + CommonBiz.Get_Goods_JLDW( os[i].下级ID ) + "】的基本计量单位是【" + CommonBiz.Get_Goods_JLDW( os[i].上级ID ) + "】，不允许这样设置" );
+                    Lib.Show_Err_Msg( "“" + o_goods.品名 + "”的单位折算规则中，单位【" + CommonBiz.Get_Goods_JLDW( os[i].上级ID ) + "】向下折算出来的单位【" + CommonBiz.Get_Goods_JLDW( os[i].下级ID ) + "】的基本计量单位是【" + CommonBiz.Get_Goods_JLDW( os[i].上级ID ) + "】，不允许这样设置" );
                     System.Windows.Forms.Application.Exit( );
                     return;
                 }
-                else if ( o_goods.ID == os[i].下级ID )
+                else if ( o_goods.商品ID == os[i].下级ID )
                 {
                     getCL( os[i] ,true );
                 }
@@ -169,7 +169,7 @@ namespace Common
             // key the first pass created.
             for ( int i = 0 ; i < os.Length ; i++ )
             {
-                if ( o_goods.ID != os[i].下级ID )
+                if ( o_goods.商品ID != os[i].下级ID )
                 {
                     getCL( os[i] ,false );
                 }
@@ -310,6 +310,26 @@ namespace Common
         internal static void BindValueMember( object control ,object member )
         {
             ( ( System.Windows.Forms.ListControl ) control ).ValueMember = ( string ) member;
+        }
+
+        internal static object ConcatText( object left ,object right )
+        {
+            return string.Concat( left ,right );
+        }
+
+        internal static object QueryGoods( object id )
+        {
+            return Parameters.biz_Goods.GetObject( ( string ) id );
+        }
+
+        internal static void SetGoodsName( object goods ,object name )
+        {
+            ( ( Parameters.o_Goods ) goods ).品名 = ( string ) name;
+        }
+
+        internal static bool UpdateGoods( object goods ,object type )
+        {
+            return Parameters.biz_Goods.Update( ( Parameters.o_Goods ) goods ,( string ) type );
         }
 
         #endregion

@@ -62,5 +62,46 @@ namespace Parameters
                 return false;
             }
         }
+    
+        /// <summary>
+        /// 新增商品，新的商品ID写回 o 和 intID
+        /// </summary>
+        public static bool Add(o_Goods o, ref int intID)
+        {
+            try
+            {
+                intID = db_Mapper.Insert(db_Goods.tableName, db_Goods.keyName, o);
+                return intID > 0;
+            }
+            catch (Exception ex)
+            {
+                base_db.dbFunction.sErrMsg = ex.Message;
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// 按商品ID改商品；strType 说明改的是哪些内容
+        /// </summary>
+        public static bool Update(o_Goods o, string strType)
+        {
+            try
+            {
+                return db_Mapper.Update(db_Goods.tableName, db_Goods.keyName, o) > 0;
+            }
+            catch (Exception ex)
+            {
+                base_db.dbFunction.sErrMsg = ex.Message;
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// 按商品ID取商品；没有时返回 null
+        /// </summary>
+        public static o_Goods GetObject(string str商品ID)
+        {
+            return Get_o("商品ID=@商品ID", "@商品ID", Convert.ToInt32(str商品ID));
+        }
     }
 }

@@ -31,5 +31,13 @@ namespace Parameters
             ds.Tables.Add(dt);
             return ds;
         }
+    
+        /// <summary>
+        /// 商品在各仓库的库存数量合计
+        /// </summary>
+        public decimal f_商品库存(string str商品ID)
+        {
+            return System.Convert.ToDecimal(base_db.dbFunction.ExecuteScalar("select coalesce(sum(数量), 0) from 现存量 where 商品ID=@商品ID", "@商品ID", System.Convert.ToInt32(str商品ID)));
+        }
     }
 }
