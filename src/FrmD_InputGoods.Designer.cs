@@ -128,6 +128,10 @@ namespace Common
         public System.Windows.Forms.CheckBox chk_设置上级商品;
         public System.Windows.Forms.CheckBox chk_设置下级商品;
         private System.Windows.Forms.CheckBox chk_启用序列号;
+        private DevComponents.DotNetBar.BalloonTip balloonTipBase;
+        private System.Windows.Forms.Label label单位;
+        private Parameters.o_Goods o_goods;
+        private System.Collections.Generic.Dictionary<int, System.Collections.Generic.List<Parameters.o_GoodsBili>> _dictionary_规则;
 
         public string _strOperatorType;
         public Parameters.o_Goods _oGoods;
@@ -144,6 +148,826 @@ namespace Common
         private bool _is_正在初始化多单位显示;
         private bool _is_切换过_多单位分页;
         private int int_递归循环次数;
+
+        #region Windows 窗体设计器生成的代码
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.balloonTipBase = new DevComponents.DotNetBar.BalloonTip();
+            this.lb_Msg = new System.Windows.Forms.Label();
+            this.txt_品名 = new Frame.TextNumBox();
+            this.lb_品名 = new System.Windows.Forms.Label();
+            this.lb_分类 = new System.Windows.Forms.Label();
+            this.lb_拼音码 = new System.Windows.Forms.Label();
+            this.txt_拼音码 = new Frame.TextNumBox();
+            this.lb_条码 = new System.Windows.Forms.Label();
+            this.txt_条码 = new Frame.TextNumBox();
+            this.lb_规格 = new System.Windows.Forms.Label();
+            this.txt_规格 = new Frame.TextNumBox();
+            this.lb_单位 = new System.Windows.Forms.Label();
+            this.lb_零售价 = new System.Windows.Forms.Label();
+            this.txt_零售价 = new Frame.TextNumBox();
+            this.lb_参考售价 = new System.Windows.Forms.Label();
+            this.txt_参考售价 = new Frame.TextNumBox();
+            this.lb_特价 = new System.Windows.Forms.Label();
+            this.txt_特价 = new Frame.TextNumBox();
+            this.lb_预警下限 = new System.Windows.Forms.Label();
+            this.txt_预警下限 = new Frame.TextNumBox();
+            this.lb_品牌 = new System.Windows.Forms.Label();
+            this.lb_商品备注 = new System.Windows.Forms.Label();
+            this.btn_多条码 = new DevComponents.DotNetBar.ButtonX();
+            this.chk_已停用 = new System.Windows.Forms.CheckBox();
+            this.chk_是否特价商品 = new System.Windows.Forms.CheckBox();
+            this.cb_单位 = new MyComboBox();
+            this.btn_小资料 = new btn_SmallDoc();
+            this.tabControl1 = new DevComponents.DotNetBar.TabControl();
+            this.tabControlPanel1 = new DevComponents.DotNetBar.TabControlPanel();
+            this.tabItem_商品资料 = new DevComponents.DotNetBar.TabItem();
+            this.bar1 = new DevComponents.DotNetBar.Bar();
+            this.btn_商品分类 = new DevComponents.DotNetBar.ButtonX();
+            this.txt_商品分类 = new Frame.MyControls.LableLine();
+            this.cb_副单位 = new MyComboBox();
+            this.lb_副单位 = new System.Windows.Forms.Label();
+            this.txt_副单位比率 = new Frame.TextNumBox();
+            this.panel_副单位 = new System.Windows.Forms.Panel();
+            this.label3 = new System.Windows.Forms.Label();
+            this.lb_主单位 = new System.Windows.Forms.Label();
+            this.label1 = new System.Windows.Forms.Label();
+            this.panel_进价 = new System.Windows.Forms.Panel();
+            this.lb_最新进价 = new System.Windows.Forms.Label();
+            this.label4 = new System.Windows.Forms.Label();
+            this.cb_品牌 = new MyComboBox();
+            this.btn_SmallDoc1 = new btn_SmallDoc();
+            this.txt_普通限价 = new Frame.TextNumBox();
+            this.label6 = new System.Windows.Forms.Label();
+            this.txt_最低限价 = new Frame.TextNumBox();
+            this.label5 = new System.Windows.Forms.Label();
+            this.txt_默认进价 = new Frame.TextNumBox();
+            this.label7 = new System.Windows.Forms.Label();
+            this.label9 = new System.Windows.Forms.Label();
+            this.tabControlPanel3 = new DevComponents.DotNetBar.TabControlPanel();
+            this.tab_图片 = new DevComponents.DotNetBar.TabItem();
+            this.btn_删除图片 = new DevComponents.DotNetBar.ButtonX();
+            this.btn_选择图片 = new DevComponents.DotNetBar.ButtonX();
+            this.pic_商品 = new System.Windows.Forms.PictureBox();
+            this.label2 = new System.Windows.Forms.Label();
+            this.label8 = new System.Windows.Forms.Label();
+            this.btn_生成拼音码 = new DevComponents.DotNetBar.ButtonX();
+            this.chk_不计算库存 = new System.Windows.Forms.CheckBox();
+            this.txt_参考售价2 = new Frame.TextNumBox();
+            this.label10 = new System.Windows.Forms.Label();
+            this.txt_参考售价3 = new Frame.TextNumBox();
+            this.label11 = new System.Windows.Forms.Label();
+            this.label12 = new System.Windows.Forms.Label();
+            this.txt_商品折扣 = new Frame.TextNumBox();
+            this.lab商品折扣提示 = new System.Windows.Forms.Label();
+            this.lb_关于售价 = new System.Windows.Forms.LinkLabel();
+            this.tabControlPanel4 = new DevComponents.DotNetBar.TabControlPanel();
+            this.tabItem_设置多单位 = new DevComponents.DotNetBar.TabItem();
+            this.groupPanel1 = new DevComponents.DotNetBar.Controls.GroupPanel();
+            this.lb_品名_当前商品 = new System.Windows.Forms.Label();
+            this.label19 = new System.Windows.Forms.Label();
+            this.label18 = new System.Windows.Forms.Label();
+            this.label17 = new System.Windows.Forms.Label();
+            this.lb_售价_当前商品 = new Frame.MyControls.LableLine();
+            this.lb_单位_当前商品 = new Frame.MyControls.LableLine();
+            this.lb_规格_当前商品 = new Frame.MyControls.LableLine();
+            this.lb_售价_下级商品 = new Frame.MyControls.LableLine();
+            this.lb_售价_上级商品 = new Frame.MyControls.LableLine();
+            this.lb_单位_上级商品 = new Frame.MyControls.LableLine();
+            this.lb_规格_上级商品 = new Frame.MyControls.LableLine();
+            this.lb_单位_下级商品 = new Frame.MyControls.LableLine();
+            this.lb_规格_下级商品 = new Frame.MyControls.LableLine();
+            this.label24 = new System.Windows.Forms.Label();
+            this.label21 = new System.Windows.Forms.Label();
+            this.label23 = new System.Windows.Forms.Label();
+            this.label22 = new System.Windows.Forms.Label();
+            this.label20 = new System.Windows.Forms.Label();
+            this.label15 = new System.Windows.Forms.Label();
+            this.lb_换算说明_上级商品 = new System.Windows.Forms.Label();
+            this.txt_换算比例_上级商品 = new Frame.TextNumBox();
+            this.txt_单位2_当前商品 = new System.Windows.Forms.Label();
+            this.txt_换算比例_下级商品 = new Frame.TextNumBox();
+            this.lb_单位2_下级商品 = new System.Windows.Forms.Label();
+            this.lb_换算说明_下级商品 = new System.Windows.Forms.Label();
+            this.txt_规格_上级商品 = new Frame.TextNumBox();
+            this.txt_售价_上级商品 = new Frame.TextNumBox();
+            this.txt_售价_下级商品 = new Frame.TextNumBox();
+            this.txt_规格_下级商品 = new Frame.TextNumBox();
+            this.cb_单位_上级商品 = new MyComboBox();
+            this.btn_编辑单位_上级商品 = new btn_SmallDoc();
+            this.btn_编辑单位_下级商品 = new btn_SmallDoc();
+            this.cb_单位_下级商品 = new MyComboBox();
+            this.cb_选择上级商品 = new MyComboBox();
+            this.cb_选择下级商品 = new MyComboBox();
+            this.label16 = new System.Windows.Forms.Label();
+            this.label26 = new System.Windows.Forms.Label();
+            this.label25 = new System.Windows.Forms.Label();
+            this.Panel_上级商品 = new DevComponents.DotNetBar.Controls.GroupPanel();
+            this.panel_下级商品 = new DevComponents.DotNetBar.Controls.GroupPanel();
+            this.lb_关于多单位的说明 = new System.Windows.Forms.Label();
+            this.txt_商品备注 = new Frame.TextNumBox();
+            this.txt_积分金额 = new Frame.TextNumBox();
+            this.label13 = new System.Windows.Forms.Label();
+            this.label14 = new System.Windows.Forms.Label();
+            this.txt_商家编码 = new Frame.TextNumBox();
+            this.label27 = new System.Windows.Forms.Label();
+            this.chk_设置上级商品 = new System.Windows.Forms.CheckBox();
+            this.chk_设置下级商品 = new System.Windows.Forms.CheckBox();
+            this.chk_启用序列号 = new System.Windows.Forms.CheckBox();
+            this.SuspendLayout();
+            // lb_Msg
+            this.lb_Msg.Location = new System.Drawing.Point(8, 8);
+            this.lb_Msg.Size = new System.Drawing.Size(160, 22);
+            this.lb_Msg.Name = "lb_Msg";
+            this.lb_Msg.Text = "lb_Msg";
+            this.tabControlPanel1.Controls.Add(this.lb_Msg);
+            // txt_品名
+            this.txt_品名.Location = new System.Drawing.Point(178, 8);
+            this.txt_品名.Size = new System.Drawing.Size(160, 22);
+            this.txt_品名.Name = "txt_品名";
+            this.txt_品名.Leave += new System.EventHandler(this.txt_名称_Leave);
+            this.tabControlPanel1.Controls.Add(this.txt_品名);
+            // lb_品名
+            this.lb_品名.Location = new System.Drawing.Point(348, 8);
+            this.lb_品名.Size = new System.Drawing.Size(160, 22);
+            this.lb_品名.Name = "lb_品名";
+            this.lb_品名.Text = "lb_品名";
+            this.tabControlPanel1.Controls.Add(this.lb_品名);
+            // lb_分类
+            this.lb_分类.Location = new System.Drawing.Point(518, 8);
+            this.lb_分类.Size = new System.Drawing.Size(160, 22);
+            this.lb_分类.Name = "lb_分类";
+            this.lb_分类.Text = "lb_分类";
+            this.tabControlPanel1.Controls.Add(this.lb_分类);
+            // lb_拼音码
+            this.lb_拼音码.Location = new System.Drawing.Point(8, 36);
+            this.lb_拼音码.Size = new System.Drawing.Size(160, 22);
+            this.lb_拼音码.Name = "lb_拼音码";
+            this.lb_拼音码.Text = "lb_拼音码";
+            this.tabControlPanel1.Controls.Add(this.lb_拼音码);
+            // txt_拼音码
+            this.txt_拼音码.Location = new System.Drawing.Point(178, 36);
+            this.txt_拼音码.Size = new System.Drawing.Size(160, 22);
+            this.txt_拼音码.Name = "txt_拼音码";
+            this.tabControlPanel1.Controls.Add(this.txt_拼音码);
+            // lb_条码
+            this.lb_条码.Location = new System.Drawing.Point(348, 36);
+            this.lb_条码.Size = new System.Drawing.Size(160, 22);
+            this.lb_条码.Name = "lb_条码";
+            this.lb_条码.Text = "lb_条码";
+            this.tabControlPanel1.Controls.Add(this.lb_条码);
+            // txt_条码
+            this.txt_条码.Location = new System.Drawing.Point(518, 36);
+            this.txt_条码.Size = new System.Drawing.Size(160, 22);
+            this.txt_条码.Name = "txt_条码";
+            this.tabControlPanel1.Controls.Add(this.txt_条码);
+            // lb_规格
+            this.lb_规格.Location = new System.Drawing.Point(8, 64);
+            this.lb_规格.Size = new System.Drawing.Size(160, 22);
+            this.lb_规格.Name = "lb_规格";
+            this.lb_规格.Text = "lb_规格";
+            this.tabControlPanel1.Controls.Add(this.lb_规格);
+            // txt_规格
+            this.txt_规格.Location = new System.Drawing.Point(178, 64);
+            this.txt_规格.Size = new System.Drawing.Size(160, 22);
+            this.txt_规格.Name = "txt_规格";
+            this.tabControlPanel1.Controls.Add(this.txt_规格);
+            // lb_单位
+            this.lb_单位.Location = new System.Drawing.Point(348, 64);
+            this.lb_单位.Size = new System.Drawing.Size(160, 22);
+            this.lb_单位.Name = "lb_单位";
+            this.lb_单位.Text = "lb_单位";
+            this.tabControlPanel1.Controls.Add(this.lb_单位);
+            // lb_零售价
+            this.lb_零售价.Location = new System.Drawing.Point(518, 64);
+            this.lb_零售价.Size = new System.Drawing.Size(160, 22);
+            this.lb_零售价.Name = "lb_零售价";
+            this.lb_零售价.Text = "lb_零售价";
+            this.tabControlPanel1.Controls.Add(this.lb_零售价);
+            // txt_零售价
+            this.txt_零售价.Location = new System.Drawing.Point(8, 92);
+            this.txt_零售价.Size = new System.Drawing.Size(160, 22);
+            this.txt_零售价.Name = "txt_零售价";
+            this.tabControlPanel1.Controls.Add(this.txt_零售价);
+            // lb_参考售价
+            this.lb_参考售价.Location = new System.Drawing.Point(178, 92);
+            this.lb_参考售价.Size = new System.Drawing.Size(160, 22);
+            this.lb_参考售价.Name = "lb_参考售价";
+            this.lb_参考售价.Text = "lb_参考售价";
+            this.tabControlPanel1.Controls.Add(this.lb_参考售价);
+            // txt_参考售价
+            this.txt_参考售价.Location = new System.Drawing.Point(348, 92);
+            this.txt_参考售价.Size = new System.Drawing.Size(160, 22);
+            this.txt_参考售价.Name = "txt_参考售价";
+            this.tabControlPanel1.Controls.Add(this.txt_参考售价);
+            // lb_特价
+            this.lb_特价.Location = new System.Drawing.Point(518, 92);
+            this.lb_特价.Size = new System.Drawing.Size(160, 22);
+            this.lb_特价.Name = "lb_特价";
+            this.lb_特价.Text = "lb_特价";
+            this.tabControlPanel1.Controls.Add(this.lb_特价);
+            // txt_特价
+            this.txt_特价.Location = new System.Drawing.Point(8, 120);
+            this.txt_特价.Size = new System.Drawing.Size(160, 22);
+            this.txt_特价.Name = "txt_特价";
+            this.tabControlPanel1.Controls.Add(this.txt_特价);
+            // lb_预警下限
+            this.lb_预警下限.Location = new System.Drawing.Point(178, 120);
+            this.lb_预警下限.Size = new System.Drawing.Size(160, 22);
+            this.lb_预警下限.Name = "lb_预警下限";
+            this.lb_预警下限.Text = "lb_预警下限";
+            this.tabControlPanel1.Controls.Add(this.lb_预警下限);
+            // txt_预警下限
+            this.txt_预警下限.Location = new System.Drawing.Point(348, 120);
+            this.txt_预警下限.Size = new System.Drawing.Size(160, 22);
+            this.txt_预警下限.Name = "txt_预警下限";
+            this.tabControlPanel1.Controls.Add(this.txt_预警下限);
+            // lb_品牌
+            this.lb_品牌.Location = new System.Drawing.Point(518, 120);
+            this.lb_品牌.Size = new System.Drawing.Size(160, 22);
+            this.lb_品牌.Name = "lb_品牌";
+            this.lb_品牌.Text = "lb_品牌";
+            this.tabControlPanel1.Controls.Add(this.lb_品牌);
+            // lb_商品备注
+            this.lb_商品备注.Location = new System.Drawing.Point(8, 148);
+            this.lb_商品备注.Size = new System.Drawing.Size(160, 22);
+            this.lb_商品备注.Name = "lb_商品备注";
+            this.lb_商品备注.Text = "lb_商品备注";
+            this.tabControlPanel1.Controls.Add(this.lb_商品备注);
+            // btn_多条码
+            this.btn_多条码.Location = new System.Drawing.Point(178, 148);
+            this.btn_多条码.Size = new System.Drawing.Size(160, 22);
+            this.btn_多条码.Name = "btn_多条码";
+            this.btn_多条码.Text = "btn_多条码";
+            this.btn_多条码.Click += new System.EventHandler(this.btn_多条码_Click);
+            this.tabControlPanel1.Controls.Add(this.btn_多条码);
+            // chk_已停用
+            this.chk_已停用.Location = new System.Drawing.Point(348, 148);
+            this.chk_已停用.Size = new System.Drawing.Size(160, 22);
+            this.chk_已停用.Name = "chk_已停用";
+            this.chk_已停用.Text = "chk_已停用";
+            this.tabControlPanel1.Controls.Add(this.chk_已停用);
+            // chk_是否特价商品
+            this.chk_是否特价商品.Location = new System.Drawing.Point(518, 148);
+            this.chk_是否特价商品.Size = new System.Drawing.Size(160, 22);
+            this.chk_是否特价商品.Name = "chk_是否特价商品";
+            this.chk_是否特价商品.Text = "chk_是否特价商品";
+            this.tabControlPanel1.Controls.Add(this.chk_是否特价商品);
+            // cb_单位
+            this.cb_单位.Location = new System.Drawing.Point(8, 176);
+            this.cb_单位.Size = new System.Drawing.Size(160, 22);
+            this.cb_单位.Name = "cb_单位";
+            this.cb_单位.TextChanged += new System.EventHandler(this.cb_单位_TextChanged);
+            this.tabControlPanel1.Controls.Add(this.cb_单位);
+            // btn_小资料
+            this.btn_小资料.Location = new System.Drawing.Point(178, 176);
+            this.btn_小资料.Size = new System.Drawing.Size(160, 22);
+            this.btn_小资料.Name = "btn_小资料";
+            this.tabControlPanel1.Controls.Add(this.btn_小资料);
+            // tabControl1
+            this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControl1.Name = "tabControl1";
+            this.tabControl1.SelectedTabChanged += new DevComponents.DotNetBar.TabStrip.SelectedTabChangedEventHandler(this.tabControl1_SelectedTabChanged);
+            this.panel_Main.Controls.Add(this.tabControl1);
+            // tabControlPanel1
+            this.tabControlPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControlPanel1.Name = "tabControlPanel1";
+            this.tabControl1.Controls.Add(this.tabControlPanel1);
+            // btn_商品分类
+            this.btn_商品分类.Location = new System.Drawing.Point(348, 176);
+            this.btn_商品分类.Size = new System.Drawing.Size(160, 22);
+            this.btn_商品分类.Name = "btn_商品分类";
+            this.btn_商品分类.Text = "btn_商品分类";
+            this.btn_商品分类.Click += new System.EventHandler(this.btn_商品分类_Click);
+            this.tabControlPanel1.Controls.Add(this.btn_商品分类);
+            // txt_商品分类
+            this.txt_商品分类.Location = new System.Drawing.Point(518, 176);
+            this.txt_商品分类.Size = new System.Drawing.Size(160, 22);
+            this.txt_商品分类.Name = "txt_商品分类";
+            this.tabControlPanel1.Controls.Add(this.txt_商品分类);
+            // cb_副单位
+            this.cb_副单位.Location = new System.Drawing.Point(8, 204);
+            this.cb_副单位.Size = new System.Drawing.Size(160, 22);
+            this.cb_副单位.Name = "cb_副单位";
+            this.tabControlPanel1.Controls.Add(this.cb_副单位);
+            // lb_副单位
+            this.lb_副单位.Location = new System.Drawing.Point(178, 204);
+            this.lb_副单位.Size = new System.Drawing.Size(160, 22);
+            this.lb_副单位.Name = "lb_副单位";
+            this.lb_副单位.Text = "lb_副单位";
+            this.tabControlPanel1.Controls.Add(this.lb_副单位);
+            // txt_副单位比率
+            this.txt_副单位比率.Location = new System.Drawing.Point(348, 204);
+            this.txt_副单位比率.Size = new System.Drawing.Size(160, 22);
+            this.txt_副单位比率.Name = "txt_副单位比率";
+            this.tabControlPanel1.Controls.Add(this.txt_副单位比率);
+            // panel_副单位
+            this.panel_副单位.Location = new System.Drawing.Point(518, 204);
+            this.panel_副单位.Size = new System.Drawing.Size(160, 22);
+            this.panel_副单位.Name = "panel_副单位";
+            this.tabControlPanel1.Controls.Add(this.panel_副单位);
+            // label3
+            this.label3.Location = new System.Drawing.Point(8, 232);
+            this.label3.Size = new System.Drawing.Size(160, 22);
+            this.label3.Name = "label3";
+            this.label3.Text = "label3";
+            this.tabControlPanel1.Controls.Add(this.label3);
+            // lb_主单位
+            this.lb_主单位.Location = new System.Drawing.Point(178, 232);
+            this.lb_主单位.Size = new System.Drawing.Size(160, 22);
+            this.lb_主单位.Name = "lb_主单位";
+            this.lb_主单位.Text = "lb_主单位";
+            this.tabControlPanel1.Controls.Add(this.lb_主单位);
+            // label1
+            this.label1.Location = new System.Drawing.Point(348, 232);
+            this.label1.Size = new System.Drawing.Size(160, 22);
+            this.label1.Name = "label1";
+            this.label1.Text = "label1";
+            this.tabControlPanel1.Controls.Add(this.label1);
+            // panel_进价
+            this.panel_进价.Location = new System.Drawing.Point(518, 232);
+            this.panel_进价.Size = new System.Drawing.Size(160, 22);
+            this.panel_进价.Name = "panel_进价";
+            this.tabControlPanel1.Controls.Add(this.panel_进价);
+            // lb_最新进价
+            this.lb_最新进价.Location = new System.Drawing.Point(8, 260);
+            this.lb_最新进价.Size = new System.Drawing.Size(160, 22);
+            this.lb_最新进价.Name = "lb_最新进价";
+            this.lb_最新进价.Text = "lb_最新进价";
+            this.tabControlPanel1.Controls.Add(this.lb_最新进价);
+            // label4
+            this.label4.Location = new System.Drawing.Point(178, 260);
+            this.label4.Size = new System.Drawing.Size(160, 22);
+            this.label4.Name = "label4";
+            this.label4.Text = "label4";
+            this.tabControlPanel1.Controls.Add(this.label4);
+            // cb_品牌
+            this.cb_品牌.Location = new System.Drawing.Point(348, 260);
+            this.cb_品牌.Size = new System.Drawing.Size(160, 22);
+            this.cb_品牌.Name = "cb_品牌";
+            this.tabControlPanel1.Controls.Add(this.cb_品牌);
+            // btn_SmallDoc1
+            this.btn_SmallDoc1.Location = new System.Drawing.Point(518, 260);
+            this.btn_SmallDoc1.Size = new System.Drawing.Size(160, 22);
+            this.btn_SmallDoc1.Name = "btn_SmallDoc1";
+            this.tabControlPanel1.Controls.Add(this.btn_SmallDoc1);
+            // txt_普通限价
+            this.txt_普通限价.Location = new System.Drawing.Point(8, 288);
+            this.txt_普通限价.Size = new System.Drawing.Size(160, 22);
+            this.txt_普通限价.Name = "txt_普通限价";
+            this.tabControlPanel1.Controls.Add(this.txt_普通限价);
+            // label6
+            this.label6.Location = new System.Drawing.Point(178, 288);
+            this.label6.Size = new System.Drawing.Size(160, 22);
+            this.label6.Name = "label6";
+            this.label6.Text = "label6";
+            this.tabControlPanel1.Controls.Add(this.label6);
+            // txt_最低限价
+            this.txt_最低限价.Location = new System.Drawing.Point(348, 288);
+            this.txt_最低限价.Size = new System.Drawing.Size(160, 22);
+            this.txt_最低限价.Name = "txt_最低限价";
+            this.tabControlPanel1.Controls.Add(this.txt_最低限价);
+            // label5
+            this.label5.Location = new System.Drawing.Point(518, 288);
+            this.label5.Size = new System.Drawing.Size(160, 22);
+            this.label5.Name = "label5";
+            this.label5.Text = "label5";
+            this.tabControlPanel1.Controls.Add(this.label5);
+            // txt_默认进价
+            this.txt_默认进价.Location = new System.Drawing.Point(8, 316);
+            this.txt_默认进价.Size = new System.Drawing.Size(160, 22);
+            this.txt_默认进价.Name = "txt_默认进价";
+            this.tabControlPanel1.Controls.Add(this.txt_默认进价);
+            // label7
+            this.label7.Location = new System.Drawing.Point(178, 316);
+            this.label7.Size = new System.Drawing.Size(160, 22);
+            this.label7.Name = "label7";
+            this.label7.Text = "label7";
+            this.tabControlPanel1.Controls.Add(this.label7);
+            // label9
+            this.label9.Location = new System.Drawing.Point(348, 316);
+            this.label9.Size = new System.Drawing.Size(160, 22);
+            this.label9.Name = "label9";
+            this.label9.Text = "label9";
+            this.tabControlPanel1.Controls.Add(this.label9);
+            // tabControlPanel3
+            this.tabControlPanel3.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControlPanel3.Name = "tabControlPanel3";
+            this.tabControl1.Controls.Add(this.tabControlPanel3);
+            // btn_删除图片
+            this.btn_删除图片.Location = new System.Drawing.Point(8, 8);
+            this.btn_删除图片.Size = new System.Drawing.Size(160, 22);
+            this.btn_删除图片.Name = "btn_删除图片";
+            this.btn_删除图片.Text = "btn_删除图片";
+            this.btn_删除图片.Click += new System.EventHandler(this.btn_删除图片_Click);
+            this.tabControlPanel3.Controls.Add(this.btn_删除图片);
+            // btn_选择图片
+            this.btn_选择图片.Location = new System.Drawing.Point(178, 8);
+            this.btn_选择图片.Size = new System.Drawing.Size(160, 22);
+            this.btn_选择图片.Name = "btn_选择图片";
+            this.btn_选择图片.Text = "btn_选择图片";
+            this.btn_选择图片.Click += new System.EventHandler(this.btn_选择图片_Click);
+            this.tabControlPanel3.Controls.Add(this.btn_选择图片);
+            // pic_商品
+            this.pic_商品.Location = new System.Drawing.Point(348, 8);
+            this.pic_商品.Size = new System.Drawing.Size(160, 22);
+            this.pic_商品.Name = "pic_商品";
+            this.tabControlPanel3.Controls.Add(this.pic_商品);
+            // label2
+            this.label2.Location = new System.Drawing.Point(518, 8);
+            this.label2.Size = new System.Drawing.Size(160, 22);
+            this.label2.Name = "label2";
+            this.label2.Text = "label2";
+            this.tabControlPanel3.Controls.Add(this.label2);
+            // label8
+            this.label8.Location = new System.Drawing.Point(8, 36);
+            this.label8.Size = new System.Drawing.Size(160, 22);
+            this.label8.Name = "label8";
+            this.label8.Text = "label8";
+            this.tabControlPanel3.Controls.Add(this.label8);
+            // btn_生成拼音码
+            this.btn_生成拼音码.Location = new System.Drawing.Point(518, 316);
+            this.btn_生成拼音码.Size = new System.Drawing.Size(160, 22);
+            this.btn_生成拼音码.Name = "btn_生成拼音码";
+            this.btn_生成拼音码.Text = "btn_生成拼音码";
+            this.btn_生成拼音码.Click += new System.EventHandler(this.btn_生成拼音码_Click);
+            this.tabControlPanel1.Controls.Add(this.btn_生成拼音码);
+            // chk_不计算库存
+            this.chk_不计算库存.Location = new System.Drawing.Point(8, 344);
+            this.chk_不计算库存.Size = new System.Drawing.Size(160, 22);
+            this.chk_不计算库存.Name = "chk_不计算库存";
+            this.chk_不计算库存.Text = "chk_不计算库存";
+            this.chk_不计算库存.Click += new System.EventHandler(this.check_启用库存管理_Click);
+            this.tabControlPanel1.Controls.Add(this.chk_不计算库存);
+            // txt_参考售价2
+            this.txt_参考售价2.Location = new System.Drawing.Point(178, 344);
+            this.txt_参考售价2.Size = new System.Drawing.Size(160, 22);
+            this.txt_参考售价2.Name = "txt_参考售价2";
+            this.tabControlPanel1.Controls.Add(this.txt_参考售价2);
+            // label10
+            this.label10.Location = new System.Drawing.Point(348, 344);
+            this.label10.Size = new System.Drawing.Size(160, 22);
+            this.label10.Name = "label10";
+            this.label10.Text = "label10";
+            this.tabControlPanel1.Controls.Add(this.label10);
+            // txt_参考售价3
+            this.txt_参考售价3.Location = new System.Drawing.Point(518, 344);
+            this.txt_参考售价3.Size = new System.Drawing.Size(160, 22);
+            this.txt_参考售价3.Name = "txt_参考售价3";
+            this.tabControlPanel1.Controls.Add(this.txt_参考售价3);
+            // label11
+            this.label11.Location = new System.Drawing.Point(8, 372);
+            this.label11.Size = new System.Drawing.Size(160, 22);
+            this.label11.Name = "label11";
+            this.label11.Text = "label11";
+            this.tabControlPanel1.Controls.Add(this.label11);
+            // label12
+            this.label12.Location = new System.Drawing.Point(178, 372);
+            this.label12.Size = new System.Drawing.Size(160, 22);
+            this.label12.Name = "label12";
+            this.label12.Text = "label12";
+            this.tabControlPanel1.Controls.Add(this.label12);
+            // txt_商品折扣
+            this.txt_商品折扣.Location = new System.Drawing.Point(348, 372);
+            this.txt_商品折扣.Size = new System.Drawing.Size(160, 22);
+            this.txt_商品折扣.Name = "txt_商品折扣";
+            this.tabControlPanel1.Controls.Add(this.txt_商品折扣);
+            // lab商品折扣提示
+            this.lab商品折扣提示.Location = new System.Drawing.Point(518, 372);
+            this.lab商品折扣提示.Size = new System.Drawing.Size(160, 22);
+            this.lab商品折扣提示.Name = "lab商品折扣提示";
+            this.lab商品折扣提示.Text = "lab商品折扣提示";
+            this.tabControlPanel1.Controls.Add(this.lab商品折扣提示);
+            // lb_关于售价
+            this.lb_关于售价.Location = new System.Drawing.Point(8, 400);
+            this.lb_关于售价.Size = new System.Drawing.Size(160, 22);
+            this.lb_关于售价.Name = "lb_关于售价";
+            this.lb_关于售价.Text = "lb_关于售价";
+            this.lb_关于售价.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lb_关于售价_LinkClicked);
+            this.tabControlPanel1.Controls.Add(this.lb_关于售价);
+            // tabControlPanel4
+            this.tabControlPanel4.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControlPanel4.Name = "tabControlPanel4";
+            this.tabControl1.Controls.Add(this.tabControlPanel4);
+            // groupPanel1
+            this.groupPanel1.Location = new System.Drawing.Point(8, 8);
+            this.groupPanel1.Size = new System.Drawing.Size(160, 22);
+            this.groupPanel1.Name = "groupPanel1";
+            this.tabControlPanel4.Controls.Add(this.groupPanel1);
+            // lb_品名_当前商品
+            this.lb_品名_当前商品.Location = new System.Drawing.Point(178, 8);
+            this.lb_品名_当前商品.Size = new System.Drawing.Size(160, 22);
+            this.lb_品名_当前商品.Name = "lb_品名_当前商品";
+            this.lb_品名_当前商品.Text = "lb_品名_当前商品";
+            this.tabControlPanel4.Controls.Add(this.lb_品名_当前商品);
+            // label19
+            this.label19.Location = new System.Drawing.Point(348, 8);
+            this.label19.Size = new System.Drawing.Size(160, 22);
+            this.label19.Name = "label19";
+            this.label19.Text = "label19";
+            this.tabControlPanel4.Controls.Add(this.label19);
+            // label18
+            this.label18.Location = new System.Drawing.Point(518, 8);
+            this.label18.Size = new System.Drawing.Size(160, 22);
+            this.label18.Name = "label18";
+            this.label18.Text = "label18";
+            this.tabControlPanel4.Controls.Add(this.label18);
+            // label17
+            this.label17.Location = new System.Drawing.Point(8, 36);
+            this.label17.Size = new System.Drawing.Size(160, 22);
+            this.label17.Name = "label17";
+            this.label17.Text = "label17";
+            this.tabControlPanel4.Controls.Add(this.label17);
+            // lb_售价_当前商品
+            this.lb_售价_当前商品.Location = new System.Drawing.Point(178, 36);
+            this.lb_售价_当前商品.Size = new System.Drawing.Size(160, 22);
+            this.lb_售价_当前商品.Name = "lb_售价_当前商品";
+            this.tabControlPanel4.Controls.Add(this.lb_售价_当前商品);
+            // lb_单位_当前商品
+            this.lb_单位_当前商品.Location = new System.Drawing.Point(348, 36);
+            this.lb_单位_当前商品.Size = new System.Drawing.Size(160, 22);
+            this.lb_单位_当前商品.Name = "lb_单位_当前商品";
+            this.tabControlPanel4.Controls.Add(this.lb_单位_当前商品);
+            // lb_规格_当前商品
+            this.lb_规格_当前商品.Location = new System.Drawing.Point(518, 36);
+            this.lb_规格_当前商品.Size = new System.Drawing.Size(160, 22);
+            this.lb_规格_当前商品.Name = "lb_规格_当前商品";
+            this.tabControlPanel4.Controls.Add(this.lb_规格_当前商品);
+            // lb_售价_下级商品
+            this.lb_售价_下级商品.Location = new System.Drawing.Point(8, 64);
+            this.lb_售价_下级商品.Size = new System.Drawing.Size(160, 22);
+            this.lb_售价_下级商品.Name = "lb_售价_下级商品";
+            this.tabControlPanel4.Controls.Add(this.lb_售价_下级商品);
+            // lb_售价_上级商品
+            this.lb_售价_上级商品.Location = new System.Drawing.Point(178, 64);
+            this.lb_售价_上级商品.Size = new System.Drawing.Size(160, 22);
+            this.lb_售价_上级商品.Name = "lb_售价_上级商品";
+            this.tabControlPanel4.Controls.Add(this.lb_售价_上级商品);
+            // lb_单位_上级商品
+            this.lb_单位_上级商品.Location = new System.Drawing.Point(348, 64);
+            this.lb_单位_上级商品.Size = new System.Drawing.Size(160, 22);
+            this.lb_单位_上级商品.Name = "lb_单位_上级商品";
+            this.tabControlPanel4.Controls.Add(this.lb_单位_上级商品);
+            // lb_规格_上级商品
+            this.lb_规格_上级商品.Location = new System.Drawing.Point(518, 64);
+            this.lb_规格_上级商品.Size = new System.Drawing.Size(160, 22);
+            this.lb_规格_上级商品.Name = "lb_规格_上级商品";
+            this.tabControlPanel4.Controls.Add(this.lb_规格_上级商品);
+            // lb_单位_下级商品
+            this.lb_单位_下级商品.Location = new System.Drawing.Point(8, 92);
+            this.lb_单位_下级商品.Size = new System.Drawing.Size(160, 22);
+            this.lb_单位_下级商品.Name = "lb_单位_下级商品";
+            this.tabControlPanel4.Controls.Add(this.lb_单位_下级商品);
+            // lb_规格_下级商品
+            this.lb_规格_下级商品.Location = new System.Drawing.Point(178, 92);
+            this.lb_规格_下级商品.Size = new System.Drawing.Size(160, 22);
+            this.lb_规格_下级商品.Name = "lb_规格_下级商品";
+            this.tabControlPanel4.Controls.Add(this.lb_规格_下级商品);
+            // label24
+            this.label24.Location = new System.Drawing.Point(348, 92);
+            this.label24.Size = new System.Drawing.Size(160, 22);
+            this.label24.Name = "label24";
+            this.label24.Text = "label24";
+            this.tabControlPanel4.Controls.Add(this.label24);
+            // label21
+            this.label21.Location = new System.Drawing.Point(518, 92);
+            this.label21.Size = new System.Drawing.Size(160, 22);
+            this.label21.Name = "label21";
+            this.label21.Text = "label21";
+            this.tabControlPanel4.Controls.Add(this.label21);
+            // label23
+            this.label23.Location = new System.Drawing.Point(8, 120);
+            this.label23.Size = new System.Drawing.Size(160, 22);
+            this.label23.Name = "label23";
+            this.label23.Text = "label23";
+            this.tabControlPanel4.Controls.Add(this.label23);
+            // label22
+            this.label22.Location = new System.Drawing.Point(178, 120);
+            this.label22.Size = new System.Drawing.Size(160, 22);
+            this.label22.Name = "label22";
+            this.label22.Text = "label22";
+            this.tabControlPanel4.Controls.Add(this.label22);
+            // label20
+            this.label20.Location = new System.Drawing.Point(348, 120);
+            this.label20.Size = new System.Drawing.Size(160, 22);
+            this.label20.Name = "label20";
+            this.label20.Text = "label20";
+            this.tabControlPanel4.Controls.Add(this.label20);
+            // label15
+            this.label15.Location = new System.Drawing.Point(518, 120);
+            this.label15.Size = new System.Drawing.Size(160, 22);
+            this.label15.Name = "label15";
+            this.label15.Text = "label15";
+            this.tabControlPanel4.Controls.Add(this.label15);
+            // lb_换算说明_上级商品
+            this.lb_换算说明_上级商品.Location = new System.Drawing.Point(8, 148);
+            this.lb_换算说明_上级商品.Size = new System.Drawing.Size(160, 22);
+            this.lb_换算说明_上级商品.Name = "lb_换算说明_上级商品";
+            this.lb_换算说明_上级商品.Text = "lb_换算说明_上级商品";
+            this.tabControlPanel4.Controls.Add(this.lb_换算说明_上级商品);
+            // txt_换算比例_上级商品
+            this.txt_换算比例_上级商品.Location = new System.Drawing.Point(178, 148);
+            this.txt_换算比例_上级商品.Size = new System.Drawing.Size(160, 22);
+            this.txt_换算比例_上级商品.Name = "txt_换算比例_上级商品";
+            this.tabControlPanel4.Controls.Add(this.txt_换算比例_上级商品);
+            // txt_单位2_当前商品
+            this.txt_单位2_当前商品.Location = new System.Drawing.Point(348, 148);
+            this.txt_单位2_当前商品.Size = new System.Drawing.Size(160, 22);
+            this.txt_单位2_当前商品.Name = "txt_单位2_当前商品";
+            this.txt_单位2_当前商品.Text = "txt_单位2_当前商品";
+            this.tabControlPanel4.Controls.Add(this.txt_单位2_当前商品);
+            // txt_换算比例_下级商品
+            this.txt_换算比例_下级商品.Location = new System.Drawing.Point(518, 148);
+            this.txt_换算比例_下级商品.Size = new System.Drawing.Size(160, 22);
+            this.txt_换算比例_下级商品.Name = "txt_换算比例_下级商品";
+            this.tabControlPanel4.Controls.Add(this.txt_换算比例_下级商品);
+            // lb_单位2_下级商品
+            this.lb_单位2_下级商品.Location = new System.Drawing.Point(8, 176);
+            this.lb_单位2_下级商品.Size = new System.Drawing.Size(160, 22);
+            this.lb_单位2_下级商品.Name = "lb_单位2_下级商品";
+            this.lb_单位2_下级商品.Text = "lb_单位2_下级商品";
+            this.tabControlPanel4.Controls.Add(this.lb_单位2_下级商品);
+            // lb_换算说明_下级商品
+            this.lb_换算说明_下级商品.Location = new System.Drawing.Point(178, 176);
+            this.lb_换算说明_下级商品.Size = new System.Drawing.Size(160, 22);
+            this.lb_换算说明_下级商品.Name = "lb_换算说明_下级商品";
+            this.lb_换算说明_下级商品.Text = "lb_换算说明_下级商品";
+            this.tabControlPanel4.Controls.Add(this.lb_换算说明_下级商品);
+            // txt_规格_上级商品
+            this.txt_规格_上级商品.Location = new System.Drawing.Point(348, 176);
+            this.txt_规格_上级商品.Size = new System.Drawing.Size(160, 22);
+            this.txt_规格_上级商品.Name = "txt_规格_上级商品";
+            this.txt_规格_上级商品.TextChanged += new System.EventHandler(this.txt_规格_上级商品_TextChanged);
+            this.tabControlPanel4.Controls.Add(this.txt_规格_上级商品);
+            // txt_售价_上级商品
+            this.txt_售价_上级商品.Location = new System.Drawing.Point(518, 176);
+            this.txt_售价_上级商品.Size = new System.Drawing.Size(160, 22);
+            this.txt_售价_上级商品.Name = "txt_售价_上级商品";
+            this.tabControlPanel4.Controls.Add(this.txt_售价_上级商品);
+            // txt_售价_下级商品
+            this.txt_售价_下级商品.Location = new System.Drawing.Point(8, 204);
+            this.txt_售价_下级商品.Size = new System.Drawing.Size(160, 22);
+            this.txt_售价_下级商品.Name = "txt_售价_下级商品";
+            this.tabControlPanel4.Controls.Add(this.txt_售价_下级商品);
+            // txt_规格_下级商品
+            this.txt_规格_下级商品.Location = new System.Drawing.Point(178, 204);
+            this.txt_规格_下级商品.Size = new System.Drawing.Size(160, 22);
+            this.txt_规格_下级商品.Name = "txt_规格_下级商品";
+            this.txt_规格_下级商品.TextChanged += new System.EventHandler(this.txt_规格_下级商品_TextChanged);
+            this.tabControlPanel4.Controls.Add(this.txt_规格_下级商品);
+            // cb_单位_上级商品
+            this.cb_单位_上级商品.Location = new System.Drawing.Point(348, 204);
+            this.cb_单位_上级商品.Size = new System.Drawing.Size(160, 22);
+            this.cb_单位_上级商品.Name = "cb_单位_上级商品";
+            this.cb_单位_上级商品.TextChanged += new System.EventHandler(this.cb_单位_上级商品_TextChanged);
+            this.cb_单位_上级商品.SelectedIndexChanged += new System.EventHandler(this.cb_单位_上级商品_SelectedIndexChanged);
+            this.tabControlPanel4.Controls.Add(this.cb_单位_上级商品);
+            // btn_编辑单位_上级商品
+            this.btn_编辑单位_上级商品.Location = new System.Drawing.Point(518, 204);
+            this.btn_编辑单位_上级商品.Size = new System.Drawing.Size(160, 22);
+            this.btn_编辑单位_上级商品.Name = "btn_编辑单位_上级商品";
+            this.tabControlPanel4.Controls.Add(this.btn_编辑单位_上级商品);
+            // btn_编辑单位_下级商品
+            this.btn_编辑单位_下级商品.Location = new System.Drawing.Point(8, 232);
+            this.btn_编辑单位_下级商品.Size = new System.Drawing.Size(160, 22);
+            this.btn_编辑单位_下级商品.Name = "btn_编辑单位_下级商品";
+            this.tabControlPanel4.Controls.Add(this.btn_编辑单位_下级商品);
+            // cb_单位_下级商品
+            this.cb_单位_下级商品.Location = new System.Drawing.Point(178, 232);
+            this.cb_单位_下级商品.Size = new System.Drawing.Size(160, 22);
+            this.cb_单位_下级商品.Name = "cb_单位_下级商品";
+            this.cb_单位_下级商品.TextChanged += new System.EventHandler(this.cb_单位_下级商品_TextChanged);
+            this.cb_单位_下级商品.SelectedIndexChanged += new System.EventHandler(this.cb_单位_下级商品_SelectedIndexChanged);
+            this.tabControlPanel4.Controls.Add(this.cb_单位_下级商品);
+            // cb_选择上级商品
+            this.cb_选择上级商品.Location = new System.Drawing.Point(348, 232);
+            this.cb_选择上级商品.Size = new System.Drawing.Size(160, 22);
+            this.cb_选择上级商品.Name = "cb_选择上级商品";
+            this.cb_选择上级商品.SelectedIndexChanged += new System.EventHandler(this.cb_选择上级商品_SelectedIndexChanged);
+            this.tabControlPanel4.Controls.Add(this.cb_选择上级商品);
+            // cb_选择下级商品
+            this.cb_选择下级商品.Location = new System.Drawing.Point(518, 232);
+            this.cb_选择下级商品.Size = new System.Drawing.Size(160, 22);
+            this.cb_选择下级商品.Name = "cb_选择下级商品";
+            this.cb_选择下级商品.SelectedIndexChanged += new System.EventHandler(this.cb_选择下级商品_SelectedIndexChanged);
+            this.tabControlPanel4.Controls.Add(this.cb_选择下级商品);
+            // label16
+            this.label16.Location = new System.Drawing.Point(8, 260);
+            this.label16.Size = new System.Drawing.Size(160, 22);
+            this.label16.Name = "label16";
+            this.label16.Text = "label16";
+            this.tabControlPanel4.Controls.Add(this.label16);
+            // label26
+            this.label26.Location = new System.Drawing.Point(178, 260);
+            this.label26.Size = new System.Drawing.Size(160, 22);
+            this.label26.Name = "label26";
+            this.label26.Text = "label26";
+            this.tabControlPanel4.Controls.Add(this.label26);
+            // label25
+            this.label25.Location = new System.Drawing.Point(348, 260);
+            this.label25.Size = new System.Drawing.Size(160, 22);
+            this.label25.Name = "label25";
+            this.label25.Text = "label25";
+            this.tabControlPanel4.Controls.Add(this.label25);
+            // Panel_上级商品
+            this.Panel_上级商品.Location = new System.Drawing.Point(518, 260);
+            this.Panel_上级商品.Size = new System.Drawing.Size(160, 22);
+            this.Panel_上级商品.Name = "Panel_上级商品";
+            this.tabControlPanel4.Controls.Add(this.Panel_上级商品);
+            // panel_下级商品
+            this.panel_下级商品.Location = new System.Drawing.Point(8, 288);
+            this.panel_下级商品.Size = new System.Drawing.Size(160, 22);
+            this.panel_下级商品.Name = "panel_下级商品";
+            this.tabControlPanel4.Controls.Add(this.panel_下级商品);
+            // lb_关于多单位的说明
+            this.lb_关于多单位的说明.Location = new System.Drawing.Point(178, 288);
+            this.lb_关于多单位的说明.Size = new System.Drawing.Size(160, 22);
+            this.lb_关于多单位的说明.Name = "lb_关于多单位的说明";
+            this.lb_关于多单位的说明.Text = "lb_关于多单位的说明";
+            this.tabControlPanel4.Controls.Add(this.lb_关于多单位的说明);
+            // txt_商品备注
+            this.txt_商品备注.Location = new System.Drawing.Point(178, 400);
+            this.txt_商品备注.Size = new System.Drawing.Size(160, 22);
+            this.txt_商品备注.Name = "txt_商品备注";
+            this.txt_商品备注.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_商品备注_KeyDown);
+            this.tabControlPanel1.Controls.Add(this.txt_商品备注);
+            // txt_积分金额
+            this.txt_积分金额.Location = new System.Drawing.Point(348, 400);
+            this.txt_积分金额.Size = new System.Drawing.Size(160, 22);
+            this.txt_积分金额.Name = "txt_积分金额";
+            this.tabControlPanel1.Controls.Add(this.txt_积分金额);
+            // label13
+            this.label13.Location = new System.Drawing.Point(518, 400);
+            this.label13.Size = new System.Drawing.Size(160, 22);
+            this.label13.Name = "label13";
+            this.label13.Text = "label13";
+            this.tabControlPanel1.Controls.Add(this.label13);
+            // label14
+            this.label14.Location = new System.Drawing.Point(8, 428);
+            this.label14.Size = new System.Drawing.Size(160, 22);
+            this.label14.Name = "label14";
+            this.label14.Text = "label14";
+            this.tabControlPanel1.Controls.Add(this.label14);
+            // txt_商家编码
+            this.txt_商家编码.Location = new System.Drawing.Point(178, 428);
+            this.txt_商家编码.Size = new System.Drawing.Size(160, 22);
+            this.txt_商家编码.Name = "txt_商家编码";
+            this.tabControlPanel1.Controls.Add(this.txt_商家编码);
+            // label27
+            this.label27.Location = new System.Drawing.Point(348, 428);
+            this.label27.Size = new System.Drawing.Size(160, 22);
+            this.label27.Name = "label27";
+            this.label27.Text = "label27";
+            this.tabControlPanel1.Controls.Add(this.label27);
+            // chk_设置上级商品
+            this.chk_设置上级商品.Location = new System.Drawing.Point(348, 288);
+            this.chk_设置上级商品.Size = new System.Drawing.Size(160, 22);
+            this.chk_设置上级商品.Name = "chk_设置上级商品";
+            this.chk_设置上级商品.Text = "chk_设置上级商品";
+            this.chk_设置上级商品.CheckedChanged += new System.EventHandler(this.chk_设置上级商品_CheckedChanged);
+            this.tabControlPanel4.Controls.Add(this.chk_设置上级商品);
+            // chk_设置下级商品
+            this.chk_设置下级商品.Location = new System.Drawing.Point(518, 288);
+            this.chk_设置下级商品.Size = new System.Drawing.Size(160, 22);
+            this.chk_设置下级商品.Name = "chk_设置下级商品";
+            this.chk_设置下级商品.Text = "chk_设置下级商品";
+            this.chk_设置下级商品.CheckedChanged += new System.EventHandler(this.chk_设置下级商品_CheckedChanged);
+            this.tabControlPanel4.Controls.Add(this.chk_设置下级商品);
+            // chk_启用序列号
+            this.chk_启用序列号.Location = new System.Drawing.Point(518, 428);
+            this.chk_启用序列号.Size = new System.Drawing.Size(160, 22);
+            this.chk_启用序列号.Name = "chk_启用序列号";
+            this.chk_启用序列号.Text = "chk_启用序列号";
+            this.tabControlPanel1.Controls.Add(this.chk_启用序列号);
+            this.pic_商品.Size = new System.Drawing.Size(320, 240);
+            this.pic_商品.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.tabItem_商品资料.Name = "tabItem_商品资料";
+            this.tabItem_商品资料.Text = "商品资料";
+            this.tabItem_商品资料.AttachedControl = this.tabControlPanel1;
+            this.tabControlPanel1.TabItem = this.tabItem_商品资料;
+            this.tabControl1.Tabs.Add(this.tabItem_商品资料);
+            this.tab_图片.Name = "tab_图片";
+            this.tab_图片.Text = "图片";
+            this.tab_图片.AttachedControl = this.tabControlPanel3;
+            this.tabControlPanel3.TabItem = this.tab_图片;
+            this.tabControl1.Tabs.Add(this.tab_图片);
+            this.tabItem_设置多单位.Name = "tabItem_设置多单位";
+            this.tabItem_设置多单位.Text = "设置多单位";
+            this.tabItem_设置多单位.AttachedControl = this.tabControlPanel4;
+            this.tabControlPanel4.TabItem = this.tabItem_设置多单位;
+            this.tabControl1.Tabs.Add(this.tabItem_设置多单位);
+            this.tabControl1.SelectedTabIndex = 0;
+            this.btn_Ok.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btn_Ok.Click += new System.EventHandler(this.btn_Ok_Click);
+            // FrmD_InputGoods
+            this.ClientSize = new System.Drawing.Size(720, 560);
+            this.Name = "FrmD_InputGoods";
+            this.Text = "商品资料";
+            this.Load += new System.EventHandler(this.FrmD_InputGoods_Load);
+            this.ResumeLayout(false);
+        }
+        #endregion
 
         /// <summary>
         /// Clean up any resources being used.

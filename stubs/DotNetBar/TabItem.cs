@@ -18,5 +18,6 @@ namespace DevComponents.DotNetBar
         public Control AttachedControl { get; set; }
         public string Name { get; set; }
         public string Text { get; set; }
+        public bool Visible { get; set; } = true;
     }
 }
