@@ -68,6 +68,7 @@ namespace Common
         #region 自定义变量
         public decimal dec_折扣=0;
         public bool _IS清空商品ID为空=false;
+        private BoiledEventHandler boiledHandler;
         private DevComponents.DotNetBar.TabControlPanel tabControlPanel4;
         private DevComponents.DotNetBar.TabItem tabItem_订单;
         private System.Windows.Forms.Label label4;

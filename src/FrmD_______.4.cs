@@ -38,7 +38,7 @@ namespace Common
                     decimal deci_单价 = txt_单价_出库.Txt_Value_To_Decimal();
                     decimal deci_数量_出库 = txt_数量_出库.Txt_Value_To_Decimal();
                     Add_NewRow_销售(ref _dgv_Main, _oGoods, _oNowLib,deci_单价,deci_数量_出库,rb_赠品销售.Checked);
-                    if (z != null) { z(); }
+                    if (boiledHandler != null) { boiledHandler(); }
                     break;
                 case en_操作类型.调库:
                     decimal deci_数量_调库 = txt_数量_调库.Txt_Value_To_Decimal();
