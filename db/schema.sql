@@ -232,3 +232,25 @@ create table 商品比例 (
     拆分比例 numeric(18, 4) not null default 1
 );
 alter table 商品 add column 零售价 numeric(18, 4) not null default 0;
+
+-- issue 21b: 图片（商品图片：类型 商品，对象主键 商品ID）
+create table 图片 (
+    图片ID serial primary key,
+    类型 varchar(50) not null default '',
+    对象主键 varchar(50) not null default '',
+    卡通主键 varchar(50) not null default '',
+    备注 varchar(200) not null default '',
+    Flag varchar(10) not null default '',
+    图片数据 bytea
+);
+-- 出库、入库单据的商品行（改商品的 不计算库存 前查）
+create table Zhang_Out (
+    行ID serial primary key,
+    ID_商品 int not null default 0,
+    数量 numeric(18, 4) not null default 0
+);
+create table Zhang_In (
+    行ID serial primary key,
+    ID_商品 int not null default 0,
+    数量 numeric(18, 4) not null default 0
+);

@@ -42,5 +42,15 @@ namespace Parameters
         {
             return KuCun.拆分合并加工.Do_商品合并(商品ID, 数量, 仓库ID, 库存ID);
         }
+    
+        /// <summary>
+        /// 按格式拼成的 select 语句查出的行；没有行时返回 null
+        /// </summary>
+        public DataSet ExecuteDataSet(string strFormat, params object[] args)
+        {
+            DataSet ds = new DataSet();
+            ds.Tables.Add(base_db.dbFunction.GetDataTable(string.Format(strFormat, args)));
+            return ds.Tables[0].Rows.Count > 0 ? ds : null;
+        }
     }
 }

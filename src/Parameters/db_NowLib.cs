@@ -58,5 +58,13 @@ namespace Parameters
             }
             base_db.dbFunction.ExecuteSQL("update 现存量 set 数量=数量+@数量 where 库存ID=@库存ID", "@数量", 数量, "@库存ID", 库存ID);
         }
+    
+        /// <summary>
+        /// 商品在各仓库的库存数量合计
+        /// </summary>
+        public decimal f_商品库存(string str商品ID)
+        {
+            return System.Convert.ToDecimal(base_db.dbFunction.ExecuteScalar("select coalesce(sum(数量), 0) from 现存量 where 商品ID=@商品ID", "@商品ID", System.Convert.ToInt32(str商品ID)));
+        }
     }
 }
