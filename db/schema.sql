@@ -223,3 +223,20 @@ create table 操作员权限 (
     primary key (操作员, 模块, 权限)
 );
 insert into 操作员 (操作员, 全部权限) values ('管理员', 1);
+
+-- issue 21: 选择商品（FrmD_SelectGoodsX）查询的商品列与仓库的库类型（db_Goods.t_Goods、db_NowLib.GetAll_Detail）
+alter table 商品
+    add column if not exists 商家编码 varchar(50) not null default '',
+    add column if not exists 拼音码 varchar(50) not null default '',
+    add column if not exists 条码2 varchar(100) not null default '',
+    add column if not exists 分类编号 varchar(50) not null default '',
+    add column if not exists 品牌 varchar(50) not null default '',
+    add column if not exists 型号 varchar(50) not null default '',
+    add column if not exists 零售价 numeric(18, 4) not null default 0,
+    add column if not exists 参考售价 numeric(18, 4) not null default 0,
+    add column if not exists 备注 varchar(200) not null default '';
+alter table 仓库 add column if not exists 库类型 int not null default 0;
+-- 例子（./run.sh FrmD_SelectGoodsX 销售出库 1 1 QB）用的商品编码、拼音码、条码与分类
+insert into tg_GoodsType (分类编号, 名称, 上级ID, 序号) values ('01', '文具', 0, 1), ('02', '电子', 0, 2);
+update 商品 set 商家编码 = 'QB01', 拼音码 = 'QB', 条码 = '6901234500011', 分类编号 = '01', 零售价 = 2 where 商品ID = 1;
+update 商品 set 商家编码 = 'JSQ01', 拼音码 = 'JSQ', 条码 = '6901234500028', 分类编号 = '02', 零售价 = 68 where 商品ID = 2;

@@ -148,5 +148,16 @@ namespace Common
 
             return CommFun.To_四舍五入(deci_价格, digit, Frame.global_Set.str_售价进位规则);
         }
+    
+
+        /// <summary>
+        /// 商品的计量单位；没有这个商品时为 ""
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string Get_Goods_JLDW(int int_商品ID)
+        {
+            o_Goods o = db_Goods.GetModel(int_商品ID.ToString());
+            return o == null ? "" : o.单位;
+        }
     }
 }

@@ -68,7 +68,7 @@ namespace Common
             _IsHave_进价利润查看权 = Parameters.biz_Right.os_NowOperatorRights.SetByUsePopedomName("主权限", "进价利润查看权");
 
             lb_提示.Visible = _IsHave_进价利润查看权;
-            dgv_NowLib.Columns["商品进价"].Visible = _IsHave_进价利润查看权;
+            dgv_NowLib.Columns["进价"].Visible = _IsHave_进价利润查看权;
 
             MenuItem_显示商品图片.Visible = Frame.global_Set.en_版本名称 != en_软件版本.标准版;
 
@@ -85,15 +85,15 @@ namespace Common
                 MenuItem_合并商品.Visible = isHave_拆分合并权;
             }
 
-            dgv_Goods.Columns["虚拟库存"].Visible = Frame.global_Set.is_显示虚拟库存;
+            dgv_Goods.Columns["虚拟库存数量"].Visible = Frame.global_Set.is_显示虚拟库存;
 
             // Viewing real quantity is checked exactly when the virtual stock column is hidden.
             MenuItem_查看数量.Checked = !Frame.global_Set.is_显示虚拟库存;
 
-            dgv_NowLib.Columns["CntStockName"].Visible = Frame.global_Set.is_显示虚拟库存 && Frame.global_Set.type_显示虚拟库存方式 == "按仓库";
+            dgv_NowLib.Columns["虚拟库存数量_库存"].Visible = Frame.global_Set.is_显示虚拟库存 && Frame.global_Set.type_显示虚拟库存方式 == "按仓库";
 
             //显示有效期
-            dgv_NowLib.Columns["Column_Date"].Visible = Frame.global_Set.Is_启用有效期;
+            dgv_NowLib.Columns["有效期"].Visible = Frame.global_Set.Is_启用有效期;
 
             //批量添加显隐
             if (_strType.Trim() != "" && _dgv_Main != null && _rule.isShow_批量添加按钮)
@@ -121,13 +121,6 @@ namespace Common
             if (_IniCode.Length > txt_编码.MaxLength)
                 _IniCode = _IniCode.Substring(0, txt_编码.MaxLength);
 
-            // The initial code has already been cut to the textbox MaxLength, so the filter built
-            // from this text matches what the operator sees.
-            txt_编码.Text = _IniCode;
-
-            if (_IniCode != "")
-                _KeyEnter_Num = KeyEnterNumber.SelectGoods;
-
             // The order matters because each later call overrides the earlier ones. The global
             // selection mode beats the default, and a non-empty initial code always forces code
             // search.
@@ -148,6 +141,14 @@ namespace Common
             if (Tree_Goods.SelectedNode != null)
                 Tree_Goods.SelectedNode.Expand();
 
+            // The initial code has already been cut to the textbox MaxLength, so the filter built
+            // from this text matches what the operator sees. It is put in after the mode switches,
+            // which clear the box.
+            txt_编码.Text = _IniCode;
+
+            if (_IniCode != "")
+                _KeyEnter_Num = KeyEnterNumber.SelectGoods;
+
             _Is_允许刷新Dgv数据 = true;
             Refresh_商品资料列表();
             CommonFunction.Search_KeyWords(ref dgv_Goods, this.Font);
@@ -167,9 +168,9 @@ namespace Common
             this._strType = "";
             this._Dgv_当前选中 = null;
             this._oGoods = null;
-            this._sNowControl = "txt_编码";
+            this._sNowControl = "dgv_Goods";
             this._oLib = null;
-            chk_批量添加商品.Checked = Convert.ToBoolean(CommonFunction.ExistDB("Biz_Set", "参数名", "启用批量录入商品", "是否可用"));
+            chk_批量添加商品.Checked = Convert.ToBoolean(CommonX.LoadReg("config", "FrmD_SelectGoodsX", "批量添加商品", "False"));
             _IsHave_低于进价销售权 = false;
             _IsHave_修改销售价权 = false;
             _IsHave_进价利润查看权 = false;

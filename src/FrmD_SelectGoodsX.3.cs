@@ -70,10 +70,9 @@ namespace Common
                 dgv_Goods.DataSource = ds.Tables[0];
                 // Reselects the goods row whose ID matches _商品ID, then clears it so a later
                 // refresh does not jump back to the same goods.
-                InitDataSet.set_选中行(dgv_Goods, "ID", _商品ID.ToString());
+                InitDataSet.set_选中行(dgv_Goods, "商品ID", _商品ID.ToString());
                 _商品ID = 0;
             }
-            setCurrentValue_Lib("刷新商品资料列表");
         }
         /// <summary>
         /// 刷新库房实时库存信息
@@ -89,7 +88,7 @@ namespace Common
                 return;
             }
 
-            int intGoodsID = Convert.ToInt32(dgv_Goods.CurrentRow.Cells["ID"].Value);
+            int intGoodsID = Convert.ToInt32(dgv_Goods.CurrentRow.Cells["商品ID"].Value);
             string strGoodsCondition = "t_Goods.ID = " + intGoodsID.ToString();
             if (_oLib != null)
                 strGoodsCondition = strGoodsCondition + " AND t_Lib.LibType= " + ((int)this._oLib.库类型).ToString();
@@ -106,7 +105,7 @@ namespace Common
             // after the grid is rebound.
             string strNowLibID = "";
             if (dgv_NowLib.CurrentRow != null)
-                strNowLibID = dgv_NowLib.CurrentRow.Cells["NowLibID"].Value.ToString();
+                strNowLibID = dgv_NowLib.CurrentRow.Cells["库存ID"].Value.ToString();
 
             dgv_NowLib.DataSource = ds.Tables[0];
             // The grid is hidden while the default row is chosen and shown again afterwards.
@@ -119,9 +118,9 @@ namespace Common
             {
                 foreach (DataGridViewRow dr in dgv_NowLib.Rows)
                 {
-                    if (Convert.ToDecimal(dr.Cells["S库存数量"].Value) > 0)
+                    if (Convert.ToDecimal(dr.Cells["数量"].Value) > 0)
                     {
-                        strNowLibID = dr.Cells["NowLibID"].Value.ToString();
+                        strNowLibID = dr.Cells["库存ID"].Value.ToString();
                         break;
                     }
                 }
@@ -133,8 +132,8 @@ namespace Common
                 // becomes current.
                 for (int i = 0; i < dgv_NowLib.Rows.Count; i++)
                 {
-                    if (dgv_NowLib.Rows[i].Cells["NowLibID"].Value.ToString() == strNowLibID)
-                        dgv_NowLib.CurrentCell = dgv_NowLib.Rows[i].Cells["S库存数量"];
+                    if (dgv_NowLib.Rows[i].Cells["库存ID"].Value.ToString() == strNowLibID)
+                        dgv_NowLib.CurrentCell = dgv_NowLib.Rows[i].Cells["数量"];
                 }
             }
         }
@@ -155,7 +154,7 @@ namespace Common
             {
                 // The quantity is cut to an integer before the test, so a stock of 0.5 counts as
                 // zero and is not chosen by default.
-                decimal dc = Convert.ToInt32(dgv_NowLib.Rows[i].Cells["S库存数量"].Value);
+                decimal dc = Convert.ToInt32(dgv_NowLib.Rows[i].Cells["数量"].Value);
                 if (dc > 0)
                 {
                     dgv_NowLib.Rows[i].Selected = true;
@@ -170,7 +169,7 @@ namespace Common
             {
                 dgv_NowLib.Rows[0].Selected = true;
             }
-            this.dgv_NowLib.CurrentCell = this.dgv_NowLib.Rows[intLastDefaultSel].Cells["S库存数量"];
+            this.dgv_NowLib.CurrentCell = this.dgv_NowLib.Rows[intLastDefaultSel].Cells["数量"];
         }
         /// <summary>
         /// 检查价格
@@ -183,9 +182,9 @@ namespace Common
                 return true;
             if (dgv_Goods.CurrentRow == null)
                 return false;
-            if (dgv_Goods.CurrentRow.Cells["ID"] == null)
+            if (dgv_Goods.CurrentRow.Cells["商品ID"] == null)
                 return false;
-            _oGoods = db_Goods.GetModel(dgv_Goods.CurrentRow.Cells["ID"].Value.ToString());
+            _oGoods = db_Goods.GetModel(dgv_Goods.CurrentRow.Cells["商品ID"].Value.ToString());
             if (_oGoods == null)
             {
                 MessageBox.Show("请选择商品！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -194,9 +193,8 @@ namespace Common
             // The value passed as the sale price is the purchase price when UserSellPrice is 商品进价,
             // and Price_进价 otherwise.
             decimal decPrice_销售价 = enUserSellPrice.商品进价 == _oGoods.UserSellPrice ? _oGoods.进价 : _oGoods.进价;
-            // The store default sale price comes from setCurrentValue_Lib and is passed as the
-            // purchase-price argument.
-            decimal decPrice_进价 = SetValue.ToDecimal(setCurrentValue_Lib("加载商品库房记录时取出库房默认销售价"));
+            // The purchase price of the current stock row.
+            decimal decPrice_进价 = DataType.strToDecimal(setCurrentValue_Lib("进价"));
             if (!check_修改销售价权(decPrice_进价, decPrice_销售价))
                 return false;
             return true;
@@ -233,7 +231,7 @@ namespace Common
                 MessageBox.Show("请选择商品！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
-            if (dgv_Goods.CurrentRow.Cells["ID"] == null)
+            if (dgv_Goods.CurrentRow.Cells["商品ID"] == null)
             {
                 MessageBox.Show("所选商品无效！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
@@ -241,10 +239,10 @@ namespace Common
             if (!check_检查价格())
                 return;
 
-            _oGoods = db_Goods.GetModel(dgv_Goods.CurrentRow.Cells["ID"].Value.ToString());
+            _oGoods = db_Goods.GetModel(dgv_Goods.CurrentRow.Cells["商品ID"].Value.ToString());
             if (dgv_NowLib.CurrentRow != null)
             {
-                _oNowLib = db_NowLib.GetModel(dgv_NowLib.CurrentRow.Cells["NowLibID"].Value.ToString());
+                _oNowLib = db_NowLib.GetModel(dgv_NowLib.CurrentRow.Cells["库存ID"].Value.ToString());
             }
             else if (_rule.is_允许无库存选择 || _oGoods.库存数量 != 0)
             {

@@ -20,7 +20,7 @@ namespace Common
             // overwrites the saved setting.
             if (chk_批量添加商品.Visible)
             {
-                BaseClass.set_config("config", "FrmD_SelectGoodsX", "批量添加商品", chk_批量添加商品.Checked.ToString());
+                CommonX.SaveReg("config", "FrmD_SelectGoodsX", "批量添加商品", chk_批量添加商品.Checked.ToString());
             }
             // Without a document type or main grid nothing can be added, so focus is left alone.
             if (_strType == "")
@@ -71,9 +71,7 @@ namespace Common
             {
                 return;
             }
-            // Goods and warehouse objects share dic_del, keyed by their ID as a string, so the
-            // goods ID here and the warehouse ID below must not be confused by key alone.
-            o_Goods oo = (o_Goods)dic_del[i_RowIndex.ToString()];
+            o_Goods oo = db_Goods.GetModel(i_RowIndex.ToString());
             if (oo == null)
             {
                 return;
@@ -87,7 +85,7 @@ namespace Common
                 // no warehouse selected.
                 if (iLibID >= 1)//如果选中库房则进入
                 {
-                    oNow = (o_NowLib)dic_del[iLibID.ToString()];
+                    oNow = db_NowLib.GetModel(iLibID.ToString());
                 }
             }
             // Refuse only when negative stock is not allowed, no warehouse row is selected, and
@@ -237,7 +235,7 @@ namespace Common
         private void dgv_NowLib_SelectionChanged(object sender, EventArgs e)
         {
             // A purchase price of 0 is treated as unknown and leaves the label empty.
-            decimal dec_进价 = Convert.ToDecimal(setCurrentValue_Lib("进价"));
+            decimal dec_进价 = DataType.strToDecimal(setCurrentValue_Lib("进价"));
             lb_进价.Text = "";
             if (dec_进价 != 0)
             {
@@ -342,7 +340,7 @@ namespace Common
                     if (_IsHave_进价利润查看权)//如果有进价查看权限
                     {
                         panel_显示区域.Visible = !panel_显示区域.Visible;
-                        decimal dec_进价 = Convert.ToDecimal(setCurrentValue_Lib("进价"));
+                        decimal dec_进价 = DataType.strToDecimal(setCurrentValue_Lib("进价"));
                         lb_进价.Text = "";
                         if (dec_进价 != 0)
                         {

@@ -24,7 +24,7 @@ namespace Common
                 // index -1; setting CurrentCell also moves the selection.
                 if (_Dgv_当前选中.Rows.Count > 0 && _Dgv_当前选中.SelectedRows[0].Index > 0)
                 {
-                    _Dgv_当前选中.CurrentCell = _Dgv_当前选中.Rows[_Dgv_当前选中.CurrentRow.Index - 1].Cells["colCode"];
+                    _Dgv_当前选中.CurrentCell = _Dgv_当前选中.Rows[_Dgv_当前选中.CurrentRow.Index - 1].Cells["商家编码"];
                     return true;
                 }
             }
@@ -34,7 +34,7 @@ namespace Common
                 _Dgv_当前选中 = dgv_NowLib;
                 if (_Dgv_当前选中.Rows.Count > 0 && _Dgv_当前选中.SelectedRows[0].Index > 0)
                 {
-                    _Dgv_当前选中.CurrentCell = _Dgv_当前选中.Rows[_Dgv_当前选中.CurrentRow.Index - 1].Cells["colHouse_Name"];
+                    _Dgv_当前选中.CurrentCell = _Dgv_当前选中.Rows[_Dgv_当前选中.CurrentRow.Index - 1].Cells["仓库名称"];
                     return true;
                 }
             }
@@ -54,7 +54,7 @@ namespace Common
                 // Stops at the last row, so Index + 1 never passes Rows.Count - 1.
                 if (_Dgv_当前选中.Rows.Count > 0 && _Dgv_当前选中.SelectedRows[0].Index < (_Dgv_当前选中.Rows.Count - 1))
                 {
-                    _Dgv_当前选中.CurrentCell = _Dgv_当前选中.Rows[_Dgv_当前选中.CurrentRow.Index + 1].Cells["colCode"];
+                    _Dgv_当前选中.CurrentCell = _Dgv_当前选中.Rows[_Dgv_当前选中.CurrentRow.Index + 1].Cells["商家编码"];
                     return true;
                 }
             }
@@ -64,7 +64,7 @@ namespace Common
                 _Dgv_当前选中 = dgv_NowLib;
                 if (_Dgv_当前选中.Rows.Count > 0 && _Dgv_当前选中.SelectedRows[0].Index < (_Dgv_当前选中.Rows.Count - 1))
                 {
-                    _Dgv_当前选中.CurrentCell = _Dgv_当前选中.Rows[_Dgv_当前选中.CurrentRow.Index + 1].Cells["colHouse_Name"];
+                    _Dgv_当前选中.CurrentCell = _Dgv_当前选中.Rows[_Dgv_当前选中.CurrentRow.Index + 1].Cells["仓库名称"];
                     return true;
                 }
             }
@@ -208,7 +208,7 @@ namespace Common
                 return;
             }
             panel_History.Visible = true;
-            string sGoods_No = dgv_Goods.SelectedRows[0].Cells["colCode"].Value.ToString();
+            string sGoods_No = dgv_Goods.SelectedRows[0].Cells["商家编码"].Value.ToString();
             int iPriceType = _rule._付款方式;
             o_HistoryPrice oRetrun = new VS.bll.bll商品管理().GoodsQuery_HistoryPrice(sGoods_No, iPriceType.ToString());
             // Shows price with two decimals, then count with none, for example 12.5 and 3 give

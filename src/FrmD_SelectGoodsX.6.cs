@@ -30,14 +30,14 @@ namespace Common
         }
 
         /// <summary>
-        /// Uses the same guard as the goods version and reads the first stock-location row only
+        /// Uses the same guard as the goods version and reads the current stock-location row only
         /// when both grids are populated.
         /// </summary>
         private string setCurrentValue_Lib(string CellName)
         {
             if (dgv_Goods.ColumnCount >= 1 && dgv_Goods.Rows.Count >= 1 && dgv_NowLib.ColumnCount >= 1 && dgv_NowLib.Rows.Count >= 1)
             {
-                return dgv_NowLib.Rows[0].Cells[CellName].Value.ToString();
+                return (dgv_NowLib.CurrentRow ?? dgv_NowLib.Rows[0]).Cells[CellName].Value.ToString();
             }
             else
             {
@@ -83,22 +83,21 @@ namespace Common
         //复制新增商品界面
         private void MenuItem_复制新增商品_Click(object sender, EventArgs e)
         {
-            // Copying needs the 新增 right on 商品资料. It always works on the first grid row, not the
-            // selected one.
+            // Copying needs the 新增 right on 商品资料. It works on the current grid row.
             if (biz_Right.IsHaveRight(biz_Right.os_NowOperatorRights, "商品资料", "新增"))
             {
                 if (dgv_Goods.ColumnCount < 1) return;
                 if (dgv_Goods.Rows.Count >= 1)
                 {
-                    string Goods_ID = dgv_Goods.Rows[0].Cells["商品ID"].Value.ToString();
+                    string Goods_ID = dgv_Goods.CurrentRow.Cells["商品ID"].Value.ToString();
                     _商品ID = Convert.ToInt32(Goods_ID);
-                    o_Goods oGoods = (o_Goods)biz_Goods.GetGoodsInfoClass(Goods_ID);
+                    o_Goods oGoods = db_Goods.GetModel(Goods_ID);
                     if (oGoods != null)
                     {
                         // _HIR is blanked so the record opened in 新增 mode does not carry that
                         // value over.
                         oGoods.商家编码 = "";
-                        o_GoodsType oGoodsType = (o_GoodsType)biz_Base.GetClass(biz_Base.GetDataRow("biz_GoodsType", oGoods.分类编号, "tg_GoodsType"));
+                        o_GoodsType oGoodsType = biz_GoodsType.Query_oByCond("分类编号=@分类编号", "@分类编号", oGoods.分类编号);
                         FrmD_InputGoods frmD_InputGoods = new FrmD_InputGoods();
                         frmD_InputGoods._strOperatorType = "新增";
                         frmD_InputGoods._oGoods = oGoods;
@@ -132,18 +131,18 @@ namespace Common
         //修改商品界面
         private void MenuItem_修改商品信息_Click(object sender, EventArgs e)
         {
-            // Editing needs the 修改 right and, like copying, works on the first grid row.
+            // Editing needs the 修改 right and, like copying, works on the current grid row.
             if (biz_Right.IsHaveRight(biz_Right.os_NowOperatorRights, "商品资料", "修改"))
             {
                 if (dgv_Goods.ColumnCount < 1) return;
                 if (dgv_Goods.Rows.Count >= 1)
                 {
-                    string Goods_ID = dgv_Goods.Rows[0].Cells["商品ID"].Value.ToString();
+                    string Goods_ID = dgv_Goods.CurrentRow.Cells["商品ID"].Value.ToString();
                     _商品ID = Convert.ToInt32(Goods_ID);
-                    o_Goods oGoods = (o_Goods)biz_Goods.GetGoodsInfoClass(Goods_ID); 
+                    o_Goods oGoods = db_Goods.GetModel(Goods_ID); 
                     if(oGoods!=null)
                     {
-                        o_GoodsType oGoodsType = (o_GoodsType)biz_Base.GetClass(biz_Base.GetDataRow("biz_GoodsType", oGoods.分类编号, "tg_GoodsType"));
+                        o_GoodsType oGoodsType = biz_GoodsType.Query_oByCond("分类编号=@分类编号", "@分类编号", oGoods.分类编号);
                         FrmD_InputGoods frmD_InputGoods = new FrmD_InputGoods();
                         frmD_InputGoods._strOperatorType = "修改";
                         frmD_InputGoods._oGoods = oGoods;
@@ -196,13 +195,13 @@ namespace Common
                 _FrmD_商品图片 = null;
             }
             _FrmD_商品图片 = new FrmD_商品图片();
-            _FrmD_商品图片._groupName = this._FrmParent.GetType().FullName;
+            _FrmD_商品图片._groupName = this.Owner.GetType().FullName;
             // The picture window is owned by this dialog and set TopMost. Activate then gives
             // focus back here.
             this.AddOwnedForm(_FrmD_商品图片);
             // This uses the current row, unlike the other menu items. With no current row the
             // window gets an empty ID.
-            _FrmD_商品图片.Set_商品ID(dgv_Goods.CurrentRow == null ? "" : dgv_Goods.CurrentRow.Cells["商品ID"].Value.ToString());
+            _FrmD_商品图片.Show_图片(dgv_Goods.CurrentRow == null ? "" : dgv_Goods.CurrentRow.Cells["商品ID"].Value.ToString());
             _FrmD_商品图片.TopMost = true;
             _FrmD_商品图片.Show();
             this.Activate();
@@ -213,20 +212,20 @@ namespace Common
         {
             if (dgv_Goods.ColumnCount < 1) return;
             if (dgv_Goods.Rows.Count < 1) return; 
-            // Splitting works on the first goods row. IDs below 1 return without a message.
-            int i = Convert.ToInt32(dgv_Goods.Rows[0].Cells["商品ID"].Value);
+            // Splitting works on the current goods row. IDs below 1 return without a message.
+            int i = Convert.ToInt32(dgv_Goods.CurrentRow.Cells["商品ID"].Value);
             if (i < 1)
             {
                 return;
             }
             _商品ID = i;
-            decimal creat = Convert.ToDecimal(dgv_Goods.Rows[0].Cells["库存"].Value);
+            decimal creat = Convert.ToDecimal(dgv_Goods.CurrentRow.Cells["总数量"].Value);
             if (creat != 0 && false == Frame.global_Set.Allow产生负库存)
             {
                 MessageBoxEx.Show("存在负库存，不能进行此操作");
                 return;
             }
-            o_Goods oGoods = (o_Goods)biz_Goods.GetGoodsInfoClass(i.ToString());
+            o_Goods oGoods = db_Goods.GetModel(i.ToString());
             if (oGoods != null)
             {
                 FrmD_拆分 frmD_拆分 = new FrmD_拆分();
@@ -236,7 +235,7 @@ namespace Common
                 // without nowLib, but an ID that resolves to nothing aborts.
                 if (dgv_NowLib.CurrentRow != null)
                 {
-                    o_NowLib o_lib = (o_NowLib)biz_NowLib.GetNowLibInfoClass(dgv_NowLib.CurrentRow.Cells["库位ID"].Value.ToString());
+                    o_NowLib o_lib = db_NowLib.GetModel(dgv_NowLib.CurrentRow.Cells["库存ID"].Value.ToString());
                     if (o_lib != null)
                     {
                         frmD_拆分.nowLib = o_lib;
@@ -260,23 +259,23 @@ namespace Common
         //合并
         private void MenuItem_合并商品_Click(object sender, EventArgs e)
         {
-            // Merging follows the same checks and steps as splitting, including the first-row rule
+            // Merging follows the same checks and steps as splitting, including the current-row rule
             // and the optional stock location.
             if (dgv_Goods.ColumnCount < 1) return;
             if (dgv_Goods.Rows.Count < 1) return;
-            int i = Convert.ToInt32(dgv_Goods.Rows[0].Cells["商品ID"].Value);
+            int i = Convert.ToInt32(dgv_Goods.CurrentRow.Cells["商品ID"].Value);
             if (i < 1)
             {
                 return;
             }
             _商品ID = i;
-            decimal creat = Convert.ToDecimal(dgv_Goods.Rows[0].Cells["库存"].Value);
+            decimal creat = Convert.ToDecimal(dgv_Goods.CurrentRow.Cells["总数量"].Value);
             if (creat != 0 && false == Frame.global_Set.Allow产生负库存)
             {
                 MessageBoxEx.Show("存在负库存，不能进行此操作");
                 return;
             }
-            o_Goods oGoods = (o_Goods)biz_Goods.GetGoodsInfoClass(i.ToString());
+            o_Goods oGoods = db_Goods.GetModel(i.ToString());
             if (oGoods != null)
             {
                 FrmD_合并 frmD_合并 = new FrmD_合并();
@@ -285,7 +284,7 @@ namespace Common
                 // With no current stock-location row, the merge dialog opens without nowLib.
                 if (dgv_NowLib.CurrentRow != null)
                 {
-                    o_NowLib o_lib = (o_NowLib)biz_NowLib.GetNowLibInfoClass(dgv_NowLib.CurrentRow.Cells["库位ID"].Value.ToString());
+                    o_NowLib o_lib = db_NowLib.GetModel(dgv_NowLib.CurrentRow.Cells["库存ID"].Value.ToString());
                     if (o_lib != null)
                     {
                         frmD_合并.nowLib = o_lib;

@@ -33,8 +33,8 @@ namespace Common
             string _dep_name;
             decimal _i_Num1 = 0;
 
-            _dtm = dgv_Goods.SelectedRows[0].Cells["dtm"].Value.ToString();
-            _i_Num = Convert.ToDecimal(dgv_Goods.SelectedRows[0].Cells["i总库存"].Value);
+            _dtm = dgv_Goods.SelectedRows[0].Cells["条码"].Value.ToString();
+            _i_Num = Convert.ToDecimal(dgv_Goods.SelectedRows[0].Cells["总数量"].Value);
 
             _dep_id = "";
             _dep_name = "";
@@ -56,7 +56,7 @@ namespace Common
             // 10 and 3 returned, the prompt shows 7.
             _i_Num = _i_Num - _i_Num1;
 
-            MessageDialog.ShowPromptMessage(_i_Num.ToString("F0"));
+            DevComponents.DotNetBar.MessageBoxEx.Show(_i_Num.ToString("F0"));
         }
 
 
@@ -75,8 +75,8 @@ namespace Common
         /// </summary>
         private void txt_编码_KeyDown(object sender, KeyEventArgs e)
         {
-            // Every key press refreshes the list, not only Enter.
-            Refresh_商品资料列表();
+            // The list is queried by TextChanged (query style 0) or by Enter in Click_KeyEnter
+            // (query style 1), with the text after the key.
         }
 
         #endregion
@@ -142,10 +142,10 @@ namespace Common
             if (dgv_NowLib.Rows[e.RowIndex] == null)
                 return;
 
-            if (dgv_NowLib.Rows[e.RowIndex].Cells["d有效期"].Value == null)
+            if (dgv_NowLib.Rows[e.RowIndex].Cells["有效期"].Value == null)
                 return;
 
-            _time = DateTime.Parse(dgv_NowLib.Rows[e.RowIndex].Cells["d有效期"].Value.ToString());
+            _time = DateTime.Parse(dgv_NowLib.Rows[e.RowIndex].Cells["有效期"].Value.ToString());
 
             // A MinValue date means no expiry is recorded, so the row keeps its default colour.
             if (_time == DateTime.MinValue)

@@ -130,7 +130,7 @@ namespace Common
             // null check.
             _IniCode = "";
 
-            _sNowControl = ("Dgv_Goods");
+            _sNowControl = ("dgv_Goods");
 
             _KeyEnter_Num = KeyEnterNumber.Refresh;
 
@@ -162,9 +162,9 @@ namespace Common
 
             Load_窗口控件状态设置();
 
-            // This reads the saved query style from section "窗口", key "查询方式". It is 0 when nothing
-            // has been saved.
-            _queryStyle = global_Set._InteLib.GetInteValue("窗口", "查询方式", 0);
+            // This reads the query style where FrmD_设置查询方式 saves it. It is 0 when nothing has
+            // been saved.
+            _queryStyle = CommonX.LoadReg(Reg._Reg_数据操作方式, Reg._Reg_查询方式, Reg._Reg_查询方式_Item, 0);
 
         }
 

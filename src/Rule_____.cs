@@ -54,8 +54,8 @@ namespace Common
         /// <summary>开单参考的库存库类型：Resources.String_本柜台 时查看数量只算本仓库</summary>
         public string _str_开单参考库存库类型 = "";
 
-        /// <summary>没有指定仓库时为 "全部库房"：库存不按库类型过滤</summary>
-        public string MatchDocNo { get { return _int_仓库ID > 0 ? "" : "全部库房"; } }
+        /// <summary>指定的仓库ID；没有指定仓库时为 "全部库房"：库存不按仓库、库类型过滤</summary>
+        public string MatchDocNo { get { return _int_仓库ID > 0 ? _int_仓库ID.ToString() : "全部库房"; } }
         /// <summary>单据付款上限时间的 SQL 条件；空 = 不限</summary>
         public string 单据付款上限时间条件 { get { return ""; } }
         /// <summary>指定仓库的库类型（0 = 不限）</summary>

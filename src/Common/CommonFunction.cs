@@ -35,5 +35,50 @@ namespace Common
                 return "";
             }
         }
+    
+
+        /// <summary>
+        /// 表格内按键查找：在表格中键入字母或数字时，当前行移到下一个有可见单元格以该字符开头的行
+        /// </summary>
+        public static void Search_KeyWords(ref DevComponents.DotNetBar.Controls.DataGridViewX dgv, System.Drawing.Font font)
+        {
+            dgv.KeyPress -= dgv_KeyPress;
+            dgv.KeyPress += dgv_KeyPress;
+        }
+
+        private static void dgv_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        {
+            System.Windows.Forms.DataGridView dgv = (System.Windows.Forms.DataGridView)sender;
+            if (!char.IsLetterOrDigit(e.KeyChar) || dgv.Rows.Count == 0)
+            {
+                return;
+            }
+            int start = dgv.CurrentRow == null ? 0 : dgv.CurrentRow.Index + 1;
+            for (int n = 0; n < dgv.Rows.Count; n++)
+            {
+                System.Windows.Forms.DataGridViewRow row = dgv.Rows[(start + n) % dgv.Rows.Count];
+                foreach (System.Windows.Forms.DataGridViewCell cell in row.Cells)
+                {
+                    if (cell.Visible && Frame.DataType.string_from_obj(cell.Value).StartsWith(e.KeyChar.ToString(), StringComparison.OrdinalIgnoreCase))
+                    {
+                        dgv.CurrentCell = cell;
+                        e.Handled = true;
+                        return;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// 播放一个动作提示：Frm_ActionForm 以 strActionKind 的方式显示 strShowText
+        /// </summary>
+        public static void PlayAction(string strActionKind, string strShowText)
+        {
+            Frm_ActionForm frm = new Frm_ActionForm();
+            frm._ActionKind = strActionKind;
+            frm.lb_提示.Text = strShowText;
+            frm.Show();
+            frm.PlayAction();
+        }
     }
 }

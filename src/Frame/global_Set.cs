@@ -195,6 +195,10 @@ namespace Frame
         public static string str_售价进位规则 = "四舍五入";
         public static string type_入库价格输入 = "";
         public static bool Is_入库窗口禁止修改成本价 = false;
+        /// <summary>
+        /// 宿主程序交给本库的调用：共用的选择商品窗口等
+        /// </summary>
+        public static IInteraction IInteraction;
         #endregion
     }
 }

@@ -52,5 +52,15 @@ namespace Parameters
                 return false;
             }
         }
+    
+
+        /// <summary>
+        /// 条件查出的第一个经营分类，没有时为 null
+        /// </summary>
+        public static o_Finance_JingYing Query_oByCond(string strCond, params object[] nameValues)
+        {
+            os_Finance_JingYing os = Query_osByCond(strCond, nameValues);
+            return os == null || os.objs.Length == 0 ? null : os.objs[0];
+        }
     }
 }

@@ -34,5 +34,33 @@ namespace Parameters
             return base_db.dbFunction.ExecuteSQL("update 商品 set 进价=@进价, 库存总金额=@进价*(select coalesce(sum(数量), 0) from 现存量 where 商品ID=@商品ID) where 商品ID=@商品ID",
                 "@进价", 进价, "@商品ID", 商品ID);
         }
+    
+
+        /// <summary>
+        /// 商品（t_Goods）：表 商品 加上 src 的条件所用的列名 ID、代码、名称、拼音、所属类型
+        /// </summary>
+        public const string t_Goods = "(select 商品.*, 商品ID as ID, 商家编码 as 代码, 品名 as 名称, 拼音码 as 拼音, 分类编号 as 所属类型 from 商品) t_Goods";
+
+        /// <summary>
+        /// 按商品ID取商品，库存数量 为各仓库的合计；没有时为 null
+        /// </summary>
+        public static o_Goods GetModel(string str商品ID)
+        {
+            o_Goods[] objs = db_Mapper.ToObjects<o_Goods>(base_db.dbFunction.GetDataTable(
+                "select 商品.*, (select coalesce(sum(数量), 0) from 现存量 where 现存量.商品ID = 商品.商品ID) as 库存数量 from 商品 where 商品ID=@商品ID",
+                "@商品ID", Frame.DataType.strToInt(str商品ID)));
+            return objs.Length > 0 ? objs[0] : null;
+        }
+
+        /// <summary>
+        /// 满足条件（t_Goods 的列名）的商品及其分类名称（列 分类）
+        /// </summary>
+        public DataSet Query_商品及分类(string strCond)
+        {
+            DataSet ds = new DataSet();
+            ds.Tables.Add(base_db.dbFunction.GetDataTable("select t_Goods.*, tg_GoodsType.名称 as 分类 from " + t_Goods
+                + " left join tg_GoodsType on tg_GoodsType.分类编号 = t_Goods.分类编号 where " + strCond));
+            return ds;
+        }
     }
 }

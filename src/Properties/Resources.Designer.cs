@@ -228,5 +228,21 @@ namespace Common.Properties
         {
             get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("银行_支票"); }
         }
+    
+        /// <summary>
+        /// 库存增加
+        /// </summary>
+        internal static global::System.Drawing.Bitmap 库存增加
+        {
+            get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("库存增加"); }
+        }
+
+        /// <summary>
+        /// 开单参考库存库类型：本柜台
+        /// </summary>
+        internal static string String_本柜台
+        {
+            get { return ResourceManager.GetString("String_本柜台"); }
+        }
     }
 }

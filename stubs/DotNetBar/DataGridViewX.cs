@@ -7,5 +7,7 @@ namespace DevComponents.DotNetBar.Controls
     public class DataGridViewX : DataGridView
     {
         public bool HighlightSelectedColumnHeaders { get; set; }
+    
+        public bool PaintEnhancedSelection { get; set; }
     }
 }

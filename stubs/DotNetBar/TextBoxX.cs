@@ -8,5 +8,7 @@ namespace DevComponents.DotNetBar.Controls
     {
         public ElementStyle Border { get; } = new ElementStyle();
         public bool FocusHighlightEnabled { get; set; }
+    
+        public DevComponents.Editors.InputButtonSettings ButtonCustom { get; } = new DevComponents.Editors.InputButtonSettings();
     }
 }
