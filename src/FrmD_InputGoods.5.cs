@@ -38,7 +38,7 @@ namespace Common
 
                 int int_商品ID = _oGoodsBili_上级.上级ID;
                 o_Goods oGoodsTemp1;
-                oGoodsTemp1 = biz_Goods.GetObject(int_商品ID.ToString());
+                oGoodsTemp1 = biz_Goods.Query_oByID(int_商品ID.ToString());
                 if (oGoodsTemp1 != null)
                 {
                     lb_规格_上级商品.Text = oGoodsTemp1.规格;
@@ -67,7 +67,7 @@ namespace Common
 
                 int int_商品ID = _oGoodsBili_下级.下级ID;
                 o_Goods oGoodsTemp2;
-                oGoodsTemp2 =biz_Goods.GetObject(int_商品ID.ToString());
+                oGoodsTemp2 =biz_Goods.Query_oByID(int_商品ID.ToString());
                 if (oGoodsTemp2 != null)
                 {
                     lb_规格_下级商品.Text = oGoodsTemp2.规格;

@@ -96,7 +96,7 @@ namespace Common
             //
             int_上级商品ID = Convert.ToInt32(cb_选择上级商品.SelectedValue);//这个地方是选择了商品的名字
             //
-            oGoods_上级 = (o_Goods)biz_Goods.GetObject(int_上级商品ID.ToString());
+            oGoods_上级 = (o_Goods)biz_Goods.Query_oByID(int_上级商品ID.ToString());
 
             //上级商品
             if (oGoods_上级 == null)
@@ -169,7 +169,7 @@ namespace Common
             int int_商品品项ID_下级 = 0;
             int_下级商品ID = Convert.ToInt32(cb_选择下级商品.SelectedValue);//这个地方是选择了商品的名字
             //
-            oGoods_下级 = (o_Goods)biz_Goods.GetObject(int_下级商品ID.ToString());
+            oGoods_下级 = (o_Goods)biz_Goods.Query_oByID(int_下级商品ID.ToString());
 
             if (oGoods_下级 == null)
             {

@@ -319,7 +319,7 @@ namespace Common
 
         internal static object QueryGoods( object id )
         {
-            return Parameters.biz_Goods.GetObject( ( string ) id );
+            return Parameters.biz_Goods.Query_oByID( ( string ) id );
         }
 
         internal static void SetGoodsName( object goods ,object name )

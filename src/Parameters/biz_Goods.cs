@@ -101,12 +101,5 @@ namespace Parameters
             }
         }
 
-        /// <summary>
-        /// 按商品ID取商品；没有时返回 null
-        /// </summary>
-        public static o_Goods GetObject(string str商品ID)
-        {
-            return Get_o("商品ID=@商品ID", "@商品ID", Convert.ToInt32(str商品ID));
-        }
     }
 }
