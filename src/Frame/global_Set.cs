@@ -57,6 +57,14 @@ namespace Frame
         /// </summary>
         public static bool is_启用条码包含功能 = false;
         /// <summary>
+        /// 售价方案：为 "使用售价1" 时顾客选定一种价格（售价、参考售价1…3），否则按顾客类型的折扣
+        /// </summary>
+        public static string is_售价方案 = ((int)Type_售价方案.普通售价方案).ToString();
+        /// <summary>
+        /// 新顾客可选 是否积分
+        /// </summary>
+        public static bool is_启用顾客积分自定义 = false;
+        /// <summary>
         /// 条码部分匹配；与 条码包含功能 不能同时启用
         /// </summary>
         public static bool is启用条码部分匹配 = false;
@@ -82,6 +90,18 @@ namespace Frame
         public static bool is_商品条码生成 = false;
         public static string str_商品条码前缀 = "";
         public static int i商品条码数字位数 = 4;
+        /// <summary>
+        /// 成本核算方式：Type_成本核算 的名称
+        /// </summary>
+        public static string str_成本核算 = Type_成本核算.移动平均法.ToString();
+        /// <summary>
+        /// 移动平均法下库存金额与统计金额允许的误差
+        /// </summary>
+        public static string str_误差范围 = "0.01";
+        /// <summary>
+        /// 同一商品按供应商分开库存
+        /// </summary>
+        public static bool Is_启用库存区分供应商 = false;
 
         private static string GetServerSetting(string name, string defaultValue)
         {
@@ -107,6 +127,8 @@ namespace Frame
             {
                 _dtServerSetting = base_db.dbFunction.GetDataTable("select 设置名称, 设置值 from 系统设置");
                 is_启用条码包含功能 = GetServerSetting("启用条码包含功能", bool.FalseString) == bool.TrueString;
+                is_售价方案 = GetServerSetting("售价方案", ((int)Type_售价方案.普通售价方案).ToString());
+                is_启用顾客积分自定义 = GetServerSetting("启用顾客积分自定义", bool.FalseString) == bool.TrueString;
                 is启用条码部分匹配 = GetServerSetting("启用条码部分匹配", bool.FalseString) == bool.TrueString;
                 is_连锁模式 = GetServerSetting("连锁模式", bool.FalseString) == bool.TrueString;
                 Allow产生负库存 = GetServerSetting("允许产生负库存", bool.FalseString) == bool.TrueString;
@@ -114,6 +136,9 @@ namespace Frame
                 is_商品条码生成 = GetServerSetting("商品条码生成", bool.FalseString) == bool.TrueString;
                 str_商品条码前缀 = GetServerSetting("商品条码前缀", "");
                 i商品条码数字位数 = int.Parse(GetServerSetting("商品条码数字位数", "4"));
+                str_成本核算 = GetServerSetting("成本核算", Type_成本核算.移动平均法.ToString());
+                str_误差范围 = GetServerSetting("误差范围", "0.01");
+                Is_启用库存区分供应商 = GetServerSetting("启用库存区分供应商", bool.FalseString) == bool.TrueString;
                 return true;
             }
             catch (Exception ex)
@@ -128,6 +153,8 @@ namespace Frame
             try
             {
                 SetServerSetting("启用条码包含功能", is_启用条码包含功能);
+                SetServerSetting("售价方案", is_售价方案);
+                SetServerSetting("启用顾客积分自定义", is_启用顾客积分自定义);
                 SetServerSetting("启用条码部分匹配", is启用条码部分匹配);
                 SetServerSetting("连锁模式", is_连锁模式);
                 SetServerSetting("允许产生负库存", Allow产生负库存);
@@ -135,6 +162,9 @@ namespace Frame
                 SetServerSetting("商品条码生成", is_商品条码生成);
                 SetServerSetting("商品条码前缀", str_商品条码前缀);
                 SetServerSetting("商品条码数字位数", i商品条码数字位数);
+                SetServerSetting("成本核算", str_成本核算);
+                SetServerSetting("误差范围", str_误差范围);
+                SetServerSetting("启用库存区分供应商", Is_启用库存区分供应商);
                 return LoadAll_ServerSetting();
             }
             catch (Exception ex)
@@ -182,10 +212,6 @@ namespace Frame
         /// 选择商品的方式，Type_商品选择方式 的名称；选择商品窗口关闭时写入
         /// </summary>
         public static string type_商品选择模式 = Type_商品选择方式.按编码.ToString();
-        /// <summary>
-        /// 售价方案，Type_售价方案 的数值
-        /// </summary>
-        public static string is_售价方案 = ((int)Type_售价方案.普通售价方案).ToString();
         public static en_软件版本 en_版本名称 = en_软件版本.专业版;
         public static string Is_启用副单位 = "否";
         public static bool is_显示虚拟库存 = false;

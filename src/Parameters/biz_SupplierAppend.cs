@@ -52,5 +52,18 @@ namespace Parameters
                 return false;
             }
         }
+
+        public static bool Delete(o_SupplierAppend o)
+        {
+            try
+            {
+                return new db_SupplierAppend().Delete(o) == 1;
+            }
+            catch (Exception ex)
+            {
+                base_db.dbFunction.sErrMsg = ex.Message;
+                return false;
+            }
+        }
     }
 }

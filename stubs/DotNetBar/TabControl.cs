@@ -1,11 +1,11 @@
-// Stand-in for DevComponents DotNetBar's TabControl: a panel that shows the TabControlPanel of its
-// selected TabItem and raises SelectedTabChanged when the selection changes.
+// Stand-in for DevComponents DotNetBar's TabControl: derives from the WinForms TabControl; each
+// TabControlPanel is a tab page, and a TabItem names the page it is attached to and gives it its text.
+// SelectedTab is the TabItem of the selected page; SelectedTabChanged tells the tab before and after.
 using System.Drawing;
-using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar
 {
-    public class TabControl : Panel
+    public class TabControl : System.Windows.Forms.TabControl
     {
         public TabsCollection Tabs { get; }
         public bool CanReorderTabs { get; set; }
@@ -21,32 +21,30 @@ namespace DevComponents.DotNetBar
             Tabs = new TabsCollection(this);
         }
 
-        public TabItem SelectedTab
-        {
-            get { return _selected; }
-            set
-            {
-                if (value == _selected)
-                {
-                    return;
-                }
-                TabItem old = _selected;
-                _selected = value;
-                foreach (TabItem t in Tabs)
-                {
-                    if (t.AttachedControl != null)
-                    {
-                        t.AttachedControl.Visible = t == value;
-                    }
-                }
-                SelectedTabChanged?.Invoke(this, new TabStripTabChangedEventArgs(old, value));
-            }
-        }
-
         public int SelectedTabIndex
         {
-            get { return Tabs.IndexOf(_selected); }
-            set { SelectedTab = value >= 0 && value < Tabs.Count ? Tabs[value] : null; }
+            get { return SelectedIndex; }
+            set { SelectedIndex = value; }
+        }
+
+        public new TabItem SelectedTab
+        {
+            get { return Tabs.Find(t => t.AttachedControl == SelectedTab页); }
+            set { SelectedTab页 = value == null ? null : value.AttachedControl as System.Windows.Forms.TabPage; }
+        }
+
+        private System.Windows.Forms.TabPage SelectedTab页
+        {
+            get { return base.SelectedTab; }
+            set { base.SelectedTab = value; }
+        }
+
+        protected override void OnSelectedIndexChanged(System.EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            TabItem old = _selected;
+            _selected = SelectedTab;
+            SelectedTabChanged?.Invoke(this, new TabStripTabChangedEventArgs(old, _selected));
         }
     }
 }

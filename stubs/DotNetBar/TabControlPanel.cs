@@ -1,8 +1,11 @@
-// Stand-in for DevComponents DotNetBar's TabControlPanel: the panel of one tab.
+// Stand-in for DevComponents DotNetBar's TabControlPanel: a page of TabControl.
+using System.Windows.Forms;
+
 namespace DevComponents.DotNetBar
 {
-    public class TabControlPanel : PanelEx
+    public class TabControlPanel : TabPage
     {
         public TabItem TabItem { get; set; }
+        public ItemStyle Style { get; } = new ItemStyle();
     }
 }

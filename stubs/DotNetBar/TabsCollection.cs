@@ -1,5 +1,4 @@
-// Stand-in for DevComponents DotNetBar's TabsCollection: the tabs of a TabControl; the first tab
-// added is selected.
+// Stand-in for DevComponents DotNetBar's TabsCollection: the tabs of a TabControl.
 using System.Collections.Generic;
 
 namespace DevComponents.DotNetBar
@@ -16,13 +15,9 @@ namespace DevComponents.DotNetBar
         public new int Add(TabItem item)
         {
             base.Add(item);
-            if (_owner.SelectedTab == null)
+            if (item.AttachedControl != null)
             {
-                _owner.SelectedTab = item;
-            }
-            else if (item.AttachedControl != null)
-            {
-                item.AttachedControl.Visible = false;
+                item.AttachedControl.Text = item.Text;
             }
             return Count - 1;
         }
