@@ -95,12 +95,12 @@ namespace Common
                     string str_品名 = DataType.string_from_obj(dt.Rows[i]["名称"]);
                     string str_规格 = DataType.string_from_obj(dt.Rows[i]["规格"]);
                     string str_型号 = DataType.string_from_obj(dt.Rows[i]["型号"]);
-                    string str_附加 = DataType.string_from_obj(dt.Rows[i]["UNKNOWN_COLUMN"]);
+                    string str_附加 = DataType.string_from_obj(dt.Rows[i]["单位"]);
                     if (int_当前商品ID != int_商品ID)
                     {
                         os[int_无效] = new o_Goods();
                         os[int_无效].商品ID = int_商品ID;
-                        // The display text joins name, 规格, the extra column and 型号 with spaces.
+                        // The display text joins name, 规格, 单位 and 型号 with spaces.
                         os[int_无效].品名 = str_品名 + " " + str_规格 + " " + str_附加 + " " + str_型号;
                         int_无效++;
                     }

@@ -130,7 +130,7 @@ namespace Common
 
             // A link with the current product as the lower side is looked up only to run the check
             // below; the result is then replaced by a new record on the next line.
-            _oGoodsBili_上级 = (o_GoodsBili)biz_GoodsBili.GetObject(" 商品ID=" + _oGoods.商品ID);
+            _oGoodsBili_上级 = biz_GoodsBili.Query_oByCond(" 下级ID=" + _oGoods.商品ID);
             if (_oGoodsBili_上级 != null)
             {
                 int_商品品项ID_上级 = _oGoodsBili_上级.比例ID;
@@ -141,7 +141,7 @@ namespace Common
                     return false;
                 }
             }
-            // A fresh record is always built, so Save gets an object with no ID from the earlier
+            // A fresh record is always built, so Add gets an object with no ID from the earlier
             // lookup.
             _oGoodsBili_上级 = new o_GoodsBili();
 
@@ -151,7 +151,7 @@ namespace Common
             // double.
             _oGoodsBili_上级.拆分比例 = Convert.ToDecimal(txt_换算比例_上级商品.Text);
             //
-            if (biz_GoodsBili.Save(_oGoodsBili_上级))
+            if (biz_GoodsBili.Add(_oGoodsBili_上级))
             {
                 return true;
             }
@@ -196,7 +196,7 @@ namespace Common
             }
 
             // Mirror of the upper case: the current product is the upper side of this link.
-            _oGoodsBili_下级 = (o_GoodsBili)biz_GoodsBili.GetObject(" 上商品ID=" + _oGoods.商品ID);
+            _oGoodsBili_下级 = biz_GoodsBili.Query_oByCond(" 上级ID=" + _oGoods.商品ID);
             if (_oGoodsBili_下级 != null)
             {
                 int_商品品项ID_下级 = _oGoodsBili_下级.比例ID;
@@ -214,7 +214,7 @@ namespace Common
             _oGoodsBili_下级.下级ID = oGoods_下级.商品ID;
             _oGoodsBili_下级.拆分比例 = Convert.ToDecimal(txt_换算比例_下级商品.Text);
             //
-            if (biz_GoodsBili.Save(_oGoodsBili_下级))
+            if (biz_GoodsBili.Add(_oGoodsBili_下级))
             {
                 return true;
             }

@@ -142,7 +142,7 @@ namespace Common
 
             _dictionary_规则 = new Dictionary<int ,List<o_GoodsBili>>();
 
-            Parameters.o_GoodsBili[] os = Parameters.biz_GoodsBili.Query_osByCond( "上级ID=" + o_goods.商品ID + " or 下级ID=" + o_goods.商品ID );
+            Parameters.o_GoodsBili[] os = Parameters.biz_GoodsBili.Query_osByCond( "上级ID=" + o_goods.商品ID + " or 下级ID=" + o_goods.商品ID )?.objs;
 
             if ( os == null || os.Length <= 0 )
             {
@@ -199,7 +199,7 @@ namespace Common
                 return;
             }
 
-            o_GoodsBili[] os = Parameters.biz_GoodsBili.Query_osByCond( "上级ID=" + o.上级ID );
+            o_GoodsBili[] os = Parameters.biz_GoodsBili.Query_osByCond( "上级ID=" + o.上级ID )?.objs;
             if ( os == null || os.Length <= 0 )
             {
                 _dictionary_规则[o.下级ID].Add( o );

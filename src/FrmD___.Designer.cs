@@ -266,7 +266,6 @@ namespace Common
             this.cb_仓库_当前商品.Size = new System.Drawing.Size(113, 23);
             this.cb_仓库_当前商品.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.cb_仓库_当前商品.TabIndex = 2;
-            this.cb_仓库_当前商品.SelectedIndexChanged += new System.EventHandler(this.cb_仓库_当前商品_SelectedIndexChanged);
             // 
             // txt_仓库_当前商品
             // 
@@ -738,6 +737,9 @@ namespace Common
             this.Font = new System.Drawing.Font("宋体", 10.5F);
             this.Name = "FrmD_拆分";
             this.Text = "";
+            // Wired last: the warehouse list selects its first row while the form is built,
+            // before the caller has set _oGoods_当前商品.
+            this.cb_仓库_当前商品.SelectedIndexChanged += new System.EventHandler(this.cb_仓库_当前商品_SelectedIndexChanged);
             this.Load += new System.EventHandler(this.FrmD_拆分数量_Load);
             this.Shown += new System.EventHandler(this.FrmD_拆分_Shown);
             this.panel_Bottom.ResumeLayout(false);

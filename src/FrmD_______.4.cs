@@ -197,9 +197,9 @@ namespace Common
                 {
                     oRow.Cells["有效期"].Value = oNowLib.有效期;
                 }
-                int o_NowLib_参数ID = oNowLib.库存ID;
-                // The warehouse cache is keyed by the stock parameter ID as a string. On a cache
-                // miss the 仓库 cell is left unset.
+                int o_NowLib_参数ID = oNowLib.仓库ID;
+                // The warehouse is looked up by the stock row's warehouse ID. When it is not found
+                // the 仓库 cell is left unset.
                 o_Lib oLib = (o_Lib)Cache.GetCahceValue(en_CacheType.仓库存储区域, o_NowLib_参数ID.ToString());
                 if (oLib != null)
                 {
@@ -223,6 +223,73 @@ namespace Common
                 oRow.Cells["实卖价"].Value = 0;
                 oRow.Cells["会员折扣"].Value = 0;
             }
+        }
+
+        /// <summary>
+        /// 新增一行、写上商品的名称、规格与单位，返回这一行
+        /// </summary>
+        private DataGridViewRow Add_NewRow_商品(DataGridView dgv_Main, o_Goods oGoods)
+        {
+            dgv_Main.Rows.Add();
+            DataGridViewRow oRow = (DataGridViewRow)dgv_Main.Rows[dgv_Main.NewRowIndex - 2];
+            oRow.Cells["商品编号"].Value = oGoods.商家编码;
+            oRow.Cells["名称"].Value = oGoods.品名;
+            oRow.Cells["规格"].Value = oGoods.规格;
+            oRow.Cells["借单位"].Value = oGoods.单位;
+            return oRow;
+        }
+
+        /// <summary>
+        /// 添加调库商品：从库存行 oNowLib 调出 deci_数量
+        /// </summary>
+        private void Add_NewRow_调库(ref DataGridView dgv_Main, o_Goods oGoods, o_NowLib oNowLib, decimal deci_数量)
+        {
+            if (oGoods == null) return;
+            DataGridViewRow oRow = Add_NewRow_商品(dgv_Main, oGoods);
+            oRow.Cells["实数量"].Value = deci_数量;
+            if (oNowLib == null) return;
+            oRow.Cells["货位批号"].Value = oNowLib.批号;
+            oRow.Cells["进价"].Value = oNowLib.进价;
+            oRow.Cells["小库存"].Value = oNowLib.库存ID;
+            oRow.Cells["现库存"].Value = oNowLib.数量;
+        }
+
+        /// <summary>
+        /// 添加采购订单商品
+        /// </summary>
+        private void Add_NewRow_采购订单(ref DataGridView dgv_Main, o_Goods oGoods, decimal deci_进价, decimal deci_数量)
+        {
+            if (oGoods == null) return;
+            DataGridViewRow oRow = Add_NewRow_商品(dgv_Main, oGoods);
+            oRow.Cells["进价"].Value = deci_进价;
+            oRow.Cells["实数量"].Value = deci_数量;
+            oRow.Cells["总金额"].Value = deci_进价 * deci_数量;
+        }
+
+        /// <summary>
+        /// 添加销售订单商品
+        /// </summary>
+        private void Add_NewRow_销售订单(ref DataGridView dgv_Main, o_Goods oGoods, o_NowLib oNowLib, decimal deci_卖价, decimal deci_数量)
+        {
+            if (oGoods == null) return;
+            DataGridViewRow oRow = Add_NewRow_商品(dgv_Main, oGoods);
+            oRow.Cells["卖价"].Value = deci_卖价;
+            oRow.Cells["实数量"].Value = deci_数量;
+            oRow.Cells["实卖价"].Value = deci_卖价 * deci_数量;
+            if (oNowLib != null)
+            {
+                oRow.Cells["小库存"].Value = oNowLib.库存ID;
+            }
+        }
+
+        /// <summary>
+        /// 添加加工模板的原料：数量 是原料数量，库存行给出原料的仓库
+        /// </summary>
+        private void Add_NewRow_加工模板(ref DataGridView dgv_Main, o_Goods oGoods, o_NowLib oNowLib, decimal deci_数量)
+        {
+            if (oGoods == null) return;
+            dgv_Main.Rows.Add();
+            Add_新行(dgv_Main.Rows[dgv_Main.NewRowIndex - 2], oGoods, __Str_库存基本信息.原料, oNowLib, deci_数量);
         }
         #endregion
     }

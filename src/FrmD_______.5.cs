@@ -30,21 +30,21 @@ namespace Common
                 if (oNowLib != null)
                 {
                     int_Id_NowLib = oNowLib.库存ID;
-                    Int32 int_Id_nowLib = oNowLib.库存ID;
-                    oLib = (o_Lib)o_Lib.SearchModel(int_Id_nowLib.ToString());
+                    Int32 int_Id_nowLib = oNowLib.仓库ID;
+                    oLib = Common.CommonFunction.Get_仓库(int_Id_nowLib.ToString());
                     if (oLib != null)
-                        strLibName = (string)IFTB_UserRight.GetModelPro(oLib, j_Lib.LibName);
+                        strLibName = oLib.仓库名称;
                 }
                 else
                 {
-                    os_Lib oNowLibs = ModPublic.Get_默认仓库();
+                    os_Lib oNowLibs = biz_Lib.Query_osByCond("已停用=0 order by 仓库ID");
                     if (oNowLibs != null)
                     {
                         // Assumes the default warehouse list has at least one entry when it is not
                         // null.
                         oLib = oNowLibs.objs[0];
                         int_Id_NowLib = oLib.仓库ID;
-                        strLibName = (string)IFTB_UserRight.GetModelPro(oLib, j_Lib.LibName);
+                        strLibName = oLib.仓库名称;
                     }
                 }
                 row.Cells[j_Gsp_IdNowLib.Name].Value = int_Id_NowLib;
@@ -71,7 +71,7 @@ namespace Common
                 MessageBox.Show("请先选择商品！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return false;
             }
-            decimal Price_销售价 = StrFunc.StringToDecimal((txt_单价_出库).Text);
+            decimal Price_销售价 = DataType.strToDecimal((txt_单价_出库).Text);
             // With no stock location chosen the cost counts as 0, so the below-cost check cannot
             // fail.
             decimal Price_进价 = (this._oNowLib == null) ? new decimal(0) : (this._oNowLib.进价);
@@ -136,14 +136,14 @@ namespace Common
                 case FrmD_批量添加商品.en_操作类型.采购退货:
                 case FrmD_批量添加商品.en_操作类型.报溢:
                 case FrmD_批量添加商品.en_操作类型.报损:
-                    dec_数量 = StrFunc.StringToDecimal(txt_数量_入库.Text);
+                    dec_数量 = DataType.strToDecimal(txt_数量_入库.Text);
                     break;
                 case FrmD_批量添加商品.en_操作类型.销售出库:
                 case FrmD_批量添加商品.en_操作类型.销售退货:
-                    dec_数量 = StrFunc.StringToDecimal(txt_数量_出库.Text);
+                    dec_数量 = DataType.strToDecimal(txt_数量_出库.Text);
                     break;
                 case FrmD_批量添加商品.en_操作类型.调库:
-                    dec_数量 = StrFunc.StringToDecimal(txt_数量_调库.Text);
+                    dec_数量 = DataType.strToDecimal(txt_数量_调库.Text);
                     break;
             }
 
@@ -154,7 +154,7 @@ namespace Common
             {
                 if (dec_数量 > 0)
                 {
-                    txt_数量_入库.Text = "-" + dec_数量.ToString(ModPublic.GetDecvar());
+                    txt_数量_入库.Text = "-" + dec_数量.ToString();
                     txt_数量_入库.SelectionStart = txt_数量_入库.Text.Length;
                 }
             }
@@ -162,7 +162,7 @@ namespace Common
             {
                 if (dec_数量 > 0)
                 {
-                    txt_数量_出库.Text = "-" + dec_数量.ToString(ModPublic.GetDecvar());
+                    txt_数量_出库.Text = "-" + dec_数量.ToString();
                     txt_数量_出库.SelectionStart = txt_数量_出库.Text.Length;
                 }
             }

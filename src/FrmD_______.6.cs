@@ -52,6 +52,18 @@ namespace Common
         }
         #endregion
 
+        #region 取价格
+        /// <summary>
+        /// 顾客上一次买这种商品的单价（最近一张销售票上的 金额/数量），没有时为 0
+        /// </summary>
+        private decimal Get_LastIPrice(string sCustomerID, string sGoodsID)
+        {
+            System.Data.DataTable dt = Frame.Database.base_db.dbFunction.GetDataTable("select top 1 d.金额 / d.数量 from Piao_Out_Detail d join Piao_Out p on p.票ID = d.票ID where p.顾客ID = @顾客ID and d.商品ID = @商品ID and d.数量 <> 0 order by p.日期 desc, d.明细ID desc",
+                "@顾客ID", DataType.strToInt(sCustomerID), "@商品ID", DataType.strToInt(sGoodsID));
+            return dt.Rows.Count == 0 ? 0 : Math.Round(DataType.decimal_from_obj(dt.Rows[0][0]), 2);
+        }
+        #endregion
+
         #region public event
         public event BoiledEventHandler do_销售出库_对赠品标记为红色字体
         {

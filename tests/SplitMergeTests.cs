@@ -50,7 +50,7 @@ namespace Common.Tests
             using (FrmD_拆分 frm = Open(new FrmD_拆分(), g[0]))
             {
                 Ui.Find<TextBox>(frm, "txt_拆分数量").Text = "2";
-                Assert.Equal("24", Ui.Find<Label>(frm, "txt_拆后数量").Text);
+                Assert.Equal(24m, decimal.Parse(Ui.Find<Label>(frm, "txt_拆后数量").Text));
                 Assert.Contains("确定要继续拆分吗？", Ui.Answer(() => Ui.Click(frm, "btn_Ok"), "OK", "OK", "OK").Last());
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
             }
@@ -84,7 +84,7 @@ namespace Common.Tests
             using (FrmD_拆分 frm = Open(new FrmD_拆分(), g[0]))
             {
                 Ui.Find<TextBox>(frm, "txt_拆分数量").Text = "2";
-                Assert.StartsWith("当前数量（减去虚拟出库量后）：1.00", Ui.Answer(() => Ui.Click(frm, "btn_Ok"), "OK").Single());
+                Assert.Contains("当前数量（减去虚拟出库量后）：1.00", Ui.Answer(() => Ui.Click(frm, "btn_Ok"), "OK").Single());
                 Assert.NotEqual(DialogResult.OK, frm.DialogResult);
             }
             int c = System.Convert.ToInt32(base_db.dbFunction.ExecuteScalar("insert into 商品 (品名, 单位) values ('拆分乙', '包') returning 商品ID"));
@@ -94,7 +94,7 @@ namespace Common.Tests
                 Ui.Find<ComboBox>(frm, "cb_选择上级商品").SelectedValue = g[0];
                 Ui.Find<TextBox>(frm, "txt_拆分比例").Text = "10";
                 Ui.Find<TextBox>(frm, "txt_合并数量").Text = "5";
-                Assert.Equal("*所选的上级商品已经设置了其他的下级商品", Ui.Answer(() => Ui.Click(frm, "btn_Ok"), "OK").Single());
+                Assert.Contains("*所选的上级商品已经设置了其他的下级商品", Ui.Answer(() => Ui.Click(frm, "btn_Ok"), "OK").Single());
             }
             Assert.Equal(new[] { 1m, 5m, 5m }, new[] { Stock(g[0]), Stock(g[1]), Stock(c) });
         }

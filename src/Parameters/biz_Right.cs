@@ -44,4 +44,14 @@ namespace Parameters
             return os.HaveRight(str_模块, str_权限);
         }
     }
+
+    /// <summary>
+    /// 权限的模块（HaveRights 按名称查）
+    /// </summary>
+    public enum bs_权限类别 { 销售出库BOM模块 }
+
+    /// <summary>
+    /// 模块下的权限
+    /// </summary>
+    public enum bs_权限 { 赠品销售 }
 }

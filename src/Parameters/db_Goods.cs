@@ -100,8 +100,8 @@ namespace Parameters
         public DataSet Query_商品及分类(string strCond)
         {
             DataSet ds = new DataSet();
-            ds.Tables.Add(base_db.dbFunction.GetDataTable("select t_Goods.*, tg_GoodsType.名称 as 分类 from " + t_Goods
-                + " left join tg_GoodsType on tg_GoodsType.分类编号 = t_Goods.分类编号 where " + strCond));
+            ds.Tables.Add(base_db.dbFunction.GetDataTable("select * from (select t_Goods.*, tg_GoodsType.名称 as 分类 from " + t_Goods
+                + " left join tg_GoodsType on tg_GoodsType.分类编号 = t_Goods.分类编号) q where " + strCond));
             return ds;
         }
     }
