@@ -461,6 +461,21 @@ namespace Example
                     Console.WriteLine(ex.GetType().Name + ": " + ex.Message);
                 }
             },
+            ["FrmD_SelectGoodsX"] = a =>
+            {
+                global_Set.IInteraction = new Interaction();
+                FrmD_SelectGoodsX frm = CommonBiz.GetWindows_SelectGoods();
+                frm.set_窗口功能类型((enum_选择商品类型)Enum.Parse(typeof(enum_选择商品类型), Arg(a, 0, "销售出库")));
+                frm.set_仓库ID(int.Parse(Arg(a, 2, "0")));
+                frm.set_顾客ID(int.Parse(Arg(a, 1, "0")));
+                frm._IniCode = Arg(a, 3, "");
+                Console.WriteLine(frm.ShowDialog());
+                if (frm.DialogResult == DialogResult.OK)
+                {
+                    Console.WriteLine("商品 " + frm._oGoods.商品ID + " " + frm._oGoods.品名 + " " + frm._oGoods.商家编码);
+                    Console.WriteLine(frm._oNowLib == null ? "库存 无" : "库存 " + frm._oNowLib.库存ID + " 仓库" + frm._oNowLib.仓库ID + " 数量" + frm._oNowLib.数量 + " 批号" + frm._oNowLib.批号);
+                }
+            },
         };
 
         /// <summary>

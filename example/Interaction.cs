@@ -1,0 +1,32 @@
+using System;
+using Common;
+
+namespace Example
+{
+    /// <summary>
+    /// 宿主交给库的调用（global_Set.IInteraction）：一个共用的选择商品窗口
+    /// </summary>
+    internal class Interaction : Frame.IInteraction
+    {
+        private FrmD_SelectGoodsX _frm;
+
+        public FrmD_SelectGoodsX GetWindows_SelectGoods()
+        {
+            if (_frm == null || _frm.IsDisposed)
+            {
+                _frm = new FrmD_SelectGoodsX();
+            }
+            return _frm;
+        }
+
+        public void RefreshTree_SelectGoods()
+        {
+            _frm?._Refresh_商品树();
+        }
+
+        public void ShowAction(string strActionKind)
+        {
+            Console.WriteLine("动作: " + strActionKind);
+        }
+    }
+}
