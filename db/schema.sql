@@ -236,7 +236,11 @@ alter table 商品
     add column if not exists 参考售价 numeric(18, 4) not null default 0,
     add column if not exists 备注 varchar(200) not null default '';
 alter table 仓库 add column if not exists 库类型 int not null default 0;
--- 例子（./run.sh FrmD_SelectGoodsX 销售出库 1 1 QB）用的商品编码、拼音码、条码与分类
-insert into tg_GoodsType (分类编号, 名称, 上级ID, 序号) values ('01', '文具', 0, 1), ('02', '电子', 0, 2);
-update 商品 set 商家编码 = 'QB01', 拼音码 = 'QB', 条码 = '6901234500011', 分类编号 = '01', 零售价 = 2 where 商品ID = 1;
-update 商品 set 商家编码 = 'JSQ01', 拼音码 = 'JSQ', 条码 = '6901234500028', 分类编号 = '02', 零售价 = 68 where 商品ID = 2;
+-- 例子（./run.sh FrmD_SelectGoodsX 销售出库 1 0 QB01）用的商品编码、拼音码与条码
+update 商品 set 商家编码 = 'QB01', 拼音码 = 'QB', 条码 = '6901234500011', 零售价 = 2 where 商品ID = 1;
+update 商品 set 商家编码 = 'JSQ01', 拼音码 = 'JSQ', 条码 = '6901234500028', 零售价 = 68 where 商品ID = 2;
+-- 业务设置：参数名 编码查询名称 的 条码 列为 “条码” 时，选择商品的编码框按条码查询（条码查询）
+create table Biz_Set (
+    参数名 varchar(50) primary key,
+    条码 varchar(50) not null default ''
+);

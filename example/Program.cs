@@ -356,6 +356,21 @@ namespace Example
                     Console.WriteLine(o.信息ID + " " + o.名称 + "=" + o.信息);
                 }
             },
+            ["FrmD_SelectGoodsX"] = a =>
+            {
+                // 单据取得共用的选择商品窗口：先定功能类型，再定仓库、顾客与初始编码
+                FrmD_SelectGoodsX frm = CommonBiz.GetWindows_SelectGoods();
+                frm.set_窗口功能类型((enum_选择商品类型)Enum.Parse(typeof(enum_选择商品类型), Arg(a, 0, "商品资料")));
+                frm.set_仓库ID(int.Parse(Arg(a, 2, "0")));
+                frm.set_顾客ID(int.Parse(Arg(a, 1, "0")));
+                frm._IniCode = Arg(a, 3, "");
+                Console.WriteLine(frm.ShowDialog());
+                if (frm.DialogResult == DialogResult.OK)
+                {
+                    Console.WriteLine("商品 " + frm._oGoods.商品ID + " " + frm._oGoods.品名 + " 库存合计 " + frm._oGoods.库存数量);
+                    Console.WriteLine(frm._oNowLib == null ? "库存 无" : "库存 " + frm._oNowLib.库存ID + " 仓库 " + frm._oNowLib.仓库ID + " 数量 " + frm._oNowLib.数量);
+                }
+            },
         };
 
         private static string Arg(string[] a, int i, string defaultValue)
@@ -384,10 +399,39 @@ namespace Example
             }
             // 登录 schema 中有全部权限的操作员
             Parameters.biz_Right.Login("管理员");
+            global_Set.IInteraction = new Host();
             string[] rest = new string[args.Length - 1];
             Array.Copy(args, 1, rest, 0, rest.Length);
             Parts[args[0]](rest);
             return 0;
+        }
+    }
+
+    /// <summary>
+    /// 宿主交给库的调用：各单据共用一个选择商品窗口
+    /// </summary>
+    internal class Host : IInteraction
+    {
+        private FrmD_SelectGoodsX _frm;
+
+        public FrmD_SelectGoodsX GetWindows_SelectGoods()
+        {
+            if (_frm == null || _frm.IsDisposed)
+                _frm = new FrmD_SelectGoodsX();
+            else
+                _frm._Do_恢复窗口参数初始值();
+            return _frm;
+        }
+
+        public void RefreshTree_SelectGoods()
+        {
+            if (_frm != null)
+                _frm._Refresh_商品树();
+        }
+
+        public void ShowAction(string strActionKind)
+        {
+            Console.WriteLine("动作 " + strActionKind);
         }
     }
 }

@@ -41,7 +41,7 @@ namespace Parameters
                         continue;
                     }
                     object v = dt.Rows[i][p.Name];
-                    p.SetValue(objs[i], p.PropertyType.IsEnum ? Enum.ToObject(p.PropertyType, v) : Convert.ChangeType(v, p.PropertyType));
+                    p.SetValue(objs[i], p.PropertyType.IsEnum ? Enum.ToObject(p.PropertyType, v) : Convert.ChangeType(v, Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType));
                 }
             }
             return objs;
