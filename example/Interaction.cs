@@ -16,6 +16,10 @@ namespace Example
             {
                 _frm = new FrmD_SelectGoodsX();
             }
+            else
+            {
+                _frm._Do_恢复窗口参数初始值();
+            }
             return _frm;
         }
 

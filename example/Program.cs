@@ -463,7 +463,6 @@ namespace Example
             },
             ["FrmD_SelectGoodsX"] = a =>
             {
-                global_Set.IInteraction = new Interaction();
                 FrmD_SelectGoodsX frm = CommonBiz.GetWindows_SelectGoods();
                 frm.set_窗口功能类型((enum_选择商品类型)Enum.Parse(typeof(enum_选择商品类型), Arg(a, 0, "销售出库")));
                 frm.set_仓库ID(int.Parse(Arg(a, 2, "0")));
@@ -522,6 +521,7 @@ namespace Example
             }
             // 登录 schema 中有全部权限的操作员
             Parameters.biz_Right.Login("管理员");
+            global_Set.IInteraction = new Interaction();
             string[] rest = new string[args.Length - 1];
             Array.Copy(args, 1, rest, 0, rest.Length);
             Parts[args[0]](rest);

@@ -88,10 +88,13 @@ namespace Parameters
         /// </summary>
         public static o_Goods GetModel(string str商品ID)
         {
-            o_Goods[] objs = db_Mapper.ToObjects<o_Goods>(base_db.dbFunction.GetDataTable(
-                "select 商品.*, (select coalesce(sum(数量), 0) from 现存量 where 现存量.商品ID = 商品.商品ID) as 库存数量 from 商品 where 商品ID=@商品ID",
-                "@商品ID", Frame.DataType.strToInt(str商品ID)));
-            return objs.Length > 0 ? objs[0] : null;
+            o_Goods o = biz_Goods.Query_oByID(str商品ID);
+            if (o != null)
+            {
+                o.库存数量 = System.Convert.ToDecimal(base_db.dbFunction.ExecuteScalar(
+                    "select coalesce(sum(数量), 0) from 现存量 where 商品ID=@商品ID", "@商品ID", o.商品ID));
+            }
+            return o;
         }
 
         /// <summary>

@@ -57,7 +57,7 @@ namespace Parameters
         public string 备注 { get; set; } = "";
         public System.DateTime? 保质期 { get; set; }
         /// <summary>
-        /// 各仓库的库存合计（不是表的列，查询时算出）
+        /// 库存数量：表中记的合计（CheckData 拿它与各批次之和比较）；db_Goods.GetModel 取各批次之和
         /// </summary>
         public decimal 库存数量 { get; set; }
         /// <summary>
