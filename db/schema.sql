@@ -211,6 +211,69 @@ create table 供应商附加信息 (
 insert into 小资料 (资料分类, 名称) values ('单位', '个'), ('单位', '箱'), ('所属区域', '城东'), ('所属区域', '城西');
 insert into 顾客 (顾客名称, 拼音码, 条码, 所属区域, 开户日期, 联系电话) values ('张三', 'ZS', '6900001', '城东', '2024-01-02', '13800000001');
 
+-- issue 21: 操作员与权限（biz_Right）；例子登录的 管理员 有全部权限
+create table 操作员 (
+    操作员 varchar(50) primary key,
+    全部权限 int not null default 0
+);
+create table 操作员权限 (
+    操作员 varchar(50) not null,
+    模块 varchar(50) not null,
+    权限 varchar(50) not null,
+    primary key (操作员, 模块, 权限)
+);
+insert into 操作员 (操作员, 全部权限) values ('管理员', 1);
+
+-- issue 21a: 商品拆分比例（FrmD_拆分、FrmD_合并）：一个 上级ID 商品拆成 拆分比例 个 下级ID 商品；商品的零售价
+create table 商品比例 (
+    比例ID serial primary key,
+    上级ID int not null,
+    下级ID int not null,
+    拆分比例 numeric(18, 4) not null default 1
+);
+alter table 商品 add column 零售价 numeric(18, 4) not null default 0;
+
+-- issue 21b: 图片（商品图片：类型 商品，对象主键 商品ID）
+create table 图片 (
+    图片ID serial primary key,
+    类型 varchar(50) not null default '',
+    对象主键 varchar(50) not null default '',
+    卡通主键 varchar(50) not null default '',
+    备注 varchar(200) not null default '',
+    Flag varchar(10) not null default '',
+    图片数据 bytea
+);
+-- 出库、入库单据的商品行（改商品的 不计算库存 前查）
+create table Zhang_Out (
+    行ID serial primary key,
+    ID_商品 int not null default 0,
+    数量 numeric(18, 4) not null default 0
+);
+create table Zhang_In (
+    行ID serial primary key,
+    ID_商品 int not null default 0,
+    数量 numeric(18, 4) not null default 0
+);
+
+-- issue 21: 选择商品（FrmD_SelectGoodsX）查询的商品列与仓库的库类型（db_Goods.t_Goods、db_NowLib.GetAll_Detail）
+alter table 商品
+    add column if not exists 商家编码 varchar(50) not null default '',
+    add column if not exists 拼音码 varchar(50) not null default '',
+    add column if not exists 条码2 varchar(100) not null default '',
+    add column if not exists 分类编号 varchar(50) not null default '',
+    add column if not exists 品牌 varchar(50) not null default '',
+    add column if not exists 型号 varchar(50) not null default '',
+    add column if not exists 零售价 numeric(18, 4) not null default 0,
+    add column if not exists 参考售价 numeric(18, 4) not null default 0,
+    add column if not exists 备注 varchar(200) not null default '';
+alter table 仓库 add column if not exists 库类型 int not null default 0;
+-- 例子（./run.sh FrmD_SelectGoodsX 销售出库 1 1 QB）用的商品编码、拼音码、条码与分类
+insert into tg_GoodsType (分类编号, 名称, 上级ID, 序号) values ('001', '文教用品', 0, 1), ('002', '数码电器', 0, 2);
+update 商品 set 商家编码 = 'QB01', 拼音码 = 'QB', 条码 = '6901234500011', 分类编号 = '001', 零售价 = 2 where 商品ID = 1;
+update 商品 set 商家编码 = 'JSQ01', 拼音码 = 'JSQ', 条码 = '6901234500028', 分类编号 = '002', 零售价 = 68 where 商品ID = 2;
+-- 选择商品的编码查询名称：参数名 '编码查询名称' 的 条码 为 '条码' 时按条码查询（单选钮为“条码查询”）
+create table Biz_Set (参数名 varchar(50) primary key, 条码 varchar(50) not null default '');
+
 create table 顾客类型 (
     顾客类型ID serial primary key,
     名称 varchar(20) not null default '',

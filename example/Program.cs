@@ -356,6 +356,8 @@ namespace Example
                     Console.WriteLine(o.信息ID + " " + o.名称 + "=" + o.信息);
                 }
             },
+            ["FrmD_拆分"] = a => SplitOrMerge(new FrmD_拆分(), a),
+            ["FrmD_合并"] = a => SplitOrMerge(new FrmD_合并(), a),
             ["FrmD_InputCustomer"] = a =>
             {
                 FrmD_InputCustomer frm = new FrmD_InputCustomer();
@@ -459,7 +461,39 @@ namespace Example
                     Console.WriteLine(ex.GetType().Name + ": " + ex.Message);
                 }
             },
+            ["FrmD_SelectGoodsX"] = a =>
+            {
+                FrmD_SelectGoodsX frm = CommonBiz.GetWindows_SelectGoods();
+                frm.set_窗口功能类型((enum_选择商品类型)Enum.Parse(typeof(enum_选择商品类型), Arg(a, 0, "销售出库")));
+                frm.set_仓库ID(int.Parse(Arg(a, 2, "0")));
+                frm.set_顾客ID(int.Parse(Arg(a, 1, "0")));
+                frm._IniCode = Arg(a, 3, "");
+                Console.WriteLine(frm.ShowDialog());
+                if (frm.DialogResult == DialogResult.OK)
+                {
+                    Console.WriteLine("商品 " + frm._oGoods.商品ID + " " + frm._oGoods.品名 + " " + frm._oGoods.商家编码);
+                    Console.WriteLine(frm._oNowLib == null ? "库存 无" : "库存 " + frm._oNowLib.库存ID + " 仓库" + frm._oNowLib.仓库ID + " 数量" + frm._oNowLib.数量 + " 批号" + frm._oNowLib.批号);
+                }
+            },
         };
+
+        /// <summary>
+        /// 拆分或合并 GOODS（在仓库 WAREHOUSE 中），如 FrmD_SelectGoodsX 的菜单打开它们；打印结果和该商品同名商品的库存
+        /// </summary>
+        private static void SplitOrMerge(Form frm, string[] a)
+        {
+            Parameters.o_Goods g = Parameters.biz_Goods.Get_o("品名=@品名", "@品名", Arg(a, 0, ""));
+            frm.GetType().GetField("_oGoods_当前商品").SetValue(frm, g);
+            if (a.Length > 1)
+            {
+                frm.GetType().GetField("_oLib").SetValue(frm, Parameters.biz_Lib.Query_osByCond("仓库名称=@仓库名称", "@仓库名称", a[1]).objs[0]);
+            }
+            Console.WriteLine(frm.ShowDialog());
+            foreach (DataRow r in base_db.dbFunction.GetDataTable("select 商品.商品ID, 单位, coalesce(sum(数量), 0) as 数量 from 商品 left join 现存量 on 现存量.商品ID = 商品.商品ID where 品名=@品名 group by 商品.商品ID, 单位 order by 商品.商品ID", "@品名", g.品名).Rows)
+            {
+                Console.WriteLine(r[0] + " " + r[1] + " " + r[2]);
+            }
+        }
 
         private static string Arg(string[] a, int i, string defaultValue)
         {
@@ -485,6 +519,9 @@ namespace Example
                 Console.WriteLine("连接数据库失败: " + base_db.dbFunction.sErrMsg);
                 return 1;
             }
+            // 登录 schema 中有全部权限的操作员
+            Parameters.biz_Right.Login("管理员");
+            global_Set.IInteraction = new Interaction();
             string[] rest = new string[args.Length - 1];
             Array.Copy(args, 1, rest, 0, rest.Length);
             Parts[args[0]](rest);

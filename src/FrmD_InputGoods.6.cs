@@ -6,7 +6,7 @@ namespace Common
     using System.Windows.Forms;
     using Frame;
     using Parameters;
-    using Msg = Frame.MessageBox;
+    using Msg = System.Windows.Forms.MessageBox;
 
     #endregion
 
@@ -96,7 +96,7 @@ namespace Common
             //
             int_上级商品ID = Convert.ToInt32(cb_选择上级商品.SelectedValue);//这个地方是选择了商品的名字
             //
-            oGoods_上级 = (o_Goods)biz_Goods.GetObject(int_上级商品ID.ToString());
+            oGoods_上级 = (o_Goods)biz_Goods.Query_oByID(int_上级商品ID.ToString());
 
             //上级商品
             if (oGoods_上级 == null)
@@ -105,59 +105,59 @@ namespace Common
                 // current product's name and category plus the upper-unit fields; the sale price
                 // must parse as a double or Convert throws.
                 oGoods_上级 = new o_Goods();
-                oGoods_上级.pt_ID = _oGoods.pt_ID;
-                oGoods_上级.pt_名称 = _oGoods.pt_名称;
-                oGoods_上级.gi_uName = cb_单位_上级商品.Text;
-                oGoods_上级._or_规格 = txt_规格_上级商品.Text;
-                oGoods_上级._oov_零售价 = Convert.ToDouble(txt_售价_上级商品.Text);
-                oGoods_上级.gi_Name = _oGoods.gi_Name;
-                oGoods_上级._ois_拆分小数点 = _oGoods._ois_拆分小数点;
-                oGoods_上级.sp_ConversionObjectID = _oGoods.sp_ConversionObjectID;
+                oGoods_上级.商品ID = _oGoods.商品ID;
+                oGoods_上级.品名 = _oGoods.品名;
+                oGoods_上级.单位 = cb_单位_上级商品.Text;
+                oGoods_上级.规格 = txt_规格_上级商品.Text;
+                oGoods_上级.零售价 = Convert.ToDecimal(txt_售价_上级商品.Text);
+                oGoods_上级.品名 = _oGoods.品名;
+                oGoods_上级.拆分小数位 = _oGoods.拆分小数位;
+                oGoods_上级.换算商品ID = _oGoods.换算商品ID;
 
                 int int_商品ID_上级 = 0;
                 if (Parameters.biz_Goods.Add(oGoods_上级, ref int_商品ID_上级))
                 {
                     // The new ID must be set before the ratio record below, which stores it as the
                     // upper ID.
-                    oGoods_上级.ID = int_商品ID_上级;
+                    oGoods_上级.商品ID = int_商品ID_上级;
                 }
                 else
                 {
-                    MsgDo.NormalWarning("上级商品保存失败!");
+                    Frame.clsMessageBoxEx.ShowWarning("上级商品保存失败!");
                     return false;
                 }
             }
 
             // A link with the current product as the lower side is looked up only to run the check
             // below; the result is then replaced by a new record on the next line.
-            _oGoodsBili_上级 = (o_GoodsBili)biz_GoodsBili.GetObject(" 商品ID=" + _oGoods.ID);
+            _oGoodsBili_上级 = biz_GoodsBili.Query_oByCond(" 下级ID=" + _oGoods.商品ID);
             if (_oGoodsBili_上级 != null)
             {
-                int_商品品项ID_上级 = _oGoodsBili_上级.ID;
+                int_商品品项ID_上级 = _oGoodsBili_上级.比例ID;
                 // 商品重名检查
-                if (!string.Equals(int_商品品项ID_上级.ToString(), _oGoodsBili_上级._上商品ID.ToString()))
+                if (!string.Equals(int_商品品项ID_上级.ToString(), _oGoodsBili_上级.上级ID.ToString()))
                 {
-                    MsgDo.NormalWarning("直接上级不能是当前商品!");
+                    Frame.clsMessageBoxEx.ShowWarning("直接上级不能是当前商品!");
                     return false;
                 }
             }
-            // A fresh record is always built, so Save gets an object with no ID from the earlier
+            // A fresh record is always built, so Add gets an object with no ID from the earlier
             // lookup.
             _oGoodsBili_上级 = new o_GoodsBili();
 
-            _oGoodsBili_上级._上商品ID = oGoods_上级.ID;
-            _oGoodsBili_上级._下商品ID = _oGoods.ID;
+            _oGoodsBili_上级.上级ID = oGoods_上级.商品ID;
+            _oGoodsBili_上级.下级ID = _oGoods.商品ID;
             // The ratio links one upper unit to the current product; the text must parse as a
             // double.
-            _oGoodsBili_上级._换算因子 = Convert.ToDouble(txt_换算比例_上级商品.Text);
+            _oGoodsBili_上级.拆分比例 = Convert.ToDecimal(txt_换算比例_上级商品.Text);
             //
-            if (biz_GoodsBili.Save(_oGoodsBili_上级))
+            if (biz_GoodsBili.Add(_oGoodsBili_上级))
             {
                 return true;
             }
             else
             {
-                MsgDo.NormalWarning("上级商品拆分比例保存失败!");
+                Frame.clsMessageBoxEx.ShowWarning("上级商品拆分比例保存失败!");
                 return false;
             }
         }
@@ -169,40 +169,40 @@ namespace Common
             int int_商品品项ID_下级 = 0;
             int_下级商品ID = Convert.ToInt32(cb_选择下级商品.SelectedValue);//这个地方是选择了商品的名字
             //
-            oGoods_下级 = (o_Goods)biz_Goods.GetObject(int_下级商品ID.ToString());
+            oGoods_下级 = (o_Goods)biz_Goods.Query_oByID(int_下级商品ID.ToString());
 
             if (oGoods_下级 == null)
             {
                 oGoods_下级 = new o_Goods();
-                oGoods_下级.pt_ID = _oGoods.pt_ID;
-                oGoods_下级.pt_名称 = _oGoods.pt_名称;
-                oGoods_下级._ois_拆分小数点 = _oGoods._ois_拆分小数点;
-                oGoods_下级.gi_uName = cb_单位_下级商品.Text;
-                oGoods_下级._or_规格 = txt_规格_下级商品.Text;
-                oGoods_下级._oov_零售价 = Convert.ToDouble(txt_售价_下级商品.Text);
-                oGoods_下级.gi_Name = _oGoods.gi_Name;
-                oGoods_下级.sp_ConversionObjectID = _oGoods.sp_ConversionObjectID;
+                oGoods_下级.商品ID = _oGoods.商品ID;
+                oGoods_下级.品名 = _oGoods.品名;
+                oGoods_下级.拆分小数位 = _oGoods.拆分小数位;
+                oGoods_下级.单位 = cb_单位_下级商品.Text;
+                oGoods_下级.规格 = txt_规格_下级商品.Text;
+                oGoods_下级.零售价 = Convert.ToDecimal(txt_售价_下级商品.Text);
+                oGoods_下级.品名 = _oGoods.品名;
+                oGoods_下级.换算商品ID = _oGoods.换算商品ID;
 
                 int int_商品ID_下级 = 0;
                 if (Parameters.biz_Goods.Add(oGoods_下级, ref int_商品ID_下级))
                 {
-                    oGoods_下级.ID = int_商品ID_下级;
+                    oGoods_下级.商品ID = int_商品ID_下级;
                 }
                 else
                 {
-                    MsgDo.NormalWarning("下级商品保存失败!");
+                    Frame.clsMessageBoxEx.ShowWarning("下级商品保存失败!");
                     return false;
                 }
             }
 
             // Mirror of the upper case: the current product is the upper side of this link.
-            _oGoodsBili_下级 = (o_GoodsBili)biz_GoodsBili.GetObject(" 上商品ID=" + _oGoods.ID);
+            _oGoodsBili_下级 = biz_GoodsBili.Query_oByCond(" 上级ID=" + _oGoods.商品ID);
             if (_oGoodsBili_下级 != null)
             {
-                int_商品品项ID_下级 = _oGoodsBili_下级.ID;
-                if (!string.Equals(int_商品品项ID_下级.ToString(), _oGoodsBili_下级._上商品ID.ToString()))
+                int_商品品项ID_下级 = _oGoodsBili_下级.比例ID;
+                if (!string.Equals(int_商品品项ID_下级.ToString(), _oGoodsBili_下级.上级ID.ToString()))
                 {
-                    MsgDo.NormalWarning("直接上级不能是当前商品!");
+                    Frame.clsMessageBoxEx.ShowWarning("直接上级不能是当前商品!");
                     return false;
                 }
             }
@@ -210,17 +210,17 @@ namespace Common
 
             // The current product is the upper side and the selected or new lower unit is the
             // lower side.
-            _oGoodsBili_下级._上商品ID = _oGoods.ID;
-            _oGoodsBili_下级._下商品ID = oGoods_下级.ID;
-            _oGoodsBili_下级._换算因子 = Convert.ToDouble(txt_换算比例_下级商品.Text);
+            _oGoodsBili_下级.上级ID = _oGoods.商品ID;
+            _oGoodsBili_下级.下级ID = oGoods_下级.商品ID;
+            _oGoodsBili_下级.拆分比例 = Convert.ToDecimal(txt_换算比例_下级商品.Text);
             //
-            if (biz_GoodsBili.Save(_oGoodsBili_下级))
+            if (biz_GoodsBili.Add(_oGoodsBili_下级))
             {
                 return true;
             }
             else
             {
-                MsgDo.NormalWarning("下级商品拆分比例保存失败!");
+                Frame.clsMessageBoxEx.ShowWarning("下级商品拆分比例保存失败!");
                 return false;
             }
         }
@@ -240,7 +240,7 @@ namespace Common
             // The selection is read before DataSource is replaced, because rebinding resets it; an
             // empty selection converts to 0.
             int int_selectId = Convert.ToInt32(this.cb_选择上级商品.SelectedValue);
-            o_Goods[] ao_Goods = (o_Goods[])biz_Goods.GetLdy_带拆分比例(str_品名, int_商品ID);
+            o_Goods[] ao_Goods = (o_Goods[])CommonBiz.Get_同名商品(str_品名, int_商品ID);
             // The result is bound through a copy of the array, so the combo box holds its own
             // array instance.
             o_Goods[] ao_Goods_1 = new o_Goods[ao_Goods.Length];
@@ -264,7 +264,7 @@ namespace Common
         private void refresh_下级品名列表(string str_品名, int int_商品ID)
         {
             int int_selectId = Convert.ToInt32(this.cb_选择下级商品.SelectedValue);
-            o_Goods[] ao_Goods = (o_Goods[])biz_Goods.GetLdy_带拆分比例(str_品名, int_商品ID);
+            o_Goods[] ao_Goods = (o_Goods[])CommonBiz.Get_同名商品(str_品名, int_商品ID);
             o_Goods[] ao_Goods_1 = new o_Goods[ao_Goods.Length];
             ao_Goods.CopyTo(ao_Goods_1, 0);
             this.cb_选择下级商品.DataSource = ao_Goods_1;

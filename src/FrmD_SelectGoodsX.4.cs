@@ -20,7 +20,7 @@ namespace Common
             // overwrites the saved setting.
             if (chk_批量添加商品.Visible)
             {
-                BaseClass.set_config("config", "FrmD_SelectGoodsX", "批量添加商品", chk_批量添加商品.Checked.ToString());
+                CommonX.SaveReg("config", "FrmD_SelectGoodsX", "批量添加商品", chk_批量添加商品.Checked.ToString());
             }
             // Without a document type or main grid nothing can be added, so focus is left alone.
             if (_strType == "")
@@ -71,9 +71,7 @@ namespace Common
             {
                 return;
             }
-            // Goods and warehouse objects share dic_del, keyed by their ID as a string, so the
-            // goods ID here and the warehouse ID below must not be confused by key alone.
-            o_Goods oo = (o_Goods)dic_del[i_RowIndex.ToString()];
+            o_Goods oo = db_Goods.GetModel(i_RowIndex.ToString());
             if (oo == null)
             {
                 return;
@@ -87,13 +85,13 @@ namespace Common
                 // no warehouse selected.
                 if (iLibID >= 1)//如果选中库房则进入
                 {
-                    oNow = (o_NowLib)dic_del[iLibID.ToString()];
+                    oNow = db_NowLib.GetModel(iLibID.ToString());
                 }
             }
             // Refuse only when negative stock is not allowed, no warehouse row is selected, and
             // the goods' total current stock is below 1. With a warehouse selected the check is
             // skipped, so the bulk dialog receives that warehouse object instead.
-            if (!_rule.Is允许负库存 && oNow == null && oo.Count_Now < 1)
+            if (!_rule.Is允许负库存 && oNow == null && oo.库存数量 < 1)
             {
                 MessageBox.Show("该商品没有库存!");
                 return;
@@ -107,7 +105,7 @@ namespace Common
             frm._oGoods = oo;
             frm._oNowLib = oNow;
             frm.dec_折扣 = dec_折扣;
-            frm._sCustomerID = _rule.CustomerID.ToString();
+            frm._sCustomerID = _rule.int_顾客ID.ToString();
             frm._IsHave_低于进价销售权 = _IsHave_低于进价销售权;
             frm._IsHave_修改销售价权 = _IsHave_修改销售价权;
             // Each document type maps to one operation type; a type not listed leaves the dialog's
@@ -152,11 +150,11 @@ namespace Common
             {
                 frm._strType = FrmD_批量添加商品.en_操作类型.加工模板;
             }
-            // The Boiled event is forwarded only for sales out and sales returns, and only when a
-            // handler v exists; other types never raise it to the caller.
-            if ((_strType == RuleType._T销售出库.ToString() || _strType == RuleType._T销售退货.ToString()) && v != null)
+            // The event is forwarded only for sales out and sales returns, and only when a
+            // handler exists; other types never raise it to the caller.
+            if ((_strType == RuleType._T销售出库.ToString() || _strType == RuleType._T销售退货.ToString()) && selectionHandler != null)
             {
-                frm.Boiled += new FrmD_批量添加商品.BoiledEventHandler(v.Invoke);
+                frm.do_销售出库_对赠品标记为红色字体 += new FrmD_批量添加商品.BoiledEventHandler(selectionHandler.Invoke);
             }
             // A cancelled bulk add keeps the current focus; only a confirmed one returns to the
             // code box for the next entry.
@@ -237,7 +235,7 @@ namespace Common
         private void dgv_NowLib_SelectionChanged(object sender, EventArgs e)
         {
             // A purchase price of 0 is treated as unknown and leaves the label empty.
-            decimal dec_进价 = Convert.ToDecimal(setCurrentValue_Lib("进价"));
+            decimal dec_进价 = DataType.strToDecimal(setCurrentValue_Lib("进价"));
             lb_进价.Text = "";
             if (dec_进价 != 0)
             {
@@ -342,7 +340,7 @@ namespace Common
                     if (_IsHave_进价利润查看权)//如果有进价查看权限
                     {
                         panel_显示区域.Visible = !panel_显示区域.Visible;
-                        decimal dec_进价 = Convert.ToDecimal(setCurrentValue_Lib("进价"));
+                        decimal dec_进价 = DataType.strToDecimal(setCurrentValue_Lib("进价"));
                         lb_进价.Text = "";
                         if (dec_进价 != 0)
                         {

@@ -48,49 +48,6 @@ namespace Common
         public o_NowLib nowLib = null;
         #endregion
 
-        #region 控件
-        private System.ComponentModel.IContainer components;
-        private MyComboBox cb_选择下级商品;
-        private MyComboBox cb_单位_下级商品;
-        private Frame.TextNumBox txt_售价_下级商品;
-        private Frame.TextNumBox txt_规格_下级商品;
-        private Frame.MyControls.LableLine lb_售价_下级商品;
-        private DevComponents.DotNetBar.Controls.GroupPanel groupPanel_当前商品;
-        private Frame.MyControls.LableLine lb_售价_当前商品;
-        private Frame.MyControls.LableLine lb_单位_当前商品;
-        private Frame.MyControls.LableLine lb_规格_当前商品;
-        private System.Windows.Forms.Label label19;
-        private System.Windows.Forms.Label label18;
-        private System.Windows.Forms.Label label17;
-        private System.Windows.Forms.Label lb_品名_当前商品;
-        private Frame.MyControls.LableLine lb_单位_下级商品;
-        private Frame.MyControls.LableLine lb_规格_下级商品;
-        private System.Windows.Forms.Label label24;
-        private System.Windows.Forms.Label label14;
-        private System.Windows.Forms.Label label23;
-        private System.Windows.Forms.Label label16;
-        private System.Windows.Forms.Label lb_换算说明_下级商品;
-        private System.Windows.Forms.Label label22;
-        private btn_SmallDoc btn_编辑单位_下级商品;
-        private System.Windows.Forms.Label lb_拆分数量;
-        private Frame.TextNumBox txt_拆分数量;
-        private DevComponents.DotNetBar.LabelX lb_箭头标志;
-        private Frame.MyControls.LableLine txt_拆后数量;
-        private System.Windows.Forms.Label lb_拆后数量说明;
-        private DevComponents.DotNetBar.PanelEx panel_商品转换;
-        private Frame.MyControls.LableLine txt_仓库_当前商品;
-        private System.Windows.Forms.Label label1;
-        private Frame.MyControls.LableLine txt_数量_当前商品;
-        private System.Windows.Forms.Label label2;
-        private DevComponents.DotNetBar.Controls.GroupPanel groupPanel_下级商品;
-        private MyComboBox cb_仓库_当前商品;
-        private System.Windows.Forms.Label lb_说明_选择下级商品;
-        private System.Windows.Forms.Label lb_换算说明_下级单位;
-        private Frame.MyControls.LableLine lb_换算比例;
-        private DevComponents.DotNetBar.ButtonX btn_编辑下级商品;
-        private System.Windows.Forms.CheckBox chk_指定批次;
-        private Frame.TextNumBox txt_拆分比例;
-        #endregion
 
         #region 界面事件
         /// <summary>
@@ -102,7 +59,7 @@ namespace Common
             if (_oGoods_当前商品 == null)
             {
                 // The form stays open with empty fields after this message.
-                Msg.ShowError("未指定要拆分的商品!");
+                MessageBox.Show("未指定要拆分的商品!");
                 return;
             }
 
@@ -119,18 +76,18 @@ namespace Common
             #region ——————————————当前商品信息
 
             //商品名
-            lb_品名_当前商品.Text = _oGoods_当前商品.CommonName;
+            lb_品名_当前商品.Text = _oGoods_当前商品.品名;
 
             //当前商品规格
-            lb_规格_当前商品.Text = _oGoods_当前商品.Spec;
+            lb_规格_当前商品.Text = _oGoods_当前商品.规格;
 
             //当前商品单位
-            lb_单位_当前商品.Text = _oGoods_当前商品.Unit;
+            lb_单位_当前商品.Text = _oGoods_当前商品.单位;
 
-            lb_售价_当前商品.Text = _oGoods_当前商品.PriceSale.ToString();
+            lb_售价_当前商品.Text = _oGoods_当前商品.零售价.ToString();
 
             //换算说明
-            lb_换算说明_下级商品.Text = "1" + _oGoods_当前商品.Unit + " 拆分为";
+            lb_换算说明_下级商品.Text = "1" + _oGoods_当前商品.单位 + " 拆分为";
 
             // 连锁模式下系统限制了单个库位,则固定为该库位
             if (global_Set.LimitLibID != 0 && global_Set.is_连锁模式)
@@ -147,7 +104,7 @@ namespace Common
             {
                 // The warehouse passed in by the caller is fixed here, and the combo is hidden so
                 // it cannot be changed.
-                cb_仓库_当前商品.SelectedValue = _oLib.ID;
+                cb_仓库_当前商品.SelectedValue = _oLib.仓库ID;
                 txt_仓库_当前商品.Text = cb_仓库_当前商品.Text;
                 cb_仓库_当前商品.Visible = false;
             }
@@ -156,7 +113,7 @@ namespace Common
             int limitLibId = Convert.ToInt32(cb_仓库_当前商品.SelectedValue);
 
             //从仓库中返回数量
-            decimal num = new Parameters.db_NowLib().GetNum(_oGoods_当前商品.ID, limitLibId);
+            decimal num = new Parameters.db_NowLib().SelectByID_库存数量(_oGoods_当前商品.商品ID, limitLibId);
             //库存数量
             txt_数量_当前商品.Text = num.ToString();
 
@@ -164,9 +121,9 @@ namespace Common
 
             #region ——————————————下级商品信息
             //绑定数据源
-            cb_选择下级商品.DataSource = Parameters.biz_Goods.GetMsg(_oGoods_当前商品.CommonName, _oGoods_当前商品.ID);
-            cb_选择下级商品.DisplayMember = "CommonName";
-            cb_选择下级商品.ValueMember = "ID";
+            cb_选择下级商品.DataSource = CommonBiz.Get_同名商品(_oGoods_当前商品.品名, _oGoods_当前商品.商品ID);
+            cb_选择下级商品.DisplayMember = "品名";
+            cb_选择下级商品.ValueMember = "商品ID";
             // Selecting the last entry raises SelectedIndexChanged, which fills the
             // smaller-product fields before any stored ratio is applied.
             cb_选择下级商品.SelectedIndex = cb_选择下级商品.Items.Count - 1;
@@ -177,14 +134,14 @@ namespace Common
             }
 
             //获取当前商品(拆分对下级商品)
-            _oGoodsBili_下级 = Parameters.biz_GoodsBili.GetModel("select * from T_GoodsBili where Source_GoodsID = " + _oGoods_当前商品.ID.ToString());
+            _oGoodsBili_下级 = Parameters.biz_GoodsBili.Query_oByCond("上级ID=" + _oGoods_当前商品.商品ID.ToString());
             if (_oGoodsBili_下级 != null)
             {
                 //拆分比例
-                txt_拆分比例.Text = _oGoodsBili_下级.Value.ToString();
+                txt_拆分比例.Text = _oGoodsBili_下级.拆分比例.ToString();
                 // Setting SelectedValue fires SelectedIndexChanged again, so the stored target
                 // product replaces the default pick made above.
-                cb_选择下级商品.SelectedValue = _oGoodsBili_下级.Target_GoodsID;
+                cb_选择下级商品.SelectedValue = _oGoodsBili_下级.下级ID;
                 // When a ratio already exists, the product picker and ratio box stay hidden until
                 // the edit button shows them again.
                 lb_说明_选择下级商品.Visible = cb_选择下级商品.Visible = txt_拆分比例.Visible = false;
@@ -205,7 +162,7 @@ namespace Common
         private void FrmD_拆分_Shown(object sender, EventArgs e)
         {
             //设置焦点控件
-            Frame.Tools.SetFocusedControl(txt_拆分数量);
+            txt_拆分数量.Focus();
         }
 
         /// <summary>
@@ -220,16 +177,16 @@ namespace Common
             {
                 int id = Convert.ToInt32(cb_选择下级商品.SelectedValue);
                 //查询信息,并显示
-                _oGoods_下级商品 = Parameters.biz_Goods.GetModel(id.ToString());
+                _oGoods_下级商品 = Parameters.biz_Goods.Query_oByID(id.ToString());
 
                 if (_oGoods_下级商品 != null)
                 {
                     //刷新商品数据
-                    lb_规格_下级商品.Text = _oGoods_下级商品.Spec;
-                    lb_换算说明_下级单位.Text = lb_单位_下级商品.Text = _oGoods_下级商品.Unit;
-                    lb_售价_下级商品.Text = _oGoods_下级商品.PriceSale.ToString();
-                    cb_选择下级商品.SelectedValue = _oGoods_下级商品.ID;
-                    cb_单位_下级商品.Text = _oGoods_下级商品.Unit;
+                    lb_规格_下级商品.Text = _oGoods_下级商品.规格;
+                    lb_换算说明_下级单位.Text = lb_单位_下级商品.Text = _oGoods_下级商品.单位;
+                    lb_售价_下级商品.Text = _oGoods_下级商品.零售价.ToString();
+                    cb_选择下级商品.SelectedValue = _oGoods_下级商品.商品ID;
+                    cb_单位_下级商品.Text = _oGoods_下级商品.单位;
                 }
             }
 
@@ -286,7 +243,7 @@ namespace Common
             }
 
             //拆分数量
-            num = Convert.ToDecimal(txt_拆分数量.Text.Trim());
+            num = DataType.decimal_from_obj(txt_拆分数量.Text.Trim());
 
             //返回拆分数量
             txt_拆后数量.Text = (num * n2).ToString();
@@ -302,7 +259,7 @@ namespace Common
             int id = Convert.ToInt32(cb_选择下级商品.SelectedValue);
 
             //获取下级商品信息
-            Parameters.o_Goods os = Parameters.biz_Goods.GetModel(id.ToString());
+            Parameters.o_Goods os = Parameters.biz_Goods.Query_oByID(id.ToString());
 
             //下级商品不存在,则新增
             if (os == null)
@@ -310,16 +267,16 @@ namespace Common
                 os = new Parameters.o_Goods();
                 // Price split mode and the flag are copied from the current product so both units
                 // follow the same rules.
-                os.CommonName = _oGoods_当前商品.CommonName;
-                os.Unit = cb_单位_下级商品.Text;//单位
-                os.Spec = txt_规格_下级商品.Text;//规格
-                os.PriceSale = Convert.ToDecimal(txt_售价_下级商品.Text);//售价
-                os.IsHaveSomeBit = _oGoods_当前商品.IsHaveSomeBit;
-                os.PriceSeperate = _oGoods_当前商品.PriceSeperate;
+                os.品名 = _oGoods_当前商品.品名;
+                os.单位 = cb_单位_下级商品.Text;//单位
+                os.规格 = txt_规格_下级商品.Text;//规格
+                os.零售价 = DataType.decimal_from_obj(txt_售价_下级商品.Text);//售价
+                os.拆分小数位 = _oGoods_当前商品.拆分小数位;
+                os.零售价 = _oGoods_当前商品.零售价;
                 // The new product has the same CommonName as the current one, so its pinyin code
                 // is built from that name and stored in upper case.
-                string py = Frame.Tools.GetPY(_oGoods_当前商品.CommonName);
-                os.PY = py.ToUpper();
+                string py = Frame.My_数据转换.ShuRuMa(_oGoods_当前商品.品名);
+                os.拼音码 = py.ToUpper();
 
                 int newId = 0;
                 //商品插入
@@ -329,19 +286,24 @@ namespace Common
                 }
                 // The new ID has to be copied back before the ratio row is built, because that
                 // row's target ID comes from this object.
-                os.ID = newId;
+                os.商品ID = newId;
             }
 
             //查询当前商品已有的拆分比例
-            Parameters.os_GoodsBili list = Parameters.biz_GoodsBili.GetList("select * from T_GoodsBili where Source_GoodsID = " + _oGoods_当前商品.ID.ToString());
+            Parameters.os_GoodsBili list = Parameters.biz_GoodsBili.Query_osByCond("上级ID=" + _oGoods_当前商品.商品ID.ToString());
             if (list != null)
             {
                 foreach (o_GoodsBili item in list.objs)
                 {
+                    // The stored ratio to this same lower product is used as it is.
+                    if (item.下级ID == os.商品ID && item.拆分比例 == Convert.ToDecimal(txt_拆分比例.Text))
+                    {
+                        return "";
+                    }
                     // Rows whose source and target are the same product are ignored. Any other row
                     // for this source blocks the save, so a product keeps at most one real split
                     // target.
-                    if (item.Source_GoodsID.ToString() != item.Target_GoodsID.ToString())
+                    if (item.上级ID.ToString() != item.下级ID.ToString())
                     {
                         return "该商品已存在拆分比例信息!";
                     }
@@ -350,9 +312,9 @@ namespace Common
 
             //把商品拆分信息插入到拆分表中
             o_GoodsBili bili = new o_GoodsBili();
-            bili.Source_GoodsID = _oGoods_当前商品.ID;
-            bili.Target_GoodsID = os.ID;
-            bili.Value = Convert.ToDecimal(txt_拆分比例.Text);
+            bili.上级ID = _oGoods_当前商品.商品ID;
+            bili.下级ID = os.商品ID;
+            bili.拆分比例 = Convert.ToDecimal(txt_拆分比例.Text);
 
             if (Parameters.biz_GoodsBili.Add(bili))
             {
@@ -361,6 +323,15 @@ namespace Common
                 return "";
             }
             return "插入商品拆分比例信息失败!";
+        }
+
+        /// <summary>
+        /// 按保存的拆分比例，把仓库中 数量 个当前商品拆成下级商品（库存ID：从这一批次拆出，0 为该仓库的第一批次）；成功返回 ""
+        /// </summary>
+        private string save_拆分(int int_仓库ID, int int_商品ID, decimal deci_数量, int int_库存ID)
+        {
+            o_GoodsBili o = Parameters.biz_GoodsBili.Query_oByCond("上级ID=" + int_商品ID);
+            return Parameters.KuCun.拆分合并加工.Do_商品拆分(int_商品ID, o == null ? 0 : o.下级ID, deci_数量, int_仓库ID, int_库存ID);
         }
         #endregion
     }

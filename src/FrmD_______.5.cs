@@ -15,10 +15,10 @@ namespace Common
         /// </summary>
         private void Add_新行(DataGridViewRow row, o_Goods oGoods, string str_原料或产品, o_NowLib oNowLib, decimal deci_原料数量 )
         {
-            row.Cells[j_Gsp_原批发价.Name + str_原料或产品].Value = oGoods.GoodsSalePrice;
-            row.Cells[j_Gsp_最新库存数量.Name + str_原料或产品].Value = oGoods.GoodsLibCount;
-            row.Cells[j_Gsp_最新销售成本.Name + str_原料或产品].Value = oGoods.GoodsNewSaleCost;
-            row.Cells[j_Gsp_销售单价.Name + str_原料或产品].Value = oGoods.GoodsNewQuotePrice;
+            row.Cells[j_Gsp_原批发价.Name + str_原料或产品].Value = oGoods.零售价;
+            row.Cells[j_Gsp_最新库存数量.Name + str_原料或产品].Value = oGoods.库存数量;
+            row.Cells[j_Gsp_最新销售成本.Name + str_原料或产品].Value = oGoods.进价;
+            row.Cells[j_Gsp_销售单价.Name + str_原料或产品].Value = oGoods.参考售价;
 
             // Only material rows get a stock location: the given one, or else the first default
             // warehouse. If neither is found the id stays 0 and the name stays empty.
@@ -29,22 +29,22 @@ namespace Common
                 string strLibName = "";
                 if (oNowLib != null)
                 {
-                    int_Id_NowLib = oNowLib.IdNowLib;
-                    Int32 int_Id_nowLib = oNowLib.IdNowLib;
-                    oLib = (o_Lib)o_Lib.SearchModel(int_Id_nowLib.ToString());
+                    int_Id_NowLib = oNowLib.库存ID;
+                    Int32 int_Id_nowLib = oNowLib.仓库ID;
+                    oLib = Common.CommonFunction.Get_仓库(int_Id_nowLib.ToString());
                     if (oLib != null)
-                        strLibName = (string)IFTB_UserRight.GetModelPro(oLib, j_Lib.LibName);
+                        strLibName = oLib.仓库名称;
                 }
                 else
                 {
-                    os_Lib oNowLibs = ModPublic.Get_默认仓库();
+                    os_Lib oNowLibs = biz_Lib.Query_osByCond("已停用=0 order by 仓库ID");
                     if (oNowLibs != null)
                     {
                         // Assumes the default warehouse list has at least one entry when it is not
                         // null.
                         oLib = oNowLibs.objs[0];
-                        int_Id_NowLib = oLib.IdLib;
-                        strLibName = (string)IFTB_UserRight.GetModelPro(oLib, j_Lib.LibName);
+                        int_Id_NowLib = oLib.仓库ID;
+                        strLibName = oLib.仓库名称;
                     }
                 }
                 row.Cells[j_Gsp_IdNowLib.Name].Value = int_Id_NowLib;
@@ -52,7 +52,7 @@ namespace Common
                 row.Cells[j_Gsp_原料数量.Name].Value = deci_原料数量;
             }
 
-            row.Cells[j_Gsp_销售库存.Name + str_原料或产品].Value = oGoods.GoodsLibCount;
+            row.Cells[j_Gsp_销售库存.Name + str_原料或产品].Value = oGoods.库存数量;
             // Cleared after the material branch, so it only affects the suffixed column, not the
             // unsuffixed one set at line 48.
             row.Cells[j_Gsp_原料数量.Name + str_原料或产品].Value = "";
@@ -71,10 +71,10 @@ namespace Common
                 MessageBox.Show("请先选择商品！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return false;
             }
-            decimal Price_销售价 = StrFunc.StringToDecimal((txt_单价_出库).Text);
+            decimal Price_销售价 = DataType.strToDecimal((txt_单价_出库).Text);
             // With no stock location chosen the cost counts as 0, so the below-cost check cannot
             // fail.
-            decimal Price_进价 = (this._oNowLib == null) ? new decimal(0) : (this._oNowLib.LibCostPrice);
+            decimal Price_进价 = (this._oNowLib == null) ? new decimal(0) : (this._oNowLib.进价);
 
             if (check_修改销售价权(Price_进价, Price_销售价) == false)
                 return false;
@@ -136,14 +136,14 @@ namespace Common
                 case FrmD_批量添加商品.en_操作类型.采购退货:
                 case FrmD_批量添加商品.en_操作类型.报溢:
                 case FrmD_批量添加商品.en_操作类型.报损:
-                    dec_数量 = StrFunc.StringToDecimal(txt_数量_入库.Text);
+                    dec_数量 = DataType.strToDecimal(txt_数量_入库.Text);
                     break;
                 case FrmD_批量添加商品.en_操作类型.销售出库:
                 case FrmD_批量添加商品.en_操作类型.销售退货:
-                    dec_数量 = StrFunc.StringToDecimal(txt_数量_出库.Text);
+                    dec_数量 = DataType.strToDecimal(txt_数量_出库.Text);
                     break;
                 case FrmD_批量添加商品.en_操作类型.调库:
-                    dec_数量 = StrFunc.StringToDecimal(txt_数量_调库.Text);
+                    dec_数量 = DataType.strToDecimal(txt_数量_调库.Text);
                     break;
             }
 
@@ -154,7 +154,7 @@ namespace Common
             {
                 if (dec_数量 > 0)
                 {
-                    txt_数量_入库.Text = "-" + dec_数量.ToString(ModPublic.GetDecvar());
+                    txt_数量_入库.Text = "-" + dec_数量.ToString();
                     txt_数量_入库.SelectionStart = txt_数量_入库.Text.Length;
                 }
             }
@@ -162,7 +162,7 @@ namespace Common
             {
                 if (dec_数量 > 0)
                 {
-                    txt_数量_出库.Text = "-" + dec_数量.ToString(ModPublic.GetDecvar());
+                    txt_数量_出库.Text = "-" + dec_数量.ToString();
                     txt_数量_出库.SelectionStart = txt_数量_出库.Text.Length;
                 }
             }

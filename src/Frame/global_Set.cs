@@ -59,7 +59,7 @@ namespace Frame
         /// <summary>
         /// 售价方案：为 "使用售价1" 时顾客选定一种价格（售价、参考售价1…3），否则按顾客类型的折扣
         /// </summary>
-        public static string is_售价方案 = "";
+        public static string is_售价方案 = ((int)Type_售价方案.普通售价方案).ToString();
         /// <summary>
         /// 新顾客可选 是否积分
         /// </summary>
@@ -127,7 +127,7 @@ namespace Frame
             {
                 _dtServerSetting = base_db.dbFunction.GetDataTable("select 设置名称, 设置值 from 系统设置");
                 is_启用条码包含功能 = GetServerSetting("启用条码包含功能", bool.FalseString) == bool.TrueString;
-                is_售价方案 = GetServerSetting("售价方案", "");
+                is_售价方案 = GetServerSetting("售价方案", ((int)Type_售价方案.普通售价方案).ToString());
                 is_启用顾客积分自定义 = GetServerSetting("启用顾客积分自定义", bool.FalseString) == bool.TrueString;
                 is启用条码部分匹配 = GetServerSetting("启用条码部分匹配", bool.FalseString) == bool.TrueString;
                 is_连锁模式 = GetServerSetting("连锁模式", bool.FalseString) == bool.TrueString;
@@ -194,6 +194,37 @@ namespace Frame
         /// 宿主程序登录的操作员
         /// </summary>
         public static string sNowOperatorName = "";
+        #endregion
+
+        #region 商品组（issue 21）
+        /// <summary>
+        /// 宿主窗口上 库存、现金、应收、应付 四个模块的按钮（Frm_ActionForm 的动作以它们为起止点）
+        /// </summary>
+        public static System.Windows.Forms.Control Ctrl_库存;
+        public static System.Windows.Forms.Control Ctrl_现金;
+        public static System.Windows.Forms.Control Ctrl_应收;
+        public static System.Windows.Forms.Control Ctrl_应付;
+        /// <summary>
+        /// 连锁模式下本单位限定的仓库ID；0 = 不限
+        /// </summary>
+        public static int LimitLibID = 0;
+        /// <summary>
+        /// 选择商品的方式，Type_商品选择方式 的名称；选择商品窗口关闭时写入
+        /// </summary>
+        public static string type_商品选择模式 = Type_商品选择方式.按编码.ToString();
+        public static en_软件版本 en_版本名称 = en_软件版本.专业版;
+        public static string Is_启用副单位 = "否";
+        public static bool is_显示虚拟库存 = false;
+        public static bool Is_启用有效期 = false;
+        public static int i商品近效期天数 = 30;
+        public static string str_售价取整单位 = "小数点后两位";
+        public static string str_售价进位规则 = "四舍五入";
+        public static string type_入库价格输入 = "";
+        public static bool Is_入库窗口禁止修改成本价 = false;
+        /// <summary>
+        /// 宿主程序交给本库的调用：共用的选择商品窗口等
+        /// </summary>
+        public static IInteraction IInteraction;
         #endregion
     }
 }

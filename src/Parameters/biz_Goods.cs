@@ -70,5 +70,39 @@ namespace Parameters
                 return false;
             }
         }
+
+        /// <summary>
+        /// 新增商品，新的商品ID写回 o 和 int_商品ID
+        /// </summary>
+        public static bool Add(o_Goods o, ref int int_商品ID)
+        {
+            try
+            {
+                int_商品ID = db_Mapper.Insert(db_Goods.tableName, db_Goods.keyName, o);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                base_db.dbFunction.sErrMsg = ex.Message;
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// 按商品ID改商品；strType 说明改的是哪些内容
+        /// </summary>
+        public static bool Update(o_Goods o, string strType)
+        {
+            try
+            {
+                return db_Mapper.Update(db_Goods.tableName, db_Goods.keyName, o) > 0;
+            }
+            catch (Exception ex)
+            {
+                base_db.dbFunction.sErrMsg = ex.Message;
+                return false;
+            }
+        }
+
     }
 }

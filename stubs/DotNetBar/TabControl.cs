@@ -1,5 +1,6 @@
 // Stand-in for DevComponents DotNetBar's TabControl: derives from the WinForms TabControl; each
 // TabControlPanel is a tab page, and a TabItem names the page it is attached to and gives it its text.
+// SelectedTab is the TabItem of the selected page; SelectedTabChanged tells the tab before and after.
 using System.Drawing;
 
 namespace DevComponents.DotNetBar
@@ -11,6 +12,9 @@ namespace DevComponents.DotNetBar
         public Font SelectedTabFont { get; set; }
         public eTabStripStyle Style { get; set; }
         public eTabLayoutType TabLayoutType { get; set; }
+        public event TabStrip.SelectedTabChangedEventHandler SelectedTabChanged;
+
+        private TabItem _selected;
 
         public TabControl()
         {
@@ -21,6 +25,26 @@ namespace DevComponents.DotNetBar
         {
             get { return SelectedIndex; }
             set { SelectedIndex = value; }
+        }
+
+        public new TabItem SelectedTab
+        {
+            get { return Tabs.Find(t => t.AttachedControl == SelectedTab页); }
+            set { SelectedTab页 = value == null ? null : value.AttachedControl as System.Windows.Forms.TabPage; }
+        }
+
+        private System.Windows.Forms.TabPage SelectedTab页
+        {
+            get { return base.SelectedTab; }
+            set { base.SelectedTab = value; }
+        }
+
+        protected override void OnSelectedIndexChanged(System.EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            TabItem old = _selected;
+            _selected = SelectedTab;
+            SelectedTabChanged?.Invoke(this, new TabStripTabChangedEventArgs(old, _selected));
         }
     }
 }

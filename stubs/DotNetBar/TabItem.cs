@@ -10,6 +10,7 @@ namespace DevComponents.DotNetBar
         private string _text = "";
         public string Name { get; set; } = "";
         public Control AttachedControl { get; set; }
+        public bool Visible { get; set; } = true;
 
         public TabItem()
         {

@@ -1,14 +1,24 @@
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
 namespace Frame.MyControls
 {
     /// <summary>
-    /// 带下划线的只读文字：显示 Text，下边画一条 LineColor 的线
+    /// 带下划线的标签：显示只读的值，底边画一条 LineColor 的线
     /// </summary>
-    public class LableLine : Label
+    public class LableLine : DevComponents.DotNetBar.LabelX
     {
         public Color LineColor { get; set; } = Color.Gray;
+
+        public LableLine()
+        {
+        }
+
+        public LableLine(IContainer container)
+        {
+            container.Add(this);
+        }
 
         protected override void OnPaint(PaintEventArgs e)
         {
