@@ -15,6 +15,7 @@ namespace DevComponents.DotNetBar.Controls
     public class ComboBoxEx : ComboBox
     {
         public DevComponents.DotNetBar.eDotNetBarStyle Style { get; set; }
+        public bool FocusHighlightEnabled { get; set; }
 
         /// <summary>
         /// Owner-drawn items are drawn as DotNetBar draws them: a ComboItem's image, then the item's text.

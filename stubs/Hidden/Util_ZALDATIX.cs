@@ -1,0 +1,8 @@
+// Stand-in for the obfuscator's runtime namespace Util_ZALDATIX, which is not here. FrmD_InputCustomer.6
+// imports it and uses none of its types, so it holds one empty internal type that only makes it exist.
+namespace Util_ZALDATIX
+{
+    internal static class Util
+    {
+    }
+}
