@@ -383,3 +383,6 @@ insert into Piao_In (票类型, 供应商ID, 金额, 欠款) values ('采购', 1
 insert into Piao_In_Detail (票ID, 商品ID, 库存ID, 数量, 金额) values (1, 1, 1, 30, 36);
 insert into Piao_Out (顾客ID, 金额, 欠款) values (1, 24, 20), (1, 0, 0);
 insert into Piao_Out_Detail (票ID, 商品ID, 库存ID, 数量, 金额) values (1, 1, 2, 12, 24);
+
+-- issue 24: 拆分（FrmD_拆分）不拆启用了保内免费维修的序列号管理的商品
+alter table 商品 add column if not exists is_用序列号_报修_保修_销售出去_保内免费保修 int not null default 0;

@@ -35,12 +35,12 @@ namespace Common
             }
 
             s = "";
-            if (lb_规格_当前商品.Text.Trim().ToUpper() == lb_规格_下级商品.Text.Trim().ToUpper()
-                && lb_规格_下级商品.Text.Trim() != "")
+            if (lb_规格_当前商品.Text.Trim().ToUpper() != lb_规格_下级商品.Text.Trim().ToUpper()
+                && lb_规格_下级商品.Text.Trim() == "")
             {
                 s += "\r\n下级规格为空！";
             }
-            if (lb_单位_当前商品.Text.Trim().ToUpper() == lb_单位_下级商品.Text.Trim().ToUpper()
+            if (lb_单位_当前商品.Text.Trim().ToUpper() != lb_单位_下级商品.Text.Trim().ToUpper()
                 && lb_单位_下级商品.Text.Trim() != "")
             {
                 s += "\r\n单位名称不相同。";
@@ -59,12 +59,12 @@ namespace Common
             {
                 return true;
             }
-            if (o_选中.规格.ToUpper() == lb_规格_下级商品.Text.Trim().ToUpper()
-                && lb_规格_下级商品.Text.Trim() != "")
+            if (o_选中.规格.ToUpper() != lb_规格_下级商品.Text.Trim().ToUpper()
+                && lb_规格_下级商品.Text.Trim() == "")
             {
                 s += "\r\n下级规格为空！";
             }
-            if (o_选中.单位.ToUpper() == lb_单位_下级商品.Text.Trim().ToUpper()
+            if (o_选中.单位.ToUpper() != lb_单位_下级商品.Text.Trim().ToUpper()
                 && lb_单位_下级商品.Text.Trim() != "")
             {
                 s += "\r\n单位名称不相同。";

@@ -233,7 +233,7 @@ namespace Common
             // merge quantity against this text.
             decimal deci_库存数量 = new db_NowLib().SelectByID_库存数量(_oGoods_当前商品.商品ID, int_仓库ID);
 
-            txt_数量_当前商品.Text = deci_库存数量.ToString("0.##");
+            txt_数量_当前商品.Text = deci_库存数量.ToString("0.####");
 
         }
         private void txt_规格_上级商品_TextChanged(object sender, EventArgs e)

@@ -265,14 +265,13 @@ namespace Common
             if (os == null)
             {
                 os = new Parameters.o_Goods();
-                // Price split mode and the flag are copied from the current product so both units
-                // follow the same rules.
+                // The split decimals are copied from the current product so both units follow the
+                // same rules.
                 os.品名 = _oGoods_当前商品.品名;
                 os.单位 = cb_单位_下级商品.Text;//单位
                 os.规格 = txt_规格_下级商品.Text;//规格
                 os.零售价 = DataType.decimal_from_obj(txt_售价_下级商品.Text);//售价
                 os.拆分小数位 = _oGoods_当前商品.拆分小数位;
-                os.零售价 = _oGoods_当前商品.零售价;
                 // The new product has the same CommonName as the current one, so its pinyin code
                 // is built from that name and stored in upper case.
                 string py = Frame.My_数据转换.ShuRuMa(_oGoods_当前商品.品名);

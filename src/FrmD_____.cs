@@ -46,7 +46,7 @@ namespace Common
             int libId = Convert.ToInt32(cb_仓库_当前商品.SelectedValue);
             db_NowLib dbnowLib = new db_NowLib();
             decimal nowLibNum = dbnowLib.SelectByID_库存数量(_oGoods_当前商品.商品ID, libId);
-            txt_数量_当前商品.Text = nowLibNum.ToString("0.##");
+            txt_数量_当前商品.Text = nowLibNum.ToString("0.####");
 
             Parameters.o_Goods[] os = CommonBiz.Get_同名商品(_oGoods_当前商品.品名, _oGoods_当前商品.商品ID);
             cb_选择上级商品.DataSource = os;
@@ -144,9 +144,9 @@ namespace Common
             // An empty merge quantity counts as 0.
             c_要拆分数量 = DataType.decimal_from_obj(txt_合并数量.Text.Trim());
             // Merged quantity is the small-unit quantity divided by the ratio, so 25 at ratio 12
-            // shows as "2.08".
+            // shows as "2.0833", to the four places the stock keeps.
             d_拆分后数量 = c_要拆分数量 / c_拆分比例;
-            txt_合并后数量.Text = d_拆分后数量.ToString("0.##");
+            txt_合并后数量.Text = d_拆分后数量.ToString("0.####");
         }
 
 
