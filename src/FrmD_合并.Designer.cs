@@ -116,7 +116,7 @@ namespace Common
             this.lb_品名_当前商品.Size = new System.Drawing.Size(150, 14);
             this.lb_品名_当前商品.TabIndex = 2;
             this.lb_品名_当前商品.Text = "lb_品名_当前商品";
-            this.lb_品名_当前商品.AutoSize = false;
+            this.lb_品名_当前商品.AutoSize = true;
             // 
             // label_规格
             // 
@@ -126,6 +126,7 @@ namespace Common
             this.label_规格.Size = new System.Drawing.Size(35, 14);
             this.label_规格.TabIndex = 3;
             this.label_规格.Text = "规格";
+            this.label_规格.AutoSize = true;
             // 
             // lb_规格_当前商品
             // 
@@ -144,6 +145,7 @@ namespace Common
             this.label_单位.Size = new System.Drawing.Size(35, 14);
             this.label_单位.TabIndex = 5;
             this.label_单位.Text = "单位";
+            this.label_单位.AutoSize = true;
             // 
             // lb_单位_当前商品
             // 
@@ -162,6 +164,7 @@ namespace Common
             this.label_售价.Size = new System.Drawing.Size(35, 14);
             this.label_售价.TabIndex = 7;
             this.label_售价.Text = "售价";
+            this.label_售价.AutoSize = true;
             // 
             // lb_售价_当前商品
             // 
@@ -180,6 +183,7 @@ namespace Common
             this.label_仓库.Size = new System.Drawing.Size(35, 14);
             this.label_仓库.TabIndex = 9;
             this.label_仓库.Text = "仓库";
+            this.label_仓库.AutoSize = true;
             // 
             // txt_仓库_当前商品
             // 
@@ -209,6 +213,7 @@ namespace Common
             this.label_数量.Size = new System.Drawing.Size(35, 14);
             this.label_数量.TabIndex = 12;
             this.label_数量.Text = "数量";
+            this.label_数量.AutoSize = true;
             // 
             // txt_数量_当前商品
             // 
@@ -236,6 +241,7 @@ namespace Common
             this.lb_说明_选择上级商品.Size = new System.Drawing.Size(150, 12);
             this.lb_说明_选择上级商品.TabIndex = 15;
             this.lb_说明_选择上级商品.Text = "选择要合并成的商品";
+            this.lb_说明_选择上级商品.AutoSize = true;
             // 
             // cb_选择上级商品
             // 
@@ -255,6 +261,7 @@ namespace Common
             this.label_上级规格.Size = new System.Drawing.Size(35, 14);
             this.label_上级规格.TabIndex = 17;
             this.label_上级规格.Text = "规格";
+            this.label_上级规格.AutoSize = true;
             // 
             // lb_规格_上级商品
             // 
@@ -283,6 +290,7 @@ namespace Common
             this.label_上级单位.Size = new System.Drawing.Size(35, 14);
             this.label_上级单位.TabIndex = 20;
             this.label_上级单位.Text = "单位";
+            this.label_上级单位.AutoSize = true;
             // 
             // lb_单位_上级商品
             // 
@@ -321,6 +329,7 @@ namespace Common
             this.label_上级售价.Size = new System.Drawing.Size(35, 14);
             this.label_上级售价.TabIndex = 24;
             this.label_上级售价.Text = "售价";
+            this.label_上级售价.AutoSize = true;
             // 
             // lb_售价_上级商品
             // 
@@ -349,6 +358,7 @@ namespace Common
             this.lb_换算说明_上级商品.Size = new System.Drawing.Size(230, 14);
             this.lb_换算说明_上级商品.TabIndex = 27;
             this.lb_换算说明_上级商品.Text = "lb_换算说明_上级商品";
+            this.lb_换算说明_上级商品.AutoSize = true;
             // 
             // lb_拆分比例
             // 
@@ -378,6 +388,7 @@ namespace Common
             this.lb_当前商品_单位.Size = new System.Drawing.Size(50, 14);
             this.lb_当前商品_单位.TabIndex = 30;
             this.lb_当前商品_单位.Text = "";
+            this.lb_当前商品_单位.AutoSize = true;
             // 
             // label_合并数量
             // 
@@ -387,6 +398,7 @@ namespace Common
             this.label_合并数量.Size = new System.Drawing.Size(70, 14);
             this.label_合并数量.TabIndex = 31;
             this.label_合并数量.Text = "合并数量";
+            this.label_合并数量.AutoSize = true;
             // 
             // txt_合并数量
             // 
@@ -407,6 +419,7 @@ namespace Common
             this.label_合并后数量.Size = new System.Drawing.Size(70, 14);
             this.label_合并后数量.TabIndex = 33;
             this.label_合并后数量.Text = "合并后数量";
+            this.label_合并后数量.AutoSize = true;
             // 
             // txt_合并后数量
             // 
@@ -420,6 +433,7 @@ namespace Common
             // btn_编辑上级商品
             // 
             this.panel_Top.Controls.Add(this.btn_编辑上级商品);
+            this.panel_Top.Controls.SetChildIndex(this.btn_编辑上级商品, 0);
             this.btn_编辑上级商品.Location = new System.Drawing.Point(4, 2);
             this.btn_编辑上级商品.Name = "btn_编辑上级商品";
             this.btn_编辑上级商品.Size = new System.Drawing.Size(82, 35);
