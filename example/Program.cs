@@ -475,6 +475,46 @@ namespace Example
                     Console.WriteLine(frm._oNowLib == null ? "库存 无" : "库存 " + frm._oNowLib.库存ID + " 仓库" + frm._oNowLib.仓库ID + " 数量" + frm._oNowLib.数量 + " 批号" + frm._oNowLib.批号);
                 }
             },
+            ["FrmD_InputGoods"] = a =>
+            {
+                // 新增 / 修改 NAME，如 FrmD_SelectGoodsX 的菜单打开它；确定后打印商品、它的图片和拆分比例
+                FrmD_InputGoods frm = new FrmD_InputGoods();
+                frm._strOperatorType = Arg(a, 0, "新增");
+                Parameters.o_Goods g = Parameters.biz_Goods.Get_o("品名=@品名", "@品名", Arg(a, 1, ""));
+                if (g != null)
+                {
+                    frm._oGoods = Parameters.db_Goods.GetModel(g.商品ID.ToString());
+                    frm._GoodsTypeNumber = g.分类编号;
+                    frm._GoodsTypeName = Parameters.biz_GoodsType.Query_oByCond("分类编号=@分类编号", "@分类编号", g.分类编号)?.名称;
+                }
+                Console.WriteLine(frm.ShowDialog());
+                if (frm.DialogResult == DialogResult.OK)
+                {
+                    int id = frm._oGoods.商品ID;
+                    Parameters.os_Picture pic = Parameters.biz_Picture.Query_osByGroupAndName("商品", id.ToString());
+                    Console.WriteLine("商品 " + id + " " + frm._oGoods.品名 + " 图片 " + (pic == null ? "无" : pic.objs[0].图片.Width + "x" + pic.objs[0].图片.Height));
+                    foreach (DataRow r in base_db.dbFunction.GetDataTable("select 上级ID, a.单位, 拆分比例, 下级ID, b.单位 from 商品比例 join 商品 a on a.商品ID = 上级ID join 商品 b on b.商品ID = 下级ID where 上级ID=@id or 下级ID=@id", "@id", id).Rows)
+                    {
+                        Console.WriteLine("1" + r[1] + "(" + r[0] + ") = " + r[2] + r[4] + "(" + r[3] + ")");
+                    }
+                }
+            },
+            ["FrmD_商品图片"] = a =>
+            {
+                // 选择商品窗口拥有的浮动图片窗口，这里由一个宿主窗口拥有；按宿主的类型名在注册表中记大小、位置和透明度
+                Form host = new Form { Text = "宿主", ClientSize = new System.Drawing.Size(200, 60) };
+                FrmD_商品图片 frm = new FrmD_商品图片();
+                frm._groupName = host.GetType().FullName;
+                host.AddOwnedForm(frm);
+                Parameters.o_Goods g = Parameters.biz_Goods.Get_o("品名=@品名", "@品名", Arg(a, 0, ""));
+                frm.Show_图片(g == null ? "" : g.商品ID.ToString());
+                frm.TopMost = true;
+                host.Shown += (s, e) => frm.Show();
+                Application.Run(host);
+                Console.WriteLine("大小 " + CommonX.LoadReg(frm._groupName, "商品图片_大小", "商品图片_Width", 0) + "x" + CommonX.LoadReg(frm._groupName, "商品图片_大小", "商品图片_Height", 0)
+                    + " 位置 " + CommonX.LoadReg(frm._groupName, "商品图片_位置", "商品图片_X", 0) + "," + CommonX.LoadReg(frm._groupName, "商品图片_位置", "商品图片_Y", 0)
+                    + " 透明度 " + CommonX.LoadReg(frm._groupName, "商品图片_透明度", "商品图片_Opacity", 0));
+            },
         };
 
         /// <summary>

@@ -356,7 +356,7 @@ namespace Common
                 imgLoad = Image.FromFile(fn);
 
                 //文件名
-                _sPicType = od_file_dlg.FileName.Substring(od_file_dlg.FileName.Length - 3).ToUpper();
+                _sPicType = Path.GetExtension(fn).TrimStart('.').ToUpper();
 
                 //大小
                 imgLoad = Lib.ScaleImage(imgLoad, 640);

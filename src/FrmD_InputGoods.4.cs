@@ -76,8 +76,7 @@ namespace Common
                         Frame.clsMessageBoxEx.ShowInfo("数据库里没有该商品的图片。");
                         return;
                     }
-                    // The first field of the picture row is the key passed to the delete call; if
-                    // it is not numeric, Convert throws here.
+                    // The picture row's own key is passed to the delete call.
                     int _pictime = os.objs[0].图片ID;
                     // The image box and flags are cleared only after the database delete succeeds,
                     // so a failed delete leaves the picture shown and the mode unchanged.
@@ -154,6 +153,8 @@ namespace Common
                 {
                     //广播显示信息on 2014 05 14.
                     refresh_多单位分页_商品信息显示();
+                    // The stored links are shown the first time the tab is opened.
+                    if (!this._is_切换过_多单位分页) Init_多单位分页显示(_oGoods);
 
                     // Marks that the multi-unit tab was opened with valid name and category.
                     this._is_切换过_多单位分页 = true;

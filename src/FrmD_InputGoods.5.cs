@@ -14,22 +14,22 @@ namespace Common
         private  void Init_多单位分页显示(o_Goods oGoods)
         {
             #region 初始化
-            // Only 进货, 销售 and 退货 show the multi-unit page; any other operation type leaves it
+            // Only 新增 and 修改 show the multi-unit page; any other operation type leaves it
             // uninitialised.
-            if ((_strOperatorType != "进货") && (_strOperatorType != "销售") && (_strOperatorType != "退货"))
+            if ((_strOperatorType != "新增") && (_strOperatorType != "修改"))
             {
                 return;
             }
-            // The flag stays set while the lists and fields are filled, so change handlers can
-            // tell loading apart from user edits; the early null return below leaves it set.
-            _is_正在初始化多单位显示 = true;
             refresh_多单位分页_商品信息显示();
             if (oGoods == null)
             {
                 return;
             }
+            // The flag stays set while the lists and fields are filled, so change handlers can
+            // tell loading apart from user edits.
+            _is_正在初始化多单位显示 = true;
             //根据传递进来的商品信息，查询是否有关联的还原品信息
-            _oGoodsBili_上级 = biz_GoodsBili.Query_oByCond("下级ID=" + _oGoods.商品ID);
+            _oGoodsBili_上级 = biz_GoodsBili.Query_oByCond("下级ID=" + oGoods.商品ID);
             if (_oGoodsBili_上级 != null)
             {
                 chk_设置上级商品.Checked = true;
@@ -136,7 +136,7 @@ namespace Common
                             // The link is allowed only when the parent's child is the current
                             // goods item, so one parent item can never be split into two different
                             // child items.
-                            if (oGoodsBili.下级ID != _oGoods.商品ID)
+                            if (oGoodsBili.下级ID != _oGoods?.商品ID)
                             {
                                 MessageBox.Show("这个上级商品已经关联了下级品名，板材切割只能双向设置，尝试交换品名配置吧！");
                                 tabControl1.SelectedTab = tabItem_设置多单位;
@@ -181,7 +181,7 @@ namespace Common
                         {
                             // This mirrors the parent check: a child may keep only the link whose
                             // parent is the current goods item.
-                            if (oGoodsBili.上级ID != _oGoods.商品ID)
+                            if (oGoodsBili.上级ID != _oGoods?.商品ID)
                             {
                                 MessageBox.Show("这个下级商品已经关联了上级品名，尝试交换品名配置吧！");
                                 tabControl1.SelectedTab = tabItem_设置多单位;
@@ -206,11 +206,11 @@ namespace Common
         /// </summary>
         private bool save_多单位设置(int int_商品ID, string str_品名)
         {
-            // A box that was unticked while a stored link still exists stops the save and shows
-            // the linked ID; a stored row whose 商品名1 equals 商品名2 is let through.
+            // A box that was unticked while a stored link still exists deletes that link; a failed
+            // delete stops the save and shows the linked ID.
             if (chk_设置上级商品.Checked == false && _oGoodsBili_上级 != null)
             {
-                if (_oGoodsBili_上级.上级ID.ToString() != _oGoodsBili_上级.下级ID.ToString())
+                if (!biz_GoodsBili.Delete(_oGoodsBili_上级.上级ID.ToString(), _oGoodsBili_上级.下级ID.ToString()))
                 {
                     MessageBox.Show("选择的上级品名ID：" + _oGoodsBili_上级.上级ID.ToString());
                     return false;
@@ -219,9 +219,9 @@ namespace Common
             // 保存下级商品设置信息
             if (chk_设置下级商品.Checked == false && _oGoodsBili_下级 != null)
             {
-                if (_oGoodsBili_下级.上级ID.ToString() != _oGoodsBili_下级.下级ID.ToString())
+                if (!biz_GoodsBili.Delete(_oGoodsBili_下级.上级ID.ToString(), _oGoodsBili_下级.下级ID.ToString()))
                 {
-                    MessageBox.Show("选择的下级品名ID：" + _oGoodsBili_下级.上级ID.ToString());
+                    MessageBox.Show("选择的下级品名ID：" + _oGoodsBili_下级.下级ID.ToString());
                     return false;
                 }
             }

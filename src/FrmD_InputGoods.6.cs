@@ -105,7 +105,7 @@ namespace Common
                 // current product's name and category plus the upper-unit fields; the sale price
                 // must parse as a double or Convert throws.
                 oGoods_上级 = new o_Goods();
-                oGoods_上级.商品ID = _oGoods.商品ID;
+                oGoods_上级.分类编号 = _oGoods.分类编号;
                 oGoods_上级.品名 = _oGoods.品名;
                 oGoods_上级.单位 = cb_单位_上级商品.Text;
                 oGoods_上级.规格 = txt_规格_上级商品.Text;
@@ -128,18 +128,19 @@ namespace Common
                 }
             }
 
-            // A link with the current product as the lower side is looked up only to run the check
-            // below; the result is then replaced by a new record on the next line.
+            // A link with the current product as the lower side is checked, then deleted: the new
+            // record built on the next line replaces it.
             _oGoodsBili_上级 = biz_GoodsBili.Query_oByCond(" 下级ID=" + _oGoods.商品ID);
             if (_oGoodsBili_上级 != null)
             {
-                int_商品品项ID_上级 = _oGoodsBili_上级.比例ID;
+                int_商品品项ID_上级 = _oGoodsBili_上级.下级ID;
                 // 商品重名检查
-                if (!string.Equals(int_商品品项ID_上级.ToString(), _oGoodsBili_上级.上级ID.ToString()))
+                if (string.Equals(int_商品品项ID_上级.ToString(), _oGoodsBili_上级.上级ID.ToString()))
                 {
                     Frame.clsMessageBoxEx.ShowWarning("直接上级不能是当前商品!");
                     return false;
                 }
+                biz_GoodsBili.Delete("比例ID=" + _oGoodsBili_上级.比例ID);
             }
             // A fresh record is always built, so Add gets an object with no ID from the earlier
             // lookup.
@@ -174,7 +175,7 @@ namespace Common
             if (oGoods_下级 == null)
             {
                 oGoods_下级 = new o_Goods();
-                oGoods_下级.商品ID = _oGoods.商品ID;
+                oGoods_下级.分类编号 = _oGoods.分类编号;
                 oGoods_下级.品名 = _oGoods.品名;
                 oGoods_下级.拆分小数位 = _oGoods.拆分小数位;
                 oGoods_下级.单位 = cb_单位_下级商品.Text;
@@ -199,12 +200,13 @@ namespace Common
             _oGoodsBili_下级 = biz_GoodsBili.Query_oByCond(" 上级ID=" + _oGoods.商品ID);
             if (_oGoodsBili_下级 != null)
             {
-                int_商品品项ID_下级 = _oGoodsBili_下级.比例ID;
-                if (!string.Equals(int_商品品项ID_下级.ToString(), _oGoodsBili_下级.上级ID.ToString()))
+                int_商品品项ID_下级 = _oGoodsBili_下级.下级ID;
+                if (string.Equals(int_商品品项ID_下级.ToString(), _oGoodsBili_下级.上级ID.ToString()))
                 {
                     Frame.clsMessageBoxEx.ShowWarning("直接上级不能是当前商品!");
                     return false;
                 }
+                biz_GoodsBili.Delete("比例ID=" + _oGoodsBili_下级.比例ID);
             }
             _oGoodsBili_下级 = new o_GoodsBili();
 
@@ -246,8 +248,8 @@ namespace Common
             o_Goods[] ao_Goods_1 = new o_Goods[ao_Goods.Length];
             ao_Goods.CopyTo(ao_Goods_1, 0);
             this.cb_选择上级商品.DataSource = ao_Goods_1;
-            this.cb_选择上级商品.DisplayMember = "gi_uName";//设置显示名称值，输出的是o_Goods对象里的gi_uName的值
-            this.cb_选择上级商品.ValueMember = "ID";//设置绑定值，要跟o_Goods对象里的ID值一致
+            this.cb_选择上级商品.DisplayMember = "品名";//设置显示名称值，输出的是o_Goods对象里的品名的值
+            this.cb_选择上级商品.ValueMember = "商品ID";//设置绑定值，要跟o_Goods对象里的商品ID值一致
 
             // Restores the earlier choice when there was one, otherwise selects the last item;
             // with an empty list this is index -1, which clears the selection.
@@ -268,8 +270,8 @@ namespace Common
             o_Goods[] ao_Goods_1 = new o_Goods[ao_Goods.Length];
             ao_Goods.CopyTo(ao_Goods_1, 0);
             this.cb_选择下级商品.DataSource = ao_Goods_1;
-            this.cb_选择下级商品.DisplayMember = "gi_uName";
-            this.cb_选择下级商品.ValueMember = "ID";
+            this.cb_选择下级商品.DisplayMember = "品名";
+            this.cb_选择下级商品.ValueMember = "商品ID";
             if (int_selectId > 0)
             {
                 this.cb_选择下级商品.SelectedValue = int_selectId;

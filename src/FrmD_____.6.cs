@@ -46,8 +46,9 @@ namespace Common
 
         private void Refresh_图片()
         {
-            // "0" means no product is selected, and it is the value set in the constructor.
-            if (this._Current商品ID == "0")
+            // "0" (the value set in the constructor) or "" (the picker with no current row) means
+            // no product is selected.
+            if (this._Current商品ID == "0" || this._Current商品ID == "")
             {
                 this.BackgroundImage = null;
                 this.lb_无图.Visible = true;
