@@ -480,7 +480,7 @@ namespace Example
                 // 新增 / 修改 NAME，如 FrmD_SelectGoodsX 的菜单打开它；确定后打印商品、它的图片和拆分比例
                 FrmD_InputGoods frm = new FrmD_InputGoods();
                 frm._strOperatorType = Arg(a, 0, "新增");
-                Parameters.o_Goods g = Parameters.biz_Goods.Get_o("品名=@品名", "@品名", Arg(a, 1, ""));
+                Parameters.o_Goods g = Parameters.biz_Goods.Get_o("品名=@品名 order by 商品ID", "@品名", Arg(a, 1, ""));
                 if (g != null)
                 {
                     frm._oGoods = Parameters.db_Goods.GetModel(g.商品ID.ToString());
@@ -501,15 +501,18 @@ namespace Example
             },
             ["FrmD_商品图片"] = a =>
             {
-                // 选择商品窗口拥有的浮动图片窗口，这里由一个宿主窗口拥有；按宿主的类型名在注册表中记大小、位置和透明度
+                // 选择商品窗口拥有的浮动图片窗口，这里由一个宿主窗口拥有；按宿主的类型名在注册表中记大小、位置和透明度，关闭后打印它们
                 Form host = new Form { Text = "宿主", ClientSize = new System.Drawing.Size(200, 60) };
                 FrmD_商品图片 frm = new FrmD_商品图片();
                 frm._groupName = host.GetType().FullName;
                 host.AddOwnedForm(frm);
-                Parameters.o_Goods g = Parameters.biz_Goods.Get_o("品名=@品名", "@品名", Arg(a, 0, ""));
+                Parameters.o_Goods g = Parameters.biz_Goods.Get_o("品名=@品名 order by 商品ID", "@品名", Arg(a, 0, ""));
                 frm.Show_图片(g == null ? "" : g.商品ID.ToString());
                 frm.TopMost = true;
                 host.Shown += (s, e) => frm.Show();
+                // 如选择商品窗口：关闭时关掉图片窗口；图片窗口的“关闭”只是隐藏它，这里随之关闭宿主
+                host.FormClosing += (s, e) => frm.Close();
+                frm.VisibleChanged += (s, e) => { if (!frm.Visible) host.Close(); };
                 Application.Run(host);
                 Console.WriteLine("大小 " + CommonX.LoadReg(frm._groupName, "商品图片_大小", "商品图片_Width", 0) + "x" + CommonX.LoadReg(frm._groupName, "商品图片_大小", "商品图片_Height", 0)
                     + " 位置 " + CommonX.LoadReg(frm._groupName, "商品图片_位置", "商品图片_X", 0) + "," + CommonX.LoadReg(frm._groupName, "商品图片_位置", "商品图片_Y", 0)

@@ -556,35 +556,35 @@ namespace Common
             this.tabControlPanel3.Name = "tabControlPanel3";
             this.tabControl1.Controls.Add(this.tabControlPanel3);
             // btn_删除图片
-            this.btn_删除图片.Location = new System.Drawing.Point(8, 8);
-            this.btn_删除图片.Size = new System.Drawing.Size(160, 22);
+            this.btn_删除图片.Location = new System.Drawing.Point(104, 8);
+            this.btn_删除图片.Size = new System.Drawing.Size(90, 24);
             this.btn_删除图片.Name = "btn_删除图片";
-            this.btn_删除图片.Text = "btn_删除图片";
+            this.btn_删除图片.Text = "删除图片";
             this.btn_删除图片.Click += new System.EventHandler(this.btn_删除图片_Click);
             this.tabControlPanel3.Controls.Add(this.btn_删除图片);
             // btn_选择图片
-            this.btn_选择图片.Location = new System.Drawing.Point(178, 8);
-            this.btn_选择图片.Size = new System.Drawing.Size(160, 22);
+            this.btn_选择图片.Location = new System.Drawing.Point(8, 8);
+            this.btn_选择图片.Size = new System.Drawing.Size(90, 24);
             this.btn_选择图片.Name = "btn_选择图片";
-            this.btn_选择图片.Text = "btn_选择图片";
+            this.btn_选择图片.Text = "选择图片";
             this.btn_选择图片.Click += new System.EventHandler(this.btn_选择图片_Click);
             this.tabControlPanel3.Controls.Add(this.btn_选择图片);
             // pic_商品
-            this.pic_商品.Location = new System.Drawing.Point(348, 8);
+            this.pic_商品.Location = new System.Drawing.Point(8, 40);
             this.pic_商品.Size = new System.Drawing.Size(160, 22);
             this.pic_商品.Name = "pic_商品";
             this.tabControlPanel3.Controls.Add(this.pic_商品);
             // label2
-            this.label2.Location = new System.Drawing.Point(518, 8);
-            this.label2.Size = new System.Drawing.Size(160, 22);
+            this.label2.Location = new System.Drawing.Point(204, 12);
+            this.label2.Size = new System.Drawing.Size(10, 20);
             this.label2.Name = "label2";
-            this.label2.Text = "label2";
+            this.label2.Text = "";
             this.tabControlPanel3.Controls.Add(this.label2);
             // label8
-            this.label8.Location = new System.Drawing.Point(8, 36);
-            this.label8.Size = new System.Drawing.Size(160, 22);
+            this.label8.Location = new System.Drawing.Point(220, 12);
+            this.label8.Size = new System.Drawing.Size(10, 20);
             this.label8.Name = "label8";
-            this.label8.Text = "label8";
+            this.label8.Text = "";
             this.tabControlPanel3.Controls.Add(this.label8);
             // btn_生成拼音码
             this.btn_生成拼音码.Location = new System.Drawing.Point(518, 316);
@@ -651,238 +651,240 @@ namespace Common
             this.tabControlPanel4.Name = "tabControlPanel4";
             this.tabControl1.Controls.Add(this.tabControlPanel4);
             // groupPanel1
-            this.groupPanel1.Location = new System.Drawing.Point(8, 8);
-            this.groupPanel1.Size = new System.Drawing.Size(160, 22);
+            this.groupPanel1.Location = new System.Drawing.Point(8, 36);
+            this.groupPanel1.Size = new System.Drawing.Size(680, 2);
             this.groupPanel1.Name = "groupPanel1";
             this.tabControlPanel4.Controls.Add(this.groupPanel1);
             // lb_品名_当前商品
-            this.lb_品名_当前商品.Location = new System.Drawing.Point(178, 8);
-            this.lb_品名_当前商品.Size = new System.Drawing.Size(160, 22);
+            this.lb_品名_当前商品.Location = new System.Drawing.Point(72, 10);
+            this.lb_品名_当前商品.Size = new System.Drawing.Size(200, 20);
             this.lb_品名_当前商品.Name = "lb_品名_当前商品";
             this.lb_品名_当前商品.Text = "lb_品名_当前商品";
             this.tabControlPanel4.Controls.Add(this.lb_品名_当前商品);
             // label19
-            this.label19.Location = new System.Drawing.Point(348, 8);
-            this.label19.Size = new System.Drawing.Size(160, 22);
+            this.label19.Location = new System.Drawing.Point(424, 10);
+            this.label19.Size = new System.Drawing.Size(36, 20);
             this.label19.Name = "label19";
-            this.label19.Text = "label19";
+            this.label19.Text = "单位";
             this.tabControlPanel4.Controls.Add(this.label19);
             // label18
-            this.label18.Location = new System.Drawing.Point(518, 8);
-            this.label18.Size = new System.Drawing.Size(160, 22);
+            this.label18.Location = new System.Drawing.Point(280, 10);
+            this.label18.Size = new System.Drawing.Size(36, 20);
             this.label18.Name = "label18";
-            this.label18.Text = "label18";
+            this.label18.Text = "规格";
             this.tabControlPanel4.Controls.Add(this.label18);
             // label17
-            this.label17.Location = new System.Drawing.Point(8, 36);
-            this.label17.Size = new System.Drawing.Size(160, 22);
+            this.label17.Location = new System.Drawing.Point(8, 10);
+            this.label17.Size = new System.Drawing.Size(64, 20);
             this.label17.Name = "label17";
-            this.label17.Text = "label17";
+            this.label17.Text = "当前商品";
             this.tabControlPanel4.Controls.Add(this.label17);
             // lb_售价_当前商品
-            this.lb_售价_当前商品.Location = new System.Drawing.Point(178, 36);
-            this.lb_售价_当前商品.Size = new System.Drawing.Size(160, 22);
+            this.lb_售价_当前商品.Location = new System.Drawing.Point(564, 8);
+            this.lb_售价_当前商品.Size = new System.Drawing.Size(80, 22);
             this.lb_售价_当前商品.Name = "lb_售价_当前商品";
             this.tabControlPanel4.Controls.Add(this.lb_售价_当前商品);
             // lb_单位_当前商品
-            this.lb_单位_当前商品.Location = new System.Drawing.Point(348, 36);
-            this.lb_单位_当前商品.Size = new System.Drawing.Size(160, 22);
+            this.lb_单位_当前商品.Location = new System.Drawing.Point(460, 8);
+            this.lb_单位_当前商品.Size = new System.Drawing.Size(60, 22);
             this.lb_单位_当前商品.Name = "lb_单位_当前商品";
             this.tabControlPanel4.Controls.Add(this.lb_单位_当前商品);
             // lb_规格_当前商品
-            this.lb_规格_当前商品.Location = new System.Drawing.Point(518, 36);
-            this.lb_规格_当前商品.Size = new System.Drawing.Size(160, 22);
+            this.lb_规格_当前商品.Location = new System.Drawing.Point(316, 8);
+            this.lb_规格_当前商品.Size = new System.Drawing.Size(100, 22);
             this.lb_规格_当前商品.Name = "lb_规格_当前商品";
             this.tabControlPanel4.Controls.Add(this.lb_规格_当前商品);
             // lb_售价_下级商品
-            this.lb_售价_下级商品.Location = new System.Drawing.Point(8, 64);
-            this.lb_售价_下级商品.Size = new System.Drawing.Size(160, 22);
+            this.lb_售价_下级商品.Location = new System.Drawing.Point(528, 34);
+            this.lb_售价_下级商品.Size = new System.Drawing.Size(80, 22);
             this.lb_售价_下级商品.Name = "lb_售价_下级商品";
-            this.tabControlPanel4.Controls.Add(this.lb_售价_下级商品);
+            this.panel_下级商品.Controls.Add(this.lb_售价_下级商品);
             // lb_售价_上级商品
-            this.lb_售价_上级商品.Location = new System.Drawing.Point(178, 64);
-            this.lb_售价_上级商品.Size = new System.Drawing.Size(160, 22);
+            this.lb_售价_上级商品.Location = new System.Drawing.Point(528, 34);
+            this.lb_售价_上级商品.Size = new System.Drawing.Size(80, 22);
             this.lb_售价_上级商品.Name = "lb_售价_上级商品";
-            this.tabControlPanel4.Controls.Add(this.lb_售价_上级商品);
+            this.Panel_上级商品.Controls.Add(this.lb_售价_上级商品);
             // lb_单位_上级商品
-            this.lb_单位_上级商品.Location = new System.Drawing.Point(348, 64);
-            this.lb_单位_上级商品.Size = new System.Drawing.Size(160, 22);
+            this.lb_单位_上级商品.Location = new System.Drawing.Point(464, 34);
+            this.lb_单位_上级商品.Size = new System.Drawing.Size(60, 22);
             this.lb_单位_上级商品.Name = "lb_单位_上级商品";
-            this.tabControlPanel4.Controls.Add(this.lb_单位_上级商品);
+            this.Panel_上级商品.Controls.Add(this.lb_单位_上级商品);
             // lb_规格_上级商品
-            this.lb_规格_上级商品.Location = new System.Drawing.Point(518, 64);
-            this.lb_规格_上级商品.Size = new System.Drawing.Size(160, 22);
+            this.lb_规格_上级商品.Location = new System.Drawing.Point(340, 34);
+            this.lb_规格_上级商品.Size = new System.Drawing.Size(120, 22);
             this.lb_规格_上级商品.Name = "lb_规格_上级商品";
-            this.tabControlPanel4.Controls.Add(this.lb_规格_上级商品);
+            this.Panel_上级商品.Controls.Add(this.lb_规格_上级商品);
             // lb_单位_下级商品
-            this.lb_单位_下级商品.Location = new System.Drawing.Point(8, 92);
-            this.lb_单位_下级商品.Size = new System.Drawing.Size(160, 22);
+            this.lb_单位_下级商品.Location = new System.Drawing.Point(464, 34);
+            this.lb_单位_下级商品.Size = new System.Drawing.Size(60, 22);
             this.lb_单位_下级商品.Name = "lb_单位_下级商品";
-            this.tabControlPanel4.Controls.Add(this.lb_单位_下级商品);
+            this.panel_下级商品.Controls.Add(this.lb_单位_下级商品);
             // lb_规格_下级商品
-            this.lb_规格_下级商品.Location = new System.Drawing.Point(178, 92);
-            this.lb_规格_下级商品.Size = new System.Drawing.Size(160, 22);
+            this.lb_规格_下级商品.Location = new System.Drawing.Point(340, 34);
+            this.lb_规格_下级商品.Size = new System.Drawing.Size(120, 22);
             this.lb_规格_下级商品.Name = "lb_规格_下级商品";
-            this.tabControlPanel4.Controls.Add(this.lb_规格_下级商品);
+            this.panel_下级商品.Controls.Add(this.lb_规格_下级商品);
             // label24
-            this.label24.Location = new System.Drawing.Point(348, 92);
-            this.label24.Size = new System.Drawing.Size(160, 22);
+            this.label24.Location = new System.Drawing.Point(204, 36);
+            this.label24.Size = new System.Drawing.Size(36, 20);
             this.label24.Name = "label24";
-            this.label24.Text = "label24";
-            this.tabControlPanel4.Controls.Add(this.label24);
+            this.label24.Text = "售价";
+            this.Panel_上级商品.Controls.Add(this.label24);
             // label21
-            this.label21.Location = new System.Drawing.Point(518, 92);
-            this.label21.Size = new System.Drawing.Size(160, 22);
+            this.label21.Location = new System.Drawing.Point(8, 8);
+            this.label21.Size = new System.Drawing.Size(64, 20);
             this.label21.Name = "label21";
-            this.label21.Text = "label21";
-            this.tabControlPanel4.Controls.Add(this.label21);
+            this.label21.Text = "选择商品";
+            this.Panel_上级商品.Controls.Add(this.label21);
             // label23
-            this.label23.Location = new System.Drawing.Point(8, 120);
-            this.label23.Size = new System.Drawing.Size(160, 22);
+            this.label23.Location = new System.Drawing.Point(8, 36);
+            this.label23.Size = new System.Drawing.Size(64, 20);
             this.label23.Name = "label23";
-            this.label23.Text = "label23";
-            this.tabControlPanel4.Controls.Add(this.label23);
+            this.label23.Text = "规格";
+            this.Panel_上级商品.Controls.Add(this.label23);
             // label22
-            this.label22.Location = new System.Drawing.Point(178, 120);
-            this.label22.Size = new System.Drawing.Size(160, 22);
+            this.label22.Location = new System.Drawing.Point(384, 8);
+            this.label22.Size = new System.Drawing.Size(36, 20);
             this.label22.Name = "label22";
-            this.label22.Text = "label22";
-            this.tabControlPanel4.Controls.Add(this.label22);
+            this.label22.Text = "单位";
+            this.Panel_上级商品.Controls.Add(this.label22);
             // label20
-            this.label20.Location = new System.Drawing.Point(348, 120);
-            this.label20.Size = new System.Drawing.Size(160, 22);
+            this.label20.Location = new System.Drawing.Point(528, 10);
+            this.label20.Size = new System.Drawing.Size(36, 20);
             this.label20.Name = "label20";
-            this.label20.Text = "label20";
+            this.label20.Text = "售价";
             this.tabControlPanel4.Controls.Add(this.label20);
             // label15
-            this.label15.Location = new System.Drawing.Point(518, 120);
-            this.label15.Size = new System.Drawing.Size(160, 22);
+            this.label15.Location = new System.Drawing.Point(8, 36);
+            this.label15.Size = new System.Drawing.Size(64, 20);
             this.label15.Name = "label15";
-            this.label15.Text = "label15";
-            this.tabControlPanel4.Controls.Add(this.label15);
+            this.label15.Text = "规格";
+            this.panel_下级商品.Controls.Add(this.label15);
             // lb_换算说明_上级商品
-            this.lb_换算说明_上级商品.Location = new System.Drawing.Point(8, 148);
-            this.lb_换算说明_上级商品.Size = new System.Drawing.Size(160, 22);
+            this.lb_换算说明_上级商品.Location = new System.Drawing.Point(8, 66);
+            this.lb_换算说明_上级商品.Size = new System.Drawing.Size(64, 20);
             this.lb_换算说明_上级商品.Name = "lb_换算说明_上级商品";
             this.lb_换算说明_上级商品.Text = "lb_换算说明_上级商品";
-            this.tabControlPanel4.Controls.Add(this.lb_换算说明_上级商品);
+            this.Panel_上级商品.Controls.Add(this.lb_换算说明_上级商品);
             // txt_换算比例_上级商品
-            this.txt_换算比例_上级商品.Location = new System.Drawing.Point(178, 148);
-            this.txt_换算比例_上级商品.Size = new System.Drawing.Size(160, 22);
+            this.txt_换算比例_上级商品.Location = new System.Drawing.Point(72, 64);
+            this.txt_换算比例_上级商品.Size = new System.Drawing.Size(80, 22);
             this.txt_换算比例_上级商品.Name = "txt_换算比例_上级商品";
-            this.tabControlPanel4.Controls.Add(this.txt_换算比例_上级商品);
+            this.Panel_上级商品.Controls.Add(this.txt_换算比例_上级商品);
             // txt_单位2_当前商品
-            this.txt_单位2_当前商品.Location = new System.Drawing.Point(348, 148);
-            this.txt_单位2_当前商品.Size = new System.Drawing.Size(160, 22);
+            this.txt_单位2_当前商品.Location = new System.Drawing.Point(156, 66);
+            this.txt_单位2_当前商品.Size = new System.Drawing.Size(60, 20);
             this.txt_单位2_当前商品.Name = "txt_单位2_当前商品";
             this.txt_单位2_当前商品.Text = "txt_单位2_当前商品";
-            this.tabControlPanel4.Controls.Add(this.txt_单位2_当前商品);
+            this.Panel_上级商品.Controls.Add(this.txt_单位2_当前商品);
             // txt_换算比例_下级商品
-            this.txt_换算比例_下级商品.Location = new System.Drawing.Point(518, 148);
-            this.txt_换算比例_下级商品.Size = new System.Drawing.Size(160, 22);
+            this.txt_换算比例_下级商品.Location = new System.Drawing.Point(72, 64);
+            this.txt_换算比例_下级商品.Size = new System.Drawing.Size(80, 22);
             this.txt_换算比例_下级商品.Name = "txt_换算比例_下级商品";
-            this.tabControlPanel4.Controls.Add(this.txt_换算比例_下级商品);
+            this.panel_下级商品.Controls.Add(this.txt_换算比例_下级商品);
             // lb_单位2_下级商品
-            this.lb_单位2_下级商品.Location = new System.Drawing.Point(8, 176);
-            this.lb_单位2_下级商品.Size = new System.Drawing.Size(160, 22);
+            this.lb_单位2_下级商品.Location = new System.Drawing.Point(156, 66);
+            this.lb_单位2_下级商品.Size = new System.Drawing.Size(60, 20);
             this.lb_单位2_下级商品.Name = "lb_单位2_下级商品";
             this.lb_单位2_下级商品.Text = "lb_单位2_下级商品";
-            this.tabControlPanel4.Controls.Add(this.lb_单位2_下级商品);
+            this.panel_下级商品.Controls.Add(this.lb_单位2_下级商品);
             // lb_换算说明_下级商品
-            this.lb_换算说明_下级商品.Location = new System.Drawing.Point(178, 176);
-            this.lb_换算说明_下级商品.Size = new System.Drawing.Size(160, 22);
+            this.lb_换算说明_下级商品.Location = new System.Drawing.Point(8, 66);
+            this.lb_换算说明_下级商品.Size = new System.Drawing.Size(64, 20);
             this.lb_换算说明_下级商品.Name = "lb_换算说明_下级商品";
             this.lb_换算说明_下级商品.Text = "lb_换算说明_下级商品";
-            this.tabControlPanel4.Controls.Add(this.lb_换算说明_下级商品);
+            this.panel_下级商品.Controls.Add(this.lb_换算说明_下级商品);
             // txt_规格_上级商品
-            this.txt_规格_上级商品.Location = new System.Drawing.Point(348, 176);
-            this.txt_规格_上级商品.Size = new System.Drawing.Size(160, 22);
+            this.txt_规格_上级商品.Location = new System.Drawing.Point(72, 34);
+            this.txt_规格_上级商品.Size = new System.Drawing.Size(120, 22);
             this.txt_规格_上级商品.Name = "txt_规格_上级商品";
             this.txt_规格_上级商品.TextChanged += new System.EventHandler(this.txt_规格_上级商品_TextChanged);
-            this.tabControlPanel4.Controls.Add(this.txt_规格_上级商品);
+            this.Panel_上级商品.Controls.Add(this.txt_规格_上级商品);
             // txt_售价_上级商品
-            this.txt_售价_上级商品.Location = new System.Drawing.Point(518, 176);
-            this.txt_售价_上级商品.Size = new System.Drawing.Size(160, 22);
+            this.txt_售价_上级商品.Location = new System.Drawing.Point(240, 34);
+            this.txt_售价_上级商品.Size = new System.Drawing.Size(80, 22);
             this.txt_售价_上级商品.Name = "txt_售价_上级商品";
-            this.tabControlPanel4.Controls.Add(this.txt_售价_上级商品);
+            this.Panel_上级商品.Controls.Add(this.txt_售价_上级商品);
             // txt_售价_下级商品
-            this.txt_售价_下级商品.Location = new System.Drawing.Point(8, 204);
-            this.txt_售价_下级商品.Size = new System.Drawing.Size(160, 22);
+            this.txt_售价_下级商品.Location = new System.Drawing.Point(240, 34);
+            this.txt_售价_下级商品.Size = new System.Drawing.Size(80, 22);
             this.txt_售价_下级商品.Name = "txt_售价_下级商品";
-            this.tabControlPanel4.Controls.Add(this.txt_售价_下级商品);
+            this.panel_下级商品.Controls.Add(this.txt_售价_下级商品);
             // txt_规格_下级商品
-            this.txt_规格_下级商品.Location = new System.Drawing.Point(178, 204);
-            this.txt_规格_下级商品.Size = new System.Drawing.Size(160, 22);
+            this.txt_规格_下级商品.Location = new System.Drawing.Point(72, 34);
+            this.txt_规格_下级商品.Size = new System.Drawing.Size(120, 22);
             this.txt_规格_下级商品.Name = "txt_规格_下级商品";
             this.txt_规格_下级商品.TextChanged += new System.EventHandler(this.txt_规格_下级商品_TextChanged);
-            this.tabControlPanel4.Controls.Add(this.txt_规格_下级商品);
+            this.panel_下级商品.Controls.Add(this.txt_规格_下级商品);
             // cb_单位_上级商品
-            this.cb_单位_上级商品.Location = new System.Drawing.Point(348, 204);
-            this.cb_单位_上级商品.Size = new System.Drawing.Size(160, 22);
+            this.cb_单位_上级商品.Location = new System.Drawing.Point(420, 6);
+            this.cb_单位_上级商品.Size = new System.Drawing.Size(80, 22);
             this.cb_单位_上级商品.Name = "cb_单位_上级商品";
             this.cb_单位_上级商品.TextChanged += new System.EventHandler(this.cb_单位_上级商品_TextChanged);
             this.cb_单位_上级商品.SelectedIndexChanged += new System.EventHandler(this.cb_单位_上级商品_SelectedIndexChanged);
-            this.tabControlPanel4.Controls.Add(this.cb_单位_上级商品);
+            this.Panel_上级商品.Controls.Add(this.cb_单位_上级商品);
             // btn_编辑单位_上级商品
-            this.btn_编辑单位_上级商品.Location = new System.Drawing.Point(518, 204);
-            this.btn_编辑单位_上级商品.Size = new System.Drawing.Size(160, 22);
+            this.btn_编辑单位_上级商品.Location = new System.Drawing.Point(504, 6);
+            this.btn_编辑单位_上级商品.Size = new System.Drawing.Size(28, 22);
             this.btn_编辑单位_上级商品.Name = "btn_编辑单位_上级商品";
-            this.tabControlPanel4.Controls.Add(this.btn_编辑单位_上级商品);
+            this.Panel_上级商品.Controls.Add(this.btn_编辑单位_上级商品);
             // btn_编辑单位_下级商品
-            this.btn_编辑单位_下级商品.Location = new System.Drawing.Point(8, 232);
-            this.btn_编辑单位_下级商品.Size = new System.Drawing.Size(160, 22);
+            this.btn_编辑单位_下级商品.Location = new System.Drawing.Point(504, 6);
+            this.btn_编辑单位_下级商品.Size = new System.Drawing.Size(28, 22);
             this.btn_编辑单位_下级商品.Name = "btn_编辑单位_下级商品";
-            this.tabControlPanel4.Controls.Add(this.btn_编辑单位_下级商品);
+            this.panel_下级商品.Controls.Add(this.btn_编辑单位_下级商品);
             // cb_单位_下级商品
-            this.cb_单位_下级商品.Location = new System.Drawing.Point(178, 232);
-            this.cb_单位_下级商品.Size = new System.Drawing.Size(160, 22);
+            this.cb_单位_下级商品.Location = new System.Drawing.Point(420, 6);
+            this.cb_单位_下级商品.Size = new System.Drawing.Size(80, 22);
             this.cb_单位_下级商品.Name = "cb_单位_下级商品";
             this.cb_单位_下级商品.TextChanged += new System.EventHandler(this.cb_单位_下级商品_TextChanged);
             this.cb_单位_下级商品.SelectedIndexChanged += new System.EventHandler(this.cb_单位_下级商品_SelectedIndexChanged);
-            this.tabControlPanel4.Controls.Add(this.cb_单位_下级商品);
+            this.panel_下级商品.Controls.Add(this.cb_单位_下级商品);
             // cb_选择上级商品
-            this.cb_选择上级商品.Location = new System.Drawing.Point(348, 232);
-            this.cb_选择上级商品.Size = new System.Drawing.Size(160, 22);
+            this.cb_选择上级商品.Location = new System.Drawing.Point(72, 6);
+            this.cb_选择上级商品.Size = new System.Drawing.Size(300, 22);
             this.cb_选择上级商品.Name = "cb_选择上级商品";
             this.cb_选择上级商品.SelectedIndexChanged += new System.EventHandler(this.cb_选择上级商品_SelectedIndexChanged);
-            this.tabControlPanel4.Controls.Add(this.cb_选择上级商品);
+            this.Panel_上级商品.Controls.Add(this.cb_选择上级商品);
             // cb_选择下级商品
-            this.cb_选择下级商品.Location = new System.Drawing.Point(518, 232);
-            this.cb_选择下级商品.Size = new System.Drawing.Size(160, 22);
+            this.cb_选择下级商品.Location = new System.Drawing.Point(72, 6);
+            this.cb_选择下级商品.Size = new System.Drawing.Size(300, 22);
             this.cb_选择下级商品.Name = "cb_选择下级商品";
             this.cb_选择下级商品.SelectedIndexChanged += new System.EventHandler(this.cb_选择下级商品_SelectedIndexChanged);
-            this.tabControlPanel4.Controls.Add(this.cb_选择下级商品);
+            this.panel_下级商品.Controls.Add(this.cb_选择下级商品);
             // label16
-            this.label16.Location = new System.Drawing.Point(8, 260);
-            this.label16.Size = new System.Drawing.Size(160, 22);
+            this.label16.Location = new System.Drawing.Point(204, 36);
+            this.label16.Size = new System.Drawing.Size(36, 20);
             this.label16.Name = "label16";
-            this.label16.Text = "label16";
-            this.tabControlPanel4.Controls.Add(this.label16);
+            this.label16.Text = "售价";
+            this.panel_下级商品.Controls.Add(this.label16);
             // label26
-            this.label26.Location = new System.Drawing.Point(178, 260);
-            this.label26.Size = new System.Drawing.Size(160, 22);
+            this.label26.Location = new System.Drawing.Point(384, 8);
+            this.label26.Size = new System.Drawing.Size(36, 20);
             this.label26.Name = "label26";
-            this.label26.Text = "label26";
-            this.tabControlPanel4.Controls.Add(this.label26);
+            this.label26.Text = "单位";
+            this.panel_下级商品.Controls.Add(this.label26);
             // label25
-            this.label25.Location = new System.Drawing.Point(348, 260);
-            this.label25.Size = new System.Drawing.Size(160, 22);
+            this.label25.Location = new System.Drawing.Point(8, 8);
+            this.label25.Size = new System.Drawing.Size(64, 20);
             this.label25.Name = "label25";
-            this.label25.Text = "label25";
-            this.tabControlPanel4.Controls.Add(this.label25);
+            this.label25.Text = "选择商品";
+            this.panel_下级商品.Controls.Add(this.label25);
             // Panel_上级商品
-            this.Panel_上级商品.Location = new System.Drawing.Point(518, 260);
-            this.Panel_上级商品.Size = new System.Drawing.Size(160, 22);
+            this.Panel_上级商品.Location = new System.Drawing.Point(8, 68);
+            this.Panel_上级商品.Size = new System.Drawing.Size(680, 100);
             this.Panel_上级商品.Name = "Panel_上级商品";
+            this.Panel_上级商品.Enabled = false;
             this.tabControlPanel4.Controls.Add(this.Panel_上级商品);
             // panel_下级商品
-            this.panel_下级商品.Location = new System.Drawing.Point(8, 288);
-            this.panel_下级商品.Size = new System.Drawing.Size(160, 22);
+            this.panel_下级商品.Location = new System.Drawing.Point(8, 200);
+            this.panel_下级商品.Size = new System.Drawing.Size(680, 100);
             this.panel_下级商品.Name = "panel_下级商品";
+            this.panel_下级商品.Enabled = false;
             this.tabControlPanel4.Controls.Add(this.panel_下级商品);
             // lb_关于多单位的说明
-            this.lb_关于多单位的说明.Location = new System.Drawing.Point(178, 288);
-            this.lb_关于多单位的说明.Size = new System.Drawing.Size(160, 22);
+            this.lb_关于多单位的说明.Location = new System.Drawing.Point(8, 310);
+            this.lb_关于多单位的说明.Size = new System.Drawing.Size(680, 40);
             this.lb_关于多单位的说明.Name = "lb_关于多单位的说明";
             this.lb_关于多单位的说明.Text = "lb_关于多单位的说明";
             this.tabControlPanel4.Controls.Add(this.lb_关于多单位的说明);
@@ -921,17 +923,17 @@ namespace Common
             this.label27.Text = "label27";
             this.tabControlPanel1.Controls.Add(this.label27);
             // chk_设置上级商品
-            this.chk_设置上级商品.Location = new System.Drawing.Point(348, 288);
-            this.chk_设置上级商品.Size = new System.Drawing.Size(160, 22);
+            this.chk_设置上级商品.Location = new System.Drawing.Point(8, 44);
+            this.chk_设置上级商品.Size = new System.Drawing.Size(300, 22);
             this.chk_设置上级商品.Name = "chk_设置上级商品";
-            this.chk_设置上级商品.Text = "chk_设置上级商品";
+            this.chk_设置上级商品.Text = "设置上级商品（大包装）";
             this.chk_设置上级商品.CheckedChanged += new System.EventHandler(this.chk_设置上级商品_CheckedChanged);
             this.tabControlPanel4.Controls.Add(this.chk_设置上级商品);
             // chk_设置下级商品
-            this.chk_设置下级商品.Location = new System.Drawing.Point(518, 288);
-            this.chk_设置下级商品.Size = new System.Drawing.Size(160, 22);
+            this.chk_设置下级商品.Location = new System.Drawing.Point(8, 176);
+            this.chk_设置下级商品.Size = new System.Drawing.Size(300, 22);
             this.chk_设置下级商品.Name = "chk_设置下级商品";
-            this.chk_设置下级商品.Text = "chk_设置下级商品";
+            this.chk_设置下级商品.Text = "设置下级商品（小包装）";
             this.chk_设置下级商品.CheckedChanged += new System.EventHandler(this.chk_设置下级商品_CheckedChanged);
             this.tabControlPanel4.Controls.Add(this.chk_设置下级商品);
             // chk_启用序列号
@@ -940,7 +942,7 @@ namespace Common
             this.chk_启用序列号.Name = "chk_启用序列号";
             this.chk_启用序列号.Text = "chk_启用序列号";
             this.tabControlPanel1.Controls.Add(this.chk_启用序列号);
-            this.pic_商品.Size = new System.Drawing.Size(320, 240);
+            this.pic_商品.Size = new System.Drawing.Size(400, 300);
             this.pic_商品.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.tabItem_商品资料.Name = "tabItem_商品资料";
             this.tabItem_商品资料.Text = "商品资料";

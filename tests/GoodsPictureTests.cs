@@ -94,6 +94,7 @@ namespace Common.Tests
             Assert.Equal(new Size(640, 480), pic.图片.Size);
             Assert.Equal("JPEG", pic.Flag);
 
+            CommonX.SaveReg("GoodsPictureTests", "商品图片_透明度", "商品图片_Opacity", 8);
             using (FrmD_商品图片 win = new FrmD_商品图片 { _groupName = "GoodsPictureTests" })
             {
                 win.Show_图片(g.ToString());
@@ -107,7 +108,7 @@ namespace Common.Tests
                 win.Close();
             }
             Assert.Equal(300, CommonX.LoadReg("GoodsPictureTests", "商品图片_大小", "商品图片_Width", 0));
-            Assert.Equal((int)(new FrmD_商品图片().Opacity * 10) - 1, CommonX.LoadReg("GoodsPictureTests", "商品图片_透明度", "商品图片_Opacity", 0));
+            Assert.Equal(7, CommonX.LoadReg("GoodsPictureTests", "商品图片_透明度", "商品图片_Opacity", 0));
 
             using (FrmD_InputGoods frm = Edit(g, 1))
             {
