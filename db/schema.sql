@@ -383,3 +383,21 @@ insert into Piao_In (票类型, 供应商ID, 金额, 欠款) values ('采购', 1
 insert into Piao_In_Detail (票ID, 商品ID, 库存ID, 数量, 金额) values (1, 1, 1, 30, 36);
 insert into Piao_Out (顾客ID, 金额, 欠款) values (1, 24, 20), (1, 0, 0);
 insert into Piao_Out_Detail (票ID, 商品ID, 库存ID, 数量, 金额) values (1, 1, 2, 12, 24);
+
+-- issue 22: 商品资料（FrmD_InputGoods）存的其余列；src 的条件里商品的键也写作 ID商品（商品）、ID_商品（现存量）
+alter table 商品
+    add column if not exists 副单位 varchar(20) not null default '',
+    add column if not exists 副单位比率 numeric(18, 4) not null default 1,
+    add column if not exists 参考售价2 numeric(18, 4) not null default 0,
+    add column if not exists 参考售价3 numeric(18, 4) not null default 0,
+    add column if not exists 参考进价 numeric(18, 4) not null default 0,
+    add column if not exists 参考进价2 numeric(18, 4) not null default 0,
+    add column if not exists 默认进价 numeric(18, 4) not null default 0,
+    add column if not exists 最低限价 numeric(18, 4) not null default 0,
+    add column if not exists 最高限价 numeric(18, 4) not null default 0,
+    add column if not exists 库存预警下限 numeric(18, 4) not null default 0,
+    add column if not exists 积分金额 numeric(18, 4) not null default 0,
+    add column if not exists 是否特价商品 int not null default 0,
+    add column if not exists 已停用 int not null default 0,
+    add column ID商品 int generated always as (商品ID) stored;
+alter table 现存量 add column ID_商品 int generated always as (商品ID) stored;

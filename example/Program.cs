@@ -475,6 +475,32 @@ namespace Example
                     Console.WriteLine(frm._oNowLib == null ? "库存 无" : "库存 " + frm._oNowLib.库存ID + " 仓库" + frm._oNowLib.仓库ID + " 数量" + frm._oNowLib.数量 + " 批号" + frm._oNowLib.批号);
                 }
             },
+            ["FrmD_InputGoods"] = a =>
+            {
+                // 新增 / 修改 NAME / 复制 NAME：复制如选择商品的菜单，以 新增 打开该商品（商家编码清空）
+                FrmD_InputGoods frm = new FrmD_InputGoods();
+                frm._strOperatorType = Arg(a, 0, "新增") == "修改" ? "修改" : "新增";
+                if (a.Length > 1)
+                {
+                    Parameters.o_Goods g = Parameters.biz_Goods.Get_o("品名=@品名", "@品名", a[1]);
+                    if (Arg(a, 0, "") == "复制")
+                    {
+                        g.商家编码 = "";
+                    }
+                    Parameters.o_GoodsType t = Parameters.biz_GoodsType.Query_oByCond("分类编号=@分类编号", "@分类编号", g.分类编号);
+                    frm._oGoods = g;
+                    frm._GoodsTypeNumber = g.分类编号;
+                    frm._GoodsTypeName = t == null ? null : t.名称;
+                }
+                Console.WriteLine(frm.ShowDialog());
+                if (frm.DialogResult == DialogResult.OK)
+                {
+                    Parameters.o_Goods o = Parameters.biz_Goods.Query_oByID(frm._oGoods.商品ID.ToString());
+                    Console.WriteLine("商品ID=" + o.商品ID + " 品名=" + o.品名 + " 规格=" + o.规格 + " 单位=" + o.单位 + " 副单位=" + o.副单位 + "/" + o.副单位比率
+                        + " 条码=" + o.条码 + " 拼音码=" + o.拼音码 + " 商家编码=" + o.商家编码 + " 分类编号=" + o.分类编号 + " 零售价=" + o.零售价 + " 折扣=" + o.参考进价
+                        + " 停用/特价/不计算库存/序列号=" + o.已停用 + o.是否特价商品 + o.不计算库存 + o.启用序列号 + " 进价=" + o.进价 + " 库存数量=" + o.库存数量);
+                }
+            },
         };
 
         /// <summary>

@@ -79,14 +79,12 @@ namespace Common
             // Single quotes in the name are doubled so the name stays inside the SQL string
             // literal; a null name is searched as an empty name.
             DataSet ds = new db_Goods().Query_商品及分类("名称='" + (str_商品品名 ?? "").Replace("'", "''") + "'");
-            // Zero rows or two or more rows build the list here; a single match yields only the
-            // placeholder entry in the else branch.
-            if (ds != null && ds.Tables[0].Rows.Count != 1)
+            // Any matches build the list here: every goods but the current one, then the placeholder.
+            if (ds != null && ds.Tables[0].Rows.Count > 0)
             {
                 DataTable dt = ds.Tables[0];
-                // Sized to the row count with a minimum of one. When the current goods is among
-                // the rows, skipping it leaves the last slot free for the placeholder.
-                os = new o_Goods[Math.Max(dt.Rows.Count, 1)];
+                // One slot per row and one for the placeholder; cut to the entries filled below.
+                os = new o_Goods[dt.Rows.Count + 1];
                 // Counts the entries actually filled, so skipped rows leave no gaps.
                 int int_无效 = 0;
                 for (int i = 0; i < dt.Rows.Count; i++)
@@ -105,8 +103,8 @@ namespace Common
                         int_无效++;
                     }
                 }
-                // The "请选择..." placeholder with ID 0 always takes the last slot, whatever was
-                // written there.
+                // The "请选择..." placeholder with ID 0 takes the last slot.
+                Array.Resize(ref os, int_无效 + 1);
                 os[os.Length - 1] = new o_Goods();
                 os[os.Length - 1].商品ID = 0;
                 os[os.Length - 1].品名 = "请选择...";

@@ -26,7 +26,8 @@ namespace Common
                 if (Frame.global_Set.UseMultiCode == 1)
                 {
                     // Barcodes are comma separated; empty entries from ",," or a trailing comma
-                    // are skipped. Entries are not trimmed, so "a, b" looks up " b".
+                    // are skipped. Entries are not trimmed, so "a, b" looks up " b". Each one is
+                    // looked for as a stored code and inside a stored list ",a,b,".
                     strBarCode = txt_条码.Text.Trim().Split(',');
                     string strExclude = "";
                     if (_strOperatorType == "修改")
@@ -41,8 +42,8 @@ namespace Common
                         {
                             continue;
                         }
-                        strWhere = "条码='" + strBarCode[i].Replace("'", "''") + "'" + strExclude;
-                        if (Parameters.biz_Goods.Get_o(strWhere) != null)
+                        strWhere = "(条码=@条码 or 条码 like @条码列表)" + strExclude;
+                        if (Parameters.biz_Goods.Get_o(strWhere, "@条码", strBarCode[i], "@条码列表", "%," + strBarCode[i] + ",%") != null)
                         {
                             strShowBarCode += strBarCode[i] + ",";
                         }
@@ -201,6 +202,7 @@ namespace Common
                 _oGoods.参考售价2 = Convert.ToDecimal(txt_参考售价2.Text);
                 strStep = "参考售价3";
                 _oGoods.参考售价3 = Convert.ToDecimal(txt_参考售价3.Text);
+                strStep = "积分金额";
                 _oGoods.积分金额 = Convert.ToDecimal(txt_积分金额.Text);
                 strStep = "商家编码";
                 _oGoods.商家编码 = txt_商家编码.Text;

@@ -107,7 +107,7 @@ namespace Common
             db_Goods dbGoods = new db_Goods();
             System.Data.DataSet ds = dbGoods.ExecuteDataSet
                     (
-                        "select top 1 条码 from {0} where {1} and {2}",//取当天最大流水
+                        "select top 1 条码 from {0} where {1} and {2} order by 条码 desc",//取当天最大流水
                         db_Goods.tableName,
                         Biz_Goods条码规则.getTodaySqlWhere(Biz_Goods条码规则.get_商品规则()),
                         Biz_Goods条码规则.get_Where(Biz_Goods条码规则.get_商品规则())

@@ -277,153 +277,156 @@ namespace Common
             this.chk_启用序列号 = new System.Windows.Forms.CheckBox();
             this.SuspendLayout();
             // lb_Msg
-            this.lb_Msg.Location = new System.Drawing.Point(8, 8);
-            this.lb_Msg.Size = new System.Drawing.Size(160, 22);
+            this.lb_Msg.Location = new System.Drawing.Point(8, 372);
+            this.lb_Msg.Size = new System.Drawing.Size(500, 22);
             this.lb_Msg.Name = "lb_Msg";
             this.lb_Msg.Text = "lb_Msg";
             this.tabControlPanel1.Controls.Add(this.lb_Msg);
             // txt_品名
-            this.txt_品名.Location = new System.Drawing.Point(178, 8);
-            this.txt_品名.Size = new System.Drawing.Size(160, 22);
+            this.txt_品名.Location = new System.Drawing.Point(90, 8);
+            this.txt_品名.Size = new System.Drawing.Size(180, 22);
             this.txt_品名.Name = "txt_品名";
             this.txt_品名.Leave += new System.EventHandler(this.txt_名称_Leave);
             this.tabControlPanel1.Controls.Add(this.txt_品名);
             // lb_品名
-            this.lb_品名.Location = new System.Drawing.Point(348, 8);
-            this.lb_品名.Size = new System.Drawing.Size(160, 22);
+            this.lb_品名.Location = new System.Drawing.Point(8, 11);
+            this.lb_品名.Size = new System.Drawing.Size(80, 20);
             this.lb_品名.Name = "lb_品名";
             this.lb_品名.Text = "lb_品名";
             this.tabControlPanel1.Controls.Add(this.lb_品名);
             // lb_分类
-            this.lb_分类.Location = new System.Drawing.Point(518, 8);
-            this.lb_分类.Size = new System.Drawing.Size(160, 22);
+            this.lb_分类.Location = new System.Drawing.Point(360, 67);
+            this.lb_分类.Size = new System.Drawing.Size(80, 20);
             this.lb_分类.Name = "lb_分类";
             this.lb_分类.Text = "lb_分类";
             this.tabControlPanel1.Controls.Add(this.lb_分类);
             // lb_拼音码
-            this.lb_拼音码.Location = new System.Drawing.Point(8, 36);
-            this.lb_拼音码.Size = new System.Drawing.Size(160, 22);
+            this.lb_拼音码.Location = new System.Drawing.Point(8, 39);
+            this.lb_拼音码.Size = new System.Drawing.Size(80, 20);
             this.lb_拼音码.Name = "lb_拼音码";
             this.lb_拼音码.Text = "lb_拼音码";
             this.tabControlPanel1.Controls.Add(this.lb_拼音码);
             // txt_拼音码
-            this.txt_拼音码.Location = new System.Drawing.Point(178, 36);
-            this.txt_拼音码.Size = new System.Drawing.Size(160, 22);
+            this.txt_拼音码.Location = new System.Drawing.Point(90, 36);
+            this.txt_拼音码.Size = new System.Drawing.Size(180, 22);
             this.txt_拼音码.Name = "txt_拼音码";
             this.tabControlPanel1.Controls.Add(this.txt_拼音码);
             // lb_条码
-            this.lb_条码.Location = new System.Drawing.Point(348, 36);
-            this.lb_条码.Size = new System.Drawing.Size(160, 22);
+            this.lb_条码.Location = new System.Drawing.Point(360, 39);
+            this.lb_条码.Size = new System.Drawing.Size(80, 20);
             this.lb_条码.Name = "lb_条码";
             this.lb_条码.Text = "lb_条码";
             this.tabControlPanel1.Controls.Add(this.lb_条码);
             // txt_条码
-            this.txt_条码.Location = new System.Drawing.Point(518, 36);
-            this.txt_条码.Size = new System.Drawing.Size(160, 22);
+            this.txt_条码.Location = new System.Drawing.Point(442, 36);
+            this.txt_条码.Size = new System.Drawing.Size(180, 22);
             this.txt_条码.Name = "txt_条码";
             this.tabControlPanel1.Controls.Add(this.txt_条码);
             // lb_规格
-            this.lb_规格.Location = new System.Drawing.Point(8, 64);
-            this.lb_规格.Size = new System.Drawing.Size(160, 22);
+            this.lb_规格.Location = new System.Drawing.Point(360, 11);
+            this.lb_规格.Size = new System.Drawing.Size(80, 20);
             this.lb_规格.Name = "lb_规格";
             this.lb_规格.Text = "lb_规格";
             this.tabControlPanel1.Controls.Add(this.lb_规格);
             // txt_规格
-            this.txt_规格.Location = new System.Drawing.Point(178, 64);
-            this.txt_规格.Size = new System.Drawing.Size(160, 22);
+            this.txt_规格.Location = new System.Drawing.Point(442, 8);
+            this.txt_规格.Size = new System.Drawing.Size(180, 22);
             this.txt_规格.Name = "txt_规格";
             this.tabControlPanel1.Controls.Add(this.txt_规格);
             // lb_单位
-            this.lb_单位.Location = new System.Drawing.Point(348, 64);
-            this.lb_单位.Size = new System.Drawing.Size(160, 22);
+            this.lb_单位.Location = new System.Drawing.Point(8, 67);
+            this.lb_单位.Size = new System.Drawing.Size(80, 20);
             this.lb_单位.Name = "lb_单位";
             this.lb_单位.Text = "lb_单位";
             this.tabControlPanel1.Controls.Add(this.lb_单位);
             // lb_零售价
-            this.lb_零售价.Location = new System.Drawing.Point(518, 64);
-            this.lb_零售价.Size = new System.Drawing.Size(160, 22);
+            this.lb_零售价.Location = new System.Drawing.Point(8, 123);
+            this.lb_零售价.Size = new System.Drawing.Size(80, 20);
             this.lb_零售价.Name = "lb_零售价";
             this.lb_零售价.Text = "lb_零售价";
             this.tabControlPanel1.Controls.Add(this.lb_零售价);
             // txt_零售价
-            this.txt_零售价.Location = new System.Drawing.Point(8, 92);
-            this.txt_零售价.Size = new System.Drawing.Size(160, 22);
+            this.txt_零售价.Location = new System.Drawing.Point(90, 120);
+            this.txt_零售价.Size = new System.Drawing.Size(180, 22);
             this.txt_零售价.Name = "txt_零售价";
             this.tabControlPanel1.Controls.Add(this.txt_零售价);
             // lb_参考售价
-            this.lb_参考售价.Location = new System.Drawing.Point(178, 92);
-            this.lb_参考售价.Size = new System.Drawing.Size(160, 22);
+            this.lb_参考售价.Location = new System.Drawing.Point(360, 123);
+            this.lb_参考售价.Size = new System.Drawing.Size(80, 20);
             this.lb_参考售价.Name = "lb_参考售价";
             this.lb_参考售价.Text = "lb_参考售价";
             this.tabControlPanel1.Controls.Add(this.lb_参考售价);
             // txt_参考售价
-            this.txt_参考售价.Location = new System.Drawing.Point(348, 92);
-            this.txt_参考售价.Size = new System.Drawing.Size(160, 22);
+            this.txt_参考售价.Location = new System.Drawing.Point(442, 120);
+            this.txt_参考售价.Size = new System.Drawing.Size(180, 22);
             this.txt_参考售价.Name = "txt_参考售价";
             this.tabControlPanel1.Controls.Add(this.txt_参考售价);
             // lb_特价
-            this.lb_特价.Location = new System.Drawing.Point(518, 92);
-            this.lb_特价.Size = new System.Drawing.Size(160, 22);
+            this.lb_特价.Location = new System.Drawing.Point(8, 179);
+            this.lb_特价.Size = new System.Drawing.Size(80, 20);
             this.lb_特价.Name = "lb_特价";
             this.lb_特价.Text = "lb_特价";
             this.tabControlPanel1.Controls.Add(this.lb_特价);
             // txt_特价
-            this.txt_特价.Location = new System.Drawing.Point(8, 120);
-            this.txt_特价.Size = new System.Drawing.Size(160, 22);
+            this.txt_特价.Location = new System.Drawing.Point(90, 176);
+            this.txt_特价.Size = new System.Drawing.Size(180, 22);
             this.txt_特价.Name = "txt_特价";
             this.tabControlPanel1.Controls.Add(this.txt_特价);
             // lb_预警下限
-            this.lb_预警下限.Location = new System.Drawing.Point(178, 120);
-            this.lb_预警下限.Size = new System.Drawing.Size(160, 22);
+            this.lb_预警下限.Location = new System.Drawing.Point(360, 235);
+            this.lb_预警下限.Size = new System.Drawing.Size(80, 20);
             this.lb_预警下限.Name = "lb_预警下限";
             this.lb_预警下限.Text = "lb_预警下限";
             this.tabControlPanel1.Controls.Add(this.lb_预警下限);
             // txt_预警下限
-            this.txt_预警下限.Location = new System.Drawing.Point(348, 120);
-            this.txt_预警下限.Size = new System.Drawing.Size(160, 22);
+            this.txt_预警下限.Location = new System.Drawing.Point(442, 232);
+            this.txt_预警下限.Size = new System.Drawing.Size(180, 22);
             this.txt_预警下限.Name = "txt_预警下限";
             this.tabControlPanel1.Controls.Add(this.txt_预警下限);
             // lb_品牌
-            this.lb_品牌.Location = new System.Drawing.Point(518, 120);
-            this.lb_品牌.Size = new System.Drawing.Size(160, 22);
+            this.lb_品牌.Location = new System.Drawing.Point(8, 263);
+            this.lb_品牌.Size = new System.Drawing.Size(80, 20);
             this.lb_品牌.Name = "lb_品牌";
             this.lb_品牌.Text = "lb_品牌";
             this.tabControlPanel1.Controls.Add(this.lb_品牌);
             // lb_商品备注
-            this.lb_商品备注.Location = new System.Drawing.Point(8, 148);
-            this.lb_商品备注.Size = new System.Drawing.Size(160, 22);
+            this.lb_商品备注.Location = new System.Drawing.Point(360, 291);
+            this.lb_商品备注.Size = new System.Drawing.Size(80, 20);
             this.lb_商品备注.Name = "lb_商品备注";
             this.lb_商品备注.Text = "lb_商品备注";
             this.tabControlPanel1.Controls.Add(this.lb_商品备注);
             // btn_多条码
-            this.btn_多条码.Location = new System.Drawing.Point(178, 148);
-            this.btn_多条码.Size = new System.Drawing.Size(160, 22);
+            this.btn_多条码.Location = new System.Drawing.Point(626, 36);
+            this.btn_多条码.Size = new System.Drawing.Size(70, 22);
             this.btn_多条码.Name = "btn_多条码";
-            this.btn_多条码.Text = "btn_多条码";
+            this.btn_多条码.Text = "多条码";
             this.btn_多条码.Click += new System.EventHandler(this.btn_多条码_Click);
             this.tabControlPanel1.Controls.Add(this.btn_多条码);
             // chk_已停用
-            this.chk_已停用.Location = new System.Drawing.Point(348, 148);
-            this.chk_已停用.Size = new System.Drawing.Size(160, 22);
+            this.chk_已停用.Location = new System.Drawing.Point(8, 316);
+            this.chk_已停用.Size = new System.Drawing.Size(170, 22);
             this.chk_已停用.Name = "chk_已停用";
             this.chk_已停用.Text = "chk_已停用";
             this.tabControlPanel1.Controls.Add(this.chk_已停用);
             // chk_是否特价商品
-            this.chk_是否特价商品.Location = new System.Drawing.Point(518, 148);
-            this.chk_是否特价商品.Size = new System.Drawing.Size(160, 22);
+            this.chk_是否特价商品.Location = new System.Drawing.Point(184, 316);
+            this.chk_是否特价商品.Size = new System.Drawing.Size(170, 22);
             this.chk_是否特价商品.Name = "chk_是否特价商品";
             this.chk_是否特价商品.Text = "chk_是否特价商品";
             this.tabControlPanel1.Controls.Add(this.chk_是否特价商品);
             // cb_单位
-            this.cb_单位.Location = new System.Drawing.Point(8, 176);
-            this.cb_单位.Size = new System.Drawing.Size(160, 22);
+            this.cb_单位.Location = new System.Drawing.Point(90, 64);
+            this.cb_单位.Size = new System.Drawing.Size(180, 22);
             this.cb_单位.Name = "cb_单位";
+            this.cb_单位.ContentType = EnumContentType.SmallDoc;
             this.cb_单位.TextChanged += new System.EventHandler(this.cb_单位_TextChanged);
             this.tabControlPanel1.Controls.Add(this.cb_单位);
             // btn_小资料
-            this.btn_小资料.Location = new System.Drawing.Point(178, 176);
-            this.btn_小资料.Size = new System.Drawing.Size(160, 22);
+            this.btn_小资料.Location = new System.Drawing.Point(274, 64);
+            this.btn_小资料.Size = new System.Drawing.Size(70, 22);
             this.btn_小资料.Name = "btn_小资料";
+            this.btn_小资料.Set_资料分类 = Small_Class.单位;
+            this.btn_小资料.Set_绑定MyComboBox = this.cb_单位;
             this.tabControlPanel1.Controls.Add(this.btn_小资料);
             // tabControl1
             this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -435,121 +438,126 @@ namespace Common
             this.tabControlPanel1.Name = "tabControlPanel1";
             this.tabControl1.Controls.Add(this.tabControlPanel1);
             // btn_商品分类
-            this.btn_商品分类.Location = new System.Drawing.Point(348, 176);
-            this.btn_商品分类.Size = new System.Drawing.Size(160, 22);
+            this.btn_商品分类.Location = new System.Drawing.Point(626, 64);
+            this.btn_商品分类.Size = new System.Drawing.Size(70, 22);
             this.btn_商品分类.Name = "btn_商品分类";
-            this.btn_商品分类.Text = "btn_商品分类";
+            this.btn_商品分类.Text = "选择";
             this.btn_商品分类.Click += new System.EventHandler(this.btn_商品分类_Click);
             this.tabControlPanel1.Controls.Add(this.btn_商品分类);
             // txt_商品分类
-            this.txt_商品分类.Location = new System.Drawing.Point(518, 176);
-            this.txt_商品分类.Size = new System.Drawing.Size(160, 22);
+            this.txt_商品分类.Location = new System.Drawing.Point(442, 64);
+            this.txt_商品分类.Size = new System.Drawing.Size(180, 22);
             this.txt_商品分类.Name = "txt_商品分类";
             this.tabControlPanel1.Controls.Add(this.txt_商品分类);
             // cb_副单位
-            this.cb_副单位.Location = new System.Drawing.Point(8, 204);
-            this.cb_副单位.Size = new System.Drawing.Size(160, 22);
+            this.cb_副单位.Location = new System.Drawing.Point(90, 92);
+            this.cb_副单位.Size = new System.Drawing.Size(180, 22);
             this.cb_副单位.Name = "cb_副单位";
+            this.cb_副单位.ContentType = EnumContentType.SmallDoc;
+            this.cb_副单位.option = "单位";
             this.tabControlPanel1.Controls.Add(this.cb_副单位);
             // lb_副单位
-            this.lb_副单位.Location = new System.Drawing.Point(178, 204);
-            this.lb_副单位.Size = new System.Drawing.Size(160, 22);
+            this.lb_副单位.Location = new System.Drawing.Point(8, 95);
+            this.lb_副单位.Size = new System.Drawing.Size(80, 20);
             this.lb_副单位.Name = "lb_副单位";
             this.lb_副单位.Text = "lb_副单位";
             this.tabControlPanel1.Controls.Add(this.lb_副单位);
             // txt_副单位比率
-            this.txt_副单位比率.Location = new System.Drawing.Point(348, 204);
-            this.txt_副单位比率.Size = new System.Drawing.Size(160, 22);
+            this.txt_副单位比率.Location = new System.Drawing.Point(442, 92);
+            this.txt_副单位比率.Size = new System.Drawing.Size(180, 22);
             this.txt_副单位比率.Name = "txt_副单位比率";
             this.tabControlPanel1.Controls.Add(this.txt_副单位比率);
             // panel_副单位
-            this.panel_副单位.Location = new System.Drawing.Point(518, 204);
-            this.panel_副单位.Size = new System.Drawing.Size(160, 22);
+            this.panel_副单位.Location = new System.Drawing.Point(700, 372);
+            this.panel_副单位.Size = new System.Drawing.Size(10, 10);
             this.panel_副单位.Name = "panel_副单位";
             this.tabControlPanel1.Controls.Add(this.panel_副单位);
             // label3
-            this.label3.Location = new System.Drawing.Point(8, 232);
-            this.label3.Size = new System.Drawing.Size(160, 22);
+            this.label3.Location = new System.Drawing.Point(360, 95);
+            this.label3.Size = new System.Drawing.Size(80, 20);
             this.label3.Name = "label3";
-            this.label3.Text = "label3";
+            this.label3.Text = "副单位比率";
             this.tabControlPanel1.Controls.Add(this.label3);
             // lb_主单位
-            this.lb_主单位.Location = new System.Drawing.Point(178, 232);
-            this.lb_主单位.Size = new System.Drawing.Size(160, 22);
+            this.lb_主单位.Location = new System.Drawing.Point(626, 92);
+            this.lb_主单位.Size = new System.Drawing.Size(70, 22);
             this.lb_主单位.Name = "lb_主单位";
             this.lb_主单位.Text = "lb_主单位";
             this.tabControlPanel1.Controls.Add(this.lb_主单位);
             // label1
-            this.label1.Location = new System.Drawing.Point(348, 232);
-            this.label1.Size = new System.Drawing.Size(160, 22);
+            this.label1.Location = new System.Drawing.Point(700, 372);
+            this.label1.Size = new System.Drawing.Size(10, 10);
             this.label1.Name = "label1";
-            this.label1.Text = "label1";
+            this.label1.Text = "";
             this.tabControlPanel1.Controls.Add(this.label1);
             // panel_进价
-            this.panel_进价.Location = new System.Drawing.Point(518, 232);
-            this.panel_进价.Size = new System.Drawing.Size(160, 22);
+            this.panel_进价.Location = new System.Drawing.Point(700, 372);
+            this.panel_进价.Size = new System.Drawing.Size(10, 10);
             this.panel_进价.Name = "panel_进价";
             this.tabControlPanel1.Controls.Add(this.panel_进价);
             // lb_最新进价
-            this.lb_最新进价.Location = new System.Drawing.Point(8, 260);
-            this.lb_最新进价.Size = new System.Drawing.Size(160, 22);
+            this.lb_最新进价.Location = new System.Drawing.Point(700, 372);
+            this.lb_最新进价.Size = new System.Drawing.Size(10, 10);
             this.lb_最新进价.Name = "lb_最新进价";
-            this.lb_最新进价.Text = "lb_最新进价";
+            this.lb_最新进价.Text = "";
             this.tabControlPanel1.Controls.Add(this.lb_最新进价);
             // label4
-            this.label4.Location = new System.Drawing.Point(178, 260);
-            this.label4.Size = new System.Drawing.Size(160, 22);
+            this.label4.Location = new System.Drawing.Point(700, 372);
+            this.label4.Size = new System.Drawing.Size(10, 10);
             this.label4.Name = "label4";
-            this.label4.Text = "label4";
+            this.label4.Text = "";
             this.tabControlPanel1.Controls.Add(this.label4);
             // cb_品牌
-            this.cb_品牌.Location = new System.Drawing.Point(348, 260);
-            this.cb_品牌.Size = new System.Drawing.Size(160, 22);
+            this.cb_品牌.Location = new System.Drawing.Point(90, 260);
+            this.cb_品牌.Size = new System.Drawing.Size(180, 22);
             this.cb_品牌.Name = "cb_品牌";
+            this.cb_品牌.ContentType = EnumContentType.SmallDoc;
             this.tabControlPanel1.Controls.Add(this.cb_品牌);
             // btn_SmallDoc1
-            this.btn_SmallDoc1.Location = new System.Drawing.Point(518, 260);
-            this.btn_SmallDoc1.Size = new System.Drawing.Size(160, 22);
+            this.btn_SmallDoc1.Location = new System.Drawing.Point(274, 260);
+            this.btn_SmallDoc1.Size = new System.Drawing.Size(70, 22);
             this.btn_SmallDoc1.Name = "btn_SmallDoc1";
+            this.btn_SmallDoc1.Set_资料分类 = Small_Class.商品品牌;
+            this.btn_SmallDoc1.Set_绑定MyComboBox = this.cb_品牌;
             this.tabControlPanel1.Controls.Add(this.btn_SmallDoc1);
             // txt_普通限价
-            this.txt_普通限价.Location = new System.Drawing.Point(8, 288);
-            this.txt_普通限价.Size = new System.Drawing.Size(160, 22);
+            this.txt_普通限价.Location = new System.Drawing.Point(90, 232);
+            this.txt_普通限价.Size = new System.Drawing.Size(180, 22);
             this.txt_普通限价.Name = "txt_普通限价";
             this.tabControlPanel1.Controls.Add(this.txt_普通限价);
             // label6
-            this.label6.Location = new System.Drawing.Point(178, 288);
-            this.label6.Size = new System.Drawing.Size(160, 22);
+            this.label6.Location = new System.Drawing.Point(8, 235);
+            this.label6.Size = new System.Drawing.Size(80, 20);
             this.label6.Name = "label6";
-            this.label6.Text = "label6";
+            this.label6.Text = "普通限价";
             this.tabControlPanel1.Controls.Add(this.label6);
             // txt_最低限价
-            this.txt_最低限价.Location = new System.Drawing.Point(348, 288);
-            this.txt_最低限价.Size = new System.Drawing.Size(160, 22);
+            this.txt_最低限价.Location = new System.Drawing.Point(442, 204);
+            this.txt_最低限价.Size = new System.Drawing.Size(180, 22);
             this.txt_最低限价.Name = "txt_最低限价";
             this.tabControlPanel1.Controls.Add(this.txt_最低限价);
             // label5
-            this.label5.Location = new System.Drawing.Point(518, 288);
-            this.label5.Size = new System.Drawing.Size(160, 22);
+            this.label5.Location = new System.Drawing.Point(360, 207);
+            this.label5.Size = new System.Drawing.Size(80, 20);
             this.label5.Name = "label5";
-            this.label5.Text = "label5";
+            this.label5.Text = "最低限价";
             this.tabControlPanel1.Controls.Add(this.label5);
             // txt_默认进价
-            this.txt_默认进价.Location = new System.Drawing.Point(8, 316);
-            this.txt_默认进价.Size = new System.Drawing.Size(160, 22);
+            this.txt_默认进价.Location = new System.Drawing.Point(90, 204);
+            this.txt_默认进价.Size = new System.Drawing.Size(180, 22);
             this.txt_默认进价.Name = "txt_默认进价";
             this.tabControlPanel1.Controls.Add(this.txt_默认进价);
             // label7
-            this.label7.Location = new System.Drawing.Point(178, 316);
-            this.label7.Size = new System.Drawing.Size(160, 22);
+            this.label7.Location = new System.Drawing.Point(8, 207);
+            this.label7.Size = new System.Drawing.Size(80, 20);
             this.label7.Name = "label7";
-            this.label7.Text = "label7";
+            this.label7.Text = "默认进价";
             this.tabControlPanel1.Controls.Add(this.label7);
             // label9
-            this.label9.Location = new System.Drawing.Point(348, 316);
-            this.label9.Size = new System.Drawing.Size(160, 22);
+            this.label9.Location = new System.Drawing.Point(700, 372);
+            this.label9.Size = new System.Drawing.Size(10, 10);
             this.label9.Name = "label9";
-            this.label9.Text = "label9";
+            this.label9.Text = "";
             this.tabControlPanel1.Controls.Add(this.label9);
             // tabControlPanel3
             this.tabControlPanel3.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -587,61 +595,61 @@ namespace Common
             this.label8.Text = "label8";
             this.tabControlPanel3.Controls.Add(this.label8);
             // btn_生成拼音码
-            this.btn_生成拼音码.Location = new System.Drawing.Point(518, 316);
-            this.btn_生成拼音码.Size = new System.Drawing.Size(160, 22);
+            this.btn_生成拼音码.Location = new System.Drawing.Point(274, 36);
+            this.btn_生成拼音码.Size = new System.Drawing.Size(70, 22);
             this.btn_生成拼音码.Name = "btn_生成拼音码";
-            this.btn_生成拼音码.Text = "btn_生成拼音码";
+            this.btn_生成拼音码.Text = "生成";
             this.btn_生成拼音码.Click += new System.EventHandler(this.btn_生成拼音码_Click);
             this.tabControlPanel1.Controls.Add(this.btn_生成拼音码);
             // chk_不计算库存
-            this.chk_不计算库存.Location = new System.Drawing.Point(8, 344);
-            this.chk_不计算库存.Size = new System.Drawing.Size(160, 22);
+            this.chk_不计算库存.Location = new System.Drawing.Point(360, 316);
+            this.chk_不计算库存.Size = new System.Drawing.Size(170, 22);
             this.chk_不计算库存.Name = "chk_不计算库存";
             this.chk_不计算库存.Text = "chk_不计算库存";
             this.chk_不计算库存.Click += new System.EventHandler(this.check_启用库存管理_Click);
             this.tabControlPanel1.Controls.Add(this.chk_不计算库存);
             // txt_参考售价2
-            this.txt_参考售价2.Location = new System.Drawing.Point(178, 344);
-            this.txt_参考售价2.Size = new System.Drawing.Size(160, 22);
+            this.txt_参考售价2.Location = new System.Drawing.Point(90, 148);
+            this.txt_参考售价2.Size = new System.Drawing.Size(180, 22);
             this.txt_参考售价2.Name = "txt_参考售价2";
             this.tabControlPanel1.Controls.Add(this.txt_参考售价2);
             // label10
-            this.label10.Location = new System.Drawing.Point(348, 344);
-            this.label10.Size = new System.Drawing.Size(160, 22);
+            this.label10.Location = new System.Drawing.Point(8, 151);
+            this.label10.Size = new System.Drawing.Size(80, 20);
             this.label10.Name = "label10";
-            this.label10.Text = "label10";
+            this.label10.Text = "参考售价2";
             this.tabControlPanel1.Controls.Add(this.label10);
             // txt_参考售价3
-            this.txt_参考售价3.Location = new System.Drawing.Point(518, 344);
-            this.txt_参考售价3.Size = new System.Drawing.Size(160, 22);
+            this.txt_参考售价3.Location = new System.Drawing.Point(442, 148);
+            this.txt_参考售价3.Size = new System.Drawing.Size(180, 22);
             this.txt_参考售价3.Name = "txt_参考售价3";
             this.tabControlPanel1.Controls.Add(this.txt_参考售价3);
             // label11
-            this.label11.Location = new System.Drawing.Point(8, 372);
-            this.label11.Size = new System.Drawing.Size(160, 22);
+            this.label11.Location = new System.Drawing.Point(360, 151);
+            this.label11.Size = new System.Drawing.Size(80, 20);
             this.label11.Name = "label11";
-            this.label11.Text = "label11";
+            this.label11.Text = "参考售价3";
             this.tabControlPanel1.Controls.Add(this.label11);
             // label12
-            this.label12.Location = new System.Drawing.Point(178, 372);
-            this.label12.Size = new System.Drawing.Size(160, 22);
+            this.label12.Location = new System.Drawing.Point(360, 179);
+            this.label12.Size = new System.Drawing.Size(80, 20);
             this.label12.Name = "label12";
-            this.label12.Text = "label12";
+            this.label12.Text = "商品折扣";
             this.tabControlPanel1.Controls.Add(this.label12);
             // txt_商品折扣
-            this.txt_商品折扣.Location = new System.Drawing.Point(348, 372);
-            this.txt_商品折扣.Size = new System.Drawing.Size(160, 22);
+            this.txt_商品折扣.Location = new System.Drawing.Point(442, 176);
+            this.txt_商品折扣.Size = new System.Drawing.Size(180, 22);
             this.txt_商品折扣.Name = "txt_商品折扣";
             this.tabControlPanel1.Controls.Add(this.txt_商品折扣);
             // lab商品折扣提示
-            this.lab商品折扣提示.Location = new System.Drawing.Point(518, 372);
-            this.lab商品折扣提示.Size = new System.Drawing.Size(160, 22);
+            this.lab商品折扣提示.Location = new System.Drawing.Point(184, 344);
+            this.lab商品折扣提示.Size = new System.Drawing.Size(330, 22);
             this.lab商品折扣提示.Name = "lab商品折扣提示";
             this.lab商品折扣提示.Text = "lab商品折扣提示";
             this.tabControlPanel1.Controls.Add(this.lab商品折扣提示);
             // lb_关于售价
-            this.lb_关于售价.Location = new System.Drawing.Point(8, 400);
-            this.lb_关于售价.Size = new System.Drawing.Size(160, 22);
+            this.lb_关于售价.Location = new System.Drawing.Point(8, 344);
+            this.lb_关于售价.Size = new System.Drawing.Size(170, 22);
             this.lb_关于售价.Name = "lb_关于售价";
             this.lb_关于售价.Text = "lb_关于售价";
             this.lb_关于售价.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lb_关于售价_LinkClicked);
@@ -887,38 +895,38 @@ namespace Common
             this.lb_关于多单位的说明.Text = "lb_关于多单位的说明";
             this.tabControlPanel4.Controls.Add(this.lb_关于多单位的说明);
             // txt_商品备注
-            this.txt_商品备注.Location = new System.Drawing.Point(178, 400);
-            this.txt_商品备注.Size = new System.Drawing.Size(160, 22);
+            this.txt_商品备注.Location = new System.Drawing.Point(442, 288);
+            this.txt_商品备注.Size = new System.Drawing.Size(180, 22);
             this.txt_商品备注.Name = "txt_商品备注";
             this.txt_商品备注.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_商品备注_KeyDown);
             this.tabControlPanel1.Controls.Add(this.txt_商品备注);
             // txt_积分金额
-            this.txt_积分金额.Location = new System.Drawing.Point(348, 400);
-            this.txt_积分金额.Size = new System.Drawing.Size(160, 22);
+            this.txt_积分金额.Location = new System.Drawing.Point(442, 260);
+            this.txt_积分金额.Size = new System.Drawing.Size(180, 22);
             this.txt_积分金额.Name = "txt_积分金额";
             this.tabControlPanel1.Controls.Add(this.txt_积分金额);
             // label13
-            this.label13.Location = new System.Drawing.Point(518, 400);
-            this.label13.Size = new System.Drawing.Size(160, 22);
+            this.label13.Location = new System.Drawing.Point(360, 263);
+            this.label13.Size = new System.Drawing.Size(80, 20);
             this.label13.Name = "label13";
-            this.label13.Text = "label13";
+            this.label13.Text = "积分金额";
             this.tabControlPanel1.Controls.Add(this.label13);
             // label14
-            this.label14.Location = new System.Drawing.Point(8, 428);
-            this.label14.Size = new System.Drawing.Size(160, 22);
+            this.label14.Location = new System.Drawing.Point(8, 291);
+            this.label14.Size = new System.Drawing.Size(80, 20);
             this.label14.Name = "label14";
-            this.label14.Text = "label14";
+            this.label14.Text = "商家编码";
             this.tabControlPanel1.Controls.Add(this.label14);
             // txt_商家编码
-            this.txt_商家编码.Location = new System.Drawing.Point(178, 428);
-            this.txt_商家编码.Size = new System.Drawing.Size(160, 22);
+            this.txt_商家编码.Location = new System.Drawing.Point(90, 288);
+            this.txt_商家编码.Size = new System.Drawing.Size(180, 22);
             this.txt_商家编码.Name = "txt_商家编码";
             this.tabControlPanel1.Controls.Add(this.txt_商家编码);
             // label27
-            this.label27.Location = new System.Drawing.Point(348, 428);
-            this.label27.Size = new System.Drawing.Size(160, 22);
+            this.label27.Location = new System.Drawing.Point(700, 372);
+            this.label27.Size = new System.Drawing.Size(10, 10);
             this.label27.Name = "label27";
-            this.label27.Text = "label27";
+            this.label27.Text = "";
             this.tabControlPanel1.Controls.Add(this.label27);
             // chk_设置上级商品
             this.chk_设置上级商品.Location = new System.Drawing.Point(348, 288);
@@ -935,8 +943,8 @@ namespace Common
             this.chk_设置下级商品.CheckedChanged += new System.EventHandler(this.chk_设置下级商品_CheckedChanged);
             this.tabControlPanel4.Controls.Add(this.chk_设置下级商品);
             // chk_启用序列号
-            this.chk_启用序列号.Location = new System.Drawing.Point(518, 428);
-            this.chk_启用序列号.Size = new System.Drawing.Size(160, 22);
+            this.chk_启用序列号.Location = new System.Drawing.Point(536, 316);
+            this.chk_启用序列号.Size = new System.Drawing.Size(170, 22);
             this.chk_启用序列号.Name = "chk_启用序列号";
             this.chk_启用序列号.Text = "chk_启用序列号";
             this.tabControlPanel1.Controls.Add(this.chk_启用序列号);

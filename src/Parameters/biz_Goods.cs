@@ -89,12 +89,20 @@ namespace Parameters
         }
 
         /// <summary>
-        /// 按商品ID改商品；strType 说明改的是哪些内容
+        /// 按商品ID改商品；strType 说明改的是哪些内容："除价格外其它修改" 留用表中的进价、库存数量、库存总金额和条码2（商品资料不显示它们）
         /// </summary>
         public static bool Update(o_Goods o, string strType)
         {
             try
             {
+                o_Goods old = strType == "除价格外其它修改" ? Query_oByID(o.商品ID.ToString()) : null;
+                if (old != null)
+                {
+                    o.进价 = old.进价;
+                    o.库存数量 = old.库存数量;
+                    o.库存总金额 = old.库存总金额;
+                    o.条码2 = old.条码2;
+                }
                 return db_Mapper.Update(db_Goods.tableName, db_Goods.keyName, o) > 0;
             }
             catch (Exception ex)
