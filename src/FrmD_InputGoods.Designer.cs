@@ -397,7 +397,7 @@ namespace Common
             this.tabControlPanel1.Controls.Add(this.lb_商品备注);
             // btn_多条码
             this.btn_多条码.Location = new System.Drawing.Point(626, 36);
-            this.btn_多条码.Size = new System.Drawing.Size(70, 22);
+            this.btn_多条码.Size = new System.Drawing.Size(70, 25);
             this.btn_多条码.Name = "btn_多条码";
             this.btn_多条码.Text = "多条码";
             this.btn_多条码.Click += new System.EventHandler(this.btn_多条码_Click);
@@ -439,7 +439,7 @@ namespace Common
             this.tabControl1.Controls.Add(this.tabControlPanel1);
             // btn_商品分类
             this.btn_商品分类.Location = new System.Drawing.Point(626, 64);
-            this.btn_商品分类.Size = new System.Drawing.Size(70, 22);
+            this.btn_商品分类.Size = new System.Drawing.Size(70, 25);
             this.btn_商品分类.Name = "btn_商品分类";
             this.btn_商品分类.Text = "选择";
             this.btn_商品分类.Click += new System.EventHandler(this.btn_商品分类_Click);
@@ -596,7 +596,7 @@ namespace Common
             this.tabControlPanel3.Controls.Add(this.label8);
             // btn_生成拼音码
             this.btn_生成拼音码.Location = new System.Drawing.Point(274, 36);
-            this.btn_生成拼音码.Size = new System.Drawing.Size(70, 22);
+            this.btn_生成拼音码.Size = new System.Drawing.Size(70, 25);
             this.btn_生成拼音码.Name = "btn_生成拼音码";
             this.btn_生成拼音码.Text = "生成";
             this.btn_生成拼音码.Click += new System.EventHandler(this.btn_生成拼音码_Click);
