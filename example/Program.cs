@@ -477,23 +477,30 @@ namespace Example
             },
             ["FrmD_InputGoods"] = a =>
             {
-                // 新增 / 修改 NAME，如 FrmD_SelectGoodsX 的菜单打开它；确定后打印商品、它的图片和拆分比例
+                // 新增 / 修改 NAME / 复制 NAME：复制如选择商品的菜单，以 新增 打开该商品（商家编码清空）；确定后打印商品、它的图片和拆分比例
                 FrmD_InputGoods frm = new FrmD_InputGoods();
-                frm._strOperatorType = Arg(a, 0, "新增");
+                frm._strOperatorType = Arg(a, 0, "新增") == "修改" ? "修改" : "新增";
                 Parameters.o_Goods g = Parameters.biz_Goods.Get_o("品名=@品名 order by 商品ID", "@品名", Arg(a, 1, ""));
                 if (g != null)
                 {
-                    frm._oGoods = Parameters.db_Goods.GetModel(g.商品ID.ToString());
+                    if (Arg(a, 0, "") == "复制")
+                    {
+                        g.商家编码 = "";
+                    }
+                    frm._oGoods = g;
                     frm._GoodsTypeNumber = g.分类编号;
                     frm._GoodsTypeName = Parameters.biz_GoodsType.Query_oByCond("分类编号=@分类编号", "@分类编号", g.分类编号)?.名称;
                 }
                 Console.WriteLine(frm.ShowDialog());
                 if (frm.DialogResult == DialogResult.OK)
                 {
-                    int id = frm._oGoods.商品ID;
-                    Parameters.os_Picture pic = Parameters.biz_Picture.Query_osByGroupAndName("商品", id.ToString());
-                    Console.WriteLine("商品 " + id + " " + frm._oGoods.品名 + " 图片 " + (pic == null ? "无" : pic.objs[0].图片.Width + "x" + pic.objs[0].图片.Height));
-                    foreach (DataRow r in base_db.dbFunction.GetDataTable("select 上级ID, a.单位, 拆分比例, 下级ID, b.单位 from 商品比例 join 商品 a on a.商品ID = 上级ID join 商品 b on b.商品ID = 下级ID where 上级ID=@id or 下级ID=@id", "@id", id).Rows)
+                    Parameters.o_Goods o = Parameters.biz_Goods.Query_oByID(frm._oGoods.商品ID.ToString());
+                    Console.WriteLine("商品ID=" + o.商品ID + " 品名=" + o.品名 + " 规格=" + o.规格 + " 单位=" + o.单位 + " 副单位=" + o.副单位 + "/" + o.副单位比率
+                        + " 条码=" + o.条码 + " 拼音码=" + o.拼音码 + " 商家编码=" + o.商家编码 + " 分类编号=" + o.分类编号 + " 零售价=" + o.零售价 + " 折扣=" + o.参考进价
+                        + " 停用/特价/不计算库存/序列号=" + o.已停用 + o.是否特价商品 + o.不计算库存 + o.启用序列号 + " 进价=" + o.进价 + " 库存数量=" + o.库存数量);
+                    Parameters.os_Picture pic = Parameters.biz_Picture.Query_osByGroupAndName("商品", o.商品ID.ToString());
+                    Console.WriteLine("图片 " + (pic == null ? "无" : pic.objs[0].图片.Width + "x" + pic.objs[0].图片.Height));
+                    foreach (DataRow r in base_db.dbFunction.GetDataTable("select 上级ID, a.单位, 拆分比例, 下级ID, b.单位 from 商品比例 join 商品 a on a.商品ID = 上级ID join 商品 b on b.商品ID = 下级ID where 上级ID=@id or 下级ID=@id", "@id", o.商品ID).Rows)
                     {
                         Console.WriteLine("1" + r[1] + "(" + r[0] + ") = " + r[2] + r[4] + "(" + r[3] + ")");
                     }
