@@ -463,11 +463,18 @@ namespace Example
             },
             ["FrmD_SelectGoodsX"] = a =>
             {
+                int b = Array.IndexOf(a, "batch");
+                string[] batch = b < 0 ? null : a.Skip(b + 1).ToArray();
+                a = b < 0 ? a : a.Take(b).ToArray();
                 FrmD_SelectGoodsX frm = CommonBiz.GetWindows_SelectGoods();
                 frm.set_窗口功能类型((enum_选择商品类型)Enum.Parse(typeof(enum_选择商品类型), Arg(a, 0, "销售出库")));
                 frm.set_仓库ID(int.Parse(Arg(a, 2, "0")));
                 frm.set_顾客ID(int.Parse(Arg(a, 1, "0")));
                 frm._IniCode = Arg(a, 3, "");
+                if (batch != null)
+                {
+                    BatchGrid(frm, Arg(batch, 0, "_T" + Arg(a, 0, "销售出库")));
+                }
                 Console.WriteLine(frm.ShowDialog());
                 if (frm.DialogResult == DialogResult.OK)
                 {
@@ -493,6 +500,41 @@ namespace Example
             {
                 Console.WriteLine(r[0] + " " + r[1] + " " + r[2]);
             }
+        }
+
+        /// <summary>
+        /// 单据界面：一个带单据列的表格交给选择商品窗口批量添加（单据类型 strType 为 RuleType 的名称），每加一行打印表格
+        /// </summary>
+        private static void BatchGrid(FrmD_SelectGoodsX frm, string strType)
+        {
+            DataGridView dgv = new DataGridView { Dock = DockStyle.Fill };
+            foreach (string name in "商品编号,名称,规格,产地,借单位,实单位,名字拼音,商品类型,保质期时间,货位,进价,卖价,实数量,小数量,赠品数量,总金额,实卖价,小单价,批发价,会员价,会员折扣,货位批号,现库存,小库存,有效期,仓库,原批发价原料,最新库存数量原料,最新销售成本原料,销售单价原料,销售库存原料,原料数量原料,IdNowLib,NowLib,原料数量".Split(','))
+            {
+                dgv.Columns.Add(name, name);
+            }
+            Form host = new Form { Text = "单据 " + strType, ClientSize = new System.Drawing.Size(900, 200) };
+            host.Controls.Add(dgv);
+            host.Show();
+            dgv.RowsAdded += (s, e) => dgv.BeginInvoke(new Action(() =>
+            {
+                Console.WriteLine("单据 " + (dgv.Rows.Count - 1) + " 行:");
+                foreach (DataGridViewRow r in dgv.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow))
+                {
+                    Console.WriteLine("  " + string.Join(" ", r.Cells.Cast<DataGridViewCell>().Where(c => c.Value != null && c.Value.ToString() != "").Select(c => c.OwningColumn.Name + "=" + c.Value)));
+                }
+            }));
+            // 销售行加好后库里发出事件：宿主把赠品行标为红色
+            frm.do_销售出库_对赠品标记为红色字体 += () =>
+            {
+                foreach (DataGridViewRow r in dgv.Rows)
+                {
+                    r.DefaultCellStyle.ForeColor = Convert.ToDecimal(r.Cells["赠品数量"].Value ?? 0) > 0 ? System.Drawing.Color.Red : System.Drawing.Color.Black;
+                }
+                Console.WriteLine("赠品行已标红");
+            };
+            // 本例的表格没有 Clear_空行 要读的列（其列名在隐藏字符串里），所以不让它清空行
+            frm._IS清空商品ID为空 = false;
+            frm.set_批量添加(ref dgv, strType);
         }
 
         private static string Arg(string[] a, int i, string defaultValue)

@@ -177,7 +177,7 @@ namespace Common
 
             if (this._strType == en_操作类型.采购入库 || this._strType == en_操作类型.采购退货 || this._strType == en_操作类型.报溢 || this._strType == en_操作类型.报损)
             {
-                if (this.txt_进价_入库.Text == "")
+                if (this._strType != en_操作类型.报损 && this.txt_进价_入库.Text == "")
                 {
                     strCells = strCells + "进价不能为空! \r\n";
                     this.txt_进价_入库.Focus();

@@ -87,10 +87,8 @@ namespace Common
             // A missing product adds no row at all.
             if (oGoods == null) return;
 
-            dgv_Main.Rows.Add();
-            // Rows.Add() does not return the row used here. The code reads the row two above the
-            // grid's new-row placeholder, so every field below depends on that grid layout.
-            DataGridViewRow oRow = (DataGridViewRow)dgv_Main.Rows[dgv_Main.NewRowIndex - 2];
+            // Rows.Add() returns the index of the row it added.
+            DataGridViewRow oRow = (DataGridViewRow)dgv_Main.Rows[dgv_Main.Rows.Add()];
             // 获取商品类型对象
             if (dgv_Main.Columns.Contains("商品类型"))
             {
@@ -151,8 +149,7 @@ namespace Common
 
             #region 赋值
             // 对新行赋值
-            dgv_Main.Rows.Add();
-            DataGridViewRow oRow = (DataGridViewRow)dgv_Main.Rows[dgv_Main.NewRowIndex - 2];
+            DataGridViewRow oRow = (DataGridViewRow)dgv_Main.Rows[dgv_Main.Rows.Add()];
 
             if (dgv_Main.Columns.Contains("商品类型"))
             {
@@ -183,8 +180,8 @@ namespace Common
             oRow.Cells["实卖价"].Value = deci_卖价 * deci_数量;
 
             // Stock details (batch, cost, stock, expiry, warehouse) are filled only when 规格单位 is
-            // not 1. Otherwise the stock-related cells are set to empty or zero.
-            if (oGoods.副单位比率 != 1)
+            // not 1 and a stock row is given. Otherwise the stock-related cells are set to empty or zero.
+            if (oGoods.副单位比率 != 1 && oNowLib != null)
             {
                 oRow.Cells["小数量"].Value = oGoods.进价 * deci_数量;
                 oRow.Cells["货位批号"].Value = oNowLib.批号;
@@ -230,8 +227,7 @@ namespace Common
         /// </summary>
         private DataGridViewRow Add_NewRow_商品(DataGridView dgv_Main, o_Goods oGoods)
         {
-            dgv_Main.Rows.Add();
-            DataGridViewRow oRow = (DataGridViewRow)dgv_Main.Rows[dgv_Main.NewRowIndex - 2];
+            DataGridViewRow oRow = (DataGridViewRow)dgv_Main.Rows[dgv_Main.Rows.Add()];
             oRow.Cells["商品编号"].Value = oGoods.商家编码;
             oRow.Cells["名称"].Value = oGoods.品名;
             oRow.Cells["规格"].Value = oGoods.规格;
@@ -288,8 +284,7 @@ namespace Common
         private void Add_NewRow_加工模板(ref DataGridView dgv_Main, o_Goods oGoods, o_NowLib oNowLib, decimal deci_数量)
         {
             if (oGoods == null) return;
-            dgv_Main.Rows.Add();
-            Add_新行(dgv_Main.Rows[dgv_Main.NewRowIndex - 2], oGoods, __Str_库存基本信息.原料, oNowLib, deci_数量);
+            Add_新行(dgv_Main.Rows[dgv_Main.Rows.Add()], oGoods, __Str_库存基本信息.原料, oNowLib, deci_数量);
         }
         #endregion
     }
