@@ -78,7 +78,7 @@ namespace Parameters
         /// </summary>
         public static o_NowLib GetModel(string str库存ID)
         {
-            o_NowLib[] objs = db_Mapper.ToObjects<o_NowLib>(new db_NowLib().SelectByCond("库存ID=@库存ID", "@库存ID", Frame.DataType.strToInt(str库存ID)));
+            o_NowLib[] objs = db_Mapper.ToObjects<o_NowLib>(base_db.dbFunction.GetDataTable("select 现存量.*, 商品.进价 from 现存量 join 商品 on 商品.商品ID = 现存量.商品ID where 库存ID=@库存ID", "@库存ID", Frame.DataType.strToInt(str库存ID)));
             return objs.Length > 0 ? objs[0] : null;
         }
 
