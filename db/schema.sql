@@ -383,3 +383,10 @@ insert into Piao_In (票类型, 供应商ID, 金额, 欠款) values ('采购', 1
 insert into Piao_In_Detail (票ID, 商品ID, 库存ID, 数量, 金额) values (1, 1, 1, 30, 36);
 insert into Piao_Out (顾客ID, 金额, 欠款) values (1, 24, 20), (1, 0, 0);
 insert into Piao_Out_Detail (票ID, 商品ID, 库存ID, 数量, 金额) values (1, 1, 2, 12, 24);
+
+-- issue 26: 选择商品的查看数量（未过账的入库票：已过账 = 0）；经营分类 销售收入、采购支出（CommonBiz.get_经营分类ID）
+alter table Piao_In add column 已过账 int not null default 1;
+insert into Finance_JingYing (名称, 收入或支出, 是否统计为费用) values ('销售收入', '收入', '否'), ('采购支出', '支出', '否');
+-- 例子（./run.sh FrmD_SelectGoodsX 销售出库 1 1 QB，菜单“查看数量”）：一张未过账的采购票，铅笔 5 支入库 1
+insert into Piao_In (票类型, 供应商ID, 金额, 欠款, 已过账) values ('采购', 1, 6, 0, 0);
+insert into Piao_In_Detail (票ID, 商品ID, 库存ID, 数量, 金额) values (2, 1, 1, 5, 6);

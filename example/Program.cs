@@ -475,6 +475,49 @@ namespace Example
                     Console.WriteLine(frm._oNowLib == null ? "库存 无" : "库存 " + frm._oNowLib.库存ID + " 仓库" + frm._oNowLib.仓库ID + " 数量" + frm._oNowLib.数量 + " 批号" + frm._oNowLib.批号);
                 }
             },
+            ["CommonBiz"] = a =>
+            {
+                // TEXT PRICE [取整单位 进位规则] [图片名]：取整单位与进位规则如宿主的设置窗口那样设进 global_Set
+                Console.WriteLine("To_过滤特殊字符: " + CommonBiz.To_过滤特殊字符(Arg(a, 0, "")));
+                Console.WriteLine("get_经营分类ID: 销售收入 " + CommonBiz.get_经营分类ID(Parameters.Type_JingYing.收入_销售收入) + " 采购支出 " + CommonBiz.get_经营分类ID(Parameters.Type_JingYing.支出_采购支出));
+                global_Set.str_售价取整单位 = Arg(a, 2, global_Set.str_售价取整单位);
+                global_Set.str_售价进位规则 = Arg(a, 3, global_Set.str_售价进位规则);
+                Console.WriteLine("Deal_售价按规则四舍五入: " + CommonBiz.Deal_售价按规则四舍五入(decimal.Parse(Arg(a, 1, "0"))) + " (" + global_Set.str_售价取整单位 + " " + global_Set.str_售价进位规则 + ")");
+                System.Drawing.Image img = CommonBiz.GetImageResource(Arg(a, 4, "StoreZoom"));
+                Console.WriteLine("GetImageResource: " + (img == null ? "无" : img.Width + "x" + img.Height));
+            },
+            ["Frm_ActionForm"] = a =>
+            {
+                // 宿主窗口的四个模块按钮；KIND [TEXT] 之后成对的 KIND TEXT 排在关闭后播放
+                Form host = new Form { Text = "宿主窗口", ClientSize = new System.Drawing.Size(520, 300) };
+                string[] names = { "库存", "现金", "应收", "应付" };
+                Button[] btns = new Button[4];
+                for (int i = 0; i < 4; i++)
+                {
+                    btns[i] = new Button { Text = names[i], Name = "btn_" + names[i], Bounds = new System.Drawing.Rectangle(20 + i * 125, 20, 100, 40) };
+                    host.Controls.Add(btns[i]);
+                }
+                global_Set.Ctrl_库存 = btns[0];
+                global_Set.Ctrl_现金 = btns[1];
+                global_Set.Ctrl_应收 = btns[2];
+                global_Set.Ctrl_应付 = btns[3];
+                host.Shown += (s, e) =>
+                {
+                    Frm_ActionForm frm = new Frm_ActionForm();
+                    frm._ActionKind = Arg(a, 0, "StoreZoom");
+                    frm.lb_提示.Text = Arg(a, 1, "");
+                    for (int i = 2; i + 1 < a.Length; i += 2)
+                    {
+                        frm._lst_ActionType.Add(a[i]);
+                        frm._lst_ShowText.Add(a[i + 1]);
+                    }
+                    // 动作放完窗口隐藏，宿主就关掉它（关闭时播放排着的动作）
+                    frm.VisibleChanged += (s2, e2) => { if (!frm.Visible) frm.Close(); };
+                    frm.Show();
+                    frm.PlayAction();
+                };
+                Application.Run(host);
+            },
         };
 
         /// <summary>

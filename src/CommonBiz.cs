@@ -51,16 +51,16 @@ namespace Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static int get_经营分类ID(Type_JingYing type_JingYing)
         {
-            // Only the sales-income and purchase-expense types are looked up by their fixed 经营名称;
+            // Only the sales-income and purchase-expense types are looked up by their fixed 名称;
             // any other type returns -1.
             if (type_JingYing == Type_JingYing.收入_销售收入)
             {
-                o_Finance_JingYing o = biz_Finance_JingYing.Query_oByCond("经营名称='销售收入'");
+                o_Finance_JingYing o = biz_Finance_JingYing.Query_oByCond("名称='销售收入'");
                 return o.经营分类ID;
             }
             else if (type_JingYing == Type_JingYing.支出_采购支出)
             {
-                o_Finance_JingYing o = biz_Finance_JingYing.Query_oByCond("经营名称='采购支出'");
+                o_Finance_JingYing o = biz_Finance_JingYing.Query_oByCond("名称='采购支出'");
                 return o.经营分类ID;
             }
             return -1;

@@ -24,7 +24,7 @@ namespace Common
         #region setControl()
         public void setControl()
         {
-            if (Frame.global_Set.is_售价方案 == "使用售价1")
+            if (Frame.global_Set.is_售价方案 == ((int)Type_售价方案.会员售价方案).ToString())
             {
                 this.lb_顾客类型.Text = "使用售价1";
                 this.btn_顾客类型.Visible = false;

@@ -170,7 +170,7 @@ namespace Common
             this._oGoods = null;
             this._sNowControl = "dgv_Goods";
             this._oLib = null;
-            chk_批量添加商品.Checked = Convert.ToBoolean(CommonX.LoadReg("config", "FrmD_SelectGoodsX", "批量添加商品", "False"));
+            chk_批量添加商品.Checked = CommonX.LoadReg("config", "FrmD_SelectGoodsX", "批量添加商品", "False") == bool.TrueString;
             _IsHave_低于进价销售权 = false;
             _IsHave_修改销售价权 = false;
             _IsHave_进价利润查看权 = false;
@@ -232,6 +232,10 @@ namespace Common
                     }
 
                     strResult += "))";
+                }
+                else if (rb_按编码.Text == "按名称")
+                {
+                    strResult += " and (名称 like '%" + sCode + "%')";
                 }
                 else
                 {

@@ -200,15 +200,17 @@ namespace Common
         #region 单击事件
         private void ShowHistoryPrice()
         {
-            // A payment type below 1 counts as none, and then no history price is looked up.
-            if (dgv_Goods.RowCount < 1 || dgv_Goods.SelectedRows.Count < 1 || _rule._付款方式 < 1)
+            // A paying customer below 1 counts as none, and then no history price is looked up. The
+            // current row is read: Mono's layout raises Scroll, whose handler clears the selection.
+            // A reset picker (_Do_恢复窗口参数初始值) has no rule until the next set_窗口功能类型.
+            if (dgv_Goods.RowCount < 1 || dgv_Goods.CurrentRow == null || _rule == null || _rule._付款方式 < 1)
             {
                 txt_历史价.Text = "";
                 txt_历史价.Visible = false;
                 return;
             }
             panel_History.Visible = true;
-            string sGoods_No = dgv_Goods.SelectedRows[0].Cells["商家编码"].Value.ToString();
+            string sGoods_No = dgv_Goods.CurrentRow.Cells["商家编码"].Value.ToString();
             int iPriceType = _rule._付款方式;
             o_HistoryPrice oRetrun = new VS.bll.bll商品管理().GoodsQuery_HistoryPrice(sGoods_No, iPriceType.ToString());
             // Shows price with two decimals, then count with none, for example 12.5 and 3 give

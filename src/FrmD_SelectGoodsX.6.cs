@@ -220,7 +220,7 @@ namespace Common
             }
             _商品ID = i;
             decimal creat = Convert.ToDecimal(dgv_Goods.CurrentRow.Cells["总数量"].Value);
-            if (creat != 0 && false == Frame.global_Set.Allow产生负库存)
+            if (creat < 0 && false == Frame.global_Set.Allow产生负库存)
             {
                 MessageBoxEx.Show("存在负库存，不能进行此操作");
                 return;
@@ -270,7 +270,7 @@ namespace Common
             }
             _商品ID = i;
             decimal creat = Convert.ToDecimal(dgv_Goods.CurrentRow.Cells["总数量"].Value);
-            if (creat != 0 && false == Frame.global_Set.Allow产生负库存)
+            if (creat < 0 && false == Frame.global_Set.Allow产生负库存)
             {
                 MessageBoxEx.Show("存在负库存，不能进行此操作");
                 return;

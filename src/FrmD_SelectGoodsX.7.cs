@@ -24,7 +24,7 @@ namespace Common
             if (dgv_Goods.Rows.Count < 1)
                 return;
 
-            if (dgv_Goods.SelectedRows.Count < 1)
+            if (dgv_Goods.CurrentRow == null)
                 return;
 
             string _dtm;
@@ -33,8 +33,8 @@ namespace Common
             string _dep_name;
             decimal _i_Num1 = 0;
 
-            _dtm = dgv_Goods.SelectedRows[0].Cells["条码"].Value.ToString();
-            _i_Num = Convert.ToDecimal(dgv_Goods.SelectedRows[0].Cells["总数量"].Value);
+            _dtm = dgv_Goods.CurrentRow.Cells["条码"].Value.ToString();
+            _i_Num = Convert.ToDecimal(dgv_Goods.CurrentRow.Cells["总数量"].Value);
 
             _dep_id = "";
             _dep_name = "";

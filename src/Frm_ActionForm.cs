@@ -369,10 +369,13 @@ namespace Common
         /// </summary>
         public void PlayAction()
         {
-            // _CurNum is reset so every play starts from step 0. _CurNum2 is not reset here.
+            // _CurNum and _CurNum2 are reset so every play starts from step 0; tim_Trans fades the
+            // form in.
             Frame.global_Set.IInteraction.ShowAction(this._ActionKind);
             this._Play = true;
             this._CurNum = 0;
+            this._CurNum2 = 0;
+            this.tim_Trans.Start();
             this.tim_Action.Start();
         }
 

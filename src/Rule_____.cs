@@ -49,8 +49,8 @@ namespace Common
         public int int_顾客ID { get { return _int_顾客ID; } }
         public int int_仓库ID { get { return _int_仓库ID; } }
 
-        /// <summary>付款方式（价格类型），小于 1 时不显示历史价</summary>
-        public int _付款方式 = 0;
+        /// <summary>付款的顾客（顾客ID），选择商品时显示卖给他的历史价；小于 1（没有顾客）时不显示历史价</summary>
+        public int _付款方式 { get { return _int_顾客ID; } }
         /// <summary>开单参考的库存库类型：Resources.String_本柜台 时查看数量只算本仓库</summary>
         public string _str_开单参考库存库类型 = "";
 

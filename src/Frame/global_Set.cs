@@ -57,7 +57,7 @@ namespace Frame
         /// </summary>
         public static bool is_启用条码包含功能 = false;
         /// <summary>
-        /// 售价方案：为 "使用售价1" 时顾客选定一种价格（售价、参考售价1…3），否则按顾客类型的折扣
+        /// 售价方案，Type_售价方案 的数值：会员售价方案 时顾客选定一种价格（售价、参考售价1…3），否则按顾客类型的折扣
         /// </summary>
         public static string is_售价方案 = ((int)Type_售价方案.普通售价方案).ToString();
         /// <summary>
@@ -139,6 +139,8 @@ namespace Frame
                 str_成本核算 = GetServerSetting("成本核算", Type_成本核算.移动平均法.ToString());
                 str_误差范围 = GetServerSetting("误差范围", "0.01");
                 Is_启用库存区分供应商 = GetServerSetting("启用库存区分供应商", bool.FalseString) == bool.TrueString;
+                Is_启用有效期 = GetServerSetting("启用有效期", bool.FalseString) == bool.TrueString;
+                i商品近效期天数 = int.Parse(GetServerSetting("商品近效期天数", "30"));
                 return true;
             }
             catch (Exception ex)
@@ -165,6 +167,8 @@ namespace Frame
                 SetServerSetting("成本核算", str_成本核算);
                 SetServerSetting("误差范围", str_误差范围);
                 SetServerSetting("启用库存区分供应商", Is_启用库存区分供应商);
+                SetServerSetting("启用有效期", Is_启用有效期);
+                SetServerSetting("商品近效期天数", i商品近效期天数);
                 return LoadAll_ServerSetting();
             }
             catch (Exception ex)

@@ -52,12 +52,13 @@ namespace Parameters
         }
 
         /// <summary>
-        /// 条码为 str条码 的商品在未过账入库票中的数量（str仓库ID、str仓库名称 非空时只算该仓库）。
-        /// 虚拟库存（未过账单据的数量）不在本库中：没有未过账的入库票，数量为 0
+        /// 条码为 str条码 的商品在未过账（已过账 = 0）入库票中的数量；str仓库ID 非空时只算入该仓库的（调用方的 str仓库名称 也是仓库ID）
         /// </summary>
         public decimal Return_商品库存(string str条码, string str仓库ID, string str仓库名称)
         {
-            return 0;
+            return Convert.ToDecimal(base_db.dbFunction.ExecuteScalar("select coalesce(sum(d.数量), 0) from Piao_In_Detail d join Piao_In p on p.票ID = d.票ID"
+                + " join 商品 g on g.商品ID = d.商品ID join 现存量 s on s.库存ID = d.库存ID where p.已过账 = 0 and g.条码 = @条码 and (@仓库ID = '' or s.仓库ID::text = @仓库ID)",
+                "@条码", str条码, "@仓库ID", str仓库ID));
         }
     }
 }

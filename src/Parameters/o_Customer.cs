@@ -46,7 +46,7 @@ namespace Parameters
         public int 是否默认顾客 { get; set; }
         public int 是否正式会员 { get; set; }
         /// <summary>
-        /// 售价、参考售价1…3（售价方案为 使用售价1 时）
+        /// 售价、参考售价1…3（售价方案为 会员售价方案 时）
         /// </summary>
         public string 选定价格 { get; set; } = "";
         public int 默认业务员ID { get; set; }
