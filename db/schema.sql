@@ -263,7 +263,6 @@ alter table 商品
     add column if not exists 分类编号 varchar(50) not null default '',
     add column if not exists 品牌 varchar(50) not null default '',
     add column if not exists 型号 varchar(50) not null default '',
-    add column if not exists 零售价 numeric(18, 4) not null default 0,
     add column if not exists 参考售价 numeric(18, 4) not null default 0,
     add column if not exists 备注 varchar(200) not null default '';
 alter table 仓库 add column if not exists 库类型 int not null default 0;
