@@ -156,6 +156,8 @@ namespace Common.Tests
             Db.Connect();
             NewGoods("作业丁", "ZYD01", 0, 5, null);
             int neg = NewGoods("作业戊", "ZYE01", 0, -2, null);
+            // Without a registered edition the library runs as 标准版; the test sets 专业版 itself.
+            global_Set.en_版本名称 = en_软件版本.专业版;
             using (FrmD_SelectGoodsX frm = Open(enum_选择商品类型.商品资料, 0, "ZYD01", false))
             {
                 Assert.False(Field<ToolStripMenuItem>(frm, "MenuItem_拆分商品").Available);
@@ -185,6 +187,7 @@ namespace Common.Tests
                 Assert.Equal(neg, Ui.Find<DataGridView>(frm, "dgv_Goods").CurrentRow.Cells["商品ID"].Value);
                 Assert.Contains("存在负库存，不能进行此操作", Ui.Answer(() => Field<ToolStripMenuItem>(frm, "MenuItem_拆分商品").PerformClick(), "OK")[0]);
             }
+            global_Set.en_版本名称 = en_软件版本.标准版;
         }
 
         /// <summary>

@@ -216,7 +216,10 @@ namespace Frame
         /// 选择商品的方式，Type_商品选择方式 的名称；选择商品窗口关闭时写入
         /// </summary>
         public static string type_商品选择模式 = Type_商品选择方式.按编码.ToString();
-        public static en_软件版本 en_版本名称 = en_软件版本.专业版;
+        /// <summary>
+        /// 软件版本，由宿主程序按注册设置；未注册时为 标准版
+        /// </summary>
+        public static en_软件版本 en_版本名称 = en_软件版本.标准版;
         public static string Is_启用副单位 = "否";
         public static bool is_显示虚拟库存 = false;
         public static bool Is_启用有效期 = false;
