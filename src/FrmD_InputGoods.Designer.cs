@@ -280,7 +280,7 @@ namespace Common
             this.lb_Msg.Location = new System.Drawing.Point(8, 372);
             this.lb_Msg.Size = new System.Drawing.Size(500, 22);
             this.lb_Msg.Name = "lb_Msg";
-            this.lb_Msg.Text = "lb_Msg";
+            this.lb_Msg.Text = "";
             this.tabControlPanel1.Controls.Add(this.lb_Msg);
             // txt_品名
             this.txt_品名.Location = new System.Drawing.Point(90, 8);
