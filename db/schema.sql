@@ -224,12 +224,14 @@ create table 操作员权限 (
 );
 insert into 操作员 (操作员, 全部权限) values ('管理员', 1);
 
--- issue 21a: 商品拆分比例（FrmD_拆分、FrmD_合并）：一个 上级ID 商品拆成 拆分比例 个 下级ID 商品；商品的零售价
-create table 商品比例 (
+-- issue 21a: 商品拆分比例 T_GoodsBili（FrmD_拆分、FrmD_合并）：一个 上级ID 商品拆成 拆分比例 个 下级ID 商品
+-- （src 的语句也叫 上级ID 为 Source_GoodsID）；商品的零售价
+create table T_GoodsBili (
     比例ID serial primary key,
     上级ID int not null,
     下级ID int not null,
-    拆分比例 numeric(18, 4) not null default 1
+    拆分比例 numeric(18, 4) not null default 1,
+    Source_GoodsID int generated always as (上级ID) stored
 );
 alter table 商品 add column 零售价 numeric(18, 4) not null default 0;
 

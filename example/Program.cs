@@ -507,7 +507,7 @@ namespace Example
                         + " 停用/特价/不计算库存/序列号=" + o.已停用 + o.是否特价商品 + o.不计算库存 + o.启用序列号 + " 进价=" + o.进价 + " 库存数量=" + o.库存数量);
                     Parameters.os_Picture pic = Parameters.biz_Picture.Query_osByGroupAndName("商品", o.商品ID.ToString());
                     Console.WriteLine("图片 " + (pic == null ? "无" : pic.objs[0].图片.Width + "x" + pic.objs[0].图片.Height));
-                    foreach (DataRow r in base_db.dbFunction.GetDataTable("select 上级ID, a.单位, 拆分比例, 下级ID, b.单位 from 商品比例 join 商品 a on a.商品ID = 上级ID join 商品 b on b.商品ID = 下级ID where 上级ID=@id or 下级ID=@id", "@id", o.商品ID).Rows)
+                    foreach (DataRow r in base_db.dbFunction.GetDataTable("select 上级ID, a.单位, 拆分比例, 下级ID, b.单位 from T_GoodsBili join 商品 a on a.商品ID = 上级ID join 商品 b on b.商品ID = 下级ID where 上级ID=@id or 下级ID=@id", "@id", o.商品ID).Rows)
                     {
                         Console.WriteLine("1" + r[1] + "(" + r[0] + ") = " + r[2] + r[4] + "(" + r[3] + ")");
                     }

@@ -134,7 +134,7 @@ namespace Common
             }
 
             //获取当前商品(拆分对下级商品)
-            _oGoodsBili_下级 = Parameters.biz_GoodsBili.Query_oByCond("上级ID=" + _oGoods_当前商品.商品ID.ToString());
+            _oGoodsBili_下级 = Parameters.biz_GoodsBili.Query_oByCond("select * from T_GoodsBili where Source_GoodsID = " + _oGoods_当前商品.商品ID.ToString());
             if (_oGoodsBili_下级 != null)
             {
                 //拆分比例
@@ -289,7 +289,7 @@ namespace Common
             }
 
             //查询当前商品已有的拆分比例
-            Parameters.os_GoodsBili list = Parameters.biz_GoodsBili.Query_osByCond("上级ID=" + _oGoods_当前商品.商品ID.ToString());
+            Parameters.os_GoodsBili list = Parameters.biz_GoodsBili.Query_osByCond("select * from T_GoodsBili where Source_GoodsID = " + _oGoods_当前商品.商品ID.ToString());
             if (list != null)
             {
                 foreach (o_GoodsBili item in list.objs)

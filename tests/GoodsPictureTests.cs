@@ -166,7 +166,7 @@ namespace Common.Tests
             int g = NewGoods("多单位乙", "1kg", "袋");
             int other = NewGoods("多单位乙", "5kg", "袋");
             int linked = NewGoods("多单位乙", "2kg", "盒");
-            base_db.dbFunction.ExecuteSQL("insert into 商品比例 (上级ID, 下级ID, 拆分比例) values (@a, @b, 2)", "@a", linked, "@b", other);
+            base_db.dbFunction.ExecuteSQL("insert into T_GoodsBili (上级ID, 下级ID, 拆分比例) values (@a, @b, 2)", "@a", linked, "@b", other);
             using (FrmD_InputGoods frm = Edit(g, 2))
             {
                 Ui.Find<CheckBox>(frm, "chk_设置上级商品").Checked = true;

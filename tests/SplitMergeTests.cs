@@ -9,7 +9,7 @@ using Xunit;
 namespace Common.Tests
 {
     /// <summary>
-    /// Issues 21 (part A) and 24: FrmD_拆分, FrmD_合并 and the goods ratios (商品比例).
+    /// Issues 21 (part A) and 24: FrmD_拆分, FrmD_合并 and the goods ratios (T_GoodsBili).
     /// </summary>
     public class SplitMergeTests
     {
@@ -20,7 +20,7 @@ namespace Common.Tests
         {
             int a = System.Convert.ToInt32(base_db.dbFunction.ExecuteScalar("insert into 商品 (品名, 规格, 单位) values (@n, '大', '箱') returning 商品ID", "@n", name));
             int b = System.Convert.ToInt32(base_db.dbFunction.ExecuteScalar("insert into 商品 (品名, 规格, 单位) values (@n, '小', '瓶') returning 商品ID", "@n", name));
-            base_db.dbFunction.ExecuteSQL("insert into 商品比例 (上级ID, 下级ID, 拆分比例) values (@a, @b, 12)", "@a", a, "@b", b);
+            base_db.dbFunction.ExecuteSQL("insert into T_GoodsBili (上级ID, 下级ID, 拆分比例) values (@a, @b, 12)", "@a", a, "@b", b);
             base_db.dbFunction.ExecuteSQL("insert into 现存量 (商品ID, 仓库ID, 数量) values (@a, 1, @qa), (@b, 1, @qb)", "@a", a, "@qa", stockA, "@b", b, "@qb", stockB);
             return new[] { a, b };
         }

@@ -4,11 +4,11 @@ using Frame.Database;
 namespace Parameters
 {
     /// <summary>
-    /// 表 商品比例
+    /// 表 T_GoodsBili
     /// </summary>
     public class db_GoodsBili
     {
-        public const string tableName = "商品比例";
+        public const string tableName = "T_GoodsBili";
         public const string keyName = "比例ID";
 
         public DataTable SelectByCond(string strCond)

@@ -1,7 +1,7 @@
 namespace Parameters
 {
     /// <summary>
-    /// 商品拆分比例：表 商品比例 的一行；一个 上级ID 商品拆成 拆分比例 个 下级ID 商品
+    /// 商品拆分比例：表 T_GoodsBili 的一行；一个 上级ID 商品拆成 拆分比例 个 下级ID 商品
     /// </summary>
     public class o_GoodsBili
     {

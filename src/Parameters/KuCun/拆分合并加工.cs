@@ -4,7 +4,7 @@ using Frame.Database;
 namespace Parameters.KuCun
 {
     /// <summary>
-    /// 商品的拆分与合并：按 商品比例 把库存从一种商品转到另一种商品
+    /// 商品的拆分与合并：按 T_GoodsBili 的比例把库存从一种商品转到另一种商品
     /// </summary>
     public static class 拆分合并加工
     {
