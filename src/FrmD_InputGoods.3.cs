@@ -35,7 +35,7 @@ namespace Common
 
             // The name is converted from full-width to half-width characters after the code has
             // been built from it.
-            txt_品名.Text = My_数据转换.ConvertSBCtoDBC(txt_品名.Text.Trim());               
+            txt_品名.Text = My_数据转换.str_转换全角为半角(txt_品名.Text.Trim());               
         }
 
         //计量单位_TextChanged
@@ -55,7 +55,7 @@ namespace Common
             // overflow the field.
             txt_拼音码.Text = txt_拼音码.Text.Length > txt_拼音码.MaxLength ? txt_拼音码.Text.Substring(0, txt_拼音码.MaxLength) : txt_拼音码.Text;
 
-            txt_品名.Text = My_数据转换.ConvertSBCtoDBC(txt_品名.Text.Trim());
+            txt_品名.Text = My_数据转换.str_转换全角为半角(txt_品名.Text.Trim());
         }
 
         //启用库存管理_Click

@@ -19,7 +19,7 @@ namespace Common
         /// </summary>
         private void Refresh_商品资料列表()
         {
-            txt_编码.Text = tb_Common.ConvertHalfSeparateLowCase(txt_编码.Text);
+            txt_编码.Text = Frame.My_数据转换.str_转换全角为半角(txt_编码.Text);
             txt_编码.SelectionStart = txt_编码.Text.Length;
             // A single-line border on panel_Goods is read as a flag and passed to SetPY together
             // with the code text.

@@ -51,25 +51,5 @@ namespace Frame
             }
             return new string(c);
         }
-    
-        /// <summary>
-        /// 全角字符转半角
-        /// </summary>
-        public static string ConvertSBCtoDBC(string str)
-        {
-            char[] c = (str ?? "").ToCharArray();
-            for (int i = 0; i < c.Length; i++)
-            {
-                if (c[i] == '\u3000')
-                {
-                    c[i] = ' ';
-                }
-                else if (c[i] > '\uFF00' && c[i] < '\uFF5F')
-                {
-                    c[i] = (char)(c[i] - 0xFEE0);
-                }
-            }
-            return new string(c);
-        }
     }
 }
