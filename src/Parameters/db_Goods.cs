@@ -91,8 +91,7 @@ namespace Parameters
             o_Goods o = biz_Goods.Query_oByID(str商品ID);
             if (o != null)
             {
-                o.库存数量 = System.Convert.ToDecimal(base_db.dbFunction.ExecuteScalar(
-                    "select coalesce(sum(数量), 0) from 现存量 where 商品ID=@商品ID", "@商品ID", o.商品ID));
+                o.库存数量 = new db_NowLib().SelectByID_库存数量(o.商品ID, 0);
             }
             return o;
         }

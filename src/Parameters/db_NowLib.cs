@@ -64,7 +64,7 @@ namespace Parameters
         /// </summary>
         public decimal f_商品库存(string str商品ID)
         {
-            return System.Convert.ToDecimal(base_db.dbFunction.ExecuteScalar("select coalesce(sum(数量), 0) from 现存量 where 商品ID=@商品ID", "@商品ID", System.Convert.ToInt32(str商品ID)));
+            return SelectByID_库存数量(System.Convert.ToInt32(str商品ID), 0);
         }
     
 
