@@ -1,4 +1,7 @@
 -- PostgreSQL schema of the program's database (the product was written for SQL Server).
+-- SQL Server compares text regardless of case; the goods columns that the picker and the goods
+-- checks search are citext, so PostgreSQL does the same there.
+create extension if not exists citext;
 
 -- 服务器设置：global_Set.LoadAll_ServerSetting / SaveAll_ServerSetting
 create table 系统设置 (
@@ -101,7 +104,7 @@ create table tg_GoodsType (
 -- issue 16: 商品、现存量的批次列、序列号、成本调价记录（FrmD_选择批次, FrmD_rec_NowLib_serial, FrmD_成本调价）
 create table 商品 (
     商品ID serial primary key,
-    品名 varchar(100) not null default '',
+    品名 citext not null default '',
     规格 varchar(100) not null default '',
     单位 varchar(20) not null default '',
     进价 numeric(18, 4) not null default 0,
@@ -146,7 +149,7 @@ insert into 现存量 (商品ID, 仓库ID, 数量, 批号, 供应商, 有效期,
 insert into 现存量序列号 (序列号, 商品ID, 备注) values ('SN0001', 2, '');
 
 -- issue 20: 商品的条码（FrmD_Goods条码批量生成；条码规则在 系统设置：商品条码前缀、商品条码数字位数）
-alter table 商品 add column 条码 varchar(100);
+alter table 商品 add column 条码 citext;
 
 -- issue 14: 顾客（FrmD_InputCustomer）、顾客与供应商的名称信息（FrmD_添加名称信息）、小资料（btn_SmallDoc、Frm_小资料）
 create table 小资料 (
@@ -259,8 +262,8 @@ create table Zhang_In (
 
 -- issue 21: 选择商品（FrmD_SelectGoodsX）查询的商品列与仓库的库类型（db_Goods.t_Goods、db_NowLib.GetAll_Detail）
 alter table 商品
-    add column if not exists 商家编码 varchar(50) not null default '',
-    add column if not exists 拼音码 varchar(50) not null default '',
+    add column if not exists 商家编码 citext not null default '',
+    add column if not exists 拼音码 citext not null default '',
     add column if not exists 条码2 varchar(100) not null default '',
     add column if not exists 分类编号 varchar(50) not null default '',
     add column if not exists 品牌 varchar(50) not null default '',

@@ -582,7 +582,8 @@ namespace Example
         /// </summary>
         private static void SplitOrMerge(Form frm, string[] a)
         {
-            Parameters.o_Goods g = Parameters.biz_Goods.Get_o("品名=@品名", "@品名", Arg(a, 0, ""));
+            // 同名商品按单位区分（第三个参数，可省）
+            Parameters.o_Goods g = Parameters.biz_Goods.Get_o("品名=@品名 and (单位=@单位 or @单位='') order by 商品ID", "@品名", Arg(a, 0, ""), "@单位", Arg(a, 2, ""));
             frm.GetType().GetField("_oGoods_当前商品").SetValue(frm, g);
             if (a.Length > 1)
             {

@@ -49,6 +49,20 @@ namespace Common
         }
         #endregion
 
+        #region 顾客分类
+        private void btn_分类_Click(object sender, EventArgs e)
+        {
+            FrmD_SelectCustomerTree frm = new FrmD_SelectCustomerTree();
+            frm._CheckBoxes = false;
+
+            if (frm.ShowDialog() == DialogResult.OK)
+            {
+                _CustomerTreeNumber = frm._oCustomerTree.分类编号;
+                txt_分类.Text = _CustomerTreeText = frm._CustomerTreeName;
+            }
+        }
+        #endregion
+
         #region 附加信息
         /// <summary>
         /// 已有顾客（修改、浏览）的附加信息从数据库读出；新顾客的附加信息保存顾客时才写入

@@ -189,6 +189,7 @@ namespace Common
             this.btn_分类.Name = "btn_分类";
             this.btn_分类.Size = new System.Drawing.Size(28, 24);
             this.btn_分类.Text = "...";
+            this.btn_分类.Click += new System.EventHandler(this.btn_分类_Click);
             this.tabControlPanel_顾客资料.Controls.Add(this.btn_分类);
             // 
             // 所属区域、证件号码、生日

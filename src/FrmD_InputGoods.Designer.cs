@@ -292,19 +292,19 @@ namespace Common
             this.lb_品名.Location = new System.Drawing.Point(8, 11);
             this.lb_品名.Size = new System.Drawing.Size(80, 20);
             this.lb_品名.Name = "lb_品名";
-            this.lb_品名.Text = "lb_品名";
+            this.lb_品名.Text = "品名";
             this.tabControlPanel1.Controls.Add(this.lb_品名);
             // lb_分类
             this.lb_分类.Location = new System.Drawing.Point(360, 67);
             this.lb_分类.Size = new System.Drawing.Size(80, 20);
             this.lb_分类.Name = "lb_分类";
-            this.lb_分类.Text = "lb_分类";
+            this.lb_分类.Text = "分类";
             this.tabControlPanel1.Controls.Add(this.lb_分类);
             // lb_拼音码
             this.lb_拼音码.Location = new System.Drawing.Point(8, 39);
             this.lb_拼音码.Size = new System.Drawing.Size(80, 20);
             this.lb_拼音码.Name = "lb_拼音码";
-            this.lb_拼音码.Text = "lb_拼音码";
+            this.lb_拼音码.Text = "拼音码";
             this.tabControlPanel1.Controls.Add(this.lb_拼音码);
             // txt_拼音码
             this.txt_拼音码.Location = new System.Drawing.Point(90, 36);
@@ -315,7 +315,7 @@ namespace Common
             this.lb_条码.Location = new System.Drawing.Point(360, 39);
             this.lb_条码.Size = new System.Drawing.Size(80, 20);
             this.lb_条码.Name = "lb_条码";
-            this.lb_条码.Text = "lb_条码";
+            this.lb_条码.Text = "条码";
             this.tabControlPanel1.Controls.Add(this.lb_条码);
             // txt_条码
             this.txt_条码.Location = new System.Drawing.Point(442, 36);
@@ -326,7 +326,7 @@ namespace Common
             this.lb_规格.Location = new System.Drawing.Point(360, 11);
             this.lb_规格.Size = new System.Drawing.Size(80, 20);
             this.lb_规格.Name = "lb_规格";
-            this.lb_规格.Text = "lb_规格";
+            this.lb_规格.Text = "规格";
             this.tabControlPanel1.Controls.Add(this.lb_规格);
             // txt_规格
             this.txt_规格.Location = new System.Drawing.Point(442, 8);
@@ -337,13 +337,13 @@ namespace Common
             this.lb_单位.Location = new System.Drawing.Point(8, 67);
             this.lb_单位.Size = new System.Drawing.Size(80, 20);
             this.lb_单位.Name = "lb_单位";
-            this.lb_单位.Text = "lb_单位";
+            this.lb_单位.Text = "单位";
             this.tabControlPanel1.Controls.Add(this.lb_单位);
             // lb_零售价
             this.lb_零售价.Location = new System.Drawing.Point(8, 123);
             this.lb_零售价.Size = new System.Drawing.Size(80, 20);
             this.lb_零售价.Name = "lb_零售价";
-            this.lb_零售价.Text = "lb_零售价";
+            this.lb_零售价.Text = "零售价";
             this.tabControlPanel1.Controls.Add(this.lb_零售价);
             // txt_零售价
             this.txt_零售价.Location = new System.Drawing.Point(90, 120);
@@ -354,7 +354,7 @@ namespace Common
             this.lb_参考售价.Location = new System.Drawing.Point(360, 123);
             this.lb_参考售价.Size = new System.Drawing.Size(80, 20);
             this.lb_参考售价.Name = "lb_参考售价";
-            this.lb_参考售价.Text = "lb_参考售价";
+            this.lb_参考售价.Text = "参考售价";
             this.tabControlPanel1.Controls.Add(this.lb_参考售价);
             // txt_参考售价
             this.txt_参考售价.Location = new System.Drawing.Point(442, 120);
@@ -365,7 +365,7 @@ namespace Common
             this.lb_特价.Location = new System.Drawing.Point(8, 179);
             this.lb_特价.Size = new System.Drawing.Size(80, 20);
             this.lb_特价.Name = "lb_特价";
-            this.lb_特价.Text = "lb_特价";
+            this.lb_特价.Text = "特价";
             this.tabControlPanel1.Controls.Add(this.lb_特价);
             // txt_特价
             this.txt_特价.Location = new System.Drawing.Point(90, 176);
@@ -376,7 +376,7 @@ namespace Common
             this.lb_预警下限.Location = new System.Drawing.Point(360, 235);
             this.lb_预警下限.Size = new System.Drawing.Size(80, 20);
             this.lb_预警下限.Name = "lb_预警下限";
-            this.lb_预警下限.Text = "lb_预警下限";
+            this.lb_预警下限.Text = "预警下限";
             this.tabControlPanel1.Controls.Add(this.lb_预警下限);
             // txt_预警下限
             this.txt_预警下限.Location = new System.Drawing.Point(442, 232);
@@ -387,13 +387,13 @@ namespace Common
             this.lb_品牌.Location = new System.Drawing.Point(8, 263);
             this.lb_品牌.Size = new System.Drawing.Size(80, 20);
             this.lb_品牌.Name = "lb_品牌";
-            this.lb_品牌.Text = "lb_品牌";
+            this.lb_品牌.Text = "品牌";
             this.tabControlPanel1.Controls.Add(this.lb_品牌);
             // lb_商品备注
             this.lb_商品备注.Location = new System.Drawing.Point(360, 291);
             this.lb_商品备注.Size = new System.Drawing.Size(80, 20);
             this.lb_商品备注.Name = "lb_商品备注";
-            this.lb_商品备注.Text = "lb_商品备注";
+            this.lb_商品备注.Text = "商品备注";
             this.tabControlPanel1.Controls.Add(this.lb_商品备注);
             // btn_多条码
             this.btn_多条码.Location = new System.Drawing.Point(626, 36);
@@ -406,13 +406,13 @@ namespace Common
             this.chk_已停用.Location = new System.Drawing.Point(8, 316);
             this.chk_已停用.Size = new System.Drawing.Size(170, 22);
             this.chk_已停用.Name = "chk_已停用";
-            this.chk_已停用.Text = "chk_已停用";
+            this.chk_已停用.Text = "已停用";
             this.tabControlPanel1.Controls.Add(this.chk_已停用);
             // chk_是否特价商品
             this.chk_是否特价商品.Location = new System.Drawing.Point(184, 316);
             this.chk_是否特价商品.Size = new System.Drawing.Size(170, 22);
             this.chk_是否特价商品.Name = "chk_是否特价商品";
-            this.chk_是否特价商品.Text = "chk_是否特价商品";
+            this.chk_是否特价商品.Text = "是否特价商品";
             this.tabControlPanel1.Controls.Add(this.chk_是否特价商品);
             // cb_单位
             this.cb_单位.Location = new System.Drawing.Point(90, 64);
@@ -460,7 +460,7 @@ namespace Common
             this.lb_副单位.Location = new System.Drawing.Point(8, 95);
             this.lb_副单位.Size = new System.Drawing.Size(80, 20);
             this.lb_副单位.Name = "lb_副单位";
-            this.lb_副单位.Text = "lb_副单位";
+            this.lb_副单位.Text = "副单位";
             this.tabControlPanel1.Controls.Add(this.lb_副单位);
             // txt_副单位比率
             this.txt_副单位比率.Location = new System.Drawing.Point(442, 92);
@@ -482,7 +482,7 @@ namespace Common
             this.lb_主单位.Location = new System.Drawing.Point(626, 92);
             this.lb_主单位.Size = new System.Drawing.Size(70, 22);
             this.lb_主单位.Name = "lb_主单位";
-            this.lb_主单位.Text = "lb_主单位";
+            this.lb_主单位.Text = "";
             this.tabControlPanel1.Controls.Add(this.lb_主单位);
             // label1
             this.label1.Location = new System.Drawing.Point(700, 372);
@@ -605,7 +605,7 @@ namespace Common
             this.chk_不计算库存.Location = new System.Drawing.Point(360, 316);
             this.chk_不计算库存.Size = new System.Drawing.Size(170, 22);
             this.chk_不计算库存.Name = "chk_不计算库存";
-            this.chk_不计算库存.Text = "chk_不计算库存";
+            this.chk_不计算库存.Text = "不计算库存";
             this.chk_不计算库存.Click += new System.EventHandler(this.check_启用库存管理_Click);
             this.tabControlPanel1.Controls.Add(this.chk_不计算库存);
             // txt_参考售价2
@@ -645,13 +645,13 @@ namespace Common
             this.lab商品折扣提示.Location = new System.Drawing.Point(184, 344);
             this.lab商品折扣提示.Size = new System.Drawing.Size(330, 22);
             this.lab商品折扣提示.Name = "lab商品折扣提示";
-            this.lab商品折扣提示.Text = "lab商品折扣提示";
+            this.lab商品折扣提示.Text = "";
             this.tabControlPanel1.Controls.Add(this.lab商品折扣提示);
             // lb_关于售价
             this.lb_关于售价.Location = new System.Drawing.Point(8, 344);
             this.lb_关于售价.Size = new System.Drawing.Size(170, 22);
             this.lb_关于售价.Name = "lb_关于售价";
-            this.lb_关于售价.Text = "lb_关于售价";
+            this.lb_关于售价.Text = "";
             this.lb_关于售价.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lb_关于售价_LinkClicked);
             this.tabControlPanel1.Controls.Add(this.lb_关于售价);
             // tabControlPanel4
@@ -667,7 +667,7 @@ namespace Common
             this.lb_品名_当前商品.Location = new System.Drawing.Point(72, 10);
             this.lb_品名_当前商品.Size = new System.Drawing.Size(200, 20);
             this.lb_品名_当前商品.Name = "lb_品名_当前商品";
-            this.lb_品名_当前商品.Text = "lb_品名_当前商品";
+            this.lb_品名_当前商品.Text = "";
             this.tabControlPanel4.Controls.Add(this.lb_品名_当前商品);
             // label19
             this.label19.Location = new System.Drawing.Point(424, 10);
@@ -772,7 +772,7 @@ namespace Common
             this.lb_换算说明_上级商品.Location = new System.Drawing.Point(8, 66);
             this.lb_换算说明_上级商品.Size = new System.Drawing.Size(64, 20);
             this.lb_换算说明_上级商品.Name = "lb_换算说明_上级商品";
-            this.lb_换算说明_上级商品.Text = "lb_换算说明_上级商品";
+            this.lb_换算说明_上级商品.Text = "";
             this.Panel_上级商品.Controls.Add(this.lb_换算说明_上级商品);
             // txt_换算比例_上级商品
             this.txt_换算比例_上级商品.Location = new System.Drawing.Point(72, 64);
@@ -783,7 +783,7 @@ namespace Common
             this.txt_单位2_当前商品.Location = new System.Drawing.Point(156, 66);
             this.txt_单位2_当前商品.Size = new System.Drawing.Size(60, 20);
             this.txt_单位2_当前商品.Name = "txt_单位2_当前商品";
-            this.txt_单位2_当前商品.Text = "txt_单位2_当前商品";
+            this.txt_单位2_当前商品.Text = "";
             this.Panel_上级商品.Controls.Add(this.txt_单位2_当前商品);
             // txt_换算比例_下级商品
             this.txt_换算比例_下级商品.Location = new System.Drawing.Point(72, 64);
@@ -794,13 +794,13 @@ namespace Common
             this.lb_单位2_下级商品.Location = new System.Drawing.Point(156, 66);
             this.lb_单位2_下级商品.Size = new System.Drawing.Size(60, 20);
             this.lb_单位2_下级商品.Name = "lb_单位2_下级商品";
-            this.lb_单位2_下级商品.Text = "lb_单位2_下级商品";
+            this.lb_单位2_下级商品.Text = "";
             this.panel_下级商品.Controls.Add(this.lb_单位2_下级商品);
             // lb_换算说明_下级商品
             this.lb_换算说明_下级商品.Location = new System.Drawing.Point(8, 66);
             this.lb_换算说明_下级商品.Size = new System.Drawing.Size(64, 20);
             this.lb_换算说明_下级商品.Name = "lb_换算说明_下级商品";
-            this.lb_换算说明_下级商品.Text = "lb_换算说明_下级商品";
+            this.lb_换算说明_下级商品.Text = "";
             this.panel_下级商品.Controls.Add(this.lb_换算说明_下级商品);
             // txt_规格_上级商品
             this.txt_规格_上级商品.Location = new System.Drawing.Point(72, 34);
@@ -828,6 +828,7 @@ namespace Common
             this.cb_单位_上级商品.Location = new System.Drawing.Point(420, 6);
             this.cb_单位_上级商品.Size = new System.Drawing.Size(80, 22);
             this.cb_单位_上级商品.Name = "cb_单位_上级商品";
+            this.cb_单位_上级商品.ContentType = EnumContentType.SmallDoc;
             this.cb_单位_上级商品.TextChanged += new System.EventHandler(this.cb_单位_上级商品_TextChanged);
             this.cb_单位_上级商品.SelectedIndexChanged += new System.EventHandler(this.cb_单位_上级商品_SelectedIndexChanged);
             this.Panel_上级商品.Controls.Add(this.cb_单位_上级商品);
@@ -835,16 +836,21 @@ namespace Common
             this.btn_编辑单位_上级商品.Location = new System.Drawing.Point(504, 6);
             this.btn_编辑单位_上级商品.Size = new System.Drawing.Size(28, 22);
             this.btn_编辑单位_上级商品.Name = "btn_编辑单位_上级商品";
+            this.btn_编辑单位_上级商品.Set_资料分类 = Small_Class.单位;
+            this.btn_编辑单位_上级商品.Set_绑定MyComboBox = this.cb_单位_上级商品;
             this.Panel_上级商品.Controls.Add(this.btn_编辑单位_上级商品);
             // btn_编辑单位_下级商品
             this.btn_编辑单位_下级商品.Location = new System.Drawing.Point(504, 6);
             this.btn_编辑单位_下级商品.Size = new System.Drawing.Size(28, 22);
             this.btn_编辑单位_下级商品.Name = "btn_编辑单位_下级商品";
+            this.btn_编辑单位_下级商品.Set_资料分类 = Small_Class.单位;
+            this.btn_编辑单位_下级商品.Set_绑定MyComboBox = this.cb_单位_下级商品;
             this.panel_下级商品.Controls.Add(this.btn_编辑单位_下级商品);
             // cb_单位_下级商品
             this.cb_单位_下级商品.Location = new System.Drawing.Point(420, 6);
             this.cb_单位_下级商品.Size = new System.Drawing.Size(80, 22);
             this.cb_单位_下级商品.Name = "cb_单位_下级商品";
+            this.cb_单位_下级商品.ContentType = EnumContentType.SmallDoc;
             this.cb_单位_下级商品.TextChanged += new System.EventHandler(this.cb_单位_下级商品_TextChanged);
             this.cb_单位_下级商品.SelectedIndexChanged += new System.EventHandler(this.cb_单位_下级商品_SelectedIndexChanged);
             this.panel_下级商品.Controls.Add(this.cb_单位_下级商品);
@@ -894,7 +900,7 @@ namespace Common
             this.lb_关于多单位的说明.Location = new System.Drawing.Point(8, 310);
             this.lb_关于多单位的说明.Size = new System.Drawing.Size(680, 40);
             this.lb_关于多单位的说明.Name = "lb_关于多单位的说明";
-            this.lb_关于多单位的说明.Text = "lb_关于多单位的说明";
+            this.lb_关于多单位的说明.Text = "";
             this.tabControlPanel4.Controls.Add(this.lb_关于多单位的说明);
             // txt_商品备注
             this.txt_商品备注.Location = new System.Drawing.Point(442, 288);
@@ -948,7 +954,7 @@ namespace Common
             this.chk_启用序列号.Location = new System.Drawing.Point(536, 316);
             this.chk_启用序列号.Size = new System.Drawing.Size(170, 22);
             this.chk_启用序列号.Name = "chk_启用序列号";
-            this.chk_启用序列号.Text = "chk_启用序列号";
+            this.chk_启用序列号.Text = "启用序列号";
             this.tabControlPanel1.Controls.Add(this.chk_启用序列号);
             this.pic_商品.Size = new System.Drawing.Size(400, 300);
             this.pic_商品.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;

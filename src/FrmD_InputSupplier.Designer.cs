@@ -92,7 +92,7 @@ namespace Common
             this.lb_Msg.ForeColor = System.Drawing.Color.Red;
             this.lb_Msg.Location = new System.Drawing.Point(14, 15);
             this.lb_Msg.Name = "lb_Msg";
-            this.lb_Msg.Text = "lb_Msg";
+            this.lb_Msg.Text = "";
             // 
             // tabControl1
             // 

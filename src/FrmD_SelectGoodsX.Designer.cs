@@ -139,7 +139,7 @@ namespace Common
             this.lb_仓库.Location = new System.Drawing.Point(430, 9);
             this.lb_仓库.Name = "lb_仓库";
             this.lb_仓库.Size = new System.Drawing.Size(250, 18);
-            this.lb_仓库.Text = "lb_仓库";
+            this.lb_仓库.Text = "";
             // 
             // chk_批量添加商品
             // 

@@ -15,7 +15,7 @@ namespace Common
     public partial class FrmD_拆分 : FrmBaseDialog
     {
         /// <summary>
-        /// Returns false only when the user cancels one of the two warnings; with no differences
+        /// Returns false only when the user cancels one of the two warnings; with no same spec or unit
         /// found it returns true without asking.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -35,15 +35,15 @@ namespace Common
             }
 
             s = "";
-            if (lb_规格_当前商品.Text.Trim().ToUpper() != lb_规格_下级商品.Text.Trim().ToUpper()
-                && lb_规格_下级商品.Text.Trim() == "")
+            if (lb_规格_当前商品.Text.Trim().ToUpper() == lb_规格_下级商品.Text.Trim().ToUpper()
+                && lb_规格_下级商品.Text.Trim() != "")
             {
-                s += "\r\n下级规格为空！";
+                s += "\r\n规格相同！";
             }
-            if (lb_单位_当前商品.Text.Trim().ToUpper() != lb_单位_下级商品.Text.Trim().ToUpper()
+            if (lb_单位_当前商品.Text.Trim().ToUpper() == lb_单位_下级商品.Text.Trim().ToUpper()
                 && lb_单位_下级商品.Text.Trim() != "")
             {
-                s += "\r\n单位名称不相同。";
+                s += "\r\n单位名称相同。";
             }
             if (s != "")
             {
@@ -59,15 +59,15 @@ namespace Common
             {
                 return true;
             }
-            if (o_选中.规格.ToUpper() != lb_规格_下级商品.Text.Trim().ToUpper()
-                && lb_规格_下级商品.Text.Trim() == "")
+            if (o_选中.规格.ToUpper() == lb_规格_下级商品.Text.Trim().ToUpper()
+                && lb_规格_下级商品.Text.Trim() != "")
             {
-                s += "\r\n下级规格为空！";
+                s += "\r\n规格相同！";
             }
-            if (o_选中.单位.ToUpper() != lb_单位_下级商品.Text.Trim().ToUpper()
+            if (o_选中.单位.ToUpper() == lb_单位_下级商品.Text.Trim().ToUpper()
                 && lb_单位_下级商品.Text.Trim() != "")
             {
-                s += "\r\n单位名称不相同。";
+                s += "\r\n单位名称相同。";
             }
             if (s == "")
             {

@@ -228,6 +228,7 @@ namespace Common
             this.btn_Ok.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btn_Ok.Click += new System.EventHandler(this.btn_Ok_Click);
             // FrmD_批量添加商品
+            this.AcceptButton = null;
             this.ClientSize = new System.Drawing.Size(440, 200);
             this.Name = "FrmD_批量添加商品";
             this.Text = "批量添加商品";

@@ -179,9 +179,10 @@ namespace Common
             // The line total is sale price times quantity, before any gift override below.
             oRow.Cells["实卖价"].Value = deci_卖价 * deci_数量;
 
-            // Stock details (batch, cost, stock, expiry, warehouse) are filled only when 规格单位 is
-            // not 1 and a stock row is given. Otherwise the stock-related cells are set to empty or zero.
-            if (oGoods.副单位比率 != 1 && oNowLib != null)
+            // Stock details (batch, cost, stock, expiry, warehouse) are filled only when the goods
+            // keeps stock (不计算库存 is not 1) and a stock row is given. Otherwise the stock-related
+            // cells are set to empty or zero.
+            if (oGoods.不计算库存 != 1 && oNowLib != null)
             {
                 oRow.Cells["小数量"].Value = oGoods.进价 * deci_数量;
                 oRow.Cells["货位批号"].Value = oNowLib.批号;

@@ -115,7 +115,7 @@ namespace Common
             this.lb_品名_当前商品.Name = "lb_品名_当前商品";
             this.lb_品名_当前商品.Size = new System.Drawing.Size(150, 14);
             this.lb_品名_当前商品.TabIndex = 2;
-            this.lb_品名_当前商品.Text = "lb_品名_当前商品";
+            this.lb_品名_当前商品.Text = "";
             this.lb_品名_当前商品.AutoSize = true;
             // 
             // label_规格
@@ -357,7 +357,7 @@ namespace Common
             this.lb_换算说明_上级商品.Name = "lb_换算说明_上级商品";
             this.lb_换算说明_上级商品.Size = new System.Drawing.Size(230, 14);
             this.lb_换算说明_上级商品.TabIndex = 27;
-            this.lb_换算说明_上级商品.Text = "lb_换算说明_上级商品";
+            this.lb_换算说明_上级商品.Text = "";
             this.lb_换算说明_上级商品.AutoSize = true;
             // 
             // lb_拆分比例

@@ -23,12 +23,12 @@ namespace Common.Tests
         }
 
         /// <summary>
-        /// A new goods with purchase price COST and one stock row of QTY in warehouse 1; the stock row's 进价 is the goods'.
+        /// A new goods with purchase price COST and one stock row (batch P1) of QTY in warehouse 1; the stock row's 进价 is the goods'.
         /// </summary>
         private static o_NowLib Stock(decimal qty, decimal cost)
         {
             object g = base_db.dbFunction.ExecuteScalar("insert into 商品 (品名, 单位, 进价, 零售价) values ('批量品', '个', @c, 20) returning 商品ID", "@c", cost);
-            return db_NowLib.GetModel(base_db.dbFunction.ExecuteScalar("insert into 现存量 (商品ID, 仓库ID, 数量) values (@g, 1, @q) returning 库存ID", "@g", g, "@q", qty).ToString());
+            return db_NowLib.GetModel(base_db.dbFunction.ExecuteScalar("insert into 现存量 (商品ID, 仓库ID, 数量, 批号) values (@g, 1, @q, 'P1') returning 库存ID", "@g", g, "@q", qty).ToString());
         }
 
         /// <summary>
@@ -92,6 +92,7 @@ namespace Common.Tests
             Assert.Equal("批量品", dgv.Rows[1].Cells["名称"].Value);
             Assert.Equal(2.5m, dgv.Rows[1].Cells["卖价"].Value);
             Assert.Equal(7.5m, dgv.Rows[1].Cells["实卖价"].Value);
+            Assert.Equal(new object[] { "P1", stock.库存ID }, new[] { dgv.Rows[1].Cells["货位批号"].Value, dgv.Rows[1].Cells["小库存"].Value });
         }
 
         [Fact]

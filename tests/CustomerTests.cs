@@ -181,22 +181,33 @@ namespace Common.Tests
         /// </summary>
         private static void AppendVia(FrmD_InputCustomer frm, string button, string name, string info)
         {
+            Ui.Find<TabControl>(frm, "tabControl1").SelectedIndex = 1;
+            InSub<FrmD_添加名称信息>(() => Ui.Click(frm, button), sub =>
+            {
+                Ui.Find<TextBox>(sub, "txt_名称").Text = name;
+                Ui.Find<TextBox>(sub, "txt_信息").Text = info;
+                Ui.Click(sub, "btn_Ok");
+            });
+        }
+
+        /// <summary>
+        /// Runs the step; when a dialog of type T opens, acts on it.
+        /// </summary>
+        private static void InSub<T>(Action step, Action<T> act) where T : Form
+        {
             Timer t = new Timer { Interval = 50 };
             t.Tick += (s, e) =>
             {
-                FrmD_添加名称信息 sub = Application.OpenForms.OfType<FrmD_添加名称信息>().FirstOrDefault(f => f.Visible);
+                T sub = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
                 if (sub == null)
                 {
                     return;
                 }
                 t.Stop();
-                Ui.Find<TextBox>(sub, "txt_名称").Text = name;
-                Ui.Find<TextBox>(sub, "txt_信息").Text = info;
-                Ui.Click(sub, "btn_Ok");
+                act(sub);
             };
             t.Start();
-            Ui.Find<TabControl>(frm, "tabControl1").SelectedIndex = 1;
-            Ui.Click(frm, button);
+            step();
             t.Dispose();
         }
 
@@ -209,6 +220,7 @@ namespace Common.Tests
         public void InputCustomer_adds_a_customer_with_an_extra_row_then_edits_and_browses_it()
         {
             Db.Connect();
+            base_db.dbFunction.ExecuteSQL("insert into tb_SM_客户类别 (名称, 分类编号) values ('熟客', '88')");
             int id;
             using (FrmD_InputCustomer frm = OpenCustomer("ADD", null))
             {
@@ -216,12 +228,20 @@ namespace Common.Tests
                 Ui.Find<TextBox>(frm, "txt_条码").Text = "C001";
                 Ui.Find<ComboBox>(frm, "cb_顾客类型").SelectedValue = 2;
                 Ui.Find<ComboBox>(frm, "txt_所属区域").Text = "城西";
+                InSub<FrmD_SelectCustomerTree>(() => Ui.Click(frm, "btn_分类"), sub =>
+                {
+                    TreeView tree = Ui.Find<TreeView>(sub, "tree_Menu");
+                    tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "熟客");
+                    Ui.Click(sub, "btn_Ok");
+                });
+                Assert.Equal("熟客", Ui.Find<Control>(frm, "txt_分类").Text);
                 AppendVia(frm, "btn_新增", "爱好", "集邮");
                 Ui.Click(frm, "btn_Ok");
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
                 id = frm._oCustomer.顾客ID;
             }
             o_Customer o = Customer(id);
+            Assert.Equal("88", o.顾客分类);
             Assert.Equal(new object[] { "王小", "WX", "C001", 2, "城西", 0, "售价" }, new object[] { o.顾客名称, o.拼音码, o.条码, o.顾客类型ID, o.所属区域, o.是否默认顾客, o.选定价格 });
             Assert.Equal("集邮", Rows(id).Single(x => x.名称 == "爱好").信息);
 

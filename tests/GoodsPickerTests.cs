@@ -52,7 +52,7 @@ namespace Common.Tests
             NewStock(g, 1, 4);
             int second = NewStock(g, 2, 6);
             base_db.dbFunction.ExecuteSQL("update 现存量 set 有效期 = '2030-06-30' where 库存ID = @id", "@id", second);
-            using (FrmD_SelectGoodsX frm = Open(enum_选择商品类型.销售出库, 1, 0, "XPA"))
+            using (FrmD_SelectGoodsX frm = Open(enum_选择商品类型.销售出库, 1, 0, "xpa"))
             {
                 Assert.Equal(1, Grid(frm, "dgv_Goods").Rows.Count);
                 Assert.Equal(10m, Grid(frm, "dgv_Goods").CurrentRow.Cells["总数量"].Value);

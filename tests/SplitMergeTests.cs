@@ -14,12 +14,12 @@ namespace Common.Tests
     public class SplitMergeTests
     {
         /// <summary>
-        /// A big-unit goods A (箱) and a small-unit goods B (瓶) of one name, 1 箱 = 12 瓶, and A's stock in warehouse 1.
+        /// A big-unit goods A (箱, cost 12) and a small-unit goods B (瓶, cost 1) of one name, 1 箱 = 12 瓶, and their stock in warehouse 1.
         /// </summary>
         private static int[] NewPair(string name, decimal stockA, decimal stockB)
         {
-            int a = System.Convert.ToInt32(base_db.dbFunction.ExecuteScalar("insert into 商品 (品名, 规格, 单位) values (@n, '大', '箱') returning 商品ID", "@n", name));
-            int b = System.Convert.ToInt32(base_db.dbFunction.ExecuteScalar("insert into 商品 (品名, 规格, 单位) values (@n, '小', '瓶') returning 商品ID", "@n", name));
+            int a = System.Convert.ToInt32(base_db.dbFunction.ExecuteScalar("insert into 商品 (品名, 规格, 单位, 进价, 库存数量, 库存总金额) values (@n, '大', '箱', 12, @q, @q * 12) returning 商品ID", "@n", name, "@q", stockA));
+            int b = System.Convert.ToInt32(base_db.dbFunction.ExecuteScalar("insert into 商品 (品名, 规格, 单位, 进价, 库存数量, 库存总金额) values (@n, '小', '瓶', 1, @q, @q) returning 商品ID", "@n", name, "@q", stockB));
             base_db.dbFunction.ExecuteSQL("insert into T_GoodsBili (上级ID, 下级ID, 拆分比例) values (@a, @b, 12)", "@a", a, "@b", b);
             base_db.dbFunction.ExecuteSQL("insert into 现存量 (商品ID, 仓库ID, 数量) values (@a, 1, @qa), (@b, 1, @qb)", "@a", a, "@qa", stockA, "@b", b, "@qb", stockB);
             return new[] { a, b };
@@ -28,6 +28,15 @@ namespace Common.Tests
         private static decimal Stock(int goodsId)
         {
             return new db_NowLib().SelectByID_库存数量(goodsId, 1);
+        }
+
+        /// <summary>
+        /// The goods' 库存数量 and 库存总金额.
+        /// </summary>
+        private static decimal[] Totals(int goodsId)
+        {
+            o_Goods o = biz_Goods.Query_oByID(goodsId.ToString());
+            return new[] { o.库存数量, o.库存总金额 };
         }
 
         private static T Open<T>(T frm, int goodsId) where T : FrmBaseDialog
@@ -56,6 +65,7 @@ namespace Common.Tests
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
             }
             Assert.Equal(new[] { 3m, 24m }, new[] { Stock(g[0]), Stock(g[1]) });
+            Assert.Equal(new[] { 3m, 36m, 24m, 24m }, Totals(g[0]).Concat(Totals(g[1])));
             Assert.Single(biz_GoodsBili.Query_osByCond("上级ID=" + g[0]).objs);
         }
 
@@ -73,6 +83,7 @@ namespace Common.Tests
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
             }
             Assert.Equal(new[] { 2.0833m, 5m }, new[] { Stock(g[0]), Stock(g[1]) });
+            Assert.Equal(new[] { 2.0833m, 25m, 5m, 5m }, Totals(g[0]).Concat(Totals(g[1])));
             Assert.Single(biz_GoodsBili.Query_osByCond("下级ID=" + g[1]).objs);
         }
 
@@ -91,8 +102,8 @@ namespace Common.Tests
                 Ui.Find<TextBox>(frm, "txt_售价_下级商品").Text = "0.5";
                 Ui.Find<TextBox>(frm, "txt_拆分比例").Text = "10";
                 Ui.Find<TextBox>(frm, "txt_拆分数量").Text = "2";
-                List<string> seen = Ui.Answer(() => Ui.Click(frm, "btn_Ok"), "OK", "确定", "OK");
-                Assert.Contains("下级规格为空！\r\n单位名称不相同。", seen[0]);
+                List<string> seen = Ui.Answer(() => Ui.Click(frm, "btn_Ok"), "确定", "OK");
+                Assert.DoesNotContain(seen, m => m.Contains("相同"));
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
             }
             o_Goods b = biz_Goods.Get_o("品名='拆分丙' and 单位='个'");
@@ -113,7 +124,8 @@ namespace Common.Tests
             Assert.Contains("当前数量（减去虚拟出库量后）：1.00", Refused(new FrmD_拆分(), g[0], "2", "OK").Single());
             Assert.Contains("请填写好拆分比例！", Refused(new FrmD_拆分(), c, "1", "OK").Single());
             Assert.Contains("当前商品ID中不含有下级指定的商品ID", Refused(new FrmD_拆分(), c, "1", g[1], "6", "OK").Single());
-            Assert.Contains("单位名称不相同。", Refused(new FrmD_拆分(), g[0], "1", "Cancel").Single());
+            int d = System.Convert.ToInt32(base_db.dbFunction.ExecuteScalar("insert into 商品 (品名, 单位) values ('拆分乙', '箱') returning 商品ID"));
+            Assert.Contains("单位名称相同。", Refused(new FrmD_拆分(), g[0], "1", d, "6", "Cancel").Single());
             Assert.Contains("确定要继续拆分吗？", Refused(new FrmD_拆分(), g[0], "1", "OK", "Cancel").Last());
             base_db.dbFunction.ExecuteSQL("update 商品 set is_用序列号_报修_保修_销售出去_保内免费保修=1 where 商品ID=@a", "@a", g[0]);
             Assert.Contains("不得产生拆分", Refused(new FrmD_拆分(), g[0], "1", "OK").Single());

@@ -53,7 +53,7 @@ namespace Frame
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
             base.OnKeyPress(e);
-            bool isNumber = InputType == enumInputType.Decimal || InputType == enumInputType.小数 || Input_字符输入控制 == enum_字符输入控制.数字控制;
+            bool isNumber = InputType == enumInputType.Decimal || InputType == enumInputType.小数 || InputType == enumInputType.data_V_v || Input_字符输入控制 == enum_字符输入控制.数字控制;
             if (e.Handled || !isNumber || char.IsControl(e.KeyChar) || char.IsDigit(e.KeyChar))
             {
                 return;
