@@ -28,25 +28,15 @@ namespace Common.Tests
         private static System.Collections.Generic.List<string> InSmallDoc(Action step, params string[] names)
         {
             System.Collections.Generic.List<string> seen = new System.Collections.Generic.List<string>();
-            Timer t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
+            Ui.InSub<Frm_小资料>(step, frm =>
             {
-                Frm_小资料 frm = Application.OpenForms.OfType<Frm_小资料>().FirstOrDefault(f => f.Visible);
-                if (frm == null)
-                {
-                    return;
-                }
-                t.Stop();
                 foreach (string name in names)
                 {
                     Ui.Find<TextBox>(frm, "txt_名称").Text = name;
                     seen.AddRange(Ui.Answer(() => Ui.Click(frm, "btn_添加"), "OK"));
                 }
                 Ui.Click(frm, "btn_Ok");
-            };
-            t.Start();
-            step();
-            t.Dispose();
+            });
             return seen;
         }
 
@@ -182,33 +172,12 @@ namespace Common.Tests
         private static void AppendVia(FrmD_InputCustomer frm, string button, string name, string info)
         {
             Ui.Find<TabControl>(frm, "tabControl1").SelectedIndex = 1;
-            InSub<FrmD_添加名称信息>(() => Ui.Click(frm, button), sub =>
+            Ui.InSub<FrmD_添加名称信息>(() => Ui.Click(frm, button), sub =>
             {
                 Ui.Find<TextBox>(sub, "txt_名称").Text = name;
                 Ui.Find<TextBox>(sub, "txt_信息").Text = info;
                 Ui.Click(sub, "btn_Ok");
             });
-        }
-
-        /// <summary>
-        /// Runs the step; when a dialog of type T opens, acts on it.
-        /// </summary>
-        private static void InSub<T>(Action step, Action<T> act) where T : Form
-        {
-            Timer t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                T sub = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (sub == null)
-                {
-                    return;
-                }
-                t.Stop();
-                act(sub);
-            };
-            t.Start();
-            step();
-            t.Dispose();
         }
 
         private static o_Customer Customer(int id)
@@ -228,7 +197,7 @@ namespace Common.Tests
                 Ui.Find<TextBox>(frm, "txt_条码").Text = "C001";
                 Ui.Find<ComboBox>(frm, "cb_顾客类型").SelectedValue = 2;
                 Ui.Find<ComboBox>(frm, "txt_所属区域").Text = "城西";
-                InSub<FrmD_SelectCustomerTree>(() => Ui.Click(frm, "btn_分类"), sub =>
+                Ui.InSub<FrmD_SelectCustomerTree>(() => Ui.Click(frm, "btn_分类"), sub =>
                 {
                     TreeView tree = Ui.Find<TreeView>(sub, "tree_Menu");
                     tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "熟客");

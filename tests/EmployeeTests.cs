@@ -59,21 +59,11 @@ namespace Common.Tests
         /// </summary>
         private static void OkAnswering(FrmD_InputEmployee frm, string radio, string button)
         {
-            Timer t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
+            Ui.InSub<FrmD_InputEmployee_名称重复>(() => Ui.Click(frm, "btn_Ok"), sub =>
             {
-                FrmD_InputEmployee_名称重复 sub = Application.OpenForms.OfType<FrmD_InputEmployee_名称重复>().FirstOrDefault(f => f.Visible);
-                if (sub == null)
-                {
-                    return;
-                }
-                t.Stop();
                 Ui.Find<RadioButton>(sub, radio).Checked = true;
                 Ui.Click(sub, button);
-            };
-            t.Start();
-            Ui.Click(frm, "btn_Ok");
-            t.Dispose();
+            });
         }
 
         [Fact]

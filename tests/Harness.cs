@@ -51,6 +51,27 @@ namespace Common.Tests
         }
 
         /// <summary>
+        /// Runs the step; when a dialog of type T opens, acts on it.
+        /// </summary>
+        public static void InSub<T>(Action step, Action<T> act) where T : Form
+        {
+            Timer t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                T sub = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (sub == null)
+                {
+                    return;
+                }
+                t.Stop();
+                act(sub);
+            };
+            t.Start();
+            step();
+            t.Dispose();
+        }
+
+        /// <summary>
         /// Runs the step; each window it opens is answered with the next of the button texts given.
         /// Returns the texts of the windows seen.
         /// </summary>

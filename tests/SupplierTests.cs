@@ -26,22 +26,13 @@ namespace Common.Tests
         /// </summary>
         private static void 附加信息(FrmD_InputSupplier frm, string button, string name, string info)
         {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                FrmD_添加名称信息 d = Application.OpenForms.OfType<FrmD_添加名称信息>().FirstOrDefault(f => f.Visible);
-                if (d != null)
-                {
-                    timer.Stop();
-                    Ui.Find<TextBox>(d, "txt_名称").Text = name;
-                    Ui.Find<TextBox>(d, "txt_信息").Text = info;
-                    Ui.Click(d, "btn_Ok");
-                }
-            };
-            timer.Start();
             Ui.Find<DevComponents.DotNetBar.TabControl>(frm, "tabControl1").SelectedTabIndex = 1;
-            Ui.Click(frm, button);
-            timer.Dispose();
+            Ui.InSub<FrmD_添加名称信息>(() => Ui.Click(frm, button), d =>
+            {
+                Ui.Find<TextBox>(d, "txt_名称").Text = name;
+                Ui.Find<TextBox>(d, "txt_信息").Text = info;
+                Ui.Click(d, "btn_Ok");
+            });
         }
 
         private static string[] 附加信息Rows(int id)
