@@ -365,12 +365,16 @@ namespace Example
                 if (a.Length > 1)
                 {
                     frm._oCustomer = Parameters.biz_Customer.GetList("顾客名称=@顾客名称", "@顾客名称", a[1]).objs[0];
+                    // 顾客分类 as the host's customer list hands it over: its 分类编号 and 名称
+                    Parameters.o_CustomerTree t = Parameters.biz_CustomerTree.Query_oByCond("分类编号=@分类编号", "@分类编号", frm._oCustomer.顾客分类);
+                    frm._CustomerTreeNumber = frm._oCustomer.顾客分类;
+                    frm._CustomerTreeText = t == null ? "" : t.名称;
                 }
                 Console.WriteLine(frm.ShowDialog());
                 if (frm.DialogResult == DialogResult.OK)
                 {
                     Parameters.o_Customer o = Parameters.biz_Customer.GetList("顾客ID=@顾客ID", "@顾客ID", frm._oCustomer.顾客ID).objs[0];
-                    Console.WriteLine(o.顾客ID + " " + o.顾客名称 + " " + o.拼音码 + " " + o.条码 + " " + o.所属区域 + " 类型" + o.顾客类型ID + " 业务员" + o.默认业务员ID + " 付款" + o.默认资产分类ID);
+                    Console.WriteLine(o.顾客ID + " " + o.顾客名称 + " " + o.拼音码 + " " + o.条码 + " " + o.所属区域 + " 类型" + o.顾客类型ID + " 业务员" + o.默认业务员ID + " 付款" + o.默认资产分类ID + " 分类" + o.顾客分类);
                     foreach (Parameters.o_CustomerAppend x in Parameters.biz_CustomerAppend.Query_osByCond("顾客ID=@顾客ID", "@顾客ID", o.顾客ID).objs)
                     {
                         Console.WriteLine("  " + x.名称 + "=" + x.信息);

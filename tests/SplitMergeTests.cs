@@ -56,16 +56,19 @@ namespace Common.Tests
         public void Split_turns_big_units_into_small_ones_by_the_stored_ratio()
         {
             Db.Connect();
-            int[] g = NewPair("拆分甲", 5, 0);
+            int[] g = NewPair("拆分甲", 30, 0);
+            base_db.dbFunction.ExecuteSQL("update 商品 set 进价=10, 库存总金额=300 where 商品ID=@a", "@a", g[0]);
             using (FrmD_拆分 frm = Open(new FrmD_拆分(), g[0]))
             {
-                Ui.Find<TextBox>(frm, "txt_拆分数量").Text = "2";
-                Assert.Equal(24m, decimal.Parse(Ui.Find<Label>(frm, "txt_拆后数量").Text));
+                Ui.Find<TextBox>(frm, "txt_拆分数量").Text = "25";
+                Assert.Equal(300m, decimal.Parse(Ui.Find<Label>(frm, "txt_拆后数量").Text));
                 Assert.Contains("确定要继续拆分吗？", Ui.Answer(() => Ui.Click(frm, "btn_Ok"), "OK", "OK", "OK").Last());
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
             }
-            Assert.Equal(new[] { 3m, 24m }, new[] { Stock(g[0]), Stock(g[1]) });
-            Assert.Equal(new[] { 3m, 36m, 24m, 24m }, Totals(g[0]).Concat(Totals(g[1])));
+            Assert.Equal(new[] { 5m, 300m }, new[] { Stock(g[0]), Stock(g[1]) });
+            // 250.00 / 300 瓶 is 0.8333 a 瓶 to 4 places, and the amount follows that price
+            Assert.Equal(new[] { 5m, 50m, 300m, 249.99m }, Totals(g[0]).Concat(Totals(g[1])));
+            Assert.Equal(0.8333m, biz_Goods.Query_oByID(g[1].ToString()).进价);
             Assert.Single(biz_GoodsBili.Query_osByCond("上级ID=" + g[0]).objs);
         }
 

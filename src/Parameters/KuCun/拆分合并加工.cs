@@ -41,12 +41,13 @@ namespace Parameters.KuCun
                 base_db.dbFunction.BeginTransaction();
                 new db_NowLib().Add数量(int_出ID, int_仓库ID, int_库存ID, -deci_出数量);
                 new db_NowLib().Add数量(int_入ID, int_仓库ID, 0, deci_入数量);
-                // 两种商品的库存数量为其现存量之和；转出的金额按转出商品的进价计，转入商品的进价为移动平均
+                // 两种商品的库存数量为其现存量之和；转出的金额按转出商品的进价计，转入商品的进价为移动平均，其库存总金额按新进价与现存量重算
                 decimal deci_金额 = deci_出数量 * Frame.DataType.decimal_from_obj(base_db.dbFunction.ExecuteScalar("select 进价 from 商品 where 商品ID=@商品ID", "@商品ID", int_出ID));
                 const string sql = "update 商品 set 库存数量=(select coalesce(sum(数量), 0) from 现存量 where 现存量.商品ID=商品.商品ID), 库存总金额=库存总金额+@金额 where 商品ID=@商品ID";
                 base_db.dbFunction.ExecuteSQL(sql, "@金额", -deci_金额, "@商品ID", int_出ID);
                 base_db.dbFunction.ExecuteSQL(sql, "@金额", deci_金额, "@商品ID", int_入ID);
                 base_db.dbFunction.ExecuteSQL("update 商品 set 进价=库存总金额/库存数量 where 商品ID=@商品ID and 库存数量<>0", "@商品ID", int_入ID);
+                base_db.dbFunction.ExecuteSQL("update 商品 set 库存总金额=进价*库存数量 where 商品ID=@商品ID", "@商品ID", int_入ID);
                 base_db.dbFunction.Commit();
                 return "";
             }
