@@ -324,6 +324,7 @@ namespace Common
                 dtp_From.Value = Frm._dtFrom;
                 dtp_To.Value = Frm._dtTo;
             }
+            Frm.Dispose();
 
         }
 

@@ -100,7 +100,9 @@ namespace Common
             {
                 _is显示查询按钮 = value;
                 btn_查询.Visible = _is显示查询按钮;
-                panel_Right.Width = _is显示查询按钮 ? 170 : 63;
+                //竖向时右边区域不显示
+                if (_is横向)
+                    panel_Right.Width = _is显示查询按钮 ? 170 : 63;
             }
         }
 
@@ -248,10 +250,10 @@ namespace Common
             {
                 myc = (MagicCond)Panel_Conds.Controls[i];
 
-                //或条件
+                //或条件（前面还没有条件时不加，否则 1=1 or … 会查出所有行）
                 if (myc.is_OR)
                 {
-                    if (!wherestr.EndsWith(" or "))
+                    if (!wherestr.EndsWith(" or ") && wherestr != "1=1")
                         wherestr += " or ";
                     continue;
                 }
@@ -760,6 +762,8 @@ namespace Common
             {
                 components.Dispose();
             }
+            if (disposing)
+                _Frm_新条件.Dispose();
             base.Dispose(disposing);
         }
         #endregion

@@ -177,6 +177,12 @@ namespace Common.Tests
                 Assert.Equal("(1=1)", mq.getWhere());
                 Assert.Equal("(1=1 and sum(数量) > 5)", mq.getHaving());
                 Assert.Equal(new[] { "笔记本", "铅笔" }, 名称(dgv).OrderBy(x => x));
+                // WHERE 里"或"的前面没有条件（合计在 HAVING 里）：不成 1=1 or …
+                菜单(mq, "[或]");
+                条件(() => 菜单(mq, "本列查询:名称"), "=", "铅笔");
+                Assert.Equal("(1=1 and 名称 = '铅笔')", mq.getWhere());
+                Assert.Equal("(1=1 and sum(数量) > 5)", mq.getHaving());
+                Assert.Equal(new[] { "铅笔" }, 名称(dgv));
                 Assert.Equal(new[] { "数量和金额不能作为查询条件!" }, 条件(() => 右键(dgv, 0, "数量和金额", "本列查询等于"), null, null));
             }
         }
