@@ -362,6 +362,8 @@ namespace Common
                 }
                 // Without an employee (adding), the index stays -1, so the box starts unchecked.
                 chk_本地使用.Checked = ((int_存在本机使用数组下标 == -1) ? false : true);
+                // An unchanged, unchecked sales box raises no CheckedChanged, so its rule is set here.
+                chk_本地使用.Enabled = chk_销售管理权.Checked;
                 return;
             }
 

@@ -617,10 +617,9 @@ namespace Common
             }
 
             string[] strArray = strArray不允许;
-            // The reserved list is compared against the untrimmed text, unlike the checks above,
-            // so a padded reserved name gets past this check.
+            // The reserved list is compared against the trimmed text, as the checks above are.
             foreach (string str分类 in strArray)
-                if (txt_名称.Text == str分类)
+                if (txt_名称.Text.Trim() == str分类)
                 {
                     MessageBox.Show("科目名称不允许创建，请重新填写科目名称：" + txt_名称.Text);
                     return false;

@@ -692,7 +692,7 @@ ToolStripMenuItem formatMenu;
             this.sendToBackMenuItem});
             this.formatMenu.Name = "formatMenu";
             this.formatMenu.Size = new System.Drawing.Size(58, 21);
-            this.formatMenu.Text = "格式(&R)";
+            this.formatMenu.Text = "格式(&O)";
             // 
             // alignMenuItem
             // 

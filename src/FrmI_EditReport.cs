@@ -514,7 +514,8 @@ namespace Common
         }
         /// <summary>
         /// Cancel keeps the window open; Yes saves first, and No closes without saving. If Yes
-        /// leads to a save-as that is then cancelled, the window still closes.
+        /// leads to a save-as that is then cancelled, the path stays empty and the window stays
+        /// open.
         /// </summary>
         private void FrmI_EditReport_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -527,7 +528,7 @@ namespace Common
 	        else if (isDialog == DialogResult.Yes)
 	        {
             SaveReport();
-
+            if (currentReportFullPath == string.Empty) e.Cancel = true;
 	        }
         }
 

@@ -212,6 +212,9 @@ namespace Common
                 case "StoreAround":
                     this._Opacity = true;
                     this._ActionType = "OpenFormWithAround";
+                    // The circle reaches 150 px below its top point, as far as the other kinds
+                    // travel from their button.
+                    this._ActionR = 75;
                     this._StartCtrl = Frame.global_Set.Ctrl_库存;
                     break;
                 #endregion

@@ -88,18 +88,17 @@ namespace Common
             // The cell comes from the designer column bound to the "name" field of the listed data
             // set.
             string sBase = dgv_账套.CurrentRow.Cells["帐套名称"].Value.ToString();
-            // The choice is saved locally before the connection test, so it persists even if
-            // reconnecting fails.
-            Frame.global_Set.sIniDataBase = sBase;
-            Frame.global_Set.SaveAll_LocalSetting();
             _conMsg.sIniDataBase = sBase;
             if (Check_Connect() && Frame.global_Set.LoadAll_ServerSetting())
             {
+                // The choice is saved locally only once it connects and its settings load.
+                Frame.global_Set.sIniDataBase = sBase;
+                Frame.global_Set.SaveAll_LocalSetting();
                 return;
             }
 
             // Failure closes the dialog as Cancel, and FormClosing then reconnects with
-            // global_Set.sIniDataBase, which already holds the new choice.
+            // global_Set.sIniDataBase, which still holds the previous choice.
             this.DialogResult = DialogResult.Cancel;
         }
 

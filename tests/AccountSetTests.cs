@@ -29,38 +29,47 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void 帐套_lists_the_databases_and_the_chosen_one_becomes_the_connection_and_the_setting()
+        public void 帐套_lists_the_databases_and_the_chosen_one_becomes_the_connection_and_the_setting_once_its_settings_load()
         {
             Db.Connect();
-            string db = global_Set.sIniDataBase, other = db + "_帐套";
+            string db = global_Set.sIniDataBase, other = db + "_帐套", empty = db + "_空";
             string saved = CommonX.LoadReg("本机设置", "数据库", "帐套", "common");
             Reconnect("master");
             base_db.dbFunction.ExecuteSQL("drop database if exists \"" + other + "\" with (force)");
             base_db.dbFunction.ExecuteSQL("create database \"" + other + "\" template \"" + db + "\"");
+            base_db.dbFunction.ExecuteSQL("drop database if exists \"" + empty + "\" with (force)");
+            base_db.dbFunction.ExecuteSQL("create database \"" + empty + "\"");
             try
             {
-                using (Frm_帐套 frm = Open(new ConnectMsg()))
+                // A listed database without the settings table keeps neither the connection nor
+                // the setting: closing goes back to the saved one.
+                Reconnect(db);
+                foreach (string chosen in new[] { empty, other })
                 {
-                    Assert.Equal("master", base_db.dbFunction.DbConnect1.Database);
-                    DataGridView dgv = Ui.Find<DataGridView>(frm, "dgv_账套");
-                    List<string> names = dgv.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["帐套名称"].Value).ToList();
-                    Assert.Contains(db, names);
-                    Assert.Contains(other, names);
-                    Assert.DoesNotContain("master", names);
-                    dgv.CurrentCell = dgv.Rows[names.IndexOf(other)].Cells[0];
-                    Ui.Click(frm, "btn_Ok");
-                    Assert.Equal(DialogResult.OK, frm.DialogResult);
-                    frm.Close();
+                    using (Frm_帐套 frm = Open(new ConnectMsg()))
+                    {
+                        Assert.Equal("master", base_db.dbFunction.DbConnect1.Database);
+                        DataGridView dgv = Ui.Find<DataGridView>(frm, "dgv_账套");
+                        List<string> names = dgv.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["帐套名称"].Value).ToList();
+                        Assert.Contains(db, names);
+                        Assert.Contains(chosen, names);
+                        Assert.DoesNotContain("master", names);
+                        dgv.CurrentCell = dgv.Rows[names.IndexOf(chosen)].Cells[0];
+                        Ui.Click(frm, "btn_Ok");
+                        Assert.Equal(chosen == other ? DialogResult.OK : DialogResult.Cancel, frm.DialogResult);
+                        frm.Close();
+                    }
+                    Assert.Equal(chosen == other ? other : db, base_db.dbFunction.DbConnect1.Database);
+                    Assert.Equal(chosen == other ? other : db, global_Set.sIniDataBase);
+                    Assert.Equal(chosen == other ? other : saved, CommonX.LoadReg("本机设置", "数据库", "帐套", saved));
                 }
-                Assert.Equal(other, base_db.dbFunction.DbConnect1.Database);
-                Assert.Equal(other, global_Set.sIniDataBase);
-                Assert.Equal(other, CommonX.LoadReg("本机设置", "数据库", "帐套", ""));
             }
             finally
             {
                 CommonX.SaveReg("本机设置", "数据库", "帐套", saved);
                 Reconnect(db);
                 base_db.dbFunction.ExecuteSQL("drop database if exists \"" + other + "\" with (force)");
+                base_db.dbFunction.ExecuteSQL("drop database if exists \"" + empty + "\" with (force)");
             }
         }
 

@@ -308,6 +308,20 @@ namespace Common.Tests
                 }
                 frm.Close();
                 Assert.Equal(new[] { "PayableDrag", "PayableDrag", "CashOpen" }, host.Actions);
+
+                // StoreAround circles down from the stock button and back.
+                Frm_ActionForm around = new Frm_ActionForm { _ActionKind = "StoreAround" };
+                around.Show();
+                int top = around.Top, lowest = top;
+                around.PlayAction();
+                System.DateTime stop = System.DateTime.Now.AddSeconds(5);
+                while (around.Visible && System.DateTime.Now < stop)
+                {
+                    Application.DoEvents();
+                    lowest = System.Math.Max(lowest, around.Top);
+                }
+                Assert.True(lowest > top + 100, top + " -> " + lowest);
+                around.Close();
             }
         }
     }

@@ -179,6 +179,9 @@ namespace Common.Tests
             {
                 frm._reportPath = "";
                 frm.Show();
+                // Yes on closing, then cancelling the save-as, keeps the window open.
+                Assert.Equal(2, Ui.Answer(() => frm.Close(), "Yes", "Cancel").Count);
+                Assert.True(frm.Visible);
                 SaveAs(() => Menu(frm, "anotherSaveMenuItem").PerformClick(), dir + "new.grf");
                 Assert.StartsWith("Object Report", File.ReadAllText(dir + "new.grf"));
                 TextBox text = Ui.Find<TextBox>(frm, "txt_模板");
