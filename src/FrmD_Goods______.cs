@@ -131,7 +131,7 @@ namespace Common
                 string where = "";
                 if (chk_条码.Checked != true)
                 {
-                    where = " (条码='' or 条码 is null) ";
+                    where = " (条码='' or 条码 is null or 条码='0') ";
                 }
 
                 os_Goods gcs = Parameters.biz_Goods.QueryBy条码(where);

@@ -101,11 +101,11 @@ namespace Common
             }
 
             // The 0..1 range check runs only when price schemes are off and the box is not empty;
-            // an unparseable value throws here outside the try block.
+            // an unparseable value gets the same warning.
             if (Frame.global_Set.is_售价方案 == ((int)Type_售价方案.普通售价方案).ToString() && txt_商品折扣.Text.Length != 0)
             {
-                decimal decDiscount = Convert.ToDecimal(txt_商品折扣.Text);
-                if (decDiscount < 0 || decDiscount > 1)//商品折扣必须在0到1之间
+                decimal decDiscount;
+                if (!decimal.TryParse(txt_商品折扣.Text, out decDiscount) || decDiscount < 0 || decDiscount > 1)//商品折扣必须在0到1之间
                 {
                     Frame.clsMessageBoxEx.ShowWarning("学生折扣必须在0到1之间!");
                     return false;

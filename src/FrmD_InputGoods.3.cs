@@ -145,11 +145,10 @@ namespace Common
 
             id = Biz_Goods条码规则.get_条码(Biz_Goods条码规则.get_商品规则(), num);
 
-            // An empty code here returns no message, so saving continues with the barcode field
-            // left unchanged.
+            // An empty code here is reported like an outgrown rule.
             if (id == "")
             {
-                return "";
+                return "生成条码失败，请检查条码规则！";
             }
             if (Frame.global_Set.UseMultiCode == 1)
                 id = "|" + id + "|";
@@ -359,7 +358,12 @@ namespace Common
                 _sPicType = Path.GetExtension(fn).TrimStart('.').ToUpper();
 
                 //大小
+                // The shown image is a copy, so the one loaded from the file is disposed and the
+                // file released.
+                Image imgFile = imgLoad;
                 imgLoad = Lib.ScaleImage(imgLoad, 640);
+                if (imgLoad == imgFile) imgLoad = new Bitmap(imgFile);
+                imgFile.Dispose();
 
                 // JPG is stored as an empty flag.
                 if (_sPicType == "JPG")

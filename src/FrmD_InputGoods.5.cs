@@ -98,7 +98,7 @@ namespace Common
         {
             if (chk_设置上级商品.Checked )
             {
-                if (txt_换算比例_上级商品.Text.Trim() == "" || Convert.ToDecimal(txt_换算比例_上级商品.Text) <= 0)
+                if (txt_换算比例_上级商品.Text.Trim() == "" || !decimal.TryParse(txt_换算比例_上级商品.Text, out decimal dec_换算比例) || dec_换算比例 <= 0)
                 {
                     MessageBox.Show("请输入商品拆分比例！");
                     txt_换算比例_上级商品.Focus();
@@ -150,7 +150,7 @@ namespace Common
 
             if (chk_设置下级商品.Checked )
             {
-                if (txt_换算比例_下级商品.Text.Trim() == "" || Convert.ToDecimal(txt_换算比例_下级商品.Text) <= 0)
+                if (txt_换算比例_下级商品.Text.Trim() == "" || !decimal.TryParse(txt_换算比例_下级商品.Text, out decimal dec_换算比例) || dec_换算比例 <= 0)
                 {
                     MessageBox.Show("请输入商品拆分比例！");
                     txt_换算比例_下级商品.Focus();

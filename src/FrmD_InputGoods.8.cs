@@ -31,10 +31,10 @@ namespace Common
         private decimal MToZNum( decimal dec_SL ,int int_ID )
         {
             // Reverses ToSlNum by walking the list backwards and multiplying, so 2 becomes 2 * 12
-            // * 10 = 240. The skip test here is on the upper unit, not the lower unit.
+            // * 10 = 240. It skips the same rule as ToSlNum, the one whose lower unit is this goods.
             for ( int i = _dictionary_规则[int_ID].Count - 1 ;i >= 0 ;i-- )
             {
-                if ( _dictionary_规则[int_ID][i].上级ID == o_goods.商品ID )
+                if ( _dictionary_规则[int_ID][i].下级ID == o_goods.商品ID )
                 {
                     continue;
                 }
@@ -199,18 +199,20 @@ namespace Common
                 return;
             }
 
-            o_GoodsBili[] os = Parameters.biz_GoodsBili.Query_osByCond( "上级ID=" + o.上级ID )?.objs;
+            o_GoodsBili[] os = Parameters.biz_GoodsBili.Query_osByCond( "上级ID=" + o.上级ID + " and 比例ID<>" + o.比例ID )?.objs;
             if ( os == null || os.Length <= 0 )
             {
                 _dictionary_规则[o.下级ID].Add( o );
                 return;
             }
-            // The given rule goes in first, then every rule that shares its upper unit.
+            // The given rule goes in first, then every other rule that shares its upper unit; a
+            // lower unit whose list is already there is not collected again.
             _dictionary_规则[o.下级ID].Add( o );
             foreach ( o_GoodsBili o_gg in os )
             {
                 _dictionary_规则[o.下级ID].Add( o_gg );
-                getCL( o_gg ,bool_Sql );
+                if ( !_dictionary_规则.ContainsKey( o_gg.下级ID ) )
+                    getCL( o_gg ,bool_Sql );
             }
         }
 

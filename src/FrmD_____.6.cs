@@ -202,11 +202,11 @@ namespace Common
 
         private void btn_更透明_Click(object sender, EventArgs e)
         {
-            // Each click lowers opacity by 0.1 and stops at about 0.4. Starting from 0.8, four
-            // clicks reach it.
+            // Each click lowers opacity by 0.1, rounded to tenths, and stops at 0.4. Starting from
+            // 0.8, four clicks reach it.
             if (this.Opacity > 0.4)
             {
-                this.Opacity = this.Opacity - 0.1;
+                this.Opacity = Math.Round(this.Opacity - 0.1, 1);
             }
         }
 

@@ -173,9 +173,13 @@ namespace Common.Tests
                 Ui.Find<ComboBox>(frm, "cb_选择上级商品").SelectedValue = other;
                 Ui.Find<TextBox>(frm, "txt_换算比例_上级商品").Text = "0";
                 Assert.Contains("请输入商品拆分比例！", Ok(frm, "OK").Single());
+                Ui.Find<TextBox>(frm, "txt_换算比例_上级商品").Text = "x";
+                Assert.Contains("请输入商品拆分比例！", Ok(frm, "OK").Single());
 
                 Ui.Find<TextBox>(frm, "txt_换算比例_上级商品").Text = "5";
                 Ui.Find<CheckBox>(frm, "chk_设置下级商品").Checked = true;
+                Ui.Find<TextBox>(frm, "txt_换算比例_下级商品").Text = "x";
+                Assert.Contains("请输入商品拆分比例！", Ok(frm, "OK").Single());
                 Ui.Find<ComboBox>(frm, "cb_选择下级商品").SelectedValue = other;
                 Ui.Find<TextBox>(frm, "txt_换算比例_下级商品").Text = "2";
                 Assert.Contains("上级品名和下级品名不能选择同一个商品！", Ok(frm, "OK").Single());

@@ -115,6 +115,7 @@ namespace Common.Tests
                     Tuple.Create<Action<FrmD_InputGoods>, string>(f => Set(f, "txt_品名", ""), "品名不能为空!"),
                     Tuple.Create<Action<FrmD_InputGoods>, string>(f => f._GoodsTypeNumber = "", "请选择商品类别!"),
                     Tuple.Create<Action<FrmD_InputGoods>, string>(f => Set(f, "txt_商品折扣", "5"), "学生折扣必须在0到1之间!"),
+                    Tuple.Create<Action<FrmD_InputGoods>, string>(f => Set(f, "txt_商品折扣", "x"), "学生折扣必须在0到1之间!"),
                     Tuple.Create<Action<FrmD_InputGoods>, string>(f => Set(f, "txt_积分金额", "x"), "积分金额，发生错误"),
                     Tuple.Create<Action<FrmD_InputGoods>, string>(f => { Tick(f, "chk_不计算库存"); Tick(f, "chk_启用序列号"); }, "不计算库存的商品不能启用序列号！"),
                     Tuple.Create<Action<FrmD_InputGoods>, string>(f => Set(f, "txt_商家编码", "QB01"), "商家编码【QB01】已存在，请重新输入!"),
