@@ -132,7 +132,7 @@ namespace Common
 				{
 					continue;
 				}
-				if (Frame.DataType.strToInt(dataGridViewRow.Cells[GetText(6056)].Value.ToString()) != int_商品ID)
+				if (Frame.DataType.int_from_obj(dataGridViewRow.Cells[GetText(6056)].Value) != int_商品ID)
 				{
 					continue;
 				}
@@ -140,14 +140,14 @@ namespace Common
 				{
 					continue;
 				}
-				if (dataGridViewRow.Cells[GetText(6076)].Value.ToString().Trim() != str_批号)
+				if (Frame.DataType.string_from_obj(dataGridViewRow.Cells[GetText(6076)].Value).Trim() != str_批号)
 				{
 					continue;
 				}
 				bool samePrice = true;
 				if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.先进先出.ToString())
 				{
-					samePrice = Frame.DataType.strToDecimal(dataGridViewRow.Cells[GetText(6068)].Value.ToString()) == deci_进价;
+					samePrice = Frame.DataType.decimal_from_obj(dataGridViewRow.Cells[GetText(6068)].Value) == deci_进价;
 				}
 				if (!samePrice)
 				{
@@ -156,7 +156,7 @@ namespace Common
 				bool sameSupplier = true;
 				if (Frame.global_Set.Is_启用库存区分供应商)
 				{
-					sameSupplier = Frame.DataType.strToInt(dataGridViewRow.Cells[GetText(6084)].Value.ToString()) == int_供应商ID;
+					sameSupplier = Frame.DataType.int_from_obj(dataGridViewRow.Cells[GetText(6084)].Value) == int_供应商ID;
 				}
 				if (!sameSupplier)
 				{

@@ -90,7 +90,8 @@ namespace Common
 
             int intGoodsID = Convert.ToInt32(dgv_Goods.CurrentRow.Cells["商品ID"].Value);
             string strGoodsCondition = "t_Goods.ID = " + intGoodsID.ToString();
-            if (_oLib != null)
+            // The same store-type filter as the goods list: only when the rule does not match all stores.
+            if (_oLib != null && _rule.MatchDocNo != "全部库房")
                 strGoodsCondition = strGoodsCondition + " AND t_Lib.LibType= " + ((int)this._oLib.库类型).ToString();
             string strMatchDocNo = _rule.MatchDocNo;
 
@@ -209,8 +210,9 @@ namespace Common
         {
             if (_strType != "基本信息销售")
                 return true;
-            // Only a non-zero sale price needs the change-price right; zero passes without it.
-            if (Price_销售价 != 0 && _IsHave_修改销售价权 == false)
+            // Only a non-zero sale price that differs from the current stock row's price (Price_进价)
+            // needs the change-price right; zero or that price passes without it.
+            if (Price_销售价 != 0 && Price_销售价 != Price_进价 && _IsHave_修改销售价权 == false)
             {
                 MessageBox.Show("不能修改销售价，你无权添加此物资！");
                 return false;

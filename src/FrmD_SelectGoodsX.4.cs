@@ -157,8 +157,10 @@ namespace Common
                 frm.do_销售出库_对赠品标记为红色字体 += new FrmD_批量添加商品.BoiledEventHandler(selectionHandler.Invoke);
             }
             // A cancelled bulk add keeps the current focus; only a confirmed one returns to the
-            // code box for the next entry.
-            if (frm.ShowDialog() != DialogResult.OK)
+            // code box for the next entry. The closed dialog is released either way.
+            DialogResult result = frm.ShowDialog();
+            frm.Dispose();
+            if (result != DialogResult.OK)
             {
                 return;
             }

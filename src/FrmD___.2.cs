@@ -15,8 +15,9 @@ namespace Common
     public partial class FrmD_拆分 : FrmBaseDialog
     {
         /// <summary>
-        /// Returns false only when the user cancels one of the two warnings; with no same spec or unit
-        /// found it returns true without asking.
+        /// Returns false only when the user cancels one of the two warnings: a lower item with the same
+        /// spec or unit as the current one, or one that differs from the stored lower item. With
+        /// neither found it returns true without asking.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         bool is_通过单位规格检查()
@@ -47,7 +48,7 @@ namespace Common
             }
             if (s != "")
             {
-                if (MessageBox.Show("指定的下级商品与上级商品的某方面不相同，\r\n" + s + "\r\n确定要拆分吗？", "注意", MessageBoxButtons.OKCancel) != DialogResult.OK)
+                if (MessageBox.Show("指定的下级商品与上级商品的某方面相同，\r\n" + s + "\r\n确定要拆分吗？", "注意", MessageBoxButtons.OKCancel) != DialogResult.OK)
                 {
                     return false;
                 }
@@ -59,15 +60,15 @@ namespace Common
             {
                 return true;
             }
-            if (o_选中.规格.ToUpper() == lb_规格_下级商品.Text.Trim().ToUpper()
+            if (o_选中.规格.ToUpper() != lb_规格_下级商品.Text.Trim().ToUpper()
                 && lb_规格_下级商品.Text.Trim() != "")
             {
-                s += "\r\n规格相同！";
+                s += "\r\n规格不相同！";
             }
-            if (o_选中.单位.ToUpper() == lb_单位_下级商品.Text.Trim().ToUpper()
+            if (o_选中.单位.ToUpper() != lb_单位_下级商品.Text.Trim().ToUpper()
                 && lb_单位_下级商品.Text.Trim() != "")
             {
-                s += "\r\n单位名称相同。";
+                s += "\r\n单位名称不相同。";
             }
             if (s == "")
             {

@@ -261,6 +261,28 @@ namespace Common
             //获取下级商品信息
             Parameters.o_Goods os = Parameters.biz_Goods.Query_oByID(id.ToString());
 
+            //查询当前商品已有的拆分比例
+            Parameters.os_GoodsBili list = Parameters.biz_GoodsBili.Query_osByCond("select * from T_GoodsBili where Source_GoodsID = " + _oGoods_当前商品.商品ID.ToString());
+            if (list != null)
+            {
+                foreach (o_GoodsBili item in list.objs)
+                {
+                    // The stored ratio to this same lower product is used as it is. This runs before a
+                    // new lower product is added, so a refused save adds none.
+                    if (item.下级ID == id && item.拆分比例 == Convert.ToDecimal(txt_拆分比例.Text))
+                    {
+                        return "";
+                    }
+                    // Rows whose source and target are the same product are ignored. Any other row
+                    // for this source blocks the save, so a product keeps at most one real split
+                    // target.
+                    if (item.上级ID.ToString() != item.下级ID.ToString())
+                    {
+                        return "该商品已存在拆分比例信息!";
+                    }
+                }
+            }
+
             //下级商品不存在,则新增
             if (os == null)
             {
@@ -286,27 +308,6 @@ namespace Common
                 // The new ID has to be copied back before the ratio row is built, because that
                 // row's target ID comes from this object.
                 os.商品ID = newId;
-            }
-
-            //查询当前商品已有的拆分比例
-            Parameters.os_GoodsBili list = Parameters.biz_GoodsBili.Query_osByCond("select * from T_GoodsBili where Source_GoodsID = " + _oGoods_当前商品.商品ID.ToString());
-            if (list != null)
-            {
-                foreach (o_GoodsBili item in list.objs)
-                {
-                    // The stored ratio to this same lower product is used as it is.
-                    if (item.下级ID == os.商品ID && item.拆分比例 == Convert.ToDecimal(txt_拆分比例.Text))
-                    {
-                        return "";
-                    }
-                    // Rows whose source and target are the same product are ignored. Any other row
-                    // for this source blocks the save, so a product keeps at most one real split
-                    // target.
-                    if (item.上级ID.ToString() != item.下级ID.ToString())
-                    {
-                        return "该商品已存在拆分比例信息!";
-                    }
-                }
             }
 
             //把商品拆分信息插入到拆分表中

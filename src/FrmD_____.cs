@@ -157,6 +157,27 @@ namespace Common
         {
             int id = Convert.ToInt32(cb_选择上级商品.SelectedValue);
             o_Goods o = biz_Goods.Query_oByID(id.ToString());
+            // Loads every ratio record whose small-unit item is the current item: the same pair with
+            // the same ratio is kept as it is, a link to another parent stops the save. This runs
+            // before a new parent item is added, so a refused save adds none.
+            os_GoodsBili os = biz_GoodsBili.Query_osByCond("下级ID=" + _oGoods_当前商品.商品ID.ToString());
+            if (os != null)
+            {
+                o_GoodsBili[] obs = os.objs;
+
+                for (int i = 0; i < obs.Length; i++)
+                {
+                    o_GoodsBili obb = obs[i];
+                    if (obb.上级ID == id && obb.拆分比例 == Convert.ToDecimal(this.txt_拆分比例.Text))
+                    {
+                        return "";
+                    }
+                    if (obb.上级ID.ToString() != obb.下级ID.ToString())
+                    {
+                        return Parameters.Msg.good_message_该货品合并比率已在指定的一级商品下存在_DBParam;
+                    }
+                }
+            }
             // When no item has the selected id, a new parent item is built from the current item's
             // name, maker, type and pinyin code plus the unit, model and price typed in the
             // dialog.
@@ -181,26 +202,6 @@ namespace Common
                 // The id assigned by the insert is written back so the ratio record below links to
                 // the new row.
                 o.商品ID = maxId;
-            }
-            // Loads every ratio record whose small-unit item is the current item: the same pair with
-            // the same ratio is kept as it is, a link to another parent stops the save.
-            os_GoodsBili os = biz_GoodsBili.Query_osByCond("下级ID=" + _oGoods_当前商品.商品ID.ToString());
-            if (os != null)
-            {
-                o_GoodsBili[] obs = os.objs;
-
-                for (int i = 0; i < obs.Length; i++)
-                {
-                    o_GoodsBili obb = obs[i];
-                    if (obb.上级ID == o.商品ID && obb.拆分比例 == Convert.ToDecimal(this.txt_拆分比例.Text))
-                    {
-                        return "";
-                    }
-                    if (obb.上级ID.ToString() != obb.下级ID.ToString())
-                    {
-                        return Parameters.Msg.good_message_该货品合并比率已在指定的一级商品下存在_DBParam;
-                    }
-                }
             }
             o_GoodsBili ob = new o_GoodsBili();
             ob.上级ID = o.商品ID;

@@ -62,7 +62,10 @@ namespace Common.Tests
             {
                 Ui.Find<TextBox>(frm, "txt_拆分数量").Text = "25";
                 Assert.Equal(300m, decimal.Parse(Ui.Find<Label>(frm, "txt_拆后数量").Text));
-                Assert.Contains("确定要继续拆分吗？", Ui.Answer(() => Ui.Click(frm, "btn_Ok"), "OK", "OK", "OK").Last());
+                List<string> seen = Ui.Answer(() => Ui.Click(frm, "btn_Ok"), "OK", "OK", "OK");
+                Assert.Contains("确定要继续拆分吗？", seen.Last());
+                // The stored lower goods itself raises no spec or unit warning.
+                Assert.DoesNotContain(seen, m => m.Contains("相同"));
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
             }
             Assert.Equal(new[] { 5m, 300m }, new[] { Stock(g[0]), Stock(g[1]) });
@@ -129,7 +132,11 @@ namespace Common.Tests
             Assert.Contains("当前商品ID中不含有下级指定的商品ID", Refused(new FrmD_拆分(), c, "1", g[1], "6", "OK").Single());
             int d = System.Convert.ToInt32(base_db.dbFunction.ExecuteScalar("insert into 商品 (品名, 单位) values ('拆分乙', '箱') returning 商品ID"));
             Assert.Contains("单位名称相同。", Refused(new FrmD_拆分(), g[0], "1", d, "6", "Cancel").Single());
-            Assert.Contains("确定要继续拆分吗？", Refused(new FrmD_拆分(), g[0], "1", "OK", "Cancel").Last());
+            // A lower goods other than the stored one warns that it differs; a new one is refused before it is added.
+            Assert.Contains("单位名称不相同。", Refused(new FrmD_拆分(), g[0], "1", c, "6", "Cancel").Single());
+            Assert.Contains("该商品已存在拆分比例信息!", RefusedNewGoods(new FrmD_拆分(), g[0], "cb_选择下级商品", "cb_单位_下级商品", "txt_拆分数量").Last());
+            Assert.Null(biz_Goods.Get_o("品名='拆分乙' and 单位='个'"));
+            Assert.Contains("确定要继续拆分吗？", Refused(new FrmD_拆分(), g[0], "1", "Cancel").Single());
             base_db.dbFunction.ExecuteSQL("update 商品 set is_用序列号_报修_保修_销售出去_保内免费保修=1 where 商品ID=@a", "@a", g[0]);
             Assert.Contains("不得产生拆分", Refused(new FrmD_拆分(), g[0], "1", "OK").Single());
             Assert.Equal(new[] { 1m, 5m, 5m }, new[] { Stock(g[0]), Stock(g[1]), Stock(c) });
@@ -147,6 +154,8 @@ namespace Common.Tests
             Assert.Contains("*要合并的数量大于当前商品总数量", Refused(new FrmD_合并(), g[1], "2.556", "OK").Single());
             Assert.Contains("*所选的上级商品已经设置了其他的下级商品", Refused(new FrmD_合并(), c, "5", g[0], "10", "OK").Single());
             Assert.Contains("不可逆", Refused(new FrmD_合并(), g[1], "1", "Cancel").Single());
+            Assert.Contains("该货品合并比率已在指定的一级商品下存在！", RefusedNewGoods(new FrmD_合并(), g[1], "cb_选择上级商品", "cb_单位_上级商品", "txt_合并数量").Last());
+            Assert.Null(biz_Goods.Get_o("品名='合并乙' and 单位='个'"));
             base_db.dbFunction.ExecuteSQL("update 商品 set 启用序列号=1 where 商品ID=@b", "@b", g[1]);
             Assert.Contains("启用了序列号管理", Refused(new FrmD_合并(), g[1], "1", "OK").Single());
             Assert.Equal(new[] { 0m, 2.5555m, 5m }, new[] { Stock(g[0]), Stock(g[1]), Stock(c) });
@@ -173,6 +182,23 @@ namespace Common.Tests
                 }
                 Ui.Find<TextBox>(frm, split ? "txt_拆分数量" : "txt_合并数量").Text = qty;
                 List<string> seen = Ui.Answer(() => Ui.Click(frm, "btn_Ok"), answers);
+                Assert.NotEqual(DialogResult.OK, frm.DialogResult);
+                return seen;
+            }
+        }
+
+        /// <summary>
+        /// Opens the dialog for the goods, picks "请选择..." (a new other goods, unit 个), types 1 and clicks OK answering
+        /// OK; the dialog must not close with OK. Returns the boxes' texts.
+        /// </summary>
+        private static List<string> RefusedNewGoods(FrmBaseDialog frm, int goodsId, string pick, string unit, string qty)
+        {
+            using (Open(frm, goodsId))
+            {
+                Ui.Find<ComboBox>(frm, pick).SelectedValue = 0;
+                Ui.Find<ComboBox>(frm, unit).Text = "个";
+                Ui.Find<TextBox>(frm, qty).Text = "1";
+                List<string> seen = Ui.Answer(() => Ui.Click(frm, "btn_Ok"), "OK", "OK", "OK", "OK");
                 Assert.NotEqual(DialogResult.OK, frm.DialogResult);
                 return seen;
             }
