@@ -47,6 +47,17 @@ namespace Common.Tests
             return frm;
         }
 
+        /// <summary>Runs the message loop while the hint plays (at most 5 s), calling step after each pass.</summary>
+        private static void Play(Frm_ActionForm frm, System.Action step)
+        {
+            System.DateTime end = System.DateTime.Now.AddSeconds(5);
+            while (frm.Visible && System.DateTime.Now < end)
+            {
+                Application.DoEvents();
+                step();
+            }
+        }
+
         private static T Field<T>(object o, string name)
         {
             return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
@@ -294,15 +305,13 @@ namespace Common.Tests
                     Assert.Equal(0, Field<int>(frm, "_CurNum2"));
                     // The form fades in (tim_Trans) before the second half of the steps fades it out.
                     double early = 0;
-                    System.DateTime end = System.DateTime.Now.AddSeconds(5);
-                    while (frm.Visible && System.DateTime.Now < end)
+                    Play(frm, () =>
                     {
-                        Application.DoEvents();
                         if (Field<int>(frm, "_CurNum") <= 2)
                         {
                             early = System.Math.Max(early, frm.Opacity);
                         }
-                    }
+                    });
                     Assert.False(frm.Visible);
                     Assert.True(early > 0.9);
                 }
@@ -314,12 +323,7 @@ namespace Common.Tests
                 around.Show();
                 int top = around.Top, lowest = top;
                 around.PlayAction();
-                System.DateTime stop = System.DateTime.Now.AddSeconds(5);
-                while (around.Visible && System.DateTime.Now < stop)
-                {
-                    Application.DoEvents();
-                    lowest = System.Math.Max(lowest, around.Top);
-                }
+                Play(around, () => lowest = System.Math.Max(lowest, around.Top));
                 Assert.True(lowest > top + 100, top + " -> " + lowest);
                 around.Close();
             }

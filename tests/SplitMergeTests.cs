@@ -134,7 +134,7 @@ namespace Common.Tests
             Assert.Contains("单位名称相同。", Refused(new FrmD_拆分(), g[0], "1", d, "6", "Cancel").Single());
             // A lower goods other than the stored one warns that it differs; a new one is refused before it is added.
             Assert.Contains("单位名称不相同。", Refused(new FrmD_拆分(), g[0], "1", c, "6", "Cancel").Single());
-            Assert.Contains("该商品已存在拆分比例信息!", RefusedNewGoods(new FrmD_拆分(), g[0], "cb_选择下级商品", "cb_单位_下级商品", "txt_拆分数量").Last());
+            Assert.Contains("该商品已存在拆分比例信息!", RefusedNewGoods(new FrmD_拆分(), g[0]).Last());
             Assert.Null(biz_Goods.Get_o("品名='拆分乙' and 单位='个'"));
             Assert.Contains("确定要继续拆分吗？", Refused(new FrmD_拆分(), g[0], "1", "Cancel").Single());
             base_db.dbFunction.ExecuteSQL("update 商品 set is_用序列号_报修_保修_销售出去_保内免费保修=1 where 商品ID=@a", "@a", g[0]);
@@ -154,7 +154,7 @@ namespace Common.Tests
             Assert.Contains("*要合并的数量大于当前商品总数量", Refused(new FrmD_合并(), g[1], "2.556", "OK").Single());
             Assert.Contains("*所选的上级商品已经设置了其他的下级商品", Refused(new FrmD_合并(), c, "5", g[0], "10", "OK").Single());
             Assert.Contains("不可逆", Refused(new FrmD_合并(), g[1], "1", "Cancel").Single());
-            Assert.Contains("该货品合并比率已在指定的一级商品下存在！", RefusedNewGoods(new FrmD_合并(), g[1], "cb_选择上级商品", "cb_单位_上级商品", "txt_合并数量").Last());
+            Assert.Contains("该货品合并比率已在指定的一级商品下存在！", RefusedNewGoods(new FrmD_合并(), g[1]).Last());
             Assert.Null(biz_Goods.Get_o("品名='合并乙' and 单位='个'"));
             base_db.dbFunction.ExecuteSQL("update 商品 set 启用序列号=1 where 商品ID=@b", "@b", g[1]);
             Assert.Contains("启用了序列号管理", Refused(new FrmD_合并(), g[1], "1", "OK").Single());
@@ -173,32 +173,40 @@ namespace Common.Tests
         private static List<string> Refused(FrmBaseDialog frm, int goodsId, string qty, int pick, string ratio, params string[] answers)
         {
             bool split = frm is FrmD_拆分;
-            using (Open(frm, goodsId))
+            return Refused(frm, goodsId, qty, () =>
             {
                 if (pick != 0)
                 {
                     Ui.Find<ComboBox>(frm, split ? "cb_选择下级商品" : "cb_选择上级商品").SelectedValue = pick;
                     Ui.Find<TextBox>(frm, "txt_拆分比例").Text = ratio;
                 }
-                Ui.Find<TextBox>(frm, split ? "txt_拆分数量" : "txt_合并数量").Text = qty;
-                List<string> seen = Ui.Answer(() => Ui.Click(frm, "btn_Ok"), answers);
-                Assert.NotEqual(DialogResult.OK, frm.DialogResult);
-                return seen;
-            }
+            }, answers);
         }
 
         /// <summary>
-        /// Opens the dialog for the goods, picks "请选择..." (a new other goods, unit 个), types 1 and clicks OK answering
-        /// OK; the dialog must not close with OK. Returns the boxes' texts.
+        /// Picks "请选择..." (a new other goods, unit 个), types 1 and clicks OK answering OK.
         /// </summary>
-        private static List<string> RefusedNewGoods(FrmBaseDialog frm, int goodsId, string pick, string unit, string qty)
+        private static List<string> RefusedNewGoods(FrmBaseDialog frm, int goodsId)
+        {
+            bool split = frm is FrmD_拆分;
+            return Refused(frm, goodsId, "1", () =>
+            {
+                Ui.Find<ComboBox>(frm, split ? "cb_选择下级商品" : "cb_选择上级商品").SelectedValue = 0;
+                Ui.Find<ComboBox>(frm, split ? "cb_单位_下级商品" : "cb_单位_上级商品").Text = "个";
+            }, "OK", "OK", "OK", "OK");
+        }
+
+        /// <summary>
+        /// Opens the dialog for the goods, makes the pick, types the quantity and clicks OK with the answers given; the
+        /// dialog must not close with OK. Returns the boxes' texts.
+        /// </summary>
+        private static List<string> Refused(FrmBaseDialog frm, int goodsId, string qty, System.Action pick, params string[] answers)
         {
             using (Open(frm, goodsId))
             {
-                Ui.Find<ComboBox>(frm, pick).SelectedValue = 0;
-                Ui.Find<ComboBox>(frm, unit).Text = "个";
-                Ui.Find<TextBox>(frm, qty).Text = "1";
-                List<string> seen = Ui.Answer(() => Ui.Click(frm, "btn_Ok"), "OK", "OK", "OK", "OK");
+                pick();
+                Ui.Find<TextBox>(frm, frm is FrmD_拆分 ? "txt_拆分数量" : "txt_合并数量").Text = qty;
+                List<string> seen = Ui.Answer(() => Ui.Click(frm, "btn_Ok"), answers);
                 Assert.NotEqual(DialogResult.OK, frm.DialogResult);
                 return seen;
             }
