@@ -191,11 +191,11 @@ namespace Common
                 MessageBox.Show("请选择商品！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return false;
             }
-            // The value passed as the sale price is the purchase price when UserSellPrice is 商品进价,
-            // and Price_进价 otherwise.
-            decimal decPrice_销售价 = enUserSellPrice.商品进价 == _oGoods.UserSellPrice ? _oGoods.进价 : _oGoods.进价;
-            // The purchase price of the current stock row.
-            decimal decPrice_进价 = DataType.strToDecimal(setCurrentValue_Lib("进价"));
+            // The sale price is the goods' purchase price when UserSellPrice is 商品进价, and its 零售价 otherwise.
+            decimal decPrice_销售价 = enUserSellPrice.商品进价 == _oGoods.UserSellPrice ? _oGoods.进价 : _oGoods.零售价;
+            // The store default sale price, the goods' 零售价, is passed as the purchase-price argument;
+            // it stands whether or not a stock row is listed.
+            decimal decPrice_进价 = _oGoods.零售价;
             if (!check_修改销售价权(decPrice_进价, decPrice_销售价))
                 return false;
             return true;
@@ -210,8 +210,8 @@ namespace Common
         {
             if (_strType != "基本信息销售")
                 return true;
-            // Only a non-zero sale price that differs from the current stock row's price (Price_进价)
-            // needs the change-price right; zero or that price passes without it.
+            // Only a non-zero sale price that differs from the store default sale price (Price_进价)
+            // needs the change-price right; zero or the default passes without it.
             if (Price_销售价 != 0 && Price_销售价 != Price_进价 && _IsHave_修改销售价权 == false)
             {
                 MessageBox.Show("不能修改销售价，你无权添加此物资！");

@@ -119,21 +119,23 @@ namespace Common.Tests
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
                 Assert.Null(frm._oNowLib);
             }
-            // A 基本信息销售 document takes goods at their stock row's price without the right to change sale prices.
+            // A 基本信息销售 document takes goods at their listed sale price without the right to change
+            // sale prices, from a stock row (warehouse 1) or with none listed (goods entry in warehouse 2).
             int priced = NewGoods("选品戊", "XPE", "", "");
-            base_db.dbFunction.ExecuteSQL("update 商品 set 进价 = 1.5 where 商品ID = @g", "@g", priced);
+            base_db.dbFunction.ExecuteSQL("update 商品 set 进价 = 1.5, 零售价 = 3 where 商品ID = @g", "@g", priced);
             NewStock(priced, 1, 3);
             Parameters.os_Right rights = Parameters.biz_Right.os_NowOperatorRights;
             Parameters.biz_Right.os_NowOperatorRights = new Parameters.os_Right();
             try
             {
-                using (FrmD_SelectGoodsX frm = Open(enum_选择商品类型.销售出库, 1, 1, "XPE"))
-                {
-                    DataGridView doc = new DataGridView();
-                    frm.set_批量添加(ref doc, "基本信息销售");
-                    Assert.Empty(Ui.Answer(() => Ui.Click(frm, "btn_Ok"), "OK"));
-                    Assert.Equal(DialogResult.OK, frm.DialogResult);
-                }
+                foreach (FrmD_SelectGoodsX frm in new[] { Open(enum_选择商品类型.销售出库, 1, 1, "XPE"), Open(enum_选择商品类型.商品资料, 0, 2, "XPE") })
+                    using (frm)
+                    {
+                        DataGridView doc = new DataGridView();
+                        frm.set_批量添加(ref doc, "基本信息销售");
+                        Assert.Empty(Ui.Answer(() => Ui.Click(frm, "btn_Ok"), "OK"));
+                        Assert.Equal(DialogResult.OK, frm.DialogResult);
+                    }
             }
             finally
             {
