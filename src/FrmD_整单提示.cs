@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
@@ -24,19 +23,16 @@ namespace Common
         private Splitter splitter1;
         private DataGridViewX dgv_Main;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public FrmD_整单提示()
         {
             this.InitializeComponent();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void FrmD_整单提示_Load(object sender, EventArgs e)
         {
             Refresh_提示();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void Refresh_提示()
         {
             // Question mode keeps both buttons; otherwise only confirm remains, so the dialog is a
@@ -54,7 +50,6 @@ namespace Common
             this.lb_提示.Text = this._str_提示;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             // Only managed components are released when disposing; the base class handles the
@@ -66,13 +61,11 @@ namespace Common
             base.Dispose(disposing);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static string GetResourceString(int id)
         {
             return (string)btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
             DataGridViewCellStyle columnHeaderStyle = new DataGridViewCellStyle();
