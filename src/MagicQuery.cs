@@ -295,15 +295,15 @@ namespace Common
                 if (mycol.data_Type == typeof(decimal) || mycol.data_Type == typeof(int))
                     条件值 = decimal.Parse(条件值).ToString(System.Globalization.CultureInfo.InvariantCulture);
                 //需要替换转换功能
-                String NoColumnName = fun_检查值转换表(mycol_db_name, 条件值);
-                NoColumnName = NoColumnName.Replace("'", "''");
+                String 查询值 = fun_检查值转换表(mycol_db_name, 条件值);
+                查询值 = 查询值.Replace("'", "''");
 
                 if (myc.cb_符号.Text == "包含")
-                    wherestr += mycol_db_name + " like '%" + NoColumnName + "%'";
+                    wherestr += mycol_db_name + " like '%" + 查询值 + "%'";
                 else if (myc.cb_符号.Text == "开头")
-                    wherestr += mycol_db_name + " like '" + NoColumnName + "%'";
+                    wherestr += mycol_db_name + " like '" + 查询值 + "%'";
                 else
-                    wherestr += mycol_db_name + " " + myc.cb_符号.Text + " " + condstr + NoColumnName + condstr;
+                    wherestr += mycol_db_name + " " + myc.cb_符号.Text + " " + condstr + 查询值 + condstr;
             }
 
             if (wherestr.EndsWith(" or "))
@@ -427,12 +427,10 @@ namespace Common
         /// </summary>
         private bool IsCanEditColumn(String columnName)
         {
-            string NoShowColumn = "";
             string[] NoShowColumns = _NoShowColumns.Split(',');
             for (int i = 0; i < NoShowColumns.Length; i++)
             {
-                NoShowColumn = NoShowColumns[i];
-                if (columnName == NoShowColumn)
+                if (columnName == NoShowColumns[i])
                     return false;
             }
             return true;
@@ -577,19 +575,19 @@ namespace Common
         }
         #endregion
 
-        #region 本列查询等于
+        #region 本列查询
 
         /// <summary>
-        /// 本列查询等于
+        /// 本列查询：按右键菜单项的比较符号
         /// </summary>
-        private void 本列查询等于_Click(object sender, EventArgs e)
+        private void 本列查询_Click(object sender, EventArgs e)
         {
             if (_dgv_Using == null || _dgv_Using.CurrentCell == null)
                 return;
 
             string val;
             ToolStripMenuItem clickedItem = (ToolStripMenuItem)sender;
-            string iam = clickedItem.Text;
+            string str_菜单文字 = clickedItem.Text;
             int iDgv当前行 = _Frm_新条件._iDgv当前行;
             int iDgv当前列 = _Frm_新条件._iDgv当前列;
             DataGridViewColumn dgvCol = _dgv_Using.Columns[iDgv当前列];
@@ -607,7 +605,7 @@ namespace Common
 
             //类型
             _Frm_新条件.DataType = dgvCol.ValueType;
-            _Frm_新条件.cb_符号.Text = iam.Substring(iam.IndexOf(" ") + 1);
+            _Frm_新条件.cb_符号.Text = str_菜单文字.Substring(str_菜单文字.IndexOf(" ") + 1);
             _Frm_新条件.lb_列名.Text = dgvCol.HeaderText;
             _Frm_新条件.txt_dgv列名.Text = dgvCol.Name;
             _Frm_新条件.format = dgvCol.DefaultCellStyle.Format;
@@ -846,7 +844,7 @@ namespace Common
             // 
             // menu_增加条件
             // 
-            this.menu_增加条件.Name = "menu_Dgv右键菜单";
+            this.menu_增加条件.Name = "menu_增加条件";
             this.menu_增加条件.Size = new System.Drawing.Size(61, 4);
             // 
             // menu_Dgv右键菜单
@@ -872,14 +870,14 @@ namespace Common
             this.本列查询等于.Name = "本列查询等于";
             this.本列查询等于.Size = new System.Drawing.Size(162, 22);
             this.本列查询等于.Text = "本列查询 =";
-            this.本列查询等于.Click += new System.EventHandler(this.本列查询等于_Click);
+            this.本列查询等于.Click += new System.EventHandler(this.本列查询_Click);
             // 
             // 本列查询不等于
             // 
             this.本列查询不等于.Name = "本列查询不等于";
             this.本列查询不等于.Size = new System.Drawing.Size(162, 22);
             this.本列查询不等于.Text = "本列查询 <>";
-            this.本列查询不等于.Click += new System.EventHandler(this.本列查询等于_Click);
+            this.本列查询不等于.Click += new System.EventHandler(this.本列查询_Click);
             // 
             // toolStripSeparator1
             // 
@@ -891,49 +889,49 @@ namespace Common
             this.本列查询大于.Name = "本列查询大于";
             this.本列查询大于.Size = new System.Drawing.Size(162, 22);
             this.本列查询大于.Text = "本列查询 >";
-            this.本列查询大于.Click += new System.EventHandler(this.本列查询等于_Click);
+            this.本列查询大于.Click += new System.EventHandler(this.本列查询_Click);
             // 
             // 本列查询大于等于
             // 
             this.本列查询大于等于.Name = "本列查询大于等于";
             this.本列查询大于等于.Size = new System.Drawing.Size(162, 22);
             this.本列查询大于等于.Text = "本列查询 >=";
-            this.本列查询大于等于.Click += new System.EventHandler(this.本列查询等于_Click);
+            this.本列查询大于等于.Click += new System.EventHandler(this.本列查询_Click);
             // 
             // 本列查询小于
             // 
             this.本列查询小于.Name = "本列查询小于";
             this.本列查询小于.Size = new System.Drawing.Size(162, 22);
             this.本列查询小于.Text = "本列查询 <";
-            this.本列查询小于.Click += new System.EventHandler(this.本列查询等于_Click);
+            this.本列查询小于.Click += new System.EventHandler(this.本列查询_Click);
             // 
             // 本列查询小于等于
             // 
             this.本列查询小于等于.Name = "本列查询小于等于";
             this.本列查询小于等于.Size = new System.Drawing.Size(162, 22);
             this.本列查询小于等于.Text = "本列查询 <=";
-            this.本列查询小于等于.Click += new System.EventHandler(this.本列查询等于_Click);
+            this.本列查询小于等于.Click += new System.EventHandler(this.本列查询_Click);
             // 
             // 本列查询开头
             // 
             this.本列查询开头.Name = "本列查询开头";
             this.本列查询开头.Size = new System.Drawing.Size(162, 22);
             this.本列查询开头.Text = "本列查询 开头";
-            this.本列查询开头.Click += new System.EventHandler(this.本列查询等于_Click);
+            this.本列查询开头.Click += new System.EventHandler(this.本列查询_Click);
             // 
             // 本列查询Like
             // 
             this.本列查询Like.Name = "本列查询Like";
             this.本列查询Like.Size = new System.Drawing.Size(162, 22);
             this.本列查询Like.Text = "本列查询 Like";
-            this.本列查询Like.Click += new System.EventHandler(this.本列查询等于_Click);
+            this.本列查询Like.Click += new System.EventHandler(this.本列查询_Click);
             // 
             // 本列查询包含
             // 
             this.本列查询包含.Name = "本列查询包含";
             this.本列查询包含.Size = new System.Drawing.Size(162, 22);
             this.本列查询包含.Text = "本列查询 包含";
-            this.本列查询包含.Click += new System.EventHandler(this.本列查询等于_Click);
+            this.本列查询包含.Click += new System.EventHandler(this.本列查询_Click);
             // 
             // toolStripSeparator2
             // 
