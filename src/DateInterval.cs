@@ -193,9 +193,8 @@ namespace Common
         {
             get
             {
-                DateTime dt = dtp_From.Value;
                 // Date only; the time part set by presets is dropped.
-                return dt.ToString("yyyy-MM-dd");
+                return dtp_From.Value.ToString("yyyy-MM-dd");
             }
            
         }
@@ -207,8 +206,7 @@ namespace Common
         {
             get
             {
-                DateTime dt = dtp_To.Value;
-                return dt.ToString("yyyy-MM-dd");
+                return dtp_To.Value.ToString("yyyy-MM-dd");
             }
             
         }
@@ -253,11 +251,9 @@ namespace Common
             // CurrentDate 2016-03-15 gives 上月 = 2016-02-01 00:00:00 to 2016-02-29 23:59:59.
             DateTime dt = Convert.ToDateTime(CurrentDate.ToString("yyyy-MM") + "-01 00:00:00");
 
-            string str = e.ClickedItem.Text;
-
             // Presets are matched on the menu item's display text, so renaming an item's Text in
             // the designer drops it into the default branch and nothing changes.
-            switch (str)
+            switch (e.ClickedItem.Text)
             { 
                 case "今天":
                     dtp_From.Value = Convert.ToDateTime(CurrentDate.ToString(sformat) + " 00:00:00");
