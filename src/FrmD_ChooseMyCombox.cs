@@ -35,7 +35,7 @@ namespace Common
         private void InitializeComponent()
         {
             this.mycombox = new Common.MyComboBox();
-            this.lb_选择统一售价类型1 = new System.Windows.Forms.Label();
+            this.lb_标题 = new System.Windows.Forms.Label();
             this.panel_Bottom.SuspendLayout();
             this.panel_BottomBtn.SuspendLayout();
             this.panel_Close.SuspendLayout();
@@ -64,7 +64,7 @@ namespace Common
             // panel_Main
             // 
             this.panel_Main.Controls.Add(this.mycombox);
-            this.panel_Main.Controls.Add(this.lb_选择统一售价类型1);
+            this.panel_Main.Controls.Add(this.lb_标题);
             this.panel_Main.Size = new System.Drawing.Size(353, 110);
             this.panel_Main.Style.Alignment = System.Drawing.StringAlignment.Center;
             this.panel_Main.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
@@ -73,7 +73,7 @@ namespace Common
             this.panel_Main.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
             this.panel_Main.Style.GradientAngle = 90;
             this.panel_Main.Controls.SetChildIndex(this.panel_Bottom, 0);
-            this.panel_Main.Controls.SetChildIndex(this.lb_选择统一售价类型1, 0);
+            this.panel_Main.Controls.SetChildIndex(this.lb_标题, 0);
             this.panel_Main.Controls.SetChildIndex(this.mycombox, 0);
             // 
             // panel_Bottom
@@ -93,17 +93,17 @@ namespace Common
             // 
             this.panel_Close.Location = new System.Drawing.Point(229, 0);
             // 
-            // lb_选择统一售价类型1
+            // lb_标题
             // 
-            this.lb_选择统一售价类型1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.lb_选择统一售价类型1.AutoSize = true;
-            this.lb_选择统一售价类型1.BackColor = System.Drawing.Color.Transparent;
-            this.lb_选择统一售价类型1.Font = new System.Drawing.Font("宋体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.lb_选择统一售价类型1.Location = new System.Drawing.Point(57, 24);
-            this.lb_选择统一售价类型1.Name = "lb_选择统一售价类型1";
-            this.lb_选择统一售价类型1.Size = new System.Drawing.Size(63, 14);
-            this.lb_选择统一售价类型1.TabIndex = 81;
-            this.lb_选择统一售价类型1.Text = "";
+            this.lb_标题.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.lb_标题.AutoSize = true;
+            this.lb_标题.BackColor = System.Drawing.Color.Transparent;
+            this.lb_标题.Font = new System.Drawing.Font("宋体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.lb_标题.Location = new System.Drawing.Point(57, 24);
+            this.lb_标题.Name = "lb_标题";
+            this.lb_标题.Size = new System.Drawing.Size(63, 14);
+            this.lb_标题.TabIndex = 81;
+            this.lb_标题.Text = "";
             // 
             // mycombox
             // 
@@ -127,14 +127,14 @@ namespace Common
             this.mycombox.DisplayMember = "属性";
 
             // 
-            // FrmD_SetType
+            // FrmD_ChooseMyCombox
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(353, 150);
-            this.Name = "FrmD_SetType";
+            this.Name = "FrmD_ChooseMyCombox";
             this.Text = "";
-            this.Load += new System.EventHandler(this.FrmD_SetType_Load);
+            this.Load += new System.EventHandler(this.FrmD_ChooseMyCombox_Load);
             this.panel_Bottom.ResumeLayout(false);
             this.panel_BottomBtn.ResumeLayout(false);
             this.panel_Close.ResumeLayout(false);
@@ -148,7 +148,7 @@ namespace Common
         #endregion
 
         private IContainer components;
-        private Label lb_选择统一售价类型1;
+        private Label lb_标题;
         /// <summary>
         /// Public so the caller can fill the list before showing and read the chosen item
         /// afterwards.
@@ -161,12 +161,12 @@ namespace Common
             InitializeComponent();
         }
 
-        private void FrmD_SetType_Load(object sender, EventArgs e)
+        private void FrmD_ChooseMyCombox_Load(object sender, EventArgs e)
         {
             // Runs on Load, so callers must set myTitle after construction and before showing the
             // dialog; the same text fills the hidden top caption, the label beside the list and
             // the window title.
-            lb_选择统一售价类型1.Text = lb_Caption.Text = this.Text = myTitle;
+            lb_标题.Text = lb_Caption.Text = this.Text = myTitle;
         }
 
         private void btn_Ok_Click(object sender, EventArgs e)

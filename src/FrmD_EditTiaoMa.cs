@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Common;
 
 namespace Common
 {
@@ -127,8 +126,8 @@ namespace Common
 
         private void txt_条码_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Enter (character 13) adds the typed code, as if the add button were pressed.
-            if (e.KeyChar == 13)
+            // Enter adds the typed code, as if the add button were pressed.
+            if (e.KeyChar == (char)Keys.Enter)
                 btn_新增.PerformClick();
         }
 

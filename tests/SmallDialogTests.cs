@@ -31,7 +31,7 @@ namespace Common.Tests
                 frm.mycombox.DataSource = dt;
                 frm.Show();
                 Assert.Equal("选择价格", frm.Text);
-                Assert.Equal("选择价格", Ui.Find<Label>(frm, "lb_选择统一售价类型1").Text);
+                Assert.Equal("选择价格", Ui.Find<Label>(frm, "lb_标题").Text);
                 frm.mycombox.SelectedIndex = 1;
                 Ui.Click(frm, "btn_Ok");
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
