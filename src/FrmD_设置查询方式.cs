@@ -24,9 +24,8 @@ namespace Common
         private void FrmD_设置查询方式_Load(object sender, EventArgs e)
         {
             // Defaults to 0, so a missing setting means query after every character.
-            int b = CommonX.LoadReg(Common.Reg._Reg_数据操作方式, Common.Reg._Reg_查询方式, Common.Reg._Reg_查询方式_Item, 0);
-            _queryStyle = b;
-            if (b == 0)
+            _queryStyle = CommonX.LoadReg(Common.Reg._Reg_数据操作方式, Common.Reg._Reg_查询方式, Common.Reg._Reg_查询方式_Item, 0);
+            if (_queryStyle == 0)
             {
                 rbt_立即查询.Checked = true;
                 rbt_回车后查询.Checked = false;
@@ -37,8 +36,7 @@ namespace Common
                 rbt_立即查询.Checked = false;
             }
 
-            string s = CommonX.LoadReg(Common.Reg._Reg_数据操作方式, Common.Reg._Reg_查询方式, Common.Reg._Reg_查询方式_default, "单据号");
-            cb_查询方式.Text = s;
+            cb_查询方式.Text = CommonX.LoadReg(Common.Reg._Reg_数据操作方式, Common.Reg._Reg_查询方式, Common.Reg._Reg_查询方式_default, "单据号");
             // A saved value not in the drop-down list leaves Text empty, so fall back to the first
             // item.
             if (cb_查询方式.Text == "")
@@ -68,16 +66,16 @@ namespace Common
                 MessageBox.Show("已启用条码部分匹配，不能同时启用条码包含功能");
                 return;
             }
-            int b = 0;
+            int queryStyle = 0;
             if (this.rbt_立即查询.Checked)
             {
-                b = 0;
+                queryStyle = 0;
             }
             else
             {
-                b = 1;
+                queryStyle = 1;
             }
-            if (!CommonX.SaveReg(Common.Reg._Reg_数据操作方式, Common.Reg._Reg_查询方式, Common.Reg._Reg_查询方式_Item, b))
+            if (!CommonX.SaveReg(Common.Reg._Reg_数据操作方式, Common.Reg._Reg_查询方式, Common.Reg._Reg_查询方式_Item, queryStyle))
             {
                 MessageBox.Show("保存查询方式失败");
                 return;
@@ -97,7 +95,7 @@ namespace Common
             }
 
 
-            _queryStyle = b;
+            _queryStyle = queryStyle;
 
             _str_查询模式 = cb_查询方式.Text;
             this.DialogResult = DialogResult.OK;

@@ -55,8 +55,7 @@ namespace Common
                                 pattern = @"^[1-9]\d*$";
                                 break;
                         }
-                        Boolean ok = Regex.IsMatch(txt_条件值.Text, pattern);
-                        if (ok == false)
+                        if (!Regex.IsMatch(txt_条件值.Text, pattern))
                         {
                             throw new Exception("");
                         }
