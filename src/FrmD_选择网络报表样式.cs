@@ -29,7 +29,7 @@ namespace Common
             InitializeComponent();
         }
 
-        private void FrmD_SelectSerial_Load(object sender, EventArgs e)
+        private void FrmD_选择网络报表样式_Load(object sender, EventArgs e)
         {
             // Without a report set the dialog opens empty, with no tags and no pictures.
             if (_osReports == null)
@@ -69,11 +69,11 @@ namespace Common
 
                 // Duplicates are dropped and tags keep the order in which they are first seen
                 // across the reports.
-                foreach (string str_tmptmp in oReports.标签.Split(','))
+                foreach (string str_tag in oReports.标签.Split(','))
                 {
-                    if (!list_result.Contains(str_tmptmp))
+                    if (!list_result.Contains(str_tag))
                     {
-                        list_result.Add(str_tmptmp);
+                        list_result.Add(str_tag);
                     }
                 }
             }
@@ -112,21 +112,21 @@ namespace Common
 
                 panel_标签.Controls.Add(c);
 
-                c.CheckedChanged += new EventHandler(tmp_CheckedChanged);
+                c.CheckedChanged += new EventHandler(chk_标签_CheckedChanged);
             }
 
             panel_标签.Refresh();
         }
 
-        void tmp_CheckedChanged(object sender, EventArgs e)
+        void chk_标签_CheckedChanged(object sender, EventArgs e)
         {
             string str_选择标签 = "";
 
             // The selected tags are joined in panel order, skipping the caption label, which is
             // not a CheckBox.
-            foreach (Control tmpControl in panel_标签.Controls)
+            foreach (Control control in panel_标签.Controls)
             {
-                CheckBox c = tmpControl as CheckBox;
+                CheckBox c = control as CheckBox;
                 if (c == null) continue;
                 if (!c.Checked) continue;
 
@@ -150,7 +150,7 @@ namespace Common
             panel_图片容器.Visible = false;
             panel_图片容器.Controls.Clear();
 
-            foreach (Frame.Service1.Web1.o_Reports tmptmp in list)
+            foreach (Frame.Service1.Web1.o_Reports oReports in list)
             {
                 bool b_标签是否符合 = false;
                 // An empty tags string splits into one empty entry, and every string contains "",
@@ -159,7 +159,7 @@ namespace Common
                 {
                     // This is a substring test against the report's whole comma-separated tag
                     // text, so a checked tag also matches any longer tag that contains it.
-                    if ((tmptmp.标签 ?? "").Contains(str_tag))
+                    if ((oReports.标签 ?? "").Contains(str_tag))
                     {
                         b_标签是否符合 = true;
                         break;
@@ -168,18 +168,18 @@ namespace Common
 
                 if (b_标签是否符合)
                 {
-                    MyImage tmpPicture = new MyImage();
-                    tmpPicture.image = byteToImage(tmptmp.图片内容);
-                    tmpPicture.isSelect = false;
-                    tmpPicture._reportName = tmptmp.报表名称;
-                    tmpPicture.Tag = tmptmp;
-                    tmpPicture.ClickEvent += new MyImage.ClickEventHander(tmpPicture_ClickEvent);
-                    panel_图片容器.Controls.Add(tmpPicture);
+                    MyImage picture = new MyImage();
+                    picture.image = byteToImage(oReports.图片内容);
+                    picture.isSelect = false;
+                    picture._reportName = oReports.报表名称;
+                    picture.Tag = oReports;
+                    picture.ClickEvent += new MyImage.ClickEventHander(picture_ClickEvent);
+                    panel_图片容器.Controls.Add(picture);
                     // The size is set from the decoded image plus a 3-pixel margin, so each tile
                     // fits its preview; a report without a preview keeps the tile's own size.
-                    if (tmpPicture.image == null) continue;
-                    tmpPicture.Width = tmpPicture.image.Width + 3;
-                    tmpPicture.Height = tmpPicture.image.Height + 3;
+                    if (picture.image == null) continue;
+                    picture.Width = picture.image.Width + 3;
+                    picture.Height = picture.image.Height + 3;
                 }
             }
 
@@ -194,7 +194,7 @@ namespace Common
             panel_图片容器.Visible = true;
         }
 
-        void tmpPicture_ClickEvent(MyImage myImage)
+        void picture_ClickEvent(MyImage myImage)
         {
             // Only one picture is selected at a time: all are cleared before the clicked one is
             // marked.
@@ -230,9 +230,7 @@ namespace Common
 
             MemoryStream buffer = new MemoryStream(myByte); //把内容读到MemoryStream中
 
-            System.Drawing.Image image = System.Drawing.Image.FromStream(buffer);
-
-            return image;
+            return System.Drawing.Image.FromStream(buffer);
         }
 
         private void btn_Ok_Click(object sender, EventArgs e)
@@ -492,7 +490,7 @@ namespace Common
             this.MaximizeBox = true;
             this.Name = "FrmD_选择网络报表样式";
             this.Text = "";
-            this.Load += new System.EventHandler(this.FrmD_SelectSerial_Load);
+            this.Load += new System.EventHandler(this.FrmD_选择网络报表样式_Load);
             this.panel_Bottom.ResumeLayout(false);
             this.panel_BottomBtn.ResumeLayout(false);
             this.panel_Top.ResumeLayout(false);
