@@ -229,7 +229,7 @@ namespace Common
             // 是否相等检测
             if (deci_统计金额 != deci_顾客应收)
             {
-                return false; ;
+                return false;
             }
 
             return true;
@@ -283,7 +283,7 @@ namespace Common
         {
             // The value returned is only this call's count, and 0 for any step outside 1 to 9. The
             // array holds the per-voucher-type totals, so it needs at least six slots.
-            int a = 0;
+            int i_错误数 = 0;
 
             // Cases must run in ascending order. Cases 1 and 4 overwrite slots 0 and 1, and cases
             // 2, 3 and 5 add to them, so running a reset case later wipes earlier counts. For
@@ -292,59 +292,59 @@ namespace Common
             {
                 case 1:
                     // 是否 有 采购票A草稿未生效
-                    a = new db_Piao_In().Select_空票_采购票();
-                    Array_错误[0] = a;
+                    i_错误数 = new db_Piao_In().Select_空票_采购票();
+                    Array_错误[0] = i_错误数;
 
                     break;
                 case 2:
-                    a = new db_Piao_In().Select_空票_采购票_新商品入库草稿();
-                    Array_错误[0] = Array_错误[0] + a;
+                    i_错误数 = new db_Piao_In().Select_空票_采购票_新商品入库草稿();
+                    Array_错误[0] = Array_错误[0] + i_错误数;
 
                     break;
                 case 3:
-                    a = new db_Piao_In().Select_票金额错误();
-                    Array_错误[0] = Array_错误[0] + a;
+                    i_错误数 = new db_Piao_In().Select_票金额错误();
+                    Array_错误[0] = Array_错误[0] + i_错误数;
 
                     break;
                 case 4:
-                    a = new db_Piao_Out().Select_空票();
-                    Array_错误[1] = a;
+                    i_错误数 = new db_Piao_Out().Select_空票();
+                    Array_错误[1] = i_错误数;
 
                     break;
                 case 5:
-                    a = new db_Piao_Out().Select_票金额错误();
+                    i_错误数 = new db_Piao_Out().Select_票金额错误();
 
-                    Array_错误[1] = Array_错误[1] + a;
+                    Array_错误[1] = Array_错误[1] + i_错误数;
 
                     break;
                 case 6:
                     // 跨站转库的票中也有同时存在销售票和采购票的情况
-                    a = new db_Piao_To().Select_空票();
-                    Array_错误[2] = a;
+                    i_错误数 = new db_Piao_To().Select_空票();
+                    Array_错误[2] = i_错误数;
 
                     break;
                 case 7:
-                    a = new db_Piao_Change().Select_空票();
-                    Array_错误[3] = a;
+                    i_错误数 = new db_Piao_Change().Select_空票();
+                    Array_错误[3] = i_错误数;
 
                     break;
                 case 8:
-                    a = new db_Piao_In_Order().Select_空票();
+                    i_错误数 = new db_Piao_In_Order().Select_空票();
 
-                    Array_错误[4] = a;
+                    Array_错误[4] = i_错误数;
 
                     break;
                 case 9:
-                    a = new db_Piao_Out_Order().Select_空票();
+                    i_错误数 = new db_Piao_Out_Order().Select_空票();
 
-                    Array_错误[5] = a;
+                    Array_错误[5] = i_错误数;
 
                     break;
                 default:
                     break;
             }
 
-            return a;
+            return i_错误数;
         }
     }
 }
