@@ -178,7 +178,6 @@ namespace Common
             // This runs from Load, so Width and Height already hold the designer size used below
             // to centre the form. A _ActionKind that matches no case leaves every field at its
             // default.
-            Frm_ActionForm srcFrmAct = this;
             switch (this._ActionKind)
             {
                 #region StoreZoom
@@ -190,8 +189,8 @@ namespace Common
                     this._EndCtrl = Frame.global_Set.Ctrl_库存;
                     // The start point is centred horizontally on the target button and sits 150 px
                     // below the button's top edge.
-                    this._StartX = (srcFrmAct)._EndCtrl.PointToScreen(new Point(this._EndCtrl.Width / 2, this._EndCtrl.Height / 2)).X - this.Width / 2;
-                    this._StartY = (srcFrmAct)._EndCtrl.PointToScreen(new Point(0, 0)).Y + 150;
+                    this._StartX = this._EndCtrl.PointToScreen(new Point(this._EndCtrl.Width / 2, this._EndCtrl.Height / 2)).X - this.Width / 2;
+                    this._StartY = this._EndCtrl.PointToScreen(new Point(0, 0)).Y + 150;
                     this.panel_Pic.BackgroundImage = CommonBiz.GetImageResource("StoreZoom");
                     break;
                 #endregion
@@ -203,8 +202,8 @@ namespace Common
                     this._ActionType = "DragIcon";
                     this._Zoom = false;
                     this._StartCtrl = Frame.global_Set.Ctrl_库存;
-                    this._EndX = (srcFrmAct)._StartCtrl.PointToScreen(new Point(this._StartCtrl.Width / 2, this._StartCtrl.Height / 2)).X - this.Width / 2;
-                    this._EndY = srcFrmAct._StartCtrl.PointToScreen(new Point(0, 0)).Y + 150;
+                    this._EndX = this._StartCtrl.PointToScreen(new Point(this._StartCtrl.Width / 2, this._StartCtrl.Height / 2)).X - this.Width / 2;
+                    this._EndY = this._StartCtrl.PointToScreen(new Point(0, 0)).Y + 150;
                     this.panel_Pic.BackgroundImage = CommonBiz.GetImageResource("StoreZoom");
                     break;
                 #endregion
@@ -225,8 +224,8 @@ namespace Common
                     this.lb_提示.ForeColor = Color.DarkGreen;
                     this._ActionType = "OpenForm";
                     this._EndCtrl = Frame.global_Set.Ctrl_现金;
-                    this._StartX = (srcFrmAct)._EndCtrl.PointToScreen(new Point(this._EndCtrl.Width / 2, this._EndCtrl.Height / 2)).X - this.Width / 2;
-                    this._StartY = srcFrmAct._EndCtrl.PointToScreen(new Point(0, 0)).Y + 150;
+                    this._StartX = this._EndCtrl.PointToScreen(new Point(this._EndCtrl.Width / 2, this._EndCtrl.Height / 2)).X - this.Width / 2;
+                    this._StartY = this._EndCtrl.PointToScreen(new Point(0, 0)).Y + 150;
                     this.panel_Pic.BackgroundImage = null;
                     break;
                 #endregion
@@ -238,8 +237,8 @@ namespace Common
                     this._ActionType = "DragIcon";
                     this._Zoom = false;
                     this._StartCtrl = Frame.global_Set.Ctrl_现金;
-                    this._EndX = (srcFrmAct)._StartCtrl.PointToScreen(new Point(this._StartCtrl.Width / 2, this._StartCtrl.Height / 2)).X - this.Width / 2;
-                    this._EndY = (srcFrmAct)._StartCtrl.PointToScreen(new Point(0, 0)).Y + 150;
+                    this._EndX = this._StartCtrl.PointToScreen(new Point(this._StartCtrl.Width / 2, this._StartCtrl.Height / 2)).X - this.Width / 2;
+                    this._EndY = this._StartCtrl.PointToScreen(new Point(0, 0)).Y + 150;
                     this.panel_Pic.BackgroundImage = null;
                     break;
                 #endregion
@@ -250,8 +249,8 @@ namespace Common
                     this.lb_提示.ForeColor = Color.DarkGreen;
                     this._ActionType = "OpenForm";
                     this._EndCtrl = Frame.global_Set.Ctrl_应收;
-                    this._StartX = (srcFrmAct)._EndCtrl.PointToScreen(new Point(this._EndCtrl.Width / 2, this._EndCtrl.Height / 2)).X - this.Width / 2;
-                    this._StartY = (srcFrmAct)._EndCtrl.PointToScreen(new Point(0, 0)).Y + 150;
+                    this._StartX = this._EndCtrl.PointToScreen(new Point(this._EndCtrl.Width / 2, this._EndCtrl.Height / 2)).X - this.Width / 2;
+                    this._StartY = this._EndCtrl.PointToScreen(new Point(0, 0)).Y + 150;
                     this.panel_Pic.BackgroundImage = null;
                     break;
                 #endregion
@@ -263,8 +262,8 @@ namespace Common
                     this._ActionType = "DragIcon";
                     this._Zoom = false;
                     this._StartCtrl = Frame.global_Set.Ctrl_应收;
-                    this._EndX = (srcFrmAct)._StartCtrl.PointToScreen(new Point(this._StartCtrl.Width / 2, this._StartCtrl.Height / 2)).X - this.Width / 2;
-                    this._EndY = (srcFrmAct)._StartCtrl.PointToScreen(new Point(0, 0)).Y + 150;
+                    this._EndX = this._StartCtrl.PointToScreen(new Point(this._StartCtrl.Width / 2, this._StartCtrl.Height / 2)).X - this.Width / 2;
+                    this._EndY = this._StartCtrl.PointToScreen(new Point(0, 0)).Y + 150;
                     this.panel_Pic.BackgroundImage = null;
                     break;
                 #endregion
@@ -275,8 +274,8 @@ namespace Common
                     this.lb_提示.ForeColor = Color.DarkGreen;
                     this._ActionType = "OpenForm";
                     this._EndCtrl = Frame.global_Set.Ctrl_应付;
-                    this._StartX = (srcFrmAct)._EndCtrl.PointToScreen(new Point(this._EndCtrl.Width / 2, this._EndCtrl.Height / 2)).X - this.Width / 2;
-                    this._StartY = (srcFrmAct)._EndCtrl.PointToScreen(new Point(0, 0)).Y + 150;
+                    this._StartX = this._EndCtrl.PointToScreen(new Point(this._EndCtrl.Width / 2, this._EndCtrl.Height / 2)).X - this.Width / 2;
+                    this._StartY = this._EndCtrl.PointToScreen(new Point(0, 0)).Y + 150;
                     this.panel_Pic.BackgroundImage = null;
                     break;
                 #endregion
@@ -288,8 +287,8 @@ namespace Common
                     this._ActionType = "DragIcon";
                     this._Zoom = false;
                     this._StartCtrl = Frame.global_Set.Ctrl_应付;
-                    this._EndX = (srcFrmAct)._StartCtrl.PointToScreen(new Point(this._StartCtrl.Width / 2, this._StartCtrl.Height / 2)).X - this.Width / 2;
-                    this._EndY = (srcFrmAct)._StartCtrl.PointToScreen(new Point(0, 0)).Y + 150;
+                    this._EndX = this._StartCtrl.PointToScreen(new Point(this._StartCtrl.Width / 2, this._StartCtrl.Height / 2)).X - this.Width / 2;
+                    this._EndY = this._StartCtrl.PointToScreen(new Point(0, 0)).Y + 150;
                     this.panel_Pic.BackgroundImage = null;
                     break;
                 #endregion
@@ -298,24 +297,24 @@ namespace Common
             // and centres the form on the start button.
             if (this._StartCtrl != null)
             {
-                this._StartX = (srcFrmAct)._StartCtrl.PointToScreen(new Point(this._StartCtrl.Width / 2, this._StartCtrl.Height / 2)).X - this.Width / 2;
-                this._StartY = (srcFrmAct)._StartCtrl.PointToScreen(new Point(this._StartCtrl.Width / 2, this._StartCtrl.Height / 2)).Y - this.Height / 2;
+                this._StartX = this._StartCtrl.PointToScreen(new Point(this._StartCtrl.Width / 2, this._StartCtrl.Height / 2)).X - this.Width / 2;
+                this._StartY = this._StartCtrl.PointToScreen(new Point(this._StartCtrl.Width / 2, this._StartCtrl.Height / 2)).Y - this.Height / 2;
             }
             if (this._EndCtrl != null)
             {
                 // _EndX is the bare centre X of the end button, with no half width subtracted.
                 // OpenForm relies on this because it interpolates the form's centre, not its left
                 // edge.
-                this._EndX = (srcFrmAct)._EndCtrl.PointToScreen(new Point(this._EndCtrl.Width / 2, this._EndCtrl.Height / 2)).X;
+                this._EndX = this._EndCtrl.PointToScreen(new Point(this._EndCtrl.Width / 2, this._EndCtrl.Height / 2)).X;
                 // With an image, the form's top lands on the button's centre Y. Without one, it is
                 // lifted by half its height so the form ends up centred on the button.
                 if (this.panel_Pic.BackgroundImage != null)
                 {
-                    this._EndY = (srcFrmAct)._EndCtrl.PointToScreen(new Point(this._EndCtrl.Width / 2, this._EndCtrl.Height / 2)).Y;
+                    this._EndY = this._EndCtrl.PointToScreen(new Point(this._EndCtrl.Width / 2, this._EndCtrl.Height / 2)).Y;
                 }
                 else
                 {
-                    this._EndY = (srcFrmAct)._EndCtrl.PointToScreen(new Point(this._EndCtrl.Width / 2, this._EndCtrl.Height / 2)).Y - this.Height / 2;
+                    this._EndY = this._EndCtrl.PointToScreen(new Point(this._EndCtrl.Width / 2, this._EndCtrl.Height / 2)).Y - this.Height / 2;
                 }
             }
             // Start size and opacity are captured here, after positioning. Zoom scales from these
@@ -442,9 +441,9 @@ namespace Common
                     this._Play = false;
                     return;
                 }
-                this.Left = (int)(this._StartX - (double)(this._CurNum * (this._EndX - this._StartX) 
+                this.Left = (int)(this._StartX - (this._CurNum * (this._EndX - this._StartX) 
                         / this._ChangeValue[this._Speed-1]));
-                this.Top = (int)(this._StartY + (double)(this._CurNum * (this._EndY - this._StartY) 
+                this.Top = (int)(this._StartY + (this._CurNum * (this._EndY - this._StartY) 
                         / this._ChangeValue[this._Speed-1]));
                 this._CurNum++;
             }
@@ -459,10 +458,10 @@ namespace Common
                 // afterwards. Because the width is read on each tick, a form shrinking under zoom
                 // stays centred on its path.
                 double dbp_StartPoint = this._StartX + (double)this.Width / 2;
-                this.Left = (int)(dbp_StartPoint + (double)(this._CurNum * (this._EndX - dbp_StartPoint)
+                this.Left = (int)(dbp_StartPoint + (this._CurNum * (this._EndX - dbp_StartPoint)
                         / this._ChangeValue[this._Speed-1]))
                         - (int)((double)this.Width / 2);
-                this.Top = (int)(this._StartY + (double)(this._CurNum * (this._EndY - this._StartY) 
+                this.Top = (int)(this._StartY + (this._CurNum * (this._EndY - this._StartY) 
                         / this._ChangeValue[this._Speed-1]));
                 this._CurNum++;
             }
@@ -537,9 +536,7 @@ namespace Common
                 // Each tick adds 0.5 to the opacity, so a form starting at 0 reaches full opacity
                 // after two ticks, and the next tick stops the timer.
                 this.Opacity = this.Opacity + 0.5;
-                {
-                    return;
-                }
+                return;
             }
             this.tim_Trans.Stop();
         }
