@@ -48,12 +48,12 @@ ToolStripMenuItem formatMenu;
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.exitMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.editMenu = new System.Windows.Forms.ToolStripMenuItem();
-            this.cancelMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.repeatMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.undoMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.redoMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.cutMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.copyMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.plasterMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.pasteMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.deleteMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.selectAllMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
@@ -217,12 +217,12 @@ ToolStripMenuItem formatMenu;
             // editMenu
             // 
             this.editMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.cancelMenuItem,
-            this.repeatMenuItem,
+            this.undoMenuItem,
+            this.redoMenuItem,
             this.toolStripSeparator2,
             this.cutMenuItem,
             this.copyMenuItem,
-            this.plasterMenuItem,
+            this.pasteMenuItem,
             this.deleteMenuItem,
             this.selectAllMenuItem,
             this.toolStripSeparator3,
@@ -234,21 +234,21 @@ ToolStripMenuItem formatMenu;
             this.editMenu.Size = new System.Drawing.Size(59, 21);
             this.editMenu.Text = "编辑(&E)";
             // 
-            // cancelMenuItem
+            // undoMenuItem
             // 
-            this.cancelMenuItem.Name = "cancelMenuItem";
-            this.cancelMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Z)));
-            this.cancelMenuItem.Size = new System.Drawing.Size(186, 22);
-            this.cancelMenuItem.Text = "撤销";
-            this.cancelMenuItem.Click += new System.EventHandler(this.cancelMenuItem_Click);
+            this.undoMenuItem.Name = "undoMenuItem";
+            this.undoMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Z)));
+            this.undoMenuItem.Size = new System.Drawing.Size(186, 22);
+            this.undoMenuItem.Text = "撤销";
+            this.undoMenuItem.Click += new System.EventHandler(this.undoMenuItem_Click);
             // 
-            // repeatMenuItem
+            // redoMenuItem
             // 
-            this.repeatMenuItem.Name = "repeatMenuItem";
-            this.repeatMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Y)));
-            this.repeatMenuItem.Size = new System.Drawing.Size(186, 22);
-            this.repeatMenuItem.Text = "重做";
-            this.repeatMenuItem.Click += new System.EventHandler(this.repeatMenuItem_Click);
+            this.redoMenuItem.Name = "redoMenuItem";
+            this.redoMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Y)));
+            this.redoMenuItem.Size = new System.Drawing.Size(186, 22);
+            this.redoMenuItem.Text = "重做";
+            this.redoMenuItem.Click += new System.EventHandler(this.redoMenuItem_Click);
             // 
             // toolStripSeparator2
             // 
@@ -271,13 +271,13 @@ ToolStripMenuItem formatMenu;
             this.copyMenuItem.Text = "复制";
             this.copyMenuItem.Click += new System.EventHandler(this.copyMenuItem_Click);
             // 
-            // plasterMenuItem
+            // pasteMenuItem
             // 
-            this.plasterMenuItem.Name = "plasterMenuItem";
-            this.plasterMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.V)));
-            this.plasterMenuItem.Size = new System.Drawing.Size(186, 22);
-            this.plasterMenuItem.Text = "粘贴";
-            this.plasterMenuItem.Click += new System.EventHandler(this.plasterMenuItem_Click);
+            this.pasteMenuItem.Name = "pasteMenuItem";
+            this.pasteMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.V)));
+            this.pasteMenuItem.Size = new System.Drawing.Size(186, 22);
+            this.pasteMenuItem.Text = "粘贴";
+            this.pasteMenuItem.Click += new System.EventHandler(this.pasteMenuItem_Click);
             // 
             // deleteMenuItem
             // 
@@ -1014,12 +1014,12 @@ ToolStripMenuItem formatMenu;
         private ToolStripMenuItem anotherSaveMenuItem;
         private ToolStripSeparator toolStripSeparator1;
         private ToolStripMenuItem exitMenuItem;
-        private ToolStripMenuItem cancelMenuItem;
-        private ToolStripMenuItem repeatMenuItem;
+        private ToolStripMenuItem undoMenuItem;
+        private ToolStripMenuItem redoMenuItem;
         private ToolStripSeparator toolStripSeparator2;
         private ToolStripMenuItem cutMenuItem;
         private ToolStripMenuItem copyMenuItem;
-        private ToolStripMenuItem plasterMenuItem;
+        private ToolStripMenuItem pasteMenuItem;
         private ToolStripMenuItem deleteMenuItem;
         private ToolStripMenuItem selectAllMenuItem;
         private ToolStripSeparator toolStripSeparator3;

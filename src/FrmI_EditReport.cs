@@ -167,12 +167,12 @@ namespace Common
         {
 	        this.Close();
         }
-        private void cancelMenuItem_Click(object sender, EventArgs e)
+        private void undoMenuItem_Click(object sender, EventArgs e)
         {
 	        axGRDesigner.DoAction(GRDesignerAction.grdaUndo);
         }
 
-        private void repeatMenuItem_Click(object sender, EventArgs e)
+        private void redoMenuItem_Click(object sender, EventArgs e)
         {
 	        axGRDesigner.DoAction(GRDesignerAction.grdaRedo);
         }
@@ -187,7 +187,7 @@ namespace Common
 	        axGRDesigner.DoAction(GRDesignerAction.grdaCopy);
         }
 
-        private void plasterMenuItem_Click(object sender, EventArgs e)
+        private void pasteMenuItem_Click(object sender, EventArgs e)
         {
 	        axGRDesigner.DoAction(GRDesignerAction.grdaPaste);
         }
