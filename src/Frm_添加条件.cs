@@ -7,7 +7,7 @@ namespace Common
 {
     public partial class Frm_添加条件 : Frame.FrmBaseDialog
     {
-        #region 根据列数据类型来设置条件下拉框和输入文本框
+        #region 构造函数
         public Frm_添加条件()
         {
             InitializeComponent(); 
