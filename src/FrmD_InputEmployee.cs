@@ -39,7 +39,7 @@ namespace Common
        private System.Windows.Forms.CheckBox chk_采购管理权;
        private System.Windows.Forms.CheckBox chk_销售管理权;
        private System.Windows.Forms.CheckBox chk_库存管理权;
-       private Frame.TextNumBox txt_折扣;
+       private Frame.TextNumBox txt_提成比例;
        private System.Windows.Forms.CheckBox chk_本地使用;
 
        public FrmD_InputEmployee()
@@ -48,7 +48,7 @@ namespace Common
             _str_员工类型 = "";
         }
 
-        private void FrmD_InputCustomer_Load(object sender, EventArgs e)
+        private void FrmD_InputEmployee_Load(object sender, EventArgs e)
         {
            ShowTexts();
            txt_备注.Focus();
@@ -88,7 +88,7 @@ namespace Common
 
             // Defaults are set first; an existing employee's values then overwrite them.
             cb_性别.SelectedIndex = 0;
-            txt_折扣.Text = "0";
+            txt_提成比例.Text = "0";
 
             if (_oEmployee != null)
             {
@@ -111,7 +111,7 @@ namespace Common
                 if (_oEmployee.库存管理权 == 1) chk_库存管理权.Checked = true;
                 else chk_库存管理权.Checked = false;
 
-                txt_折扣.Text = _oEmployee.提成比例.ToString("f2");
+                txt_提成比例.Text = _oEmployee.提成比例.ToString("f2");
             }
 
             // When adding, rights are preset from keywords in 员工类型. This runs after any loaded
@@ -202,7 +202,7 @@ namespace Common
                 else _oEmployee.库存管理权 = 0;
 
                 str_字段 = "提成比例";
-                _oEmployee.提成比例 = DataType.decimal_from_obj(txt_折扣.Text);
+                _oEmployee.提成比例 = DataType.decimal_from_obj(txt_提成比例.Text);
             }
             catch
             {
@@ -282,33 +282,33 @@ namespace Common
         }
         #endregion
 
-        #region【折扣输入控制】
+        #region【提成比例输入控制】
         /// <summary>
         /// Keeps the commission rate within 0–100. Setting Text re-raises this handler with the
         /// clamped value; for example, "150" becomes "100" and "-5" becomes "0".
         /// </summary>
-        private void txt_折扣_TextChanged(object sender, EventArgs e)
+        private void txt_提成比例_TextChanged(object sender, EventArgs e)
         {
-            decimal d_折扣 = 0;
+            decimal d_提成比例 = 0;
 
-                d_折扣 = DataType.decimal_from_obj(txt_折扣.Text); //得到decimal数据格式的售价
+                d_提成比例 = DataType.decimal_from_obj(txt_提成比例.Text); //得到decimal数据格式的提成比例
 
-                if (d_折扣 > 100)
+                if (d_提成比例 > 100)
                 {
-                    txt_折扣.Text = "100";
+                    txt_提成比例.Text = "100";
                 }
                 
-                if (d_折扣 < 0)
+                if (d_提成比例 < 0)
                 {
-                    txt_折扣.Text = "0";
+                    txt_提成比例.Text = "0";
                 }
 
                 // Text still containing a minus sign is negated and shown with two decimals, so
                 // the box never keeps a negative sign.
-                if (txt_折扣.Text.Contains("-"))
+                if (txt_提成比例.Text.Contains("-"))
                 {
-                    d_折扣 = -d_折扣;
-                    txt_折扣.Text = d_折扣.ToString("f2"); //格式化数据;
+                    d_提成比例 = -d_提成比例;
+                    txt_提成比例.Text = d_提成比例.ToString("f2"); //格式化数据;
                 }
                 
         }
@@ -445,7 +445,7 @@ namespace Common
             this.chk_采购管理权 = new System.Windows.Forms.CheckBox();
             this.chk_销售管理权 = new System.Windows.Forms.CheckBox();
             this.chk_库存管理权 = new System.Windows.Forms.CheckBox();
-            this.txt_折扣 = new Frame.TextNumBox();
+            this.txt_提成比例 = new Frame.TextNumBox();
             this.chk_本地使用 = new System.Windows.Forms.CheckBox();
             this.panel_Bottom.SuspendLayout();
             this.panel_BottomBtn.SuspendLayout();
@@ -526,7 +526,7 @@ namespace Common
             this.panel_Main.Controls.Add(this.lb_性别);
             this.panel_Main.Controls.Add(this.lb_员工ID);
             this.panel_Main.Controls.Add(this.txt_备注);
-            this.panel_Main.Controls.Add(this.txt_折扣);
+            this.panel_Main.Controls.Add(this.txt_提成比例);
             this.panel_Main.Controls.Add(this.lb_职务);
             this.panel_Main.Controls.Add(this.label2);
             this.panel_Main.Controls.Add(this.txt_职务);
@@ -547,7 +547,7 @@ namespace Common
             this.panel_Main.Controls.SetChildIndex(this.txt_职务, 0);
             this.panel_Main.Controls.SetChildIndex(this.label2, 0);
             this.panel_Main.Controls.SetChildIndex(this.lb_职务, 0);
-            this.panel_Main.Controls.SetChildIndex(this.txt_折扣, 0);
+            this.panel_Main.Controls.SetChildIndex(this.txt_提成比例, 0);
             this.panel_Main.Controls.SetChildIndex(this.txt_备注, 0);
             this.panel_Main.Controls.SetChildIndex(this.lb_员工ID, 0);
             this.panel_Main.Controls.SetChildIndex(this.lb_性别, 0);
@@ -867,24 +867,24 @@ namespace Common
             this.chk_库存管理权.Text = "库存";
             this.chk_库存管理权.UseVisualStyleBackColor = true;
             // 
-            // txt_折扣
+            // txt_提成比例
             // 
-            this.txt_折扣.allowDown = true;
-            this.txt_折扣.allowEnter = true;
-            this.txt_折扣.AllowNegative = true;
-            this.txt_折扣.allowUp = true;
-            this.txt_折扣.Border.Class = "TextBoxBorder";
-            this.txt_折扣.DecimalPlaces = 2;
-            this.txt_折扣.FocusHighlightEnabled = true;
-            this.txt_折扣.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txt_折扣.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不控制;
-            this.txt_折扣.InputType = Frame.TextNumBox.enumInputType.Decimal;
-            this.txt_折扣.Location = new System.Drawing.Point(100, 102);
-            this.txt_折扣.MaxLength = 14;
-            this.txt_折扣.Name = "txt_折扣";
-            this.txt_折扣.Size = new System.Drawing.Size(187, 23);
-            this.txt_折扣.TabIndex = 3;
-            this.txt_折扣.TextChanged += new System.EventHandler(this.txt_折扣_TextChanged);
+            this.txt_提成比例.allowDown = true;
+            this.txt_提成比例.allowEnter = true;
+            this.txt_提成比例.AllowNegative = true;
+            this.txt_提成比例.allowUp = true;
+            this.txt_提成比例.Border.Class = "TextBoxBorder";
+            this.txt_提成比例.DecimalPlaces = 2;
+            this.txt_提成比例.FocusHighlightEnabled = true;
+            this.txt_提成比例.ImeMode = System.Windows.Forms.ImeMode.Disable;
+            this.txt_提成比例.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.不控制;
+            this.txt_提成比例.InputType = Frame.TextNumBox.enumInputType.Decimal;
+            this.txt_提成比例.Location = new System.Drawing.Point(100, 102);
+            this.txt_提成比例.MaxLength = 14;
+            this.txt_提成比例.Name = "txt_提成比例";
+            this.txt_提成比例.Size = new System.Drawing.Size(187, 23);
+            this.txt_提成比例.TabIndex = 3;
+            this.txt_提成比例.TextChanged += new System.EventHandler(this.txt_提成比例_TextChanged);
             // 
             // chk_本地使用
             // 
@@ -905,7 +905,7 @@ namespace Common
             this.KeyPreview = true;
             this.Name = "FrmD_InputEmployee";
             this.Text = "员工";
-            this.Load += new System.EventHandler(this.FrmD_InputCustomer_Load);
+            this.Load += new System.EventHandler(this.FrmD_InputEmployee_Load);
             this.panel_Bottom.ResumeLayout(false);
             this.panel_Bottom.PerformLayout();
             this.panel_BottomBtn.ResumeLayout(false);

@@ -74,7 +74,7 @@ namespace Common.Tests
             using (FrmD_InputEmployee frm = Open("添加", null, "王五"))
             {
                 Ui.Find<ComboBox>(frm, "cb_性别").SelectedIndex = 1;
-                Ui.Find<TextBox>(frm, "txt_折扣").Text = "150";
+                Ui.Find<TextBox>(frm, "txt_提成比例").Text = "150";
                 Ui.Find<CheckBox>(frm, "chk_销售管理权").Checked = true;
                 Ui.Click(frm, "btn_Ok");
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
