@@ -157,18 +157,18 @@ namespace Common
             this.lb_Msg.TabIndex = 6;
             this.lb_Msg.Text = "lb_Msg";
             // 
-            // lb_供应商编号
+            // lb_仓库ID
             // 
             this.lb_仓库ID.AutoSize = true;
             this.lb_仓库ID.Location = new System.Drawing.Point(48, 194);
-            this.lb_仓库ID.Name = "lb_供应商编号";
+            this.lb_仓库ID.Name = "lb_仓库ID";
             this.lb_仓库ID.Size = new System.Drawing.Size(49, 14);
             this.lb_仓库ID.TabIndex = 34;
             this.lb_仓库ID.Text = "编号:";
             this.lb_仓库ID.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.lb_仓库ID.Visible = false;
             // 
-            // txt_供应商编号
+            // txt_仓库ID
             // 
             this.txt_仓库ID.allowDown = true;
             this.txt_仓库ID.allowEnter = true;
@@ -179,22 +179,22 @@ namespace Common
             this.txt_仓库ID.Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.任意输入;
             this.txt_仓库ID.InputType = Frame.TextNumBox.enumInputType.Normal;
             this.txt_仓库ID.Location = new System.Drawing.Point(117, 192);
-            this.txt_仓库ID.Name = "txt_供应商编号";
+            this.txt_仓库ID.Name = "txt_仓库ID";
             this.txt_仓库ID.Size = new System.Drawing.Size(187, 23);
             this.txt_仓库ID.TabIndex = 2;
             this.txt_仓库ID.Visible = false;
             // 
-            // lb_供应商名称
+            // lb_仓库名称
             // 
             this.lb_仓库名称.AutoSize = true;
             this.lb_仓库名称.Location = new System.Drawing.Point(29, 18);
-            this.lb_仓库名称.Name = "lb_供应商名称";
+            this.lb_仓库名称.Name = "lb_仓库名称";
             this.lb_仓库名称.Size = new System.Drawing.Size(35, 14);
             this.lb_仓库名称.TabIndex = 36;
             this.lb_仓库名称.Text = "仓库名称:";
             this.lb_仓库名称.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // txt_供应商名称
+            // txt_仓库名称
             // 
             this.txt_仓库名称.allowDown = true;
             this.txt_仓库名称.allowEnter = true;
@@ -207,7 +207,7 @@ namespace Common
             this.txt_仓库名称.InputType = Frame.TextNumBox.enumInputType.Normal;
             this.txt_仓库名称.Location = new System.Drawing.Point(84, 13);
             this.txt_仓库名称.MaxLength = 50;
-            this.txt_仓库名称.Name = "txt_供应商名称";
+            this.txt_仓库名称.Name = "txt_仓库名称";
             this.txt_仓库名称.Size = new System.Drawing.Size(280, 23);
             this.txt_仓库名称.TabIndex = 0;
             this.txt_仓库名称.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_仓库名称_KeyDown);

@@ -8,8 +8,7 @@ using Xunit;
 namespace Common.Tests
 {
     /// <summary>
-    /// FrmD_InputLib: adds and edits a warehouse (issue 7). The name box keeps the Name a supplier
-    /// dialog gave it, "txt_供应商名称".
+    /// FrmD_InputLib: adds and edits a warehouse (issue 7).
     /// </summary>
     public class LibTests
     {
@@ -21,7 +20,7 @@ namespace Common.Tests
             frm.Show();
             if (name != null)
             {
-                Ui.Find<TextBox>(frm, "txt_供应商名称").Text = name;
+                Ui.Find<TextBox>(frm, "txt_仓库名称").Text = name;
             }
             return frm;
         }
@@ -49,9 +48,9 @@ namespace Common.Tests
             o_Lib oLib = biz_Lib.Query_osByCond("select * from 仓库 where 仓库ID=" + id).objs.Single();
             using (FrmD_InputLib frm = Open("修改", oLib, null))
             {
-                Assert.Equal("一号库", Ui.Find<TextBox>(frm, "txt_供应商名称").Text);
+                Assert.Equal("一号库", Ui.Find<TextBox>(frm, "txt_仓库名称").Text);
                 Assert.Equal(2, Ui.Find<ComboBox>(frm, "cb_仓库图片").SelectedIndex);
-                Ui.Find<TextBox>(frm, "txt_供应商名称").Text = "总库";
+                Ui.Find<TextBox>(frm, "txt_仓库名称").Text = "总库";
                 Ui.Click(frm, "btn_Ok");
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
                 Assert.Same(oLib, frm._oLib);
@@ -72,7 +71,7 @@ namespace Common.Tests
             using (FrmD_InputLib frm = Open("新增", null, "  "))
             {
                 Assert.Contains("仓库名称不能为空！", Ui.Answer(() => Ui.Click(frm, "btn_Ok"), "OK").Single());
-                Ui.Find<TextBox>(frm, "txt_供应商名称").Text = "甲库";
+                Ui.Find<TextBox>(frm, "txt_仓库名称").Text = "甲库";
                 Assert.Contains("此仓库名称已存在！", Ui.Answer(() => Ui.Click(frm, "btn_Ok"), "OK").Single());
                 Assert.NotEqual(DialogResult.OK, frm.DialogResult);
             }
