@@ -178,7 +178,7 @@ namespace Common
             return bReturn;
         }
 
-        private void txt_顾客备注_KeyDown(object sender, KeyEventArgs e)
+        private void txt_备注_KeyDown(object sender, KeyEventArgs e)
         {
             // Enter in the remark box triggers the OK button, so saving runs the same checks as a
             // click.
