@@ -594,7 +594,7 @@ namespace Common
         private bool Save()
         {
             bool blResult = false;
-            string strCommand, strPrompt, strCondition;
+            string strPrompt, strCondition;
             Parameters.os_Finance_ZiChan osFinance_ZiChan;
 
             if (txt_名称.Text.Trim() == "")
@@ -616,9 +616,8 @@ namespace Common
                 return false;
             }
 
-            string[] strArray = strArray不允许;
             // The reserved list is compared against the trimmed text, as the checks above are.
-            foreach (string str分类 in strArray)
+            foreach (string str分类 in strArray不允许)
                 if (txt_名称.Text.Trim() == str分类)
                 {
                     MessageBox.Show("科目名称不允许创建，请重新填写科目名称：" + txt_名称.Text);
@@ -702,8 +701,7 @@ namespace Common
             if (_strOperatorType == "修改")
             {
                 // Modify is given "停用" as its command argument.
-                strCommand = "停用";
-                blResult = Parameters.biz_Finance_ZiChan.Modify(_oFinance_ZiChan, strCommand);
+                blResult = Parameters.biz_Finance_ZiChan.Modify(_oFinance_ZiChan, "停用");
             }
             if (!blResult)
             {
