@@ -54,16 +54,6 @@ namespace Common
                 this.txt_名称.Focus();
                 return;
             }
-            string distCode = "";
-            if (_ParentType != null)
-            {
-                distCode = _ParentType.分类编号 + ".";
-            }
-            else
-            {
-                distCode = "";
-            }
-
             if (_isNew)
             {
 
@@ -82,8 +72,8 @@ namespace Common
                 // Excludes the edited row itself so saving an unchanged name is not reported as a
                 // duplicate; single quotes are doubled so names containing them stay inside the
                 // SQL string literal.
-                o_CustomerTree dist = (o_CustomerTree)biz_CustomerTree.Query_oByCond("select * from tb_SM_客户类别 where 名称 = '" + txt_名称.Text.Replace("'", "''") + "' and 分类ID != " + _EditTypeID.ToString());
-                if (dist != null)
+                o_CustomerTree o同名分类 = (o_CustomerTree)biz_CustomerTree.Query_oByCond("select * from tb_SM_客户类别 where 名称 = '" + txt_名称.Text.Replace("'", "''") + "' and 分类ID != " + _EditTypeID.ToString());
+                if (o同名分类 != null)
                 {
                     MessageBox.Show("名称“" + txt_名称.Text + "”已经存在！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     this.txt_名称.Focus();
