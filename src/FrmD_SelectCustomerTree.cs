@@ -66,7 +66,7 @@ namespace Common
         private bool IsCheckedNode(TreeNode tn, string CustomerTreeNums)
         {
             Parameters.o_CustomerTree oCustomerTree;
-            String sGift;
+            String sNum;
             bool isck = false;
 
             oCustomerTree = null;
@@ -80,11 +80,11 @@ namespace Common
             string[] split = CustomerTreeNums.Split(new Char[] { ',' });
             for (int i = 0; i < split.Length; i++)
             {
-                sGift = split[i];
+                sNum = split[i];
                 if (oCustomerTree != null)
                 {
                     // 优化返回值中的上级编号代表其下全部分类
-                    if (sGift == oCustomerTree.分类编号 || (_is优化返回值 && oCustomerTree.分类编号.StartsWith(sGift + ".")))
+                    if (sNum == oCustomerTree.分类编号 || (_is优化返回值 && oCustomerTree.分类编号.StartsWith(sNum + ".")))
                     {
                         isck = true;
                         break;
@@ -122,7 +122,7 @@ namespace Common
             {
                 // An empty result means nothing is ticked; the dialog stays open and the previous
                 // value of _CustomerTreeNums is overwritten.
-                _CustomerTreeNums = (string)tree_Menu.GetSelectSQL("分类编号,全路径名", _is优化返回值);
+                _CustomerTreeNums = tree_Menu.GetSelectSQL("分类编号,全路径名", _is优化返回值);
                 if (_CustomerTreeNums == "")
                 {
                     MessageBox.Show("请勾选顾客分类");
@@ -138,7 +138,7 @@ namespace Common
                     return;
                 }
                 _oCustomerTree = (Parameters.o_CustomerTree)tree_Menu.SelectedNode.Tag;
-                _CustomerTreeName = (string)tree_Menu.getFullPathName(tree_Menu.SelectedNode);
+                _CustomerTreeName = tree_Menu.getFullPathName(tree_Menu.SelectedNode);
             }
             // When a listener is registered, the dialog stays open after Boiled is raised and
             // DialogResult is left unset, so the caller can react to each confirm.
