@@ -57,7 +57,7 @@ namespace Common
             }
 
             strCaptionName    =getSmall_CalssName(this._showSmall_Class);
-            strClassDoc_Value =(string)_myComboBox_Using.Text;
+            strClassDoc_Value =_myComboBox_Using.Text;
 
             Frm_小资料 frm = new Frm_小资料();
             frm._strSmallClass = strCaptionName;
@@ -81,8 +81,7 @@ namespace Common
         private string getSmall_CalssName(Small_Class smallClass)
         {
             string str     =string.Empty;
-            Small_Class cs =smallClass;
-            switch (cs)
+            switch (smallClass)
             {
                 case  Small_Class.所属区域   :str="所属区域";  break;
                 case  Small_Class.供应商分类 :str="供应商分类";break;
