@@ -31,10 +31,10 @@ namespace Common
         private void InitializeComponent()
         {
             this.txt_名称 = new Frame.TextNumBox();
-            this.lb_品名 = new System.Windows.Forms.Label();
+            this.lb_名称 = new System.Windows.Forms.Label();
             this.lb_Msg = new System.Windows.Forms.Label();
             this.txt_信息 = new Frame.TextNumBox();
-            this.lb_序号 = new System.Windows.Forms.Label();
+            this.lb_信息 = new System.Windows.Forms.Label();
             this.panel_Main.SuspendLayout();
             this.panel_Bottom.SuspendLayout();
             this.panel_BottomBtn.SuspendLayout();
@@ -45,9 +45,9 @@ namespace Common
             // panel_Main
             // 
             this.panel_Main.Controls.Add(this.txt_信息);
-            this.panel_Main.Controls.Add(this.lb_序号);
+            this.panel_Main.Controls.Add(this.lb_信息);
             this.panel_Main.Controls.Add(this.txt_名称);
-            this.panel_Main.Controls.Add(this.lb_品名);
+            this.panel_Main.Controls.Add(this.lb_名称);
             this.panel_Main.Size = new System.Drawing.Size(394, 117);
             this.panel_Main.Style.Alignment = System.Drawing.StringAlignment.Center;
             this.panel_Main.Style.BackColor1.ColorSchemePart = eColorSchemePart.PanelBackground;
@@ -56,8 +56,8 @@ namespace Common
             this.panel_Main.Style.ForeColor.ColorSchemePart = eColorSchemePart.PanelText;
             this.panel_Main.Style.GradientAngle = 90;
             this.panel_Main.TabIndex = 0;
-            this.panel_Main.Controls.SetChildIndex(this.lb_品名, 0);
-            this.panel_Main.Controls.SetChildIndex(this.lb_序号, 0);
+            this.panel_Main.Controls.SetChildIndex(this.lb_名称, 0);
+            this.panel_Main.Controls.SetChildIndex(this.lb_信息, 0);
             this.panel_Main.Controls.SetChildIndex(this.txt_信息, 0);
             this.panel_Main.Controls.SetChildIndex(this.txt_名称, 0);
             this.panel_Main.Controls.SetChildIndex(this.panel_Bottom, 0);
@@ -119,14 +119,14 @@ namespace Common
             this.txt_名称.TabIndex = 0;
             this.txt_名称.Border.Class = "TextBoxBorder";
             // 
-            // lb_品名
+            // lb_名称
             // 
-            this.lb_品名.Location = new System.Drawing.Point(10, 17);
-            this.lb_品名.Name = "lb_品名";
-            this.lb_品名.Size = new System.Drawing.Size(41, 21);
-            this.lb_品名.TabIndex = 45;
-            this.lb_品名.Text = "名  称:";
-            this.lb_品名.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lb_名称.Location = new System.Drawing.Point(10, 17);
+            this.lb_名称.Name = "lb_名称";
+            this.lb_名称.Size = new System.Drawing.Size(41, 21);
+            this.lb_名称.TabIndex = 45;
+            this.lb_名称.Text = "名  称:";
+            this.lb_名称.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // lb_Msg
             // 
@@ -154,14 +154,14 @@ namespace Common
             this.txt_信息.TabIndex = 0;
             this.txt_信息.Border.Class = "TextBoxBorder";
             // 
-            // lb_序号
+            // lb_信息
             // 
-            this.lb_序号.Location = new System.Drawing.Point(10, 46);
-            this.lb_序号.Name = "lb_序号";
-            this.lb_序号.Size = new System.Drawing.Size(41, 21);
-            this.lb_序号.TabIndex = 45;
-            this.lb_序号.Text = "说  明:";
-            this.lb_序号.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lb_信息.Location = new System.Drawing.Point(10, 46);
+            this.lb_信息.Name = "lb_信息";
+            this.lb_信息.Size = new System.Drawing.Size(41, 21);
+            this.lb_信息.TabIndex = 45;
+            this.lb_信息.Text = "说  明:";
+            this.lb_信息.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // FrmD_添加名称信息
             // 
@@ -181,9 +181,9 @@ namespace Common
         #endregion
 
         private Frame.TextNumBox txt_名称;
-        private System.Windows.Forms.Label lb_品名;
+        private System.Windows.Forms.Label lb_名称;
         private System.Windows.Forms.Label lb_Msg;
         private Frame.TextNumBox txt_信息;
-        private System.Windows.Forms.Label lb_序号;
+        private System.Windows.Forms.Label lb_信息;
     }
 }
