@@ -96,9 +96,7 @@ namespace Common
             }
             foreach (object control in tabControlPanel_附加信息.Controls)
             {
-                string str = control.GetType().ToString();
-
-                switch (str)
+                switch (control.GetType().ToString())
                 {
                     case "DevComponents.DotNetBar.ButtonX":
                         ((DevComponents.DotNetBar.ButtonX)control).Enabled = false;
@@ -200,8 +198,7 @@ namespace Common
                 txt_帐号.Text = _oSupplier.供应商开户行帐号;
                 cb_默认付款方式.SelectedValue = _oSupplier.ID_结算方式;
                 // A stored discount of 0 means none and shows as 1.00; a stored 95 shows as 0.95.
-                decimal tmp_折扣 = (_oSupplier.供应商折扣 == 0 ? 100 : _oSupplier.供应商折扣) / 100;
-                txt_采购折扣.Text = tmp_折扣.ToString("#0.00");
+                txt_采购折扣.Text = ((_oSupplier.供应商折扣 == 0 ? 100 : _oSupplier.供应商折扣) / 100).ToString("#0.00");
             }
         }
     }

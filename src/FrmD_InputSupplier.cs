@@ -92,9 +92,5 @@ namespace Common
             // dialog still releases its own window handle and controls.
             base.Dispose(disposing);
         }
-
-        #region Windows Form Designer generated code
-
-        #endregion
     }
 }
