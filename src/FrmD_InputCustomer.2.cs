@@ -86,9 +86,9 @@ namespace Common
         {
             if (_strOperatorType == "浏览")
             {
-                ((Frame.FrmBaseFrame)this).btn_Close.Visible = true;
+                this.btn_Close.Visible = true;
                 this.btn_小资料.Enabled = false;
-                ((Frame.FrmBaseFrame)this).lb_Caption.Text = _strObjectName + "--浏览";
+                this.lb_Caption.Text = _strObjectName + "--浏览";
                 this.panel_Bottom.Visible = false;
 
                 // Only direct children of the panel are visited. Controls nested inside containers
@@ -112,10 +112,9 @@ namespace Common
                     {
                         // Number boxes are made read-only instead of disabled, and their
                         // background is greyed to look disabled.
-                        Control control = ((Control)obj);
-                        ((Frame.TextNumBox)(control)).ReadOnly = true;
-                        ((Frame.TextNumBox)(control)).TabStop = false;
-                        ((Frame.TextNumBox)(control)).BackColor = System.Drawing.SystemColors.Control;
+                        ((Frame.TextNumBox)obj).ReadOnly = true;
+                        ((Frame.TextNumBox)obj).TabStop = false;
+                        ((Frame.TextNumBox)obj).BackColor = System.Drawing.SystemColors.Control;
                     }
                     else if (objType == "DevComponents.Editors.DateTimeAdv.DateTimeInput")
                     {
@@ -124,9 +123,7 @@ namespace Common
                 }
                 foreach (object obj in this.tabControlPanel_附加信息.Controls)
                 {
-                    string objType = obj.GetType().ToString();
-
-                    if (objType == "DevComponents.DotNetBar.ButtonX")
+                    if (obj.GetType().ToString() == "DevComponents.DotNetBar.ButtonX")
                     {
                         ((Control)obj).Enabled = false;
                     }

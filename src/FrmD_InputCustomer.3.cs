@@ -23,7 +23,6 @@ namespace Common
         private void ShowTexts()
         {
             o_CustomerType oType = null;
-            decimal dDiscount = 0;
 
             this.lb_Msg.Text = "";
             if (_strOperatorType.Trim() == "")
@@ -53,8 +52,8 @@ namespace Common
                     _oCustomer.顾客ID = 0;
                 }
 
-                // The default customer never earns points, whatever SIsvip holds; for other
-                // customers the points box follows SIsvip == 1.
+                // The default customer never earns points, whatever 是否正式会员 holds; for other
+                // customers the points box follows 是否正式会员 == 1.
                 if (_oCustomer.是否默认顾客 == 1)
                 {
                     this.lb_默认顾客.Text = "※";
@@ -150,8 +149,7 @@ namespace Common
             {
                 // Ndiscount is stored as a fraction: 0.85 becomes 85, shown as "85%"; 0.875 shows
                 // as "87.5%".
-                dDiscount = oType.Ndiscount * 100;
-                this.txt_折扣.Text = dDiscount.ToString("0.##") + "%";
+                this.txt_折扣.Text = (oType.Ndiscount * 100).ToString("0.##") + "%";
             }
         }
         #endregion

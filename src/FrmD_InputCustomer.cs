@@ -177,7 +177,6 @@ namespace Common
 
         #endregion
 
-        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing) {
             // Managed components are released only when disposing is true, because on the
             // finalizer path they may already have been collected. The null check covers a form
