@@ -22,12 +22,11 @@ namespace Common
         /// </summary>
         bool Save()
         {
-            string str = "";
             string strItem = "";                     //当前正在处理的录入项
             string strWhere = "";
-            bool IsRc2 = false;
-            os_Customer ocs1;
-            int Rc = 0;
+            bool bl_成功 = false;
+            os_Customer ocs;
+            int int_新顾客ID = 0;
 
             if (this.txt_顾客名称.Text.Trim() == "")
             {
@@ -45,12 +44,12 @@ namespace Common
                 // empty id becomes int.MinValue, which excludes nothing.
                 strWhere = strWhere + " and 顾客ID<>" + (_str顾客ID != "" ? _str顾客ID : int.MinValue.ToString());
             }
-            ocs1 = biz_Customer.GetList(strWhere);
-            if (ocs1 != null && ocs1.objs != null && ocs1.objs.Length > 0)
+            ocs = biz_Customer.GetList(strWhere);
+            if (ocs != null && ocs.objs != null && ocs.objs.Length > 0)
             {
                 // A duplicate name is only a warning the user may accept, unlike a duplicate
                 // barcode below, which always stops the save.
-                if (MessageBox.Show((string)("该顾客已存在，确认要重新录入?" + _strOperatorType), (string)"提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) != DialogResult.OK)
+                if (MessageBox.Show("该顾客已存在，确认要重新录入?" + _strOperatorType, "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) != DialogResult.OK)
                 {
                     return false;
                 }
@@ -64,10 +63,10 @@ namespace Common
                 {
                     strWhere = strWhere + " and 顾客ID<>" + (_str顾客ID != "" ? _str顾客ID : int.MinValue.ToString());
                 }
-                ocs1 = biz_Customer.GetList(strWhere);
-                if (ocs1 != null && ocs1.objs != null && ocs1.objs.Length > 0)
+                ocs = biz_Customer.GetList(strWhere);
+                if (ocs != null && ocs.objs != null && ocs.objs.Length > 0)
                 {
-                    MessageBox.Show((string)"该条码已存在!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show("该条码已存在!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return false;
                 }
             }
@@ -108,7 +107,7 @@ namespace Common
                 {
                     // The pinyin code is filled from the name only when left blank; a code the
                     // user typed is kept.
-                    this.txt_拼音码.Text = biz_Lib.CustomHelperCls.CustomHelper.SolutionString(txt_顾客名称.Text);
+                    this.txt_拼音码.Text = My_数据转换.ShuRuMa(txt_顾客名称.Text);
                 }
                 strItem = "拼音码";
                 _oCustomer.拼音码 = this.txt_拼音码.Text;                            //拼音码
@@ -190,25 +189,25 @@ namespace Common
             }
 
             #region 保存信息
-            IsRc2 = false;
+            bl_成功 = false;
             //根据新增还是修改界面执行的动作是要向数据库插入数据还是修改数据
             if (_strOperatorType == "ADD" || _strOperatorType == "ADDINPUT")
             {
                 // On add, the short code and mnemonic code both copy the pinyin code.
                 _oCustomer.简码 = _oCustomer.拼音码;                         //简码
                 _oCustomer.助记码 = _oCustomer.拼音码;
-                Rc = 0;
+                int_新顾客ID = 0;
 
                 #region 录入客户
-                IsRc2 = biz_Customer.Add(_oCustomer, ref Rc);
-                if (!IsRc2)
+                bl_成功 = biz_Customer.Add(_oCustomer, ref int_新顾客ID);
+                if (!bl_成功)
                 {
                     MessageBox.Show("新增顾客信息失败！");
                     return false;
                 }
-                // Rc receives the new id from Add; it must be assigned before the extra
+                // int_新顾客ID receives the new id from Add; it must be assigned before the extra
                 // information rows are linked to it.
-                _oCustomer.顾客ID = Rc;
+                _oCustomer.顾客ID = int_新顾客ID;
                 if (ListCustomerAppend.Count > 0)
                 {
                     foreach (o_CustomerAppend o in ListCustomerAppend)
@@ -228,15 +227,14 @@ namespace Common
 
             if (_strOperatorType == "EDIT" || _strOperatorType == "EDITINPUT")
             {
-                str = "updateCustomer";
-                IsRc2 = biz_Customer.Update(_oCustomer, str);
-                if (!IsRc2)
+                bl_成功 = biz_Customer.Update(_oCustomer, "updateCustomer");
+                if (!bl_成功)
                 {
                     MessageBox.Show("修改顾客信息失败！");
                     return false;
                 }
             }
-            return IsRc2;
+            return bl_成功;
 
             #endregion
         }
@@ -248,7 +246,7 @@ namespace Common
             //自动生成简码 
             if (txt_拼音码.Text == "")
             {
-                txt_拼音码.Text = biz_Lib.CustomHelperCls.CustomHelper.SolutionString(txt_顾客名称.Text);
+                txt_拼音码.Text = My_数据转换.ShuRuMa(txt_顾客名称.Text);
             }
             // Trimming happens after the pinyin code is generated, so the code is built from the
             // untrimmed name.

@@ -8,20 +8,6 @@ namespace Parameters
     /// </summary>
     public static class biz_Lib
     {
-        public static class CustomHelperCls
-        {
-            public static class CustomHelper
-            {
-                /// <summary>
-                /// 名称的拼音首字母
-                /// </summary>
-                public static string SolutionString(string str)
-                {
-                    return Frame.My_数据转换.ShuRuMa(str);
-                }
-            }
-        }
-
         /// <summary>
         /// 条件或整条 select 语句查出的仓库
         /// </summary>
