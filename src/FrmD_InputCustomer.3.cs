@@ -143,7 +143,7 @@ namespace Common
             // with no type selected or none found, txt_折扣 keeps its text.
             if (this.cb_顾客类型.SelectedItem != null)
             {
-                oType = (o_CustomerType)GetCustomerType(this.cb_顾客类型.SelectedValue.ToString());
+                oType = GetCustomerType(this.cb_顾客类型.SelectedValue.ToString());
             }
             if (oType != null)
             {

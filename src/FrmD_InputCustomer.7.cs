@@ -33,7 +33,7 @@ namespace Common
         /// <summary>
         /// 顾客类型ID 为 strID 的顾客类型，没有时为 null
         /// </summary>
-        private object GetCustomerType(string strID)
+        private o_CustomerType GetCustomerType(string strID)
         {
             o_CustomerType[] objs = db_Mapper.ToObjects<o_CustomerType>(base_db.dbFunction.GetDataTable("select * from 顾客类型 where 顾客类型ID=@顾客类型ID", "@顾客类型ID", DataType.strToInt(strID)));
             return objs.Length > 0 ? objs[0] : null;
@@ -41,7 +41,7 @@ namespace Common
 
         private void cb_顾客类型_SelectedIndexChanged(object sender, EventArgs e)
         {
-            o_CustomerType oType = cb_顾客类型.SelectedValue == null ? null : (o_CustomerType)GetCustomerType(cb_顾客类型.SelectedValue.ToString());
+            o_CustomerType oType = cb_顾客类型.SelectedValue == null ? null : GetCustomerType(cb_顾客类型.SelectedValue.ToString());
             if (oType != null)
             {
                 this.txt_折扣.Text = (oType.Ndiscount * 100).ToString("0.##") + "%";
