@@ -21,7 +21,7 @@ namespace Common
 		public FrmD_InputLib()
 		{
 			_strOperatorType = "";
-			_strObjectName = ("仓库");
+			_strObjectName = "仓库";
 			InitializeComponent();
 		}
 
