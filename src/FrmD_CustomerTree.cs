@@ -34,7 +34,7 @@ namespace Common
             }
             else
             {
-                o_CustomerTree oCustomerTree = (o_CustomerTree)biz_CustomerTree.Query_oByID(_EditTypeID.ToString());
+                o_CustomerTree oCustomerTree = biz_CustomerTree.Query_oByID(_EditTypeID.ToString());
                 if (oCustomerTree != null)
                 {
                     this.txt_编号.Text = oCustomerTree.分类编号;
@@ -72,14 +72,14 @@ namespace Common
                 // Excludes the edited row itself so saving an unchanged name is not reported as a
                 // duplicate; single quotes are doubled so names containing them stay inside the
                 // SQL string literal.
-                o_CustomerTree o同名分类 = (o_CustomerTree)biz_CustomerTree.Query_oByCond("select * from tb_SM_客户类别 where 名称 = '" + txt_名称.Text.Replace("'", "''") + "' and 分类ID != " + _EditTypeID.ToString());
+                o_CustomerTree o同名分类 = biz_CustomerTree.Query_oByCond("select * from tb_SM_客户类别 where 名称 = '" + txt_名称.Text.Replace("'", "''") + "' and 分类ID != " + _EditTypeID.ToString());
                 if (o同名分类 != null)
                 {
                     MessageBox.Show("名称“" + txt_名称.Text + "”已经存在！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     this.txt_名称.Focus();
                     return;
                 }
-                _oCustomerTree = (o_CustomerTree)biz_CustomerTree.Query_oByID(_EditTypeID.ToString());
+                _oCustomerTree = biz_CustomerTree.Query_oByID(_EditTypeID.ToString());
                 if (_oCustomerTree == null)
                 {
                     MessageBox.Show("修改的分类已不存在，请刷新后重试", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);

@@ -145,7 +145,7 @@ namespace Common
 
             // Any matching row means the name is already taken. A null result or an empty objs
             // array counts as no match.
-            os_Employee os = (os_Employee)biz_Employee.Query_osByCond(str_条件);
+            os_Employee os = biz_Employee.Query_osByCond(str_条件);
             if (os != null && os.objs != null && os.objs.Length > 0)
             {
                 MessageBox.Show("已存在该名称的员工，请重新输入", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -225,7 +225,7 @@ namespace Common
             if (_strOperatorType != "修改") return bl_成功;
 
             // The stored record is reloaded so its old name can be compared with the new one.
-            o_Employee o_原员工 = (o_Employee)biz_Employee.Query_oByID(_oEmployee.员工ID.ToString());
+            o_Employee o_原员工 = biz_Employee.Query_oByID(_oEmployee.员工ID.ToString());
             if (o_原员工 == null)
             {
                 MessageBox.Show("修改的员工已不存在，请刷新后重试");
@@ -237,7 +237,7 @@ namespace Common
             {
                 // Renaming asks how to treat tickets only if at least one ticket still carries the
                 // old name. Cancelling that dialog aborts the save.
-                o_Piao_Out pok = (o_Piao_Out)biz_Piao_Out.Query_oByCond("销售员='" + (o_原员工.姓名 ?? "").Replace("'", "''") + "'");
+                o_Piao_Out pok = biz_Piao_Out.Query_oByCond("销售员='" + (o_原员工.姓名 ?? "").Replace("'", "''") + "'");
                 if (pok != null)
                 {
                     FrmD_InputEmployee_名称重复 frm = new FrmD_InputEmployee_名称重复();

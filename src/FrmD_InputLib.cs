@@ -133,7 +133,7 @@ namespace Common
 			}
 
 			string strSql = "select * from 仓库 where " + strWhere;
-			os_Lib oss = (os_Lib)biz_Lib.Query_osByCond(strSql);
+			os_Lib oss = biz_Lib.Query_osByCond(strSql);
 			if (oss != null && oss.objs != null && oss.objs.Length > 0)
 			{
 				// 名称重复
@@ -189,7 +189,7 @@ namespace Common
 				if (_oLib.已停用 == 1)
 				{
 					// 停用时检测这个仓库是否还有现存量
-					os_NowLib oNows = (os_NowLib)biz_NowLib.Query_osByCond("select * from 现存量 where 仓库ID=" + _oLib.仓库ID);
+					os_NowLib oNows = biz_NowLib.Query_osByCond("select * from 现存量 where 仓库ID=" + _oLib.仓库ID);
 					if (oNows != null && oNows.objs != null && oNows.objs.Length > 0)
 					{
 						// 不允许修改
