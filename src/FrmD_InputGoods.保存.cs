@@ -6,7 +6,6 @@ namespace Common
 {
     public partial class FrmD_InputGoods : FrmBaseDialog
     {
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private bool Save_商品资料()
         {
             if (txt_品名.Text.Trim() == "")//商品品名不能为空

@@ -21,7 +21,6 @@ namespace Common
         /// </summary>
         /// <param name="bitmap"></param>
         /// <returns></returns>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private decimal Get_图片大小(Bitmap bitmap)
         {
             ImageFormat format = bitmap.RawFormat;
@@ -55,7 +54,6 @@ namespace Common
             return (decimal)(bytes.Length);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btn_删除图片_Click(object sender, EventArgs e)
         {
             if (this.pic_商品.Image == null)
@@ -113,7 +111,6 @@ namespace Common
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void lb_关于售价_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             string v = "http://www.vendor-help.example/smallplaysa/othdes1.htm";
@@ -129,7 +126,6 @@ namespace Common
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void tabControl1_SelectedTabChanged(object sender, DevComponents.DotNetBar.TabStripTabChangedEventArgs e)
         {
             // Opening the multi-unit tab needs a product name and category first; if either is
@@ -162,31 +158,26 @@ namespace Common
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void txt_规格_上级商品_TextChanged(object sender, EventArgs e)
         {
             lb_规格_上级商品.Text = txt_规格_上级商品.Text;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void cb_单位_上级商品_TextChanged(object sender, EventArgs e)
         {
             lb_单位_上级商品.Text = cb_单位_上级商品.Text;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void txt_规格_下级商品_TextChanged(object sender, EventArgs e)
         {
             lb_规格_下级商品.Text = txt_规格_下级商品.Text;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void cb_单位_下级商品_TextChanged(object sender, EventArgs e)
         {
             lb_单位_下级商品.Text = cb_单位_下级商品.Text;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void cb_单位_上级商品_SelectedIndexChanged(object sender, EventArgs e)
         {
             lb_单位_上级商品.Text = cb_单位_上级商品.Text;
@@ -194,7 +185,6 @@ namespace Common
             lb_换算说明_上级商品.Text = "1" + lb_单位_上级商品.Text + " = ";
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void cb_单位_下级商品_SelectedIndexChanged(object sender, EventArgs e)
         {
             string unit = cb_单位_下级商品.Text;
@@ -205,7 +195,6 @@ namespace Common
             lb_换算说明_下级商品.Text = "1" + lb_单位_当前商品.Text + " = ";
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void cb_选择上级商品_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Skips while the multi-unit display is being initialised, so filling the combo box
@@ -243,7 +232,6 @@ namespace Common
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void cb_选择下级商品_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (_is_正在初始化多单位显示)
@@ -280,7 +268,6 @@ namespace Common
         /// <summary>上级商品.勾选和不勾选</summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void chk_设置上级商品_CheckedChanged(object sender, EventArgs e)
         {
             int temp_id = 0;
@@ -313,7 +300,6 @@ namespace Common
         /// <summary>下级商品.勾选和不勾选</summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void chk_设置下级商品_CheckedChanged(object sender, EventArgs e)
         {
             int temp_id = 0;
