@@ -225,21 +225,21 @@ namespace Common
                     // This filter uses the column ID_商品, not ID商品 as in the product-table queries.
                     strWhere = " ID_商品=" + _oGoods.商品ID.ToString();
 
-                    Parameters.os_NowLib os = (Parameters.os_NowLib)Parameters.biz_NowLib.Query_osByCond(strWhere);
+                    Parameters.os_NowLib os = Parameters.biz_NowLib.Query_osByCond(strWhere);
                     if (os != null && os.objs != null && os.objs.Length > 0)
                     {
                         Frame.clsMessageBoxEx.ShowWarning("商品已有库存记录，不能修改是否计算库存设置!");
                         return false;
                     }
 
-                    Parameters.os_Zhang_Out os_Zhang_Out = (Parameters.os_Zhang_Out)Parameters.biz_Zhang_Out.Get_os(strWhere);
+                    Parameters.os_Zhang_Out os_Zhang_Out = Parameters.biz_Zhang_Out.Get_os(strWhere);
                     if (os_Zhang_Out != null && os_Zhang_Out.objs != null && os_Zhang_Out.objs.Length > 0)
                     {
                         Frame.clsMessageBoxEx.ShowWarning("已有出库单据关联该商品，不能修改是否计算库存设置!");
                         return false;
                     }
 
-                    Parameters.os_Zhang_In os_Zhang_In = (Parameters.os_Zhang_In)Parameters.biz_Zhang_In.Get_os(strWhere);
+                    Parameters.os_Zhang_In os_Zhang_In = Parameters.biz_Zhang_In.Get_os(strWhere);
                     if (os_Zhang_In != null && os_Zhang_In.objs != null && os_Zhang_In.objs.Length > 0)
                     {
                         Frame.clsMessageBoxEx.ShowWarning("已有入库单据关联该商品，不能修改是否计算库存设置!");

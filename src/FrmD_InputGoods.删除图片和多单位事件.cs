@@ -51,7 +51,7 @@ namespace Common
             byte[] bytes = ms.ToArray();
 
             // For example, a bitmap that encodes to 48,213 bytes returns 48213.
-            return (decimal)(bytes.Length);
+            return bytes.Length;
         }
 
         private void btn_删除图片_Click(object sender, EventArgs e)

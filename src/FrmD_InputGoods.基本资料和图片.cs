@@ -87,8 +87,8 @@ namespace Common
             {
                 Parameters.o_GoodsType o_GoodsType = frm._oGoodsType;
 
-                txt_商品分类.Text = this._GoodsTypeName = o_GoodsType.名称.ToString();
-                _GoodsTypeNumber = o_GoodsType.分类编号.ToString();
+                txt_商品分类.Text = this._GoodsTypeName = o_GoodsType.名称;
+                _GoodsTypeNumber = o_GoodsType.分类编号;
             }
         }
 
@@ -217,21 +217,21 @@ namespace Common
             {
                 // The unit settings need the product's key, so they are saved only after Save_商品资料
                 // has succeeded.
-                if (!save_多单位设置(_oGoods.商品ID, _oGoods.品名.ToString())) return;
+                if (!save_多单位设置(_oGoods.商品ID, _oGoods.品名)) return;
             }
 
             // The parent and child product names are updated with the saved name; any failure
             // keeps the dialog open, but the product itself is already saved.
             if (chk_设置上级商品.Checked || chk_设置下级商品.Checked)
             {
-                string msg = this.Update_上级商品品名(_oGoods.商品ID, _oGoods.品名.ToString());
+                string msg = this.Update_上级商品品名(_oGoods.商品ID, _oGoods.品名);
                 if (msg != "")
                 {
                     Lib.Show_Err_Msg(msg);
                     return;
                 }
 
-                msg = this.Update_下级商品品名(_oGoods.商品ID, _oGoods.品名.ToString());
+                msg = this.Update_下级商品品名(_oGoods.商品ID, _oGoods.品名);
                 if (msg != "")
                 {
                     Lib.Show_Err_Msg(msg);

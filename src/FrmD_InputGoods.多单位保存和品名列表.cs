@@ -96,7 +96,7 @@ namespace Common
             //
             int_上级商品ID = Convert.ToInt32(cb_选择上级商品.SelectedValue);//这个地方是选择了商品的名字
             //
-            oGoods_上级 = (o_Goods)biz_Goods.Query_oByID(int_上级商品ID.ToString());
+            oGoods_上级 = biz_Goods.Query_oByID(int_上级商品ID.ToString());
 
             //上级商品
             if (oGoods_上级 == null)
@@ -170,7 +170,7 @@ namespace Common
             int int_商品品项ID_下级 = 0;
             int_下级商品ID = Convert.ToInt32(cb_选择下级商品.SelectedValue);//这个地方是选择了商品的名字
             //
-            oGoods_下级 = (o_Goods)biz_Goods.Query_oByID(int_下级商品ID.ToString());
+            oGoods_下级 = biz_Goods.Query_oByID(int_下级商品ID.ToString());
 
             if (oGoods_下级 == null)
             {
@@ -242,7 +242,7 @@ namespace Common
             // The selection is read before DataSource is replaced, because rebinding resets it; an
             // empty selection converts to 0.
             int int_selectId = Convert.ToInt32(this.cb_选择上级商品.SelectedValue);
-            o_Goods[] ao_Goods = (o_Goods[])CommonBiz.Get_同名商品(str_品名, int_商品ID);
+            o_Goods[] ao_Goods = CommonBiz.Get_同名商品(str_品名, int_商品ID);
             // The result is bound through a copy of the array, so the combo box holds its own
             // array instance.
             o_Goods[] ao_Goods_1 = new o_Goods[ao_Goods.Length];
@@ -266,7 +266,7 @@ namespace Common
         private void refresh_下级品名列表(string str_品名, int int_商品ID)
         {
             int int_selectId = Convert.ToInt32(this.cb_选择下级商品.SelectedValue);
-            o_Goods[] ao_Goods = (o_Goods[])CommonBiz.Get_同名商品(str_品名, int_商品ID);
+            o_Goods[] ao_Goods = CommonBiz.Get_同名商品(str_品名, int_商品ID);
             o_Goods[] ao_Goods_1 = new o_Goods[ao_Goods.Length];
             ao_Goods.CopyTo(ao_Goods_1, 0);
             this.cb_选择下级商品.DataSource = ao_Goods_1;

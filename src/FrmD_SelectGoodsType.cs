@@ -243,7 +243,7 @@ namespace Common
 			{
 				// With check boxes the result is the ticked codes from GetSelectSQL, not a single
 				// category; _oGoodsType and _GoodsTypeName keep their earlier values.
-				_GoodTypeNums = (string)tree_Menu.GetSelectSQL("",_is优化返回值);
+				_GoodTypeNums = tree_Menu.GetSelectSQL("",_is优化返回值);
 
 				if(_GoodTypeNums == "")
 				{
@@ -268,7 +268,7 @@ namespace Common
 
 				//当前节点对象,及名称
 				_oGoodsType = (o_GoodsType)tree_Menu.SelectedNode.Tag;
-				_GoodsTypeName = (string)tree_Menu.getFullPathName(tree_Menu.SelectedNode);
+				_GoodsTypeName = tree_Menu.getFullPathName(tree_Menu.SelectedNode);
 			}
 
 			//允许多商品类型选择
