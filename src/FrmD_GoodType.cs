@@ -37,7 +37,7 @@ namespace Common
             InitializeComponent();
         }
 
-        private void FrmI_GoodType_Load(object sender, EventArgs e)
+        private void FrmD_GoodType_Load(object sender, EventArgs e)
         {
             o_GoodsType oGoodsType = null;
 
@@ -122,11 +122,11 @@ namespace Common
                 // Looks up the category whose code equals the newly generated one; quotes are
                 // doubled so the code is a valid SQL string literal. If found, the new sequence
                 // number is one past its 序号, otherwise it starts at 1.
-                var oGoodsTemp = biz_GoodsType.Query_oByCond("分类编号='" + (oGoodsType.分类编号 ?? "").Replace("'", "''") + "'");
+                var o同编号分类 = biz_GoodsType.Query_oByCond("分类编号='" + (oGoodsType.分类编号 ?? "").Replace("'", "''") + "'");
 
-                if (oGoodsTemp != null)
+                if (o同编号分类 != null)
                 {
-                    oGoodsType.序号 = oGoodsTemp.序号 + 1;
+                    oGoodsType.序号 = o同编号分类.序号 + 1;
                 }
                 else
                 {
@@ -321,7 +321,7 @@ namespace Common
             this.KeyPreview = true;
             this.Name = "FrmD_GoodType";
             this.Text = "商品分类";
-            this.Load += new System.EventHandler(this.FrmI_GoodType_Load);
+            this.Load += new System.EventHandler(this.FrmD_GoodType_Load);
             this.Shown += new System.EventHandler(this.FrmD_GoodType_Shown);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FrmD_GoodType_KeyDown);
             this.panel_Bottom.ResumeLayout(false);

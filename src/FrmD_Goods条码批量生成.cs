@@ -116,14 +116,14 @@ namespace Common
                 }
                 else
                 {
-                    System.Collections.Generic.List<o_Goods> l = new List<o_Goods>();
+                    List<o_Goods> list无条码 = new List<o_Goods>();
                     foreach (o_Goods g in list_goods)
                     {
                         // An empty barcode or "0" both count as having none.
                         if (g.条码.Trim() == "" || g.条码.Trim() == "0")
-                            l.Add(g);
+                            list无条码.Add(g);
                     }
-                    gs = l.ToArray();
+                    gs = list无条码.ToArray();
                 }
             }
             else if (cb_商品范围.SelectedItem.ToString() == "所有商品")

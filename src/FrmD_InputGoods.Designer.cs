@@ -99,7 +99,7 @@ namespace Common
         private System.Windows.Forms.Label label15;
         private System.Windows.Forms.Label lb_换算说明_上级商品;
         private Frame.TextNumBox txt_换算比例_上级商品;
-        private System.Windows.Forms.Label txt_单位2_当前商品;
+        private System.Windows.Forms.Label lb_单位2_当前商品;
         private Frame.TextNumBox txt_换算比例_下级商品;
         private System.Windows.Forms.Label lb_单位2_下级商品;
         private System.Windows.Forms.Label lb_换算说明_下级商品;
@@ -246,7 +246,7 @@ namespace Common
             this.label15 = new System.Windows.Forms.Label();
             this.lb_换算说明_上级商品 = new System.Windows.Forms.Label();
             this.txt_换算比例_上级商品 = new Frame.TextNumBox();
-            this.txt_单位2_当前商品 = new System.Windows.Forms.Label();
+            this.lb_单位2_当前商品 = new System.Windows.Forms.Label();
             this.txt_换算比例_下级商品 = new Frame.TextNumBox();
             this.lb_单位2_下级商品 = new System.Windows.Forms.Label();
             this.lb_换算说明_下级商品 = new System.Windows.Forms.Label();
@@ -286,7 +286,7 @@ namespace Common
             this.txt_品名.Location = new System.Drawing.Point(90, 8);
             this.txt_品名.Size = new System.Drawing.Size(180, 22);
             this.txt_品名.Name = "txt_品名";
-            this.txt_品名.Leave += new System.EventHandler(this.txt_名称_Leave);
+            this.txt_品名.Leave += new System.EventHandler(this.txt_品名_Leave);
             this.tabControlPanel1.Controls.Add(this.txt_品名);
             // lb_品名
             this.lb_品名.Location = new System.Drawing.Point(8, 11);
@@ -779,12 +779,12 @@ namespace Common
             this.txt_换算比例_上级商品.Size = new System.Drawing.Size(80, 22);
             this.txt_换算比例_上级商品.Name = "txt_换算比例_上级商品";
             this.Panel_上级商品.Controls.Add(this.txt_换算比例_上级商品);
-            // txt_单位2_当前商品
-            this.txt_单位2_当前商品.Location = new System.Drawing.Point(156, 66);
-            this.txt_单位2_当前商品.Size = new System.Drawing.Size(60, 20);
-            this.txt_单位2_当前商品.Name = "txt_单位2_当前商品";
-            this.txt_单位2_当前商品.Text = "";
-            this.Panel_上级商品.Controls.Add(this.txt_单位2_当前商品);
+            // lb_单位2_当前商品
+            this.lb_单位2_当前商品.Location = new System.Drawing.Point(156, 66);
+            this.lb_单位2_当前商品.Size = new System.Drawing.Size(60, 20);
+            this.lb_单位2_当前商品.Name = "lb_单位2_当前商品";
+            this.lb_单位2_当前商品.Text = "";
+            this.Panel_上级商品.Controls.Add(this.lb_单位2_当前商品);
             // txt_换算比例_下级商品
             this.txt_换算比例_下级商品.Location = new System.Drawing.Point(72, 64);
             this.txt_换算比例_下级商品.Size = new System.Drawing.Size(80, 22);

@@ -75,10 +75,10 @@ namespace Common
                         return;
                     }
                     // The picture row's own key is passed to the delete call.
-                    int _pictime = os.objs[0].图片ID;
+                    int int_图片ID = os.objs[0].图片ID;
                     // The image box and flags are cleared only after the database delete succeeds,
                     // so a failed delete leaves the picture shown and the mode unchanged.
-                    if (biz_Picture.Delete(_pictime))
+                    if (biz_Picture.Delete(int_图片ID))
                     {
                         this.pic_商品.Image = null;
                         // With the stored picture gone, a later save stores a new picture instead
@@ -270,12 +270,12 @@ namespace Common
         /// <param name="e"></param>
         private void chk_设置上级商品_CheckedChanged(object sender, EventArgs e)
         {
-            int temp_id = 0;
+            int int_商品ID = 0;
             if (_oGoods != null)
             {
                 // Passes the edited product's ID so the list can leave it out; 0 when adding a new
                 // product.
-                temp_id = _oGoods.商品ID; //filter
+                int_商品ID = _oGoods.商品ID; //filter
             }
             if (chk_设置上级商品.Checked)
             {
@@ -284,7 +284,7 @@ namespace Common
                 // keeps the earlier list and selection.
                 if (cb_选择上级商品.Items.Count < 1)
                 {
-                    refresh_上级品名列表(txt_品名.Text, temp_id);
+                    refresh_上级品名列表(txt_品名.Text, int_商品ID);
                 }
             }
             else
@@ -302,10 +302,10 @@ namespace Common
         /// <param name="e"></param>
         private void chk_设置下级商品_CheckedChanged(object sender, EventArgs e)
         {
-            int temp_id = 0;
+            int int_商品ID = 0;
             if (_oGoods != null)
             {
-                temp_id = _oGoods.商品ID; //filter
+                int_商品ID = _oGoods.商品ID; //filter
             }
             if (chk_设置下级商品.Checked)
             {
@@ -314,7 +314,7 @@ namespace Common
                 // that moment.
                 if (cb_选择下级商品.Items.Count < 1)
                 {
-                    refresh_下级品名列表(txt_品名.Text, temp_id);
+                    refresh_下级品名列表(txt_品名.Text, int_商品ID);
                 }
             }
             else

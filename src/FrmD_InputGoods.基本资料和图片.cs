@@ -24,7 +24,7 @@ namespace Common
         }
 
         //商品名称_Leave
-        private void txt_名称_Leave(object sender, EventArgs e)
+        private void txt_品名_Leave(object sender, EventArgs e)
         {
             if (txt_拼音码.Text == "")
             {
@@ -183,10 +183,10 @@ namespace Common
             {
                 // A non-empty return is an error message; choosing OK still continues the save,
                 // and only Cancel stops it.
-                var 条码 = set_条码();
-                if (条码 != "")
+                var strMsg = set_条码();
+                if (strMsg != "")
                 {
-                    if (MessageBox.Show(条码, "提醒", MessageBoxButtons.OKCancel, MessageBoxIcon.Information) != DialogResult.OK)
+                    if (MessageBox.Show(strMsg, "提醒", MessageBoxButtons.OKCancel, MessageBoxIcon.Information) != DialogResult.OK)
                     {
                         return;
                     }

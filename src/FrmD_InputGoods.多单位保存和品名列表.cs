@@ -231,7 +231,7 @@ namespace Common
         {
             // The unit is written to both the label and the second unit text box so they stay in
             // step with the unit combo box.
-            lb_单位_当前商品.Text = txt_单位2_当前商品.Text = cb_单位.Text;
+            lb_单位_当前商品.Text = lb_单位2_当前商品.Text = cb_单位.Text;
             lb_品名_当前商品.Text = txt_品名.Text;
             lb_规格_当前商品.Text = txt_规格.Text;
             lb_售价_当前商品.Text = txt_零售价.Text;

@@ -37,21 +37,21 @@ namespace Common
                 cb_选择上级商品.SelectedValue = _oGoodsBili_上级.上级ID;
 
                 int int_商品ID = _oGoodsBili_上级.上级ID;
-                o_Goods oGoodsTemp1;
-                oGoodsTemp1 = biz_Goods.Query_oByID(int_商品ID.ToString());
-                if (oGoodsTemp1 != null)
+                o_Goods oGoods_上级;
+                oGoods_上级 = biz_Goods.Query_oByID(int_商品ID.ToString());
+                if (oGoods_上级 != null)
                 {
-                    lb_规格_上级商品.Text = oGoodsTemp1.规格;
+                    lb_规格_上级商品.Text = oGoods_上级.规格;
 
-                    lb_单位_上级商品.Text = oGoodsTemp1.单位;
+                    lb_单位_上级商品.Text = oGoods_上级.单位;
 
-                    lb_售价_上级商品.Text = oGoodsTemp1.零售价.ToString("0.00");
+                    lb_售价_上级商品.Text = oGoods_上级.零售价.ToString("0.00");
 
-                    lb_换算说明_上级商品.Text = "1" + oGoodsTemp1.单位 + "=";
+                    lb_换算说明_上级商品.Text = "1" + oGoods_上级.单位 + "=";
 
                     txt_换算比例_上级商品.Text = _oGoodsBili_上级.拆分比例.ToString("0.00");
 
-                    cb_单位_上级商品.Text = oGoodsTemp1.单位;
+                    cb_单位_上级商品.Text = oGoods_上级.单位;
                 }
                 // The parent's unit, spec and price fields stay locked once a link exists, so the
                 // stored ratio keeps matching the units it was set for.
@@ -66,25 +66,25 @@ namespace Common
                 cb_选择下级商品.SelectedValue = _oGoodsBili_下级.下级ID;
 
                 int int_商品ID = _oGoodsBili_下级.下级ID;
-                o_Goods oGoodsTemp2;
-                oGoodsTemp2 =biz_Goods.Query_oByID(int_商品ID.ToString());
-                if (oGoodsTemp2 != null)
+                o_Goods oGoods_下级;
+                oGoods_下级 =biz_Goods.Query_oByID(int_商品ID.ToString());
+                if (oGoods_下级 != null)
                 {
-                    lb_规格_下级商品.Text = oGoodsTemp2.规格;
+                    lb_规格_下级商品.Text = oGoods_下级.规格;
 
-                    lb_单位_下级商品.Text = oGoodsTemp2.单位;
+                    lb_单位_下级商品.Text = oGoods_下级.单位;
 
-                    decimal dec_小单位售价 = oGoodsTemp2.零售价;
+                    decimal dec_小单位售价 = oGoods_下级.零售价;
 
                     lb_售价_下级商品.Text = dec_小单位售价.ToString("0.00");
 
-                    lb_换算说明_下级商品.Text = "1" + oGoodsTemp2.单位 + "=";
+                    lb_换算说明_下级商品.Text = "1" + oGoods_下级.单位 + "=";
 
                     // A ratio shown as "0.00" means 1 unit of the child equals that many units of
                     // this item, e.g. 12.00 pieces per box.
                     txt_换算比例_下级商品.Text = _oGoodsBili_下级.拆分比例.ToString("0.00");
 
-                    cb_单位_下级商品.Text = oGoodsTemp2.单位;
+                    cb_单位_下级商品.Text = oGoods_下级.单位;
                 }
                 cb_单位_下级商品.Enabled = txt_规格_下级商品.Enabled = txt_售价_下级商品.Enabled = btn_编辑单位_下级商品.Enabled = false;
             }

@@ -201,13 +201,13 @@ namespace Common
 
 			// Codes are matched exactly after splitting on commas, so "A, B" would not match "B"
 			// because of the space.
-			string[] qq = GoodTypeNums.Split(',');
-			for(int i=0;i<qq.Length;i++)
+			string[] split = GoodTypeNums.Split(',');
+			for(int i=0;i<split.Length;i++)
 			{
 				//功能节点,无编号
 				if(gt == null) continue;
 
-				if(qq[i] == gt.分类编号)	//gt.分类编号--是编号，但tn.Text--是名称
+				if(split[i] == gt.分类编号)	//gt.分类编号--是编号，但tn.Text--是名称
 				{
 					return true;
 				}
