@@ -48,7 +48,7 @@ namespace Common
             for (int i = 0; i < gs.Length; i++)
             {
                 // When multi-code mode is on, each barcode is wrapped in dashes, e.g. "-X-".
-                if (global::Frame.global_Set.UseMultiCode == 1)
+                if (Frame.global_Set.UseMultiCode == 1)
                 {
                     gs[i].条码 = "-" + Biz_Goods条码规则.get_条码(Biz_Goods条码规则.get_商品规则(), startNumber) + "-";
                 }
@@ -94,9 +94,7 @@ namespace Common
             {
                 // Continues from today's highest barcode, the first row; e.g. a number of 41 makes
                 // numbering start at 42. With no barcode today, numbering restarts at 1.
-                int number = DataType.strToInt(Biz_Goods条码规则.get_数字(ds.Tables[0].Rows[0]["条码"].ToString(), Biz_Goods条码规则.get_商品规则())) + 1;
-
-                startNumber = number;
+                startNumber = DataType.strToInt(Biz_Goods条码规则.get_数字(ds.Tables[0].Rows[0]["条码"].ToString(), Biz_Goods条码规则.get_商品规则())) + 1;
             }
 
             //此处 总是把 非今日的数字情况下。 直接设置startNumber=1 。 业务上认为可以接受。

@@ -133,9 +133,7 @@ namespace Common
                 // exactly zero.
                 if (_是否启用序列号管理 != chk_启用序列号.Checked)
                 {
-                    Parameters.db_NowLib cls_公共 = new Parameters.db_NowLib();
-                    decimal dev = cls_公共.f_商品库存(_oGoods.商品ID.ToString());
-                    if (dev != 0)//库存不为0时不能修改序列号管理
+                    if (new Parameters.db_NowLib().f_商品库存(_oGoods.商品ID.ToString()) != 0)//库存不为0时不能修改序列号管理
                     {
                         Frame.clsMessageBoxEx.ShowWarning("商品库存不为零，不能修改序列号管理设置!");
                         return false;
@@ -149,8 +147,7 @@ namespace Common
                 // written back into the box.
                 if (txt_拼音码.Text == "")
                 {
-                    string strPy = Frame.My_数据转换.ShuRuMa(txt_品名.Text);
-                    txt_拼音码.Text = strPy.ToUpper();
+                    txt_拼音码.Text = Frame.My_数据转换.ShuRuMa(txt_品名.Text).ToUpper();
                 }
 
                 strStep = "拼音码";

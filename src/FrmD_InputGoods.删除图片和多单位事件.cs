@@ -113,8 +113,7 @@ namespace Common
         /// <param name="e"></param>
         private void lb_关于售价_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            string v = "http://www.vendor-help.example/smallplaysa/othdes1.htm";
-            Frame.clsMessageBoxEx.ShowInfo(v);
+            Frame.clsMessageBoxEx.ShowInfo("http://www.vendor-help.example/smallplaysa/othdes1.htm");
         }
 
 

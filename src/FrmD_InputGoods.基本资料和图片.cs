@@ -29,8 +29,7 @@ namespace Common
             if (txt_拼音码.Text == "")
             {
                 //取商品名称简拼
-                string str = txt_品名.Text.Trim();
-                txt_拼音码.Text = My_数据转换.ShuRuMa(str);
+                txt_拼音码.Text = My_数据转换.ShuRuMa(txt_品名.Text.Trim());
             }
 
             // The name is converted from full-width to half-width characters after the code has
@@ -48,8 +47,7 @@ namespace Common
         private void btn_生成拼音码_Click(object sender, EventArgs e)
         {
             //取商品名称简拼
-            string str = txt_品名.Text.Trim();
-            txt_拼音码.Text = My_数据转换.ShuRuMa(str);
+            txt_拼音码.Text = My_数据转换.ShuRuMa(txt_品名.Text.Trim());
 
             // The generated code is cut to the text box's MaxLength, so a long name cannot
             // overflow the field.

@@ -36,9 +36,7 @@ namespace Common
                 refresh_上级品名列表(oGoods.品名, oGoods.商品ID);
                 cb_选择上级商品.SelectedValue = _oGoodsBili_上级.上级ID;
 
-                int int_商品ID = _oGoodsBili_上级.上级ID;
-                o_Goods oGoods_上级;
-                oGoods_上级 = biz_Goods.Query_oByID(int_商品ID.ToString());
+                o_Goods oGoods_上级 = biz_Goods.Query_oByID(_oGoodsBili_上级.上级ID.ToString());
                 if (oGoods_上级 != null)
                 {
                     lb_规格_上级商品.Text = oGoods_上级.规格;
@@ -65,18 +63,14 @@ namespace Common
                 refresh_下级品名列表(oGoods.品名, oGoods.商品ID);
                 cb_选择下级商品.SelectedValue = _oGoodsBili_下级.下级ID;
 
-                int int_商品ID = _oGoodsBili_下级.下级ID;
-                o_Goods oGoods_下级;
-                oGoods_下级 =biz_Goods.Query_oByID(int_商品ID.ToString());
+                o_Goods oGoods_下级 = biz_Goods.Query_oByID(_oGoodsBili_下级.下级ID.ToString());
                 if (oGoods_下级 != null)
                 {
                     lb_规格_下级商品.Text = oGoods_下级.规格;
 
                     lb_单位_下级商品.Text = oGoods_下级.单位;
 
-                    decimal dec_小单位售价 = oGoods_下级.零售价;
-
-                    lb_售价_下级商品.Text = dec_小单位售价.ToString("0.00");
+                    lb_售价_下级商品.Text = oGoods_下级.零售价.ToString("0.00");
 
                     lb_换算说明_下级商品.Text = "1" + oGoods_下级.单位 + "=";
 

@@ -79,8 +79,7 @@ namespace Common
             this.Visible = false;
         }
 
-        //窗口大小及位置保存
-        #region
+        #region 窗口大小及位置保存
         private bool SaveSetting()
         {
             // With no group name nothing is saved, and the method still reports success.
@@ -115,25 +114,15 @@ namespace Common
 
         private void ReadSetting()
         {
-            int Width1;
             // When nothing is stored, the current designer size, position and opacity are the
             // defaults. This runs in Load, so _groupName must be set before the form is first
             // shown.
-            Width1 = Frame.CommonX.LoadReg(this._groupName, "商品图片_大小", "商品图片_Width", this.Size.Width);
-            this.Width = Width1;
-            int Height1;
-            Height1 = Frame.CommonX.LoadReg(this._groupName, "商品图片_大小", "商品图片_Height", this.Size.Height);
-            this.Height = Height1;
-            int X1;
-            X1 = Frame.CommonX.LoadReg(this._groupName, "商品图片_位置", "商品图片_X", this.Location.X);
-            this.Left = X1;
-            int Y1;
-            Y1 = Frame.CommonX.LoadReg(this._groupName, "商品图片_位置", "商品图片_Y", this.Location.Y);
-            this.Top = Y1;
+            this.Width = Frame.CommonX.LoadReg(this._groupName, "商品图片_大小", "商品图片_Width", this.Size.Width);
+            this.Height = Frame.CommonX.LoadReg(this._groupName, "商品图片_大小", "商品图片_Height", this.Size.Height);
+            this.Left = Frame.CommonX.LoadReg(this._groupName, "商品图片_位置", "商品图片_X", this.Location.X);
+            this.Top = Frame.CommonX.LoadReg(this._groupName, "商品图片_位置", "商品图片_Y", this.Location.Y);
 
-
-            int p_Opacity;
-            p_Opacity = Frame.CommonX.LoadReg(this._groupName, "商品图片_透明度", "商品图片_Opacity", (int)(this.Opacity * 10));
+            int p_Opacity = Frame.CommonX.LoadReg(this._groupName, "商品图片_透明度", "商品图片_Opacity", (int)(this.Opacity * 10));
             // Reverses the tenths encoding, so a stored 8 gives back 0.8.
             this.Opacity = (p_Opacity / 10.0);
         }
