@@ -110,15 +110,13 @@ namespace Common
                     // before it is added.
                     if ( o.上级ID == o.下级ID )
                     {
-                        if ( !AreDecimalsEqual(o.拆分比例 ,m_Save_JL )
-                        )
+                        if ( o.拆分比例 != m_Save_JL )
                         {
                             o.拆分比例 = m_Save_JL;
                         }
                     }
 
-                    if ( AddGoodsBili(o )
-                    == false )
+                    if ( Parameters.biz_GoodsBili.Add( o ) == false )
                     {
                         // Stops at the first failed add. Rules already deleted or added in this
                         // call stay as they are.
