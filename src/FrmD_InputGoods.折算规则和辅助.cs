@@ -243,14 +243,6 @@ namespace Common
             return ( ( Parameters.o_GoodsBili ) bili ).下级ID;
         }
 
-        /// <summary>
-        /// Decimal equality ignores scale, so 1.0 and 1.00 compare equal.
-        /// </summary>
-        internal static bool AreDecimalsEqual( decimal left ,decimal right )
-        {
-            return left == right;
-        }
-
         internal static object QueryGoodsBiliList( object cond )
         {
             return Parameters.biz_GoodsBili.Query_osByCond( ( string ) cond );
@@ -285,11 +277,6 @@ namespace Common
         internal static void SetSplitRatio( object bili ,decimal ratio )
         {
             ( ( Parameters.o_GoodsBili ) bili ).拆分比例 = ratio;
-        }
-
-        internal static bool AddGoodsBili( object bili )
-        {
-            return Parameters.biz_GoodsBili.Add( ( Parameters.o_GoodsBili ) bili );
         }
 
         internal static object GetSameNameGoods( object name ,int int_当前商品ID )
