@@ -5,7 +5,6 @@ using System.Data;
 using Parameters;
 using System.Drawing;
 using Common;
-using System.Runtime.CompilerServices;
 
 namespace Common
 {
@@ -16,7 +15,6 @@ namespace Common
         /// </summary>
         /// <param name="TextStr"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string To_过滤特殊字符(string TextStr)
         {
             // Removes single quotes and backslashes, so the result can be embedded in a quoted
@@ -26,19 +24,16 @@ namespace Common
             return TextStr;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static Image GetImageResource(string sName)
         {
             return (Image)Common.Properties.Resources.ResourceManager.GetObject(sName);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static FrmD_SelectGoodsX GetWindows_SelectGoods()
         {
             return Frame.global_Set.IInteraction.GetWindows_SelectGoods();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void RefreshTree_SelectGoods()
         {
             Frame.global_Set.IInteraction.RefreshTree_SelectGoods();
@@ -48,7 +43,6 @@ namespace Common
         /// 取当前经营的经营分类ID
         /// </summary>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static int get_经营分类ID(Type_JingYing type_JingYing)
         {
             // Only the sales-income and purchase-expense types are looked up by their fixed 名称;
@@ -71,7 +65,6 @@ namespace Common
         /// </summary>
         /// <param name="str_商品品名"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static o_Goods[] Get_同名商品(string str_商品品名, int int_当前商品ID)
         {
             o_Goods[] os = null;
@@ -125,7 +118,6 @@ namespace Common
         /// </summary>
         /// <param name="deci_价格"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static decimal Deal_售价按规则四舍五入(decimal deci_价格)
         {
             string str_售价按规则四舍五入 = Frame.global_Set.str_售价取整单位;
@@ -150,7 +142,6 @@ namespace Common
         /// <summary>
         /// 商品的计量单位；没有这个商品时为 ""
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string Get_Goods_JLDW(int int_商品ID)
         {
             o_Goods o = db_Goods.GetModel(int_商品ID.ToString());

@@ -121,7 +121,6 @@ namespace Common
         private System.Windows.Forms.DataGridViewTextBoxColumn 入库日期;
         private System.Windows.Forms.Label label6;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public FrmD_SelectGoodsX()
 
         {
@@ -152,7 +151,6 @@ namespace Common
 
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 
         private void FrmD_SelectGoodsX_Load(object sender, EventArgs e)
 
@@ -168,7 +166,6 @@ namespace Common
 
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 
         private void FrmD_SelectGoodsX_Shown(object sender, EventArgs e)
 
@@ -212,7 +209,6 @@ namespace Common
 
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void FrmD_SelectGoodsX_FormClosing(object sender, FormClosingEventArgs e)
 
         {
@@ -259,7 +255,6 @@ namespace Common
         /// 
         /// </summary>
         /// <param name="IniType"></param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void set_窗口功能类型(enum_选择商品类型 IniType)
         {
 
@@ -274,7 +269,6 @@ namespace Common
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void set_仓库ID(int int_仓库ID)
         {
             // set_窗口功能类型 must be called before this, because _rule is only created there and a
@@ -289,7 +283,6 @@ namespace Common
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void set_顾客ID(int int_顾客ID)
         {
             // This also needs set_窗口功能类型 to have run first, or _rule is null.

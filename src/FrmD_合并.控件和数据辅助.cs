@@ -6,19 +6,13 @@ namespace Common
         /// <summary>
         /// Every helper here takes its targets as object and casts them to one fixed type, so a
         /// wrong argument type throws InvalidCastException inside the helper, not at the caller.
-        /// NoInlining stops the JIT from folding these bodies into callers, so each call keeps its
-        /// own stack frame.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetItemBorderColor(object b) => (((DevComponents.DotNetBar.ItemStyle)b).BorderColor);
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetColorExColorSchemePart(object b, eColorSchemePart c) => ((DevComponents.DotNetBar.ColorEx)b).ColorSchemePart = c;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetItemForeColor(object b) => (((DevComponents.DotNetBar.ItemStyle)b).ForeColor);
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetItemGradientAngle(object b, int c) => ((DevComponents.DotNetBar.ItemStyle)b).GradientAngle = c;
 
         /// <summary>
@@ -26,7 +20,6 @@ namespace Common
         /// Moving a docked panel to index 0 therefore makes it dock last and take the space left
         /// over by its siblings.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetControlChildIndex(
             object b,
             object c,
@@ -38,35 +31,27 @@ namespace Common
         /// CryptoHelper.DecryptStringAt yields for that index, typed as object, and callers cast it
         /// to string when they pass it on as text, a name or a member name.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object ConvertIntToObject(int b) => (Utilities.Security.CryptoHelper.DecryptStringAt(b));
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetControlText(object b, object c) => ((System.Windows.Forms.Control)b).Text = (string)c;
 
         /// <summary>
         /// The style objects from this getter and the other style getters come back typed as
         /// object. Only hand them to helpers that cast to the type the property really has.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetItemControlBackgroundStyle(object b) => (((DevComponents.DotNetBar.BaseItemControl)b).BackgroundStyle);
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetElementBorderBottom(object b, eStyleBorderType c) => ((DevComponents.DotNetBar.ElementStyle)b).BorderBottom = c;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetElementBorderBottomColor(
             object b,
             System.Drawing.Color c
         ) => ((DevComponents.DotNetBar.ElementStyle)b).BorderBottomColor = c;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetElementBorderBottomWidth(object b, int c) => ((DevComponents.DotNetBar.ElementStyle)b).BorderBottomWidth = c;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetElementClass(object b, object c) => ((DevComponents.DotNetBar.ElementStyle)b).Class = (string)c;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetLableLineColor(
             object b,
             System.Drawing.Color c
@@ -75,71 +60,55 @@ namespace Common
         /// <summary>
         /// Behaves the same as SetControlNameString.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetControlName(object b, object c) => ((System.Windows.Forms.Control)b).Name = (string)c;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetControlTabIndex(object b, int c) => ((System.Windows.Forms.Control)b).TabIndex = c;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetControlAutoSize(object b, bool c) => ((System.Windows.Forms.Control)b).AutoSize = c;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Color GetTransparentColor() => (System.Drawing.Color.Transparent);
 
         /// <summary>
         /// A transparent BackColor, as returned by GetTransparentColor, throws ArgumentException
         /// unless the control supports transparent back colours. Label does.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetControlBackColor(
             object b,
             System.Drawing.Color c
         ) => ((System.Windows.Forms.Control)b).BackColor = c;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetLabelTextAlign(
             object b,
             System.Drawing.ContentAlignment c
         ) => ((System.Windows.Forms.Label)b).TextAlign = c;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetTextNumBoxAllowDown(object b, bool c) => ((Frame.TextNumBox)b).allowDown = c;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetTextNumBoxAllowEnter(object b, bool c) => ((Frame.TextNumBox)b).allowEnter = c;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetTextNumBoxAllowNegative(object b, bool c) => ((Frame.TextNumBox)b).AllowNegative = c;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetTextNumBoxAllowUp(object b, bool c) => ((Frame.TextNumBox)b).allowUp = c;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetTextBoxBorder(object b) => (((DevComponents.DotNetBar.Controls.TextBoxX)b).Border);
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetTextNumBoxDecimalPlaces(object b, int c) => ((Frame.TextNumBox)b).DecimalPlaces = c;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetTextBoxFocusHighlightEnabled(
             object b,
             bool c
         ) => ((DevComponents.DotNetBar.Controls.TextBoxX)b).FocusHighlightEnabled = c;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetControlImeMode(
             object b,
             System.Windows.Forms.ImeMode c
         ) => ((System.Windows.Forms.Control)b).ImeMode = c;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetTextNumBoxInputCharacterControl(
             object b,
             Frame.TextNumBox.enum_字符输入控制 c
         ) => ((Frame.TextNumBox)b).Input_字符输入控制 = c;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetTextNumBoxInputType(
             object b,
             Frame.TextNumBox.enumInputType c
@@ -149,189 +118,155 @@ namespace Common
         /// A zero width or height leaves that dimension unlimited. With AutoSize on, this caps how
         /// far the control grows.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetControlMaximumSize(object b, System.Drawing.Size c) => ((System.Windows.Forms.Control)b).MaximumSize = c;
 
         /// <summary>
         /// A negative length throws ArgumentOutOfRangeException. Zero removes the per-control limit
         /// and leaves only the system maximum.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetTextBoxBaseMaxLength(object b, int c) => ((System.Windows.Forms.TextBoxBase)b).MaxLength = c;
 
         /// <summary>
         /// TextChanged also fires when code sets Text through SetControlText, so a handler added
         /// here runs during the dialog's own fill-in, not only on user typing.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void AddControlTextChangedHandler(
             object b,
             object c
         ) => ((System.Windows.Forms.Control)b).TextChanged += (System.EventHandler)c;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Color GetControlSystemColor() => (System.Drawing.SystemColors.Control);
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetPanelControlCanvasColor(
             object b,
             System.Drawing.Color c
         ) => ((DevComponents.DotNetBar.PanelControl)b).CanvasColor = c;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetPanelControlColorSchemeStyle(
             object b,
             DevComponents.DotNetBar.eDotNetBarStyle c
         ) => ((DevComponents.DotNetBar.PanelControl)b).ColorSchemeStyle = c;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetPanelControlStyle(object b) => (((DevComponents.DotNetBar.PanelControl)b).Style);
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetElementBackColor2SchemePart(
             object b,
             eColorSchemePart c
         ) => ((DevComponents.DotNetBar.ElementStyle)b).BackColor2SchemePart = c;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetElementBackColorGradientAngle(
             object b,
             int c
         ) => ((DevComponents.DotNetBar.ElementStyle)b).BackColorGradientAngle = c;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetElementBackColorSchemePart(
             object b,
             eColorSchemePart c
         ) => ((DevComponents.DotNetBar.ElementStyle)b).BackColorSchemePart = c;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetElementBorderColorSchemePart(
             object b,
             eColorSchemePart c
         ) => ((DevComponents.DotNetBar.ElementStyle)b).BorderColorSchemePart = c;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetElementBorderLeft(
             object b,
             eStyleBorderType c
         ) => ((DevComponents.DotNetBar.ElementStyle)b).BorderLeft = c;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetElementBorderLeftWidth(
             object b,
             int c
         ) => ((DevComponents.DotNetBar.ElementStyle)b).BorderLeftWidth = c;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetElementBorderRight(
             object b,
             eStyleBorderType c
         ) => ((DevComponents.DotNetBar.ElementStyle)b).BorderRight = c;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetElementBorderRightWidth(
             object b,
             int c
         ) => ((DevComponents.DotNetBar.ElementStyle)b).BorderRightWidth = c;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetElementBorderTop(object b, eStyleBorderType c) => ((DevComponents.DotNetBar.ElementStyle)b).BorderTop = c;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetElementBorderTopWidth(object b, int c) => ((DevComponents.DotNetBar.ElementStyle)b).BorderTopWidth = c;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetElementCornerDiameter(
             object b,
             int c
         ) => ((DevComponents.DotNetBar.ElementStyle)b).CornerDiameter = c;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetElementCornerType(
             object b,
             eCornerType c
         ) => ((DevComponents.DotNetBar.ElementStyle)b).CornerType = c;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetElementTextAlignment(
             object b,
             eStyleTextAlignment c
         ) => ((DevComponents.DotNetBar.ElementStyle)b).TextAlignment = c;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetElementTextColorSchemePart(
             object b,
             eColorSchemePart c
         ) => ((DevComponents.DotNetBar.ElementStyle)b).TextColorSchemePart = c;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetElementTextLineAlignment(
             object b,
             eStyleTextAlignment c
         ) => ((DevComponents.DotNetBar.ElementStyle)b).TextLineAlignment = c;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetPanelControlStyleMouseDown(object b) => (((DevComponents.DotNetBar.PanelControl)b).StyleMouseDown);
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetPanelControlStyleMouseOver(object b) => (((DevComponents.DotNetBar.PanelControl)b).StyleMouseOver);
 
         /// <summary>
         /// While true, the visual-style background overrides any BackColor set on the button.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetButtonBaseUseVisualStyleBackColor(object b, bool c) => ((System.Windows.Forms.ButtonBase)b).UseVisualStyleBackColor = c;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetMyComboBoxAddSpace(
             object b,
             bool value
         ) => ((MyComboBox)b).Add_Space = value;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetMyComboBoxAllowDown(
             object b,
             bool value
         ) => ((MyComboBox)b).allowDown = value;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetMyComboBoxAllowEnter(
             object b,
             bool value
         ) => ((MyComboBox)b).allowEnter = value;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetMyComboBoxAllowUp(
             object b,
             bool value
         ) => ((MyComboBox)b).allowUp = value;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetMyComboBoxContentType(
             object b,
             EnumContentType value
         ) => ((MyComboBox)b).ContentType = value;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetListControlDisplayMember(
             object b,
             object c
         ) => ((System.Windows.Forms.ListControl)b).DisplayMember = (string)c;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetComboBoxDrawMode(
             object b,
             System.Windows.Forms.DrawMode c
         ) => ((System.Windows.Forms.ComboBox)b).DrawMode = c;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetComboBoxDropDownStyle(
             object b,
             System.Windows.Forms.ComboBoxStyle c
         ) => ((System.Windows.Forms.ComboBox)b).DropDownStyle = c;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetListControlFormattingEnabled(
             object b,
             bool c
@@ -341,13 +276,10 @@ namespace Common
         /// WinForms rejects heights outside 1 to 255. In the standard DrawMode, the item height
         /// follows the font, so this value takes effect only with an owner-draw mode.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetComboBoxItemHeight(object b, int c) => ((System.Windows.Forms.ComboBox)b).ItemHeight = c;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetMyComboBoxOption(object b, object c) => ((MyComboBox)b).option = (string)c;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetComboBoxExStyle(
             object b,
             DevComponents.DotNetBar.eDotNetBarStyle c
@@ -357,7 +289,6 @@ namespace Common
         /// SelectedIndexChanged fires for changes made in code too, including
         /// SetListControlSelectedIndex, SetListControlSelectedValue and data binding.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void AddComboBoxSelectedIndexChangedHandler(
             object b,
             object c
@@ -367,16 +298,13 @@ namespace Common
         /// Child controls that have not set their own Font inherit this one, so setting it on a
         /// container changes their text size too.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetControlFont(object b, object c) => ((System.Windows.Forms.Control)b).Font = (System.Drawing.Font)c;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetPanelExCanvasColor(
             object b,
             System.Drawing.Color c
         ) => ((DevComponents.DotNetBar.PanelEx)b).CanvasColor = c;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetPanelExColorSchemeStyle(
             object b,
             DevComponents.DotNetBar.eDotNetBarStyle c
@@ -386,34 +314,28 @@ namespace Common
         /// Docking order follows the child index set through SetControlChildIndex, so changing one
         /// without the other can swap which panel fills the remaining area.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetControlDock(
             object b,
             System.Windows.Forms.DockStyle c
         ) => ((System.Windows.Forms.Control)b).Dock = c;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Drawing.Color GetGrayColor() => (System.Drawing.Color.Gray);
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetControlForeColor(
             object b,
             System.Drawing.Color c
         ) => ((System.Windows.Forms.Control)b).ForeColor = c;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetBtnSmallDocBindingComboBox(
             object b,
             object c
         ) => ((btn_SmallDoc)b).Set_绑定MyComboBox = (MyComboBox)c;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetControlAccessibleRole(
             object b,
             System.Windows.Forms.AccessibleRole c
         ) => ((System.Windows.Forms.Control)b).AccessibleRole = c;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetButtonXColorTable(
             object b,
             DevComponents.DotNetBar.eButtonColor c
@@ -422,20 +344,17 @@ namespace Common
         /// <summary>
         /// A hidden control takes no part in docking layout, so its neighbours fill its space.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetControlVisible(object b, bool c) => ((System.Windows.Forms.Control)b).Visible = c;
 
         /// <summary>
         /// ClientSize excludes the border and title bar, so the outer form ends up larger than
         /// these numbers.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetFormClientSize(
             object b,
             System.Drawing.Size c
         ) => ((System.Windows.Forms.Form)b).ClientSize = c;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetControlNameString(
             object b,
             object c
@@ -445,13 +364,11 @@ namespace Common
         /// Load runs before the form is first displayed. Shown runs after it is visible, so work
         /// that must see the final layout belongs in the Shown handler.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void AddFormLoadHandler(
             object b,
             object c
         ) => ((System.Windows.Forms.Form)b).Load += (System.EventHandler)c;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void AddFormShownHandler(
             object b,
             object c
@@ -461,86 +378,68 @@ namespace Common
         /// ResumeLayout(false) clears the suspend without running the pending layout. The
         /// PerformLayout call that follows applies it once, after all properties are in place.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void ResumeControlLayout(object b, bool c) => ((System.Windows.Forms.Control)b).ResumeLayout(c);
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void PerformControlLayout(object b) => ((System.Windows.Forms.Control)b).PerformLayout();
 
         /// <summary>
         /// Behaves the same as ResumeControlLayout. The bool chooses whether pending layout runs at
         /// once.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void ResumeControlLayoutFlag(object b, bool c) => ((System.Windows.Forms.Control)b).ResumeLayout(c);
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void RunSharedInitialization() => cJxwT5Abi5ieaPFhYb.VGBw0HDkD6ecRxNgrT.PPOaFS9zlZ5ZO();
 
         /// <summary>
         /// Shows a modal box with an OK button and no owner window. It blocks until the user closes
         /// the box.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static System.Windows.Forms.DialogResult ShowMessage(object b) => (System.Windows.Forms.MessageBox.Show((string)b));
 
         /// <summary>
         /// Changing Checked raises CheckedChanged only when the value actually differs from the
         /// current one.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetCheckBoxChecked(object b, bool c) => ((System.Windows.Forms.CheckBox)b).Checked = c;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool HasUserRight(object b, object c, object e) => (((Parameters.os_Right)b).HaveRight((string)c, (string)e));
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetGoodsName(object b) => (((Parameters.o_Goods)b).品名);
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetGoodsSpecification(object b) => (((Parameters.o_Goods)b).规格);
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetGoodsUnit(object b) => (((Parameters.o_Goods)b).单位);
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static decimal GetGoodsRetailPrice(object b) => (((Parameters.o_Goods)b).零售价);
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetListControlSelectedValue(object b, object c) => ((System.Windows.Forms.ListControl)b).SelectedValue = c;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetControlText(object b) => (((System.Windows.Forms.Control)b).Text);
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int GetLibWarehouseId(object b) => (((Parameters.o_Lib)b).仓库ID);
 
         /// <summary>
         /// Returns null while nothing is selected (SelectedIndex -1) or when no DataSource is
         /// bound. Callers must allow for null before converting the value.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetListControlSelectedValue(object b) => (((System.Windows.Forms.ListControl)b).SelectedValue);
 
         /// <summary>
         /// Converts through Frame.DataType.int_from_obj. This is used on values such as the one
         /// from GetListControlSelectedValue, which can be null.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int GetIntFromObject(object b) => (Frame.DataType.int_from_obj(b));
 
         /// <summary>
         /// Returns the goods ID as an int. Together with the value from GetLibWarehouseId, it is
         /// the kind of ID that GetLibStockQuantity takes.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int GetGoodsId(object b) => (((Parameters.o_Goods)b).商品ID);
 
         /// <summary>
         /// Both ints pass straight through to SelectByID_库存数量 in the order given, so callers must
         /// match that method's parameter order. The result is a decimal quantity.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static decimal GetLibStockQuantity(
             object b,
             int c,
@@ -551,7 +450,6 @@ namespace Common
         /// The name is cast to string and passed on unchanged, together with int_当前商品ID. The result
         /// is typed object and fed to SetComboBoxDataSource as the list to bind.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetSameNameGoods(
             object b,
             int int_当前商品ID
@@ -562,7 +460,6 @@ namespace Common
         /// SelectedIndexChanged, so a handler added through AddComboBoxSelectedIndexChangedHandler
         /// runs during binding, before any selection is made on purpose.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetComboBoxDataSource(object b, object c) => ((System.Windows.Forms.ComboBox)b).DataSource = c;
 
         /// <summary>
@@ -570,7 +467,6 @@ namespace Common
         /// ArgumentException. It must be set before SetListControlSelectedValue is used, because
         /// setting SelectedValue with an empty ValueMember throws InvalidOperationException.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetListControlValueMember(object b, object c) => ((System.Windows.Forms.ListControl)b).ValueMember = (string)c;
 
         /// <summary>
@@ -578,10 +474,8 @@ namespace Common
         /// GetObjectCollectionCount expects. Once a DataSource is bound, it reflects the bound
         /// list.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetComboBoxExItems(object b) => (((DevComponents.DotNetBar.Controls.ComboBoxEx)b).Items);
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int GetObjectCollectionCount(object b) => (((System.Windows.Forms.ComboBox.ObjectCollection)b).Count);
 
         /// <summary>
@@ -589,14 +483,12 @@ namespace Common
         /// Use -1 to clear the selection, and check GetObjectCollectionCount first, because with an
         /// empty list even index 0 throws.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetListControlSelectedIndex(object b, int c) => ((System.Windows.Forms.ListControl)b).SelectedIndex = c;
 
         /// <summary>
         /// A null argument counts as an empty string, so two nulls give "". A non-string argument
         /// throws InvalidCastException.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object ConcatStrings(
             object b,
             object c

@@ -3,7 +3,6 @@
 using System;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using System.Runtime.CompilerServices;
 using Frame;
 using Parameters;
 using RightManage;
@@ -19,7 +18,6 @@ namespace Common
         /// spec or unit as the current one, or one that differs from the stored lower item. With
         /// neither found it returns true without asking.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         bool is_通过单位规格检查()
         {
             o_Goods o_选中 = null;
@@ -85,7 +83,6 @@ namespace Common
         /// 检查这次拆分的转换关系
         /// </summary>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         string check_转换条件()
         {
             int _iWlbID;    //仓库
@@ -164,7 +161,6 @@ namespace Common
             return "";
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btn_Ok_Click(object sender, EventArgs e)
         {
             int iWlb = Convert.ToInt32(cb_仓库_当前商品.SelectedValue);
@@ -253,7 +249,6 @@ namespace Common
             Close();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void cb_仓库_当前商品_SelectedIndexChanged(Object sender, EventArgs e)
         {
             int iWlb;
@@ -265,13 +260,11 @@ namespace Common
             txt_数量_当前商品.Text = _deci_当前数量.ToString("0.00######");
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void txt_规格_下级商品_TextChanged(Object sender, EventArgs e)
         {
             lb_规格_下级商品.Text = txt_规格_下级商品.Text;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         void cb_单位_下级商品_SelectedIndexChanged(Object sender, EventArgs e)
         {
             // The conversion label always shows the same unit text as the lower-item unit label.
@@ -281,7 +274,6 @@ namespace Common
             label.Text = str;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         string check_拆分的商品是否启用了序列号管理()
         {
             int iGoods_id;//所拆的商品id
