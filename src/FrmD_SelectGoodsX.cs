@@ -129,7 +129,7 @@ namespace Common
             // null check.
             _IniCode = "";
 
-            _sNowControl = ("dgv_Goods");
+            _sNowControl = "dgv_Goods";
 
             _KeyEnter_Num = KeyEnterNumber.Refresh;
 
@@ -279,7 +279,7 @@ namespace Common
             // place.
             if (_rule.int_仓库ID > 0)
             {
-                _oLib = (Parameters.o_Lib)CommonFunction.Get_仓库(_rule.int_仓库ID.ToString());
+                _oLib = CommonFunction.Get_仓库(_rule.int_仓库ID.ToString());
             }
         }
 

@@ -52,11 +52,7 @@ namespace Common
             if (_oLib != null && _rule.MatchDocNo != "全部库房")
                 strLibCondition = "t_Lib.LibType= " + ((int)this._oLib.库类型).ToString();
 
-            db_NowLib _db_NowLib;
-
-            DataSet ds = null;
-            _db_NowLib = new db_NowLib();
-            ds = _db_NowLib.GetAll_Detail(strGoodsCondition, strMatchDocNo, strLibCondition,
+            DataSet ds = new db_NowLib().GetAll_Detail(strGoodsCondition, strMatchDocNo, strLibCondition,
                 _rule.单据付款上限时间条件, Frame.global_Set.type_显示虚拟库存方式, _rule.LibType);
 
             // Rows.Count is never negative, so this branch is taken only for a null DataSet; an
@@ -145,7 +141,7 @@ namespace Common
         /// <param name="dgv_NowLib"></param>
         private void set_设置选中行(DataGridView dgv_NowLib)
         {
-            bool b = false;
+            bool bl_有库存行 = false;
             int intLastDefaultSel = 0;
             if (dgv_NowLib.DataSource == null)
                 return;
@@ -159,14 +155,14 @@ namespace Common
                 if (dc > 0)
                 {
                     dgv_NowLib.Rows[i].Selected = true;
-                    b = true;
+                    bl_有库存行 = true;
                     intLastDefaultSel = i;
                     break;
                 }
             }
             // When no row has stock, row 0 is selected and intLastDefaultSel is still 0, so the
             // current cell also lands on the first row.
-            if (!b)
+            if (!bl_有库存行)
             {
                 dgv_NowLib.Rows[0].Selected = true;
             }

@@ -108,7 +108,7 @@ namespace Common
                             frmD_InputGoods._GoodsTypeName = oGoodsType.名称;
                         }
                         // A Cancel result leaves the list as it is. Any other result reloads it.
-                        if (frmD_InputGoods.ShowDialog() == System.Windows.Forms.DialogResult.Cancel) return;
+                        if (frmD_InputGoods.ShowDialog() == DialogResult.Cancel) return;
                         Refresh_商品资料列表();
                     }
                     else
@@ -151,7 +151,7 @@ namespace Common
                         {
                             frmD_InputGoods._GoodsTypeName = oGoodsType.名称;
                         }
-                        if (frmD_InputGoods.ShowDialog() == System.Windows.Forms.DialogResult.Cancel) return;
+                        if (frmD_InputGoods.ShowDialog() == DialogResult.Cancel) return;
                         Refresh_商品资料列表();
                     }
                     else
@@ -213,19 +213,19 @@ namespace Common
             if (dgv_Goods.ColumnCount < 1) return;
             if (dgv_Goods.Rows.Count < 1) return; 
             // Splitting works on the current goods row. IDs below 1 return without a message.
-            int i = Convert.ToInt32(dgv_Goods.CurrentRow.Cells["商品ID"].Value);
-            if (i < 1)
+            int int_商品ID = Convert.ToInt32(dgv_Goods.CurrentRow.Cells["商品ID"].Value);
+            if (int_商品ID < 1)
             {
                 return;
             }
-            _商品ID = i;
-            decimal creat = Convert.ToDecimal(dgv_Goods.CurrentRow.Cells["总数量"].Value);
-            if (creat < 0 && false == Frame.global_Set.Allow产生负库存)
+            _商品ID = int_商品ID;
+            decimal dec_总数量 = Convert.ToDecimal(dgv_Goods.CurrentRow.Cells["总数量"].Value);
+            if (dec_总数量 < 0 && false == Frame.global_Set.Allow产生负库存)
             {
                 MessageBoxEx.Show("存在负库存，不能进行此操作");
                 return;
             }
-            o_Goods oGoods = db_Goods.GetModel(i.ToString());
+            o_Goods oGoods = db_Goods.GetModel(int_商品ID.ToString());
             if (oGoods != null)
             {
                 FrmD_拆分 frmD_拆分 = new FrmD_拆分();
@@ -235,10 +235,10 @@ namespace Common
                 // without nowLib, but an ID that resolves to nothing aborts.
                 if (dgv_NowLib.CurrentRow != null)
                 {
-                    o_NowLib o_lib = db_NowLib.GetModel(dgv_NowLib.CurrentRow.Cells["库存ID"].Value.ToString());
-                    if (o_lib != null)
+                    o_NowLib oNowLib = db_NowLib.GetModel(dgv_NowLib.CurrentRow.Cells["库存ID"].Value.ToString());
+                    if (oNowLib != null)
                     {
-                        frmD_拆分.nowLib = o_lib;
+                        frmD_拆分.nowLib = oNowLib;
                     }
                     else
                     {
@@ -247,12 +247,12 @@ namespace Common
                     }
                 }
                 // The list refreshes only when the split dialog returns OK.
-                if (frmD_拆分.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                if (frmD_拆分.ShowDialog() == DialogResult.OK)
                 Refresh_商品资料列表();
             }
             else
             {
-                MessageBoxEx.Show("商品ID无效：" + i.ToString());
+                MessageBoxEx.Show("商品ID无效：" + int_商品ID.ToString());
             }
         }
 
@@ -263,19 +263,19 @@ namespace Common
             // and the optional stock location.
             if (dgv_Goods.ColumnCount < 1) return;
             if (dgv_Goods.Rows.Count < 1) return;
-            int i = Convert.ToInt32(dgv_Goods.CurrentRow.Cells["商品ID"].Value);
-            if (i < 1)
+            int int_商品ID = Convert.ToInt32(dgv_Goods.CurrentRow.Cells["商品ID"].Value);
+            if (int_商品ID < 1)
             {
                 return;
             }
-            _商品ID = i;
-            decimal creat = Convert.ToDecimal(dgv_Goods.CurrentRow.Cells["总数量"].Value);
-            if (creat < 0 && false == Frame.global_Set.Allow产生负库存)
+            _商品ID = int_商品ID;
+            decimal dec_总数量 = Convert.ToDecimal(dgv_Goods.CurrentRow.Cells["总数量"].Value);
+            if (dec_总数量 < 0 && false == Frame.global_Set.Allow产生负库存)
             {
                 MessageBoxEx.Show("存在负库存，不能进行此操作");
                 return;
             }
-            o_Goods oGoods = db_Goods.GetModel(i.ToString());
+            o_Goods oGoods = db_Goods.GetModel(int_商品ID.ToString());
             if (oGoods != null)
             {
                 FrmD_合并 frmD_合并 = new FrmD_合并();
@@ -284,10 +284,10 @@ namespace Common
                 // With no current stock-location row, the merge dialog opens without nowLib.
                 if (dgv_NowLib.CurrentRow != null)
                 {
-                    o_NowLib o_lib = db_NowLib.GetModel(dgv_NowLib.CurrentRow.Cells["库存ID"].Value.ToString());
-                    if (o_lib != null)
+                    o_NowLib oNowLib = db_NowLib.GetModel(dgv_NowLib.CurrentRow.Cells["库存ID"].Value.ToString());
+                    if (oNowLib != null)
                     {
-                        frmD_合并.nowLib = o_lib;
+                        frmD_合并.nowLib = oNowLib;
                     }
                     else
                     {
@@ -296,12 +296,12 @@ namespace Common
                     }
                 }
                 // The list refreshes only when the merge dialog returns OK.
-                if (frmD_合并.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                if (frmD_合并.ShowDialog() == DialogResult.OK)
                     Refresh_商品资料列表();
             }
             else
             {
-                MessageBoxEx.Show("商品ID无效：" + i.ToString());
+                MessageBoxEx.Show("商品ID无效：" + int_商品ID.ToString());
             }
         }
     }

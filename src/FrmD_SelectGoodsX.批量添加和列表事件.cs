@@ -65,14 +65,14 @@ namespace Common
             {
                 return;
             }
-            int i_RowIndex = Convert.ToInt32(dgv_Goods.CurrentRow.Cells[grid_Goods_CodeIndex._iR商品ID].Value);
+            int int_商品ID = Convert.ToInt32(dgv_Goods.CurrentRow.Cells[grid_Goods_CodeIndex._iR商品ID].Value);
             // IDs below 1 mark rows without real goods, such as blank or placeholder rows.
-            if (i_RowIndex < 1)
+            if (int_商品ID < 1)
             {
                 return;
             }
-            o_Goods oo = db_Goods.GetModel(i_RowIndex.ToString());
-            if (oo == null)
+            o_Goods oGoods = db_Goods.GetModel(int_商品ID.ToString());
+            if (oGoods == null)
             {
                 return;
             }
@@ -80,18 +80,18 @@ namespace Common
             o_NowLib oNow = null;
             if (dgv_NowLib.CurrentRow != null && dgv_NowLib.CurrentRow.Cells[grid_Library_CodeIndex._iR库房ID].Value != null)
             {
-                int iLibID = Convert.ToInt32(dgv_NowLib.CurrentRow.Cells[grid_Library_CodeIndex._iR库房ID].Value);
-                // A warehouse ID below 1 leaves oNow null, which the stock check below treats as
-                // no warehouse selected.
-                if (iLibID >= 1)//如果选中库房则进入
+                int int_库存ID = Convert.ToInt32(dgv_NowLib.CurrentRow.Cells[grid_Library_CodeIndex._iR库房ID].Value);
+                // A stock ID below 1 leaves oNow null, which the stock check below treats as no
+                // warehouse row selected.
+                if (int_库存ID >= 1)//如果选中库房则进入
                 {
-                    oNow = db_NowLib.GetModel(iLibID.ToString());
+                    oNow = db_NowLib.GetModel(int_库存ID.ToString());
                 }
             }
             // Refuse only when negative stock is not allowed, no warehouse row is selected, and
             // the goods' total current stock is below 1. With a warehouse selected the check is
             // skipped, so the bulk dialog receives that warehouse object instead.
-            if (!_rule.Is允许负库存 && oNow == null && oo.库存数量 < 1)
+            if (!_rule.Is允许负库存 && oNow == null && oGoods.库存数量 < 1)
             {
                 MessageBox.Show("该商品没有库存!");
                 return;
@@ -102,7 +102,7 @@ namespace Common
             // The bulk dialog writes into the main grid of the calling document, so it is passed
             // by reference.
             frm.Set_Dgv(ref _dgv_Main);
-            frm._oGoods = oo;
+            frm._oGoods = oGoods;
             frm._oNowLib = oNow;
             frm.dec_折扣 = dec_折扣;
             frm._sCustomerID = _rule.int_顾客ID.ToString();

@@ -27,14 +27,14 @@ namespace Common
             if (dgv_Goods.CurrentRow == null)
                 return;
 
-            string _dtm;
-            decimal _i_Num = 0;
+            string _条码;
+            decimal _数量 = 0;
             string _dep_id;
             string _dep_name;
-            decimal _i_Num1 = 0;
+            decimal _未过账数量 = 0;
 
-            _dtm = dgv_Goods.CurrentRow.Cells["条码"].Value.ToString();
-            _i_Num = Convert.ToDecimal(dgv_Goods.CurrentRow.Cells["总数量"].Value);
+            _条码 = dgv_Goods.CurrentRow.Cells["条码"].Value.ToString();
+            _数量 = Convert.ToDecimal(dgv_Goods.CurrentRow.Cells["总数量"].Value);
 
             _dep_id = "";
             _dep_name = "";
@@ -43,20 +43,19 @@ namespace Common
             // reference type, both stay empty strings.
             if (_oLib != null && _rule._str_开单参考库存库类型 == Properties.Resources.String_本柜台)
             {
-                _dep_id = "" + _oLib.仓库ID.ToString();
-                _dep_name = "" + _oLib.仓库ID.ToString();
+                _dep_id = _oLib.仓库ID.ToString();
+                _dep_name = _oLib.仓库ID.ToString();
             }
 
             //根据条码查商品当前库存
-            Parameters.db_Piao_In _db_inner = new Parameters.db_Piao_In();
-            _i_Num1 = _db_inner.Return_商品库存(_dtm, _dep_id, _dep_name);
+            _未过账数量 = new Parameters.db_Piao_In().Return_商品库存(_条码, _dep_id, _dep_name);
 
             // Shown stock is the total stock less what Return_商品库存 gives for this barcode, limited
             // to this counter's warehouse when the reference type is this counter. With a total of
             // 10 and 3 returned, the prompt shows 7.
-            _i_Num = _i_Num - _i_Num1;
+            _数量 = _数量 - _未过账数量;
 
-            DevComponents.DotNetBar.MessageBoxEx.Show(_i_Num.ToString("F0"));
+            DevComponents.DotNetBar.MessageBoxEx.Show(_数量.ToString("F0"));
         }
 
 
@@ -95,7 +94,7 @@ namespace Common
             // After a new query mode is chosen, search goes back to by-code, and the radio button
             // shows the mode's name.
             rb_按编码.Checked = true;
-            rb_按编码.Text = _frm._str_查询模式 + "";
+            rb_按编码.Text = _frm._str_查询模式;
 
             _queryStyle = _frm._queryStyle;
             Refresh_商品资料列表();
@@ -152,7 +151,7 @@ namespace Common
                 return;
 
             //已到期商品列红
-            if (_time < System.DateTime.Now.Date)
+            if (_time < DateTime.Now.Date)
             {
                 // The selection colour is set too, so the warning stays visible while the row is
                 // selected.
@@ -162,7 +161,7 @@ namespace Common
             }
 
             //有效期过短，商品列橙
-            if (_time >= System.DateTime.Now.Date && _time <= System.DateTime.Now.Date.AddDays(global_Set.i商品近效期天数))
+            if (_time >= DateTime.Now.Date && _time <= DateTime.Now.Date.AddDays(global_Set.i商品近效期天数))
             {
                 dgv_NowLib.Rows[e.RowIndex].DefaultCellStyle.ForeColor = Color.FromArgb(255, 128, 0); //桔黄色
                 dgv_NowLib.Rows[e.RowIndex].DefaultCellStyle.SelectionForeColor = Color.FromArgb(255, 128, 0);

@@ -59,7 +59,7 @@ namespace Common
             this.label_上级单位 = new System.Windows.Forms.Label();
             this.lb_单位_上级商品 = new Frame.MyControls.LableLine(this.components);
             this.cb_单位_上级商品 = new MyComboBox();
-            this.btn_编辑单位_下级商品 = new btn_SmallDoc();
+            this.btn_编辑单位_上级商品 = new btn_SmallDoc();
             this.label_上级售价 = new System.Windows.Forms.Label();
             this.lb_售价_上级商品 = new Frame.MyControls.LableLine(this.components);
             this.txt_售价_上级商品 = new Frame.TextNumBox();
@@ -312,14 +312,14 @@ namespace Common
             this.cb_单位_上级商品.SelectedIndexChanged += new System.EventHandler(this.cb_单位_上级商品_SelectedIndexChanged);
             this.cb_单位_上级商品.TextChanged += new System.EventHandler(this.cb_单位_上级商品_TextChanged);
             // 
-            // btn_编辑单位_下级商品
+            // btn_编辑单位_上级商品
             // 
-            this.groupPanel_上级商品.Controls.Add(this.btn_编辑单位_下级商品);
-            this.btn_编辑单位_下级商品.Location = new System.Drawing.Point(208, 74);
-            this.btn_编辑单位_下级商品.Name = "btn_编辑单位_下级商品";
-            this.btn_编辑单位_下级商品.Size = new System.Drawing.Size(25, 25);
-            this.btn_编辑单位_下级商品.TabIndex = 23;
-            this.btn_编辑单位_下级商品.Set_绑定MyComboBox = this.cb_单位_上级商品;
+            this.groupPanel_上级商品.Controls.Add(this.btn_编辑单位_上级商品);
+            this.btn_编辑单位_上级商品.Location = new System.Drawing.Point(208, 74);
+            this.btn_编辑单位_上级商品.Name = "btn_编辑单位_上级商品";
+            this.btn_编辑单位_上级商品.Size = new System.Drawing.Size(25, 25);
+            this.btn_编辑单位_上级商品.TabIndex = 23;
+            this.btn_编辑单位_上级商品.Set_绑定MyComboBox = this.cb_单位_上级商品;
             // 
             // label_上级售价
             // 
@@ -479,7 +479,7 @@ namespace Common
         private System.Windows.Forms.Label label_上级单位;
         private Frame.MyControls.LableLine lb_单位_上级商品;
         private MyComboBox cb_单位_上级商品;
-        private btn_SmallDoc btn_编辑单位_下级商品;
+        private btn_SmallDoc btn_编辑单位_上级商品;
         private System.Windows.Forms.Label label_上级售价;
         private Frame.MyControls.LableLine lb_售价_上级商品;
         private Frame.TextNumBox txt_售价_上级商品;

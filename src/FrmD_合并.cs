@@ -105,7 +105,7 @@ namespace Common
                     lb_当前商品_单位.Text = _oGoods_当前商品.单位;
                 }
             }
-            btn_编辑单位_下级商品.Enabled = txt_售价_上级商品.Enabled = txt_规格_上级商品.Enabled = cb_单位_上级商品.Enabled = isNew;
+            btn_编辑单位_上级商品.Enabled = txt_售价_上级商品.Enabled = txt_规格_上级商品.Enabled = cb_单位_上级商品.Enabled = isNew;
         }
 
         private void cb_选择上级商品_SelectedIndexChanged(object sender, EventArgs e)
