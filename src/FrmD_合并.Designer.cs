@@ -446,7 +446,7 @@ namespace Common
             // 
             this.ClientSize = new System.Drawing.Size(536, 362);
             this.Name = "FrmD_合并";
-            this.Load += new System.EventHandler(this.FrmD_合并数量_Load);
+            this.Load += new System.EventHandler(this.FrmD_合并_Load);
             this.Shown += new System.EventHandler(this.FrmD_合并_Shown);
             this.panel_商品转换.ResumeLayout(false);
             this.panel_Main.ResumeLayout(false);

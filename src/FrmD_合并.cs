@@ -10,7 +10,7 @@ namespace Common
     /// </summary>
     public partial class FrmD_合并 : Frame.FrmBaseDialog
     {
-        private void FrmD_合并数量_Load(object sender, EventArgs e)
+        private void FrmD_合并_Load(object sender, EventArgs e)
         {
             if (_oGoods_当前商品 == null)
             {
@@ -44,12 +44,10 @@ namespace Common
             // Stock is read for whichever warehouse is selected after the above; with nothing
             // selected the value converts to 0.
             int libId = Convert.ToInt32(cb_仓库_当前商品.SelectedValue);
-            db_NowLib dbnowLib = new db_NowLib();
-            decimal nowLibNum = dbnowLib.SelectByID_库存数量(_oGoods_当前商品.商品ID, libId);
+            decimal nowLibNum = new db_NowLib().SelectByID_库存数量(_oGoods_当前商品.商品ID, libId);
             txt_数量_当前商品.Text = nowLibNum.ToString("0.####");
 
-            Parameters.o_Goods[] os = CommonBiz.Get_同名商品(_oGoods_当前商品.品名, _oGoods_当前商品.商品ID);
-            cb_选择上级商品.DataSource = os;
+            cb_选择上级商品.DataSource = CommonBiz.Get_同名商品(_oGoods_当前商品.品名, _oGoods_当前商品.商品ID);
             cb_选择上级商品.DisplayMember = "品名";
             cb_选择上级商品.ValueMember = "商品ID";
             // The last entry is selected by default; with an empty list this index is -1.
@@ -115,20 +113,19 @@ namespace Common
 
         private void txt_合并数量_TextChanged(object sender, EventArgs e)
         {
-            Do_计算拆后数量();
+            Do_计算合并后数量();
 
         }
         private void txt_拆分比例_TextChanged(object sender, EventArgs e)
         {
             lb_拆分比例.Text = txt_拆分比例.Text;
-            Do_计算拆后数量();
+            Do_计算合并后数量();
         }
-        private void Do_计算拆后数量()
+        private void Do_计算合并后数量()
         {
 
             decimal c_拆分比例;
-            decimal c_要拆分数量;
-            decimal d_拆分后数量;
+            decimal c_合并数量;
             txt_合并后数量.Text = "";
             if (txt_拆分比例.Text.Trim() == "")
             {
@@ -142,11 +139,10 @@ namespace Common
                 return;
             }
             // An empty merge quantity counts as 0.
-            c_要拆分数量 = DataType.decimal_from_obj(txt_合并数量.Text.Trim());
+            c_合并数量 = DataType.decimal_from_obj(txt_合并数量.Text.Trim());
             // Merged quantity is the small-unit quantity divided by the ratio, so 25 at ratio 12
             // shows as "2.0833", to the four places the stock keeps.
-            d_拆分后数量 = c_要拆分数量 / c_拆分比例;
-            txt_合并后数量.Text = d_拆分后数量.ToString("0.####");
+            txt_合并后数量.Text = (c_合并数量 / c_拆分比例).ToString("0.####");
         }
 
 
@@ -156,7 +152,7 @@ namespace Common
         string save_合并比例()
         {
             int id = Convert.ToInt32(cb_选择上级商品.SelectedValue);
-            o_Goods o = biz_Goods.Query_oByID(id.ToString());
+            o_Goods oGoods = biz_Goods.Query_oByID(id.ToString());
             // Loads every ratio record whose small-unit item is the current item: the same pair with
             // the same ratio is kept as it is, a link to another parent stops the save. This runs
             // before a new parent item is added, so a refused save adds none.
@@ -172,7 +168,7 @@ namespace Common
                     {
                         return "";
                     }
-                    if (obb.上级ID.ToString() != obb.下级ID.ToString())
+                    if (obb.上级ID != obb.下级ID)
                     {
                         return Parameters.Msg.good_message_该货品合并比率已在指定的一级商品下存在_DBParam;
                     }
@@ -181,30 +177,29 @@ namespace Common
             // When no item has the selected id, a new parent item is built from the current item's
             // name, maker, type and pinyin code plus the unit, model and price typed in the
             // dialog.
-            if (o == null)
+            if (oGoods == null)
             {
-                o = new o_Goods();
-                o.品名 = _oGoods_当前商品.品名;
-                o.单位 = cb_单位_上级商品.Text;
-                o.规格 = txt_规格_上级商品.Text;
+                oGoods = new o_Goods();
+                oGoods.品名 = _oGoods_当前商品.品名;
+                oGoods.单位 = cb_单位_上级商品.Text;
+                oGoods.规格 = txt_规格_上级商品.Text;
                 // A blank price counts as 0.
-                o.零售价 = DataType.decimal_from_obj(txt_售价_上级商品.Text);
-                o.产地 = _oGoods_当前商品.产地;
-                o.分类编号 = _oGoods_当前商品.分类编号;
-                string s_简码 = Frame.My_数据转换.ShuRuMa(_oGoods_当前商品.品名);
-                o.拼音码 = s_简码.ToUpper();
+                oGoods.零售价 = DataType.decimal_from_obj(txt_售价_上级商品.Text);
+                oGoods.产地 = _oGoods_当前商品.产地;
+                oGoods.分类编号 = _oGoods_当前商品.分类编号;
+                oGoods.拼音码 = Frame.My_数据转换.ShuRuMa(_oGoods_当前商品.品名).ToUpper();
                 int maxId = 0;
 
-                if (Parameters.biz_Goods.Add(o, ref maxId) == false)
+                if (Parameters.biz_Goods.Add(oGoods, ref maxId) == false)
                 {
                     return Parameters.Msg.common_message_内部错误注意备份_Other;
                 }
                 // The id assigned by the insert is written back so the ratio record below links to
                 // the new row.
-                o.商品ID = maxId;
+                oGoods.商品ID = maxId;
             }
             o_GoodsBili ob = new o_GoodsBili();
-            ob.上级ID = o.商品ID;
+            ob.上级ID = oGoods.商品ID;
             ob.下级ID = _oGoods_当前商品.商品ID;
             ob.拆分比例 = Convert.ToDecimal(this.txt_拆分比例.Text);
             if (Parameters.biz_GoodsBili.Add(ob))

@@ -42,7 +42,7 @@ namespace Common
             }
             if (errStr != "")
             {
-                if (MessageBox.Show("当前商品和上级商品：\r\n" + errStr + "您是否继续保存?", "提示", MessageBoxButtons.OKCancel) != System.Windows.Forms.DialogResult.OK)
+                if (MessageBox.Show("当前商品和上级商品：\r\n" + errStr + "您是否继续保存?", "提示", MessageBoxButtons.OKCancel) != DialogResult.OK)
                 {
                     return false;
                 }
@@ -67,7 +67,7 @@ namespace Common
             }
             if (errStr != "")
             {
-                if (MessageBox.Show("上级商品和当前商品的下级商品：\r\n" + errStr + "您是否继续保存?", "提示", MessageBoxButtons.OKCancel) == System.Windows.Forms.DialogResult.OK)
+                if (MessageBox.Show("上级商品和当前商品的下级商品：\r\n" + errStr + "您是否继续保存?", "提示", MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
                     return true;
                 }
@@ -85,13 +85,13 @@ namespace Common
                 return "*必须选择当前商品所在的仓库";
             }
 
-            if (txt_拆分比例.Text.Trim() == "" || DataType.decimal_from_obj(txt_拆分比例.Text) <= new decimal(0))
+            if (txt_拆分比例.Text.Trim() == "" || DataType.decimal_from_obj(txt_拆分比例.Text) <= 0)
             {
                 txt_拆分比例.Focus();
                 return "请输入拆分比例";
             }
 
-            if (txt_合并数量.Text.Trim() == "" || DataType.decimal_from_obj(txt_合并数量.Text) <= new decimal(0))
+            if (txt_合并数量.Text.Trim() == "" || DataType.decimal_from_obj(txt_合并数量.Text) <= 0)
             {
                 txt_合并数量.SelectAll();
                 txt_合并数量.Focus();
@@ -106,7 +106,7 @@ namespace Common
             // quantity-exceeds-stock check are skipped.
             if (!Frame.global_Set.Allow产生负库存)
             {
-                if (deci_数量 < new decimal(0))
+                if (deci_数量 < 0)
                 {
                     return "*当前商品库存数量不能小于0";
                 }
@@ -169,7 +169,6 @@ namespace Common
                 return;
             }
 
-            string msg = "";
             // This text in the result box means the merged quantity has not been confirmed yet, so
             // saving is blocked.
             if (txt_合并后数量.Text == "强制转化成功")
@@ -192,14 +191,14 @@ namespace Common
                     frm.nowLib = this.nowLib;
                 }
                 // Cancelling the batch dialog aborts the whole merge before anything is saved.
-                if (frm.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+                if (frm.ShowDialog() != DialogResult.OK)
                 {
                     return;
                 }
                 int_库存ID = frm.int_库存ID;
             }
 
-            if (MessageBox.Show(msg + "合并后，相应单据中的当前商品信息会被修改为上级商品，且库存数将自动进行清零，这个过程操作不可逆，您确定要继续？", "合并", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Cancel)
+            if (MessageBox.Show("合并后，相应单据中的当前商品信息会被修改为上级商品，且库存数将自动进行清零，这个过程操作不可逆，您确定要继续？", "合并", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
             {
                 return;
             }
@@ -222,7 +221,7 @@ namespace Common
                 return;
             }
 
-            this.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.DialogResult = DialogResult.OK;
             this.Close();
         }
         private void cb_仓库_当前商品_SelectedIndexChanged(object sender, EventArgs e)

@@ -740,7 +740,7 @@ namespace Common
             // Wired last: the warehouse list selects its first row while the form is built,
             // before the caller has set _oGoods_当前商品.
             this.cb_仓库_当前商品.SelectedIndexChanged += new System.EventHandler(this.cb_仓库_当前商品_SelectedIndexChanged);
-            this.Load += new System.EventHandler(this.FrmD_拆分数量_Load);
+            this.Load += new System.EventHandler(this.FrmD_拆分_Load);
             this.Shown += new System.EventHandler(this.FrmD_拆分_Shown);
             this.panel_Bottom.ResumeLayout(false);
             this.panel_BottomBtn.ResumeLayout(false);

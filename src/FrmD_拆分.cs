@@ -53,7 +53,7 @@ namespace Common
         /// <summary>
         /// 窗体加载
         /// </summary>
-        private void FrmD_拆分数量_Load(object sender, EventArgs e)
+        private void FrmD_拆分_Load(object sender, EventArgs e)
         {
             //判断是否有当前商品
             if (_oGoods_当前商品 == null)
@@ -222,7 +222,7 @@ namespace Common
         private void Do_计算拆后数量()
         {
             //定义数量
-            decimal num = 0, n2 = 0;
+            decimal dec_拆分数量 = 0, dec_拆分比例 = 0;
 
             //清空文本框
             txt_拆后数量.Text = "";
@@ -235,18 +235,18 @@ namespace Common
             }
 
             //拆分比例
-            n2 = Convert.ToDecimal(txt_拆分比例.Text);
+            dec_拆分比例 = Convert.ToDecimal(txt_拆分比例.Text);
             // A zero ratio leaves the result blank instead of showing 0.
-            if (n2 == 0)
+            if (dec_拆分比例 == 0)
             {
                 return;
             }
 
             //拆分数量
-            num = DataType.decimal_from_obj(txt_拆分数量.Text.Trim());
+            dec_拆分数量 = DataType.decimal_from_obj(txt_拆分数量.Text.Trim());
 
             //返回拆分数量
-            txt_拆后数量.Text = (num * n2).ToString();
+            txt_拆后数量.Text = (dec_拆分数量 * dec_拆分比例).ToString();
         }
 
         /// <summary>
@@ -259,7 +259,7 @@ namespace Common
             int id = Convert.ToInt32(cb_选择下级商品.SelectedValue);
 
             //获取下级商品信息
-            Parameters.o_Goods os = Parameters.biz_Goods.Query_oByID(id.ToString());
+            Parameters.o_Goods oGoods = Parameters.biz_Goods.Query_oByID(id.ToString());
 
             //查询当前商品已有的拆分比例
             Parameters.os_GoodsBili list = Parameters.biz_GoodsBili.Query_osByCond("select * from T_GoodsBili where Source_GoodsID = " + _oGoods_当前商品.商品ID.ToString());
@@ -276,7 +276,7 @@ namespace Common
                     // Rows whose source and target are the same product are ignored. Any other row
                     // for this source blocks the save, so a product keeps at most one real split
                     // target.
-                    if (item.上级ID.ToString() != item.下级ID.ToString())
+                    if (item.上级ID != item.下级ID)
                     {
                         return "该商品已存在拆分比例信息!";
                     }
@@ -284,36 +284,35 @@ namespace Common
             }
 
             //下级商品不存在,则新增
-            if (os == null)
+            if (oGoods == null)
             {
-                os = new Parameters.o_Goods();
+                oGoods = new Parameters.o_Goods();
                 // The split decimals are copied from the current product so both units follow the
                 // same rules.
-                os.品名 = _oGoods_当前商品.品名;
-                os.单位 = cb_单位_下级商品.Text;//单位
-                os.规格 = txt_规格_下级商品.Text;//规格
-                os.零售价 = DataType.decimal_from_obj(txt_售价_下级商品.Text);//售价
-                os.拆分小数位 = _oGoods_当前商品.拆分小数位;
+                oGoods.品名 = _oGoods_当前商品.品名;
+                oGoods.单位 = cb_单位_下级商品.Text;//单位
+                oGoods.规格 = txt_规格_下级商品.Text;//规格
+                oGoods.零售价 = DataType.decimal_from_obj(txt_售价_下级商品.Text);//售价
+                oGoods.拆分小数位 = _oGoods_当前商品.拆分小数位;
                 // The new product has the same CommonName as the current one, so its pinyin code
                 // is built from that name and stored in upper case.
-                string py = Frame.My_数据转换.ShuRuMa(_oGoods_当前商品.品名);
-                os.拼音码 = py.ToUpper();
+                oGoods.拼音码 = Frame.My_数据转换.ShuRuMa(_oGoods_当前商品.品名).ToUpper();
 
                 int newId = 0;
                 //商品插入
-                if (Parameters.biz_Goods.Add(os, ref newId) == false)
+                if (Parameters.biz_Goods.Add(oGoods, ref newId) == false)
                 {
                     return "拆分商品失败!";
                 }
                 // The new ID has to be copied back before the ratio row is built, because that
                 // row's target ID comes from this object.
-                os.商品ID = newId;
+                oGoods.商品ID = newId;
             }
 
             //把商品拆分信息插入到拆分表中
             o_GoodsBili bili = new o_GoodsBili();
             bili.上级ID = _oGoods_当前商品.商品ID;
-            bili.下级ID = os.商品ID;
+            bili.下级ID = oGoods.商品ID;
             bili.拆分比例 = Convert.ToDecimal(txt_拆分比例.Text);
 
             if (Parameters.biz_GoodsBili.Add(bili))
@@ -330,8 +329,8 @@ namespace Common
         /// </summary>
         private string save_拆分(int int_仓库ID, int int_商品ID, decimal deci_数量, int int_库存ID)
         {
-            o_GoodsBili o = Parameters.biz_GoodsBili.Query_oByCond("上级ID=" + int_商品ID);
-            return Parameters.KuCun.拆分合并加工.Do_商品拆分(int_商品ID, o == null ? 0 : o.下级ID, deci_数量, int_仓库ID, int_库存ID);
+            o_GoodsBili oGoodsBili = Parameters.biz_GoodsBili.Query_oByCond("上级ID=" + int_商品ID);
+            return Parameters.KuCun.拆分合并加工.Do_商品拆分(int_商品ID, oGoodsBili == null ? 0 : oGoodsBili.下级ID, deci_数量, int_仓库ID, int_库存ID);
         }
         #endregion
     }

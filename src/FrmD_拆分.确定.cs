@@ -1,13 +1,9 @@
-#region
-
 using System;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using Frame;
 using Parameters;
 using RightManage;
-
-#endregion
 
 namespace Common
 {
@@ -29,8 +25,7 @@ namespace Common
             o_拆分比例 = biz_GoodsBili.Query_oByCond("上级ID=" + _oGoods_当前商品.商品ID.ToString());
             if (o_拆分比例 != null)
             {
-                int iGoods_ID = o_拆分比例.下级ID;
-                o_选中 = biz_Goods.Query_oByID(iGoods_ID.ToString());
+                o_选中 = biz_Goods.Query_oByID(o_拆分比例.下级ID.ToString());
             }
 
             s = "";
@@ -181,10 +176,10 @@ namespace Common
                 return;
             }
 
-            string msg1 = check_转换条件();
-            if (msg1 != "")
+            string msg = check_转换条件();
+            if (msg != "")
             {
-                MessageBox.Show(msg1);
+                MessageBox.Show(msg);
                 return;
             }
 
@@ -205,25 +200,23 @@ namespace Common
             iNowLibID = 0;
             if (chk_指定批次.Checked)
             {
-                FrmD_选择批次 f = new FrmD_选择批次();
+                FrmD_选择批次 frm = new FrmD_选择批次();
                 if (nowLib != null)
                 {
-                    f.nowLib = nowLib;
+                    frm.nowLib = nowLib;
                 }
-                f.goods = _oGoods_当前商品;
-                f.int_仓库ID = iWlb;
-                f.deci_拆分数量 = deci_拆分数量;
+                frm.goods = _oGoods_当前商品;
+                frm.int_仓库ID = iWlb;
+                frm.deci_拆分数量 = deci_拆分数量;
                 // Cancelling the batch picker aborts the whole split before anything is saved.
-                if (f.ShowDialog() != DialogResult.OK)
+                if (frm.ShowDialog() != DialogResult.OK)
                 {
                     return;
                 }
-                iNowLibID = f.int_库存ID;
+                iNowLibID = frm.int_库存ID;
             }
 
-            string text = s_提示 + "确定要继续拆分吗？";
-            DialogResult dialogResult = MessageBox.Show(text, "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
-            if (dialogResult == DialogResult.Cancel)
+            if (MessageBox.Show(s_提示 + "确定要继续拆分吗？", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
             {
                 return;
             }
@@ -268,10 +261,7 @@ namespace Common
         void cb_单位_下级商品_SelectedIndexChanged(Object sender, EventArgs e)
         {
             // The conversion label always shows the same unit text as the lower-item unit label.
-            Label label = lb_换算说明_下级单位;
-            string str = cb_单位_下级商品.Text;
-            lb_单位_下级商品.Text = str;
-            label.Text = str;
+            lb_换算说明_下级单位.Text = lb_单位_下级商品.Text = cb_单位_下级商品.Text;
         }
 
         string check_拆分的商品是否启用了序列号管理()
