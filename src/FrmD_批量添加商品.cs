@@ -219,14 +219,7 @@ namespace Common
                     && this._oNowLib != null && this.txt_数量_出库.Text != ""
                     && this._oNowLib.数量 < Convert.ToDecimal(this.txt_数量_出库.Text))
                 {
-                    string[] comp = new string[6];
-                    comp[0] = strCells;
-                    comp[1] = "出库数量";
-                    comp[2] = Convert.ToDecimal(this.txt_数量_出库.Text).ToString("F");
-                    comp[3] = "大于当前库存量";
-                    comp[4] = this._oNowLib.数量.ToString("F");
-                    comp[5] = "! \r\n";
-                    strCells = string.Concat(comp);
+                    strCells = strCells + "出库数量" + Convert.ToDecimal(this.txt_数量_出库.Text).ToString("F") + "大于当前库存量" + this._oNowLib.数量.ToString("F") + "! \r\n";
                     this.txt_数量_出库.Focus();
                 }
             }

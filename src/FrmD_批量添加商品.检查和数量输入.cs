@@ -30,19 +30,18 @@ namespace Common
                 if (oNowLib != null)
                 {
                     int_Id_NowLib = oNowLib.库存ID;
-                    Int32 int_Id_nowLib = oNowLib.仓库ID;
-                    oLib = Common.CommonFunction.Get_仓库(int_Id_nowLib.ToString());
+                    oLib = CommonFunction.Get_仓库(oNowLib.仓库ID.ToString());
                     if (oLib != null)
                         strLibName = oLib.仓库名称;
                 }
                 else
                 {
-                    os_Lib oNowLibs = biz_Lib.Query_osByCond("已停用=0 order by 仓库ID");
-                    if (oNowLibs != null)
+                    os_Lib oLibs = biz_Lib.Query_osByCond("已停用=0 order by 仓库ID");
+                    if (oLibs != null)
                     {
                         // Assumes the default warehouse list has at least one entry when it is not
                         // null.
-                        oLib = oNowLibs.objs[0];
+                        oLib = oLibs.objs[0];
                         int_Id_NowLib = oLib.仓库ID;
                         strLibName = oLib.仓库名称;
                     }
@@ -54,27 +53,27 @@ namespace Common
 
             row.Cells[j_Gsp_销售库存.Name + str_原料或产品].Value = oGoods.库存数量;
             // Cleared after the material branch, so it only affects the suffixed column, not the
-            // unsuffixed one set at line 48.
+            // unsuffixed one set in that branch.
             row.Cells[j_Gsp_原料数量.Name + str_原料或产品].Value = "";
         }
 
 
         private bool check_销售_检查价格()
         {
-            if (this._strType != FrmD_批量添加商品.en_操作类型.销售出库)
+            if (this._strType != en_操作类型.销售出库)
                 return true;
             // Gift sales skip all price checks.
-            if ((rb_赠品销售).Checked)
+            if (rb_赠品销售.Checked)
                 return true;
             if (this._oGoods == null)
             {
                 MessageBox.Show("请先选择商品！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return false;
             }
-            decimal Price_销售价 = DataType.strToDecimal((txt_单价_出库).Text);
+            decimal Price_销售价 = DataType.strToDecimal(txt_单价_出库.Text);
             // With no stock location chosen the cost counts as 0, so the below-cost check cannot
             // fail.
-            decimal Price_进价 = (this._oNowLib == null) ? new decimal(0) : (this._oNowLib.进价);
+            decimal Price_进价 = this._oNowLib == null ? 0 : this._oNowLib.进价;
 
             if (check_修改销售价权(Price_进价, Price_销售价) == false)
                 return false;
@@ -85,12 +84,12 @@ namespace Common
 
         private bool check_修改销售价权(decimal Price_进价, decimal Price_销售价)
         {
-            if (this._strType != FrmD_批量添加商品.en_操作类型.销售出库)
+            if (this._strType != en_操作类型.销售出库)
                 return true;
 
             // A zero price is refused in every case: without the right to change the sale price
             // the user is told so, otherwise the price box is selected for editing.
-            if (Price_销售价 != new decimal(0))
+            if (Price_销售价 != 0)
                 return true;
 
             if (this._IsHave_修改销售价权 == false)
@@ -100,15 +99,15 @@ namespace Common
             }
 
             MessageBox.Show("销售价不能为0！");
-            (txt_单价_出库).SelectAll();
-            (txt_单价_出库).Focus();
+            txt_单价_出库.SelectAll();
+            txt_单价_出库.Focus();
             return false;
         }
 
         private bool check_低于进价销售权(decimal Price_进价, decimal Price_销售价)
         {
             // Only a sale priced below cost is checked here; an equal price passes.
-            if (this._strType != FrmD_批量添加商品.en_操作类型.销售出库 || !(Price_销售价 < Price_进价))
+            if (this._strType != en_操作类型.销售出库 || !(Price_销售价 < Price_进价))
                 return true;
             if (this._IsHave_低于进价销售权)
             {
@@ -129,20 +128,20 @@ namespace Common
         /// </summary>
         private void change_批量添加商品_数量正负值设置()
         {
-            decimal dec_数量 = new decimal(0);
+            decimal dec_数量 = 0;
             switch (_strType)
             {
-                case FrmD_批量添加商品.en_操作类型.采购入库:
-                case FrmD_批量添加商品.en_操作类型.采购退货:
-                case FrmD_批量添加商品.en_操作类型.报溢:
-                case FrmD_批量添加商品.en_操作类型.报损:
+                case en_操作类型.采购入库:
+                case en_操作类型.采购退货:
+                case en_操作类型.报溢:
+                case en_操作类型.报损:
                     dec_数量 = DataType.strToDecimal(txt_数量_入库.Text);
                     break;
-                case FrmD_批量添加商品.en_操作类型.销售出库:
-                case FrmD_批量添加商品.en_操作类型.销售退货:
+                case en_操作类型.销售出库:
+                case en_操作类型.销售退货:
                     dec_数量 = DataType.strToDecimal(txt_数量_出库.Text);
                     break;
-                case FrmD_批量添加商品.en_操作类型.调库:
+                case en_操作类型.调库:
                     dec_数量 = DataType.strToDecimal(txt_数量_调库.Text);
                     break;
             }
@@ -150,7 +149,7 @@ namespace Common
             // Purchase returns and losses store a negative quantity; a positive entry is turned
             // negative as it is typed, and the caret is moved to the end so typing carries on
             // after the digits.
-            if (_strType == FrmD_批量添加商品.en_操作类型.采购退货 || _strType == FrmD_批量添加商品.en_操作类型.报损)
+            if (_strType == en_操作类型.采购退货 || _strType == en_操作类型.报损)
             {
                 if (dec_数量 > 0)
                 {
@@ -158,7 +157,7 @@ namespace Common
                     txt_数量_入库.SelectionStart = txt_数量_入库.Text.Length;
                 }
             }
-            else if (_strType == FrmD_批量添加商品.en_操作类型.销售退货)
+            else if (_strType == en_操作类型.销售退货)
             {
                 if (dec_数量 > 0)
                 {

@@ -2,7 +2,6 @@ using Common.Properties;
 using Frame;
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using MyControl;
 using Parameters;
@@ -29,9 +28,9 @@ namespace Common
                 case en_操作类型.报溢:
                     decimal deci_进价 = txt_进价_入库.Txt_Value_To_Decimal();
                     decimal deci_数量 = txt_数量_入库.Txt_Value_To_Decimal();
-                    string deci_批号 = txt_批号_入库.Text;
+                    string str_批号 = txt_批号_入库.Text;
                     // 采购入库、退货、报损、报溢时通过这个界面批量新增对象
-                    Add_NewRow_采购_报损报溢(ref _dgv_Main, _oGoods, deci_进价, deci_数量, deci_批号,_oNowLib);
+                    Add_NewRow_采购_报损报溢(ref _dgv_Main, _oGoods, deci_进价, deci_数量, str_批号,_oNowLib);
                     break;
                 case en_操作类型.销售出库:
                 case en_操作类型.销售退货:
@@ -79,16 +78,15 @@ namespace Common
         /// <param name="oGoods">商品对象</param>
         /// <param name="deci_进价">进价</param>
         /// <param name="deci_数量">数量</param>
-        /// <param name="deci_批号">批号</param>
+        /// <param name="str_批号">批号</param>
         /// <param name="oNowlib">对象所在库存参数对象</param>
-        [Obfuscation(Exclude = false)]
-        private void Add_NewRow_采购_报损报溢(ref DataGridView dgv_Main, o_Goods oGoods, decimal deci_进价, decimal deci_数量, string deci_批号, o_NowLib oNowlib)
+        private void Add_NewRow_采购_报损报溢(ref DataGridView dgv_Main, o_Goods oGoods, decimal deci_进价, decimal deci_数量, string str_批号, o_NowLib oNowlib)
         {
             // A missing product adds no row at all.
             if (oGoods == null) return;
 
             // Rows.Add() returns the index of the row it added.
-            DataGridViewRow oRow = (DataGridViewRow)dgv_Main.Rows[dgv_Main.Rows.Add()];
+            DataGridViewRow oRow = dgv_Main.Rows[dgv_Main.Rows.Add()];
             // 获取商品类型对象
             if (dgv_Main.Columns.Contains("商品类型"))
             {
@@ -115,7 +113,7 @@ namespace Common
             oRow.Cells["名字拼音"].Value = oGoods.拼音码;
             oRow.Cells["进价"].Value = deci_进价;
             oRow.Cells["实数量"].Value = deci_数量;
-            oRow.Cells["货位批号"].Value = deci_批号;
+            oRow.Cells["货位批号"].Value = str_批号;
             // The line total is purchase price times quantity, for example 2.5 × 4 = 10.
             oRow.Cells["总金额"].Value = deci_进价 * deci_数量;
 
@@ -141,7 +139,6 @@ namespace Common
         /// <param name="deci_卖价">卖价</param>
         /// <param name="deci_数量">数量</param>
         /// <param name="is_赠品销售">是否赠品</param>
-        [Obfuscation(Exclude = false)]
         private void Add_NewRow_销售(ref DataGridView dgv_Main, o_Goods oGoods, o_NowLib oNowLib, decimal deci_卖价, decimal deci_数量, bool is_赠品销售)
         {
             // A missing product adds no row at all.
@@ -149,7 +146,7 @@ namespace Common
 
             #region 赋值
             // 对新行赋值
-            DataGridViewRow oRow = (DataGridViewRow)dgv_Main.Rows[dgv_Main.Rows.Add()];
+            DataGridViewRow oRow = dgv_Main.Rows[dgv_Main.Rows.Add()];
 
             if (dgv_Main.Columns.Contains("商品类型"))
             {
@@ -195,10 +192,9 @@ namespace Common
                 {
                     oRow.Cells["有效期"].Value = oNowLib.有效期;
                 }
-                int o_NowLib_参数ID = oNowLib.仓库ID;
                 // The warehouse is looked up by the stock row's warehouse ID. When it is not found
                 // the 仓库 cell is left unset.
-                o_Lib oLib = (o_Lib)Cache.GetCahceValue(en_CacheType.仓库存储区域, o_NowLib_参数ID.ToString());
+                o_Lib oLib = (o_Lib)Cache.GetCahceValue(en_CacheType.仓库存储区域, oNowLib.仓库ID.ToString());
                 if (oLib != null)
                 {
                     oRow.Cells["仓库"].Value = oLib;
@@ -228,7 +224,7 @@ namespace Common
         /// </summary>
         private DataGridViewRow Add_NewRow_商品(DataGridView dgv_Main, o_Goods oGoods)
         {
-            DataGridViewRow oRow = (DataGridViewRow)dgv_Main.Rows[dgv_Main.Rows.Add()];
+            DataGridViewRow oRow = dgv_Main.Rows[dgv_Main.Rows.Add()];
             oRow.Cells["商品编号"].Value = oGoods.商家编码;
             oRow.Cells["名称"].Value = oGoods.品名;
             oRow.Cells["规格"].Value = oGoods.规格;

@@ -46,7 +46,7 @@ namespace Common
         #region 选择销售价格
         private void rb_正常销售_CheckedChanged(object sender, EventArgs e)
         {
-            txt_单价_出库.Enabled = rb_正常销售.Checked ? true : false;
+            txt_单价_出库.Enabled = rb_正常销售.Checked;
             txt_数量_出库.SelectAll();
             txt_数量_出库.Focus();
         }
