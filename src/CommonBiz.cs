@@ -79,25 +79,25 @@ namespace Common
                 // One slot per row and one for the placeholder; cut to the entries filled below.
                 os = new o_Goods[dt.Rows.Count + 1];
                 // Counts the entries actually filled, so skipped rows leave no gaps.
-                int int_无效 = 0;
+                int int_有效 = 0;
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     int int_商品ID = DataType.int_from_obj(dt.Rows[i]["商品ID"]);
                     string str_品名 = DataType.string_from_obj(dt.Rows[i]["名称"]);
                     string str_规格 = DataType.string_from_obj(dt.Rows[i]["规格"]);
                     string str_型号 = DataType.string_from_obj(dt.Rows[i]["型号"]);
-                    string str_附加 = DataType.string_from_obj(dt.Rows[i]["单位"]);
+                    string str_单位 = DataType.string_from_obj(dt.Rows[i]["单位"]);
                     if (int_当前商品ID != int_商品ID)
                     {
-                        os[int_无效] = new o_Goods();
-                        os[int_无效].商品ID = int_商品ID;
+                        os[int_有效] = new o_Goods();
+                        os[int_有效].商品ID = int_商品ID;
                         // The display text joins name, 规格, 单位 and 型号 with spaces.
-                        os[int_无效].品名 = str_品名 + " " + str_规格 + " " + str_附加 + " " + str_型号;
-                        int_无效++;
+                        os[int_有效].品名 = str_品名 + " " + str_规格 + " " + str_单位 + " " + str_型号;
+                        int_有效++;
                     }
                 }
                 // The "请选择..." placeholder with ID 0 takes the last slot.
-                Array.Resize(ref os, int_无效 + 1);
+                Array.Resize(ref os, int_有效 + 1);
                 os[os.Length - 1] = new o_Goods();
                 os[os.Length - 1].商品ID = 0;
                 os[os.Length - 1].品名 = "请选择...";

@@ -17,7 +17,7 @@ namespace Common
 				{
 					continue;
 				}
-				string text = "";
+				string str_相同行 = "";
 				for (int j = i + 1; j < dgv.RowCount; j++)
 				{
 					DataGridViewRow other = dgv.Rows[j];
@@ -47,18 +47,11 @@ namespace Common
 					{
 						continue;
 					}
-					text = string.Concat(new object[5]
-					{
-						text,
-						GetText(6100),
-						i + 1,
-						GetText(6100),
-						j + 1
-					});
+					str_相同行 = str_相同行 + GetText(6100) + (i + 1) + GetText(6100) + (j + 1);
 				}
-				if (text != "")
+				if (str_相同行 != "")
 				{
-					result = result + GetText(6106) + text.Substring(1) + GetText(6118);
+					result = result + GetText(6106) + str_相同行.Substring(1) + GetText(6118);
 				}
 			}
 			return result;
@@ -74,8 +67,7 @@ namespace Common
 			{
 				return GetText(6174);
 			}
-			string text = "";
-			Parameters.o_Goods o_Goods = (Parameters.o_Goods)Parameters.biz_Goods.Query_oByID(strGoodsID);
+			Parameters.o_Goods o_Goods = Parameters.biz_Goods.Query_oByID(strGoodsID);
 			if (o_Goods == null)
 			{
 				return GetText(6174);
@@ -88,39 +80,30 @@ namespace Common
 			{
 				str_供应商ID = GetText(480);
 			}
-			string text2 = GetText(6184) + strGoodsID + GetText(6200) + strLibID;
+			string str_条件 = GetText(6184) + strGoodsID + GetText(6200) + strLibID;
 			if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.先进先出.ToString())
 			{
-				text2 = text2 + GetText(6226) + decPrice.ToString();
+				str_条件 = str_条件 + GetText(6226) + decPrice.ToString();
 			}
 			if (Frame.global_Set.Is_启用库存区分供应商)
 			{
-				text2 = text2 + GetText(6248) + str_供应商ID;
+				str_条件 = str_条件 + GetText(6248) + str_供应商ID;
 			}
 			if (!string.IsNullOrEmpty(str批号))
 			{
-				text2 = text2 + GetText(6332) + str批号 + GetText(530);
+				str_条件 = str_条件 + GetText(6332) + str批号 + GetText(530);
 			}
 			else
 			{
-				text2 = text2 + GetText(6274);
+				str_条件 = str_条件 + GetText(6274);
 			}
-			decimal num = Parameters.biz_NowLib.QueryShuLiang_ByCond(text2);
-			if (!(num < d填写数量))
+			decimal dec_库存数量 = Parameters.biz_NowLib.QueryShuLiang_ByCond(str_条件);
+			if (!(dec_库存数量 < d填写数量))
 			{
 				return "";
 			}
-			string[] array = new string[8];
-			array[0] = o_Goods.品名;
-			array[1] = GetText(3728);
-			array[2] = o_Goods.规格;
-			array[3] = GetText(6356);
-			array[4] = d填写数量.ToString(GetText(3592));
-			array[5] = GetText(6368);
-			array[6] = num.ToString(GetText(3592));
-			array[7] = GetText(6388);
-			text = string.Concat(array);
-			return text;
+			return o_Goods.品名 + GetText(3728) + o_Goods.规格 + GetText(6356) + d填写数量.ToString(GetText(3592))
+				+ GetText(6368) + dec_库存数量.ToString(GetText(3592)) + GetText(6388);
 		}
 
 		public static int Get_存在相同批次的行号(DataGridView dgv, int int_商品ID, int int_仓库ID, int int_供应商ID, decimal deci_进价, string str_批号)
@@ -170,8 +153,7 @@ namespace Common
 
 		public static bool Check销售票_数量超过库存(string piaoID)
 		{
-			Parameters.db_Piao_Out o = new Parameters.db_Piao_Out();
-			System.Data.DataSet dataSet = o.Select负库存商品(piaoID);
+			System.Data.DataSet dataSet = new Parameters.db_Piao_Out().Select负库存商品(piaoID);
 			if (dataSet == null)
 			{
 				return true;

@@ -186,8 +186,8 @@ namespace Common
         }
         private void btn_Ok_Click(object sender, EventArgs e)
         {
-            Parameters.o_NowLib_serial myoData = new Parameters.o_NowLib_serial();
-            myoData.序列号 = txt_序列号.Text;
+            Parameters.o_NowLib_serial oNowLib_serial = new Parameters.o_NowLib_serial();
+            oNowLib_serial.序列号 = txt_序列号.Text;
             // The serial box is read-only, so an empty serial only happens when the caller left
             // str_序列号 unset or empty; nothing is saved then.
             if (txt_序列号.Text == "")
@@ -196,8 +196,8 @@ namespace Common
                 this.DialogResult = DialogResult.None;
                 return;
             }
-            myoData.备注 = txt_备注.Text;
-            if (!Parameters.biz_NowLib_serial.Modify(myoData, "修改"))
+            oNowLib_serial.备注 = txt_备注.Text;
+            if (!Parameters.biz_NowLib_serial.Modify(oNowLib_serial, "修改"))
             {
                 MessageBox.Show("修改合作方库存数据失败。");
                 // Clears any result the OK button may have set, so a failed save keeps the dialog

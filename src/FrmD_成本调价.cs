@@ -74,23 +74,23 @@ namespace Common
                 return;
 
 
-            Parameters.o_PriceChange oo = new Parameters.o_PriceChange();
+            Parameters.o_PriceChange oPriceChange = new Parameters.o_PriceChange();
 
 
-            oo.商品ID = _oGoods.商品ID;
+            oPriceChange.商品ID = _oGoods.商品ID;
             // Records the stock value at the time of the change alongside the new cost.
-            oo.当时金额 = _oGoods.库存总金额;
-            oo.调后进价 = Frame.DataType.strToDecimal(txt_调后价格.Text);
-            oo.日期 = System.DateTime.Now.Date;
-            oo.备注 = txt_备注.Text;
-            oo.操作员 = Frame.global_Set.sNowOperatorName;
+            oPriceChange.当时金额 = _oGoods.库存总金额;
+            oPriceChange.调后进价 = Frame.DataType.strToDecimal(txt_调后价格.Text);
+            oPriceChange.日期 = DateTime.Now.Date;
+            oPriceChange.备注 = txt_备注.Text;
+            oPriceChange.操作员 = Frame.global_Set.sNowOperatorName;
 
-            string x =  Parameters.ShangPin.成本核算.Adjust_CostPrice(oo);
+            string strMsg = Parameters.ShangPin.成本核算.Adjust_CostPrice(oPriceChange);
             // An empty string means success; any other text is shown as the error and the dialog
             // stays open.
-            if (x != "")
+            if (strMsg != "")
             {
-                MessageBox.Show(x);
+                MessageBox.Show(strMsg);
             
                 return;
             }

@@ -44,7 +44,6 @@ namespace Common
             仓库.Visible = int_仓库ID == 0;
 
             string str_Sql;
-            db_NowLib dbNowLib = new db_NowLib();
             str_Sql = "select * from tb_NowLib where 商品ID=" + goods.商品ID.ToString();
             if (this.int_仓库ID != 0)
             {
@@ -52,7 +51,7 @@ namespace Common
             }
 
             System.Data.DataSet myDataSet;
-            myDataSet = dbNowLib.Get_当前库存列表(str_Sql, "tb_NowLib", false, Frame.global_Set.type_显示虚拟库存方式);
+            myDataSet = new db_NowLib().Get_当前库存列表(str_Sql, "tb_NowLib", false, Frame.global_Set.type_显示虚拟库存方式);
             if (myDataSet == null)
             {
                 return;
@@ -64,13 +63,13 @@ namespace Common
                 return;
             }
 
-            int int_temID = 0;
-            for (int int_TemRow = 0; int_TemRow < this.dgv_NowLib.Rows.Count; int_TemRow++)
+            int int_行库存ID = 0;
+            for (int int_行 = 0; int_行 < this.dgv_NowLib.Rows.Count; int_行++)
             {
-                int_temID = DataType.strToInt(dgv_NowLib.Rows[int_TemRow].Cells["库存ID"].Value.ToString());
-                if (int_temID == nowLib.库存ID)
+                int_行库存ID = DataType.strToInt(dgv_NowLib.Rows[int_行].Cells["库存ID"].Value.ToString());
+                if (int_行库存ID == nowLib.库存ID)
                 {
-                    dgv_NowLib.CurrentCell = dgv_NowLib.Rows[int_TemRow].Cells["数量"];
+                    dgv_NowLib.CurrentCell = dgv_NowLib.Rows[int_行].Cells["数量"];
                     break;
                 }
             }
@@ -88,7 +87,7 @@ namespace Common
 
             if (deci_可销售数量 <= 0)
             {
-                if (!(global_Set.Allow产生负库存))
+                if (!global_Set.Allow产生负库存)
                 {
                     MessageBox.Show("可销售数量=0，请重选批次！");
                     this.DialogResult = DialogResult.None;
@@ -98,7 +97,7 @@ namespace Common
             
             if (deci_可销售数量 < deci_拆分数量)
             {
-                if (!(global_Set.Allow产生负库存))
+                if (!global_Set.Allow产生负库存)
                 {
                     MessageBox.Show("库存数量 < 要拆出数量，请重选批次！\r\n数量为：" + deci_可销售数量.ToString("0.###") + "  " + goods.单位);
                     this.DialogResult = DialogResult.None;
