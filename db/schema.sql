@@ -9,7 +9,7 @@ create table 系统设置 (
     设置值 varchar(4000) not null default ''
 );
 
--- issue 4: 查询组件 MagicQuery 的例子（./run.sh MagicQuery）和测试用的表
+-- 查询组件 MagicQuery 的例子（./run.sh MagicQuery）和测试用的表
 create table 查询示例 (
     编号 integer primary key,
     名称 varchar(50) not null,
@@ -23,7 +23,7 @@ insert into 查询示例 (编号, 名称, 数量, 金额, 日期) values
     (3, '笔记本', 20, 8.80, '2024-03-10'),
     (4, '打印机', 1, 1234.50, '2024-03-15'),
     (5, '书包', 5, 99.00, '2023-12-31');
--- issue 7: 仓库与现存量（FrmD_InputLib）
+-- 仓库与现存量（FrmD_InputLib）
 create table 仓库 (
     仓库ID serial primary key,
     仓库名称 varchar(50) not null default '',
@@ -41,7 +41,7 @@ create table 现存量 (
 );
 create view tb_NowLib as select * from 现存量;
 
--- issue 12: 顾客分类（FrmD_CustomerTree、FrmD_SelectCustomerTree 与分类树 CustomerTree）
+-- 顾客分类（FrmD_CustomerTree、FrmD_SelectCustomerTree 与分类树 CustomerTree）
 create table tb_SM_客户类别 (
     分类ID serial primary key,
     上级ID int not null default 0,
@@ -50,7 +50,7 @@ create table tb_SM_客户类别 (
     序号 int not null default 1
 );
 
--- issue 11: 员工（FrmD_InputEmployee）与销售票 Piao_Out（员工改名时改票上的销售员）
+-- 员工（FrmD_InputEmployee）与销售票 Piao_Out（员工改名时改票上的销售员）
 create table 员工 (
     员工ID serial primary key,
     姓名 varchar(20) not null default '',
@@ -73,7 +73,7 @@ create table Piao_Out (
     销售员 varchar(20) not null default ''
 );
 
--- issue 10: 经营分类与资产科目（FrmD_InputJingYing、FrmD_InputZiChan）
+-- 经营分类与资产科目（FrmD_InputJingYing、FrmD_InputZiChan）
 create table Finance_JingYing (
     经营分类ID serial primary key,
     名称 varchar(20) not null default '',
@@ -92,7 +92,7 @@ create table Finance_ZiChan (
     图片编号 varchar(20)
 );
 
--- issue 13: 商品分类（FrmD_GoodType、FrmD_SelectGoodsType、GoodsTree）；下级的分类编号以上级的开头
+-- 商品分类（FrmD_GoodType、FrmD_SelectGoodsType、GoodsTree）；下级的分类编号以上级的开头
 create table tg_GoodsType (
     分类ID serial primary key,
     分类编号 varchar(50) not null default '',
@@ -101,7 +101,7 @@ create table tg_GoodsType (
     序号 int not null default 0
 );
 
--- issue 16: 商品、现存量的批次列、序列号、成本调价记录（FrmD_选择批次, FrmD_rec_NowLib_serial, FrmD_成本调价）
+-- 商品、现存量的批次列、序列号、成本调价记录（FrmD_选择批次, FrmD_rec_NowLib_serial, FrmD_成本调价）
 create table 商品 (
     商品ID serial primary key,
     品名 citext not null default '',
@@ -148,10 +148,10 @@ insert into 现存量 (商品ID, 仓库ID, 数量, 批号, 供应商, 有效期,
     (2, 1, 0, 'J2402', '电子厂', null, '2024-02-10');
 insert into 现存量序列号 (序列号, 商品ID, 备注) values ('SN0001', 2, '');
 
--- issue 20: 商品的条码（FrmD_Goods条码批量生成；条码规则在 系统设置：商品条码前缀、商品条码数字位数）
+-- 商品的条码（FrmD_Goods条码批量生成；条码规则在 系统设置：商品条码前缀、商品条码数字位数）
 alter table 商品 add column 条码 citext;
 
--- issue 14: 顾客（FrmD_InputCustomer）、顾客与供应商的名称信息（FrmD_添加名称信息）、小资料（btn_SmallDoc、Frm_小资料）
+-- 顾客（FrmD_InputCustomer）、顾客与供应商的名称信息（FrmD_添加名称信息）、小资料（btn_SmallDoc、Frm_小资料）
 create table 小资料 (
     小资料ID serial primary key,
     资料分类 varchar(20) not null default '',
@@ -214,7 +214,7 @@ create table 供应商附加信息 (
 insert into 小资料 (资料分类, 名称) values ('单位', '个'), ('单位', '箱'), ('所属区域', '城东'), ('所属区域', '城西');
 insert into 顾客 (顾客名称, 拼音码, 条码, 所属区域, 开户日期, 联系电话) values ('张三', 'ZS', '6900001', '城东', '2024-01-02', '13800000001');
 
--- issue 21: 操作员与权限（biz_Right）；例子登录的 管理员 有全部权限
+-- 操作员与权限（biz_Right）；例子登录的 管理员 有全部权限
 create table 操作员 (
     操作员 varchar(50) primary key,
     全部权限 int not null default 0
@@ -227,7 +227,7 @@ create table 操作员权限 (
 );
 insert into 操作员 (操作员, 全部权限) values ('管理员', 1);
 
--- issue 21a: 商品拆分比例 T_GoodsBili（FrmD_拆分、FrmD_合并）：一个 上级ID 商品拆成 拆分比例 个 下级ID 商品
+-- 商品拆分比例 T_GoodsBili（FrmD_拆分、FrmD_合并）：一个 上级ID 商品拆成 拆分比例 个 下级ID 商品
 -- （src 的语句也叫 上级ID 为 Source_GoodsID）；商品的零售价
 create table T_GoodsBili (
     比例ID serial primary key,
@@ -238,7 +238,7 @@ create table T_GoodsBili (
 );
 alter table 商品 add column 零售价 numeric(18, 4) not null default 0;
 
--- issue 21b: 图片（商品图片：类型 商品，对象主键 商品ID）
+-- 图片（商品图片：类型 商品，对象主键 商品ID）
 create table 图片 (
     图片ID serial primary key,
     类型 varchar(50) not null default '',
@@ -260,7 +260,7 @@ create table Zhang_In (
     数量 numeric(18, 4) not null default 0
 );
 
--- issue 21: 选择商品（FrmD_SelectGoodsX）查询的商品列与仓库的库类型（db_Goods.t_Goods、db_NowLib.GetAll_Detail）
+-- 选择商品（FrmD_SelectGoodsX）查询的商品列与仓库的库类型（db_Goods.t_Goods、db_NowLib.GetAll_Detail）
 alter table 商品
     add column if not exists 商家编码 citext not null default '',
     add column if not exists 拼音码 citext not null default '',
@@ -289,7 +289,7 @@ alter table Finance_ZiChan add column 有效 int generated always as (1 - 停用
 
 insert into 顾客类型 (名称, Ndiscount) values ('零售', 1), ('批发', 0.85);
 
--- issue 15: 供应商（FrmD_InputSupplier；附加信息在 issue 14 的 供应商附加信息）；供应商折扣是百分数，0 为不打折
+-- 供应商（FrmD_InputSupplier；附加信息在 供应商附加信息）；供应商折扣是百分数，0 为不打折
 create table 供应商 (
     ID_供应商 serial primary key,
     供应商名称 varchar(100) not null default '',
@@ -320,7 +320,7 @@ insert into 供应商 (供应商名称, 拼音码, 供应商地址, 联系人, �
     ('电子厂', 'DZC', '城西路2号', '王五', '0571-7654321', '电子', 1, 0, 0, 0);
 insert into 供应商附加信息 (供应商ID, 名称, 信息) values (1, '开户行', '农行城东支行');
 
--- issue 19: 数据检查（CheckData、Common_库存唯一标识）：商品的库存合计与标志、各种票及其明细（明细的 库存ID 是所出、所入的现存量）、应收应付记录
+-- 数据检查（CheckData、Common_库存唯一标识）：商品的库存合计与标志、各种票及其明细（明细的 库存ID 是所出、所入的现存量）、应收应付记录
 alter table 商品
     add column 库存数量 numeric(18, 4) not null default 0,
     add column 不计算库存 int not null default 0,
@@ -388,10 +388,10 @@ insert into Piao_In_Detail (票ID, 商品ID, 库存ID, 数量, 金额) values (1
 insert into Piao_Out (顾客ID, 金额, 欠款) values (1, 24, 20), (1, 0, 0);
 insert into Piao_Out_Detail (票ID, 商品ID, 库存ID, 数量, 金额) values (1, 1, 2, 12, 24);
 
--- issue 24: 拆分（FrmD_拆分）不拆启用了保内免费维修的序列号管理的商品
+-- 拆分（FrmD_拆分）不拆启用了保内免费维修的序列号管理的商品
 alter table 商品 add column if not exists is_用序列号_报修_保修_销售出去_保内免费保修 int not null default 0;
 
--- issue 22: 商品资料（FrmD_InputGoods）存的其余列；src 的条件里商品的键也写作 ID商品（商品）、ID_商品（现存量）
+-- 商品资料（FrmD_InputGoods）存的其余列；src 的条件里商品的键也写作 ID商品（商品）、ID_商品（现存量）
 alter table 商品
     add column if not exists 副单位 varchar(20) not null default '',
     add column if not exists 副单位比率 numeric(18, 4) not null default 1,
@@ -409,7 +409,7 @@ alter table 商品
     add column ID商品 int generated always as (商品ID) stored;
 alter table 现存量 add column ID_商品 int generated always as (商品ID) stored;
 
--- issue 26: 选择商品的查看数量（未过账的入库票：已过账 = 0）；经营分类 销售收入、采购支出（CommonBiz.get_经营分类ID）
+-- 选择商品的查看数量（未过账的入库票：已过账 = 0）；经营分类 销售收入、采购支出（CommonBiz.get_经营分类ID）
 alter table Piao_In add column 已过账 int not null default 1;
 insert into Finance_JingYing (名称, 收入或支出, 是否统计为费用) values ('销售收入', '收入', '否'), ('采购支出', '支出', '否');
 -- 例子（./run.sh FrmD_SelectGoodsX 销售出库 1 1 QB，菜单“查看数量”）：一张未过账的采购票，铅笔 5 支入库 1

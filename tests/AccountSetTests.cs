@@ -8,9 +8,9 @@ using Xunit;
 namespace Common.Tests
 {
     /// <summary>
-    /// Frm_帐套: lists the server's databases through master and reconnects to the chosen one
-    /// (issue 17). Other databases on the server come and go, so only the ones made here are
-    /// asserted; each test ends on the test database.
+    /// Frm_帐套: lists the server's databases through master and reconnects to the chosen one.
+    /// Other databases on the server come and go, so only the ones made here are asserted; each
+    /// test ends on the test database.
     /// </summary>
     public class AccountSetTests
     {

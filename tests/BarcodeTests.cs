@@ -10,7 +10,7 @@ using Xunit;
 namespace Common.Tests
 {
     /// <summary>
-    /// Issue 20: the goods barcode rule and FrmD_Goods条码批量生成.
+    /// The goods barcode rule and FrmD_Goods条码批量生成.
     /// </summary>
     public class BarcodeTests
     {

@@ -8,7 +8,7 @@ using 类型 = Common.FrmD_批量添加商品.en_操作类型;
 namespace Common.Tests
 {
     /// <summary>
-    /// Issue 25: FrmD_批量添加商品 adds a document line to the caller's grid, from the goods picker's batch mode.
+    /// FrmD_批量添加商品 adds a document line to the caller's grid, from the goods picker's batch mode.
     /// </summary>
     public class BatchAddTests
     {

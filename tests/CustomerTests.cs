@@ -10,7 +10,7 @@ namespace Common.Tests
 {
     /// <summary>
     /// btn_SmallDoc with its lookup-list dialog Frm_小资料, FrmD_添加名称信息 for a customer's extra
-    /// information (issue 14).
+    /// information.
     /// </summary>
     public class CustomerTests
     {

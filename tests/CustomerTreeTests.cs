@@ -8,7 +8,7 @@ namespace Common.Tests
 {
     /// <summary>
     /// FrmD_CustomerTree adds or renames a customer category, FrmD_SelectCustomerTree picks one or
-    /// ticks several (issue 12). The caller stores what FrmD_CustomerTree hands back.
+    /// ticks several. The caller stores what FrmD_CustomerTree hands back.
     /// </summary>
     public class CustomerTreeTests
     {

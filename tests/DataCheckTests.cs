@@ -9,7 +9,7 @@ using Xunit;
 namespace Common.Tests
 {
     /// <summary>
-    /// Issue 19: the data checks of CheckData and the stock checks of Common_库存唯一标识. The latter
+    /// The data checks of CheckData and the stock checks of Common_库存唯一标识. The latter
     /// take column names and SQL pieces from the hidden string table, so those calls stop where the
     /// placeholder is used; the tests say where.
     /// </summary>

@@ -10,7 +10,7 @@ namespace Common.Tests
 {
     /// <summary>
     /// FrmD_InputEmployee adds and edits an employee; on a rename, FrmD_InputEmployee_名称重复 asks
-    /// which tickets (Piao_Out.销售员) get the new name (issue 11).
+    /// which tickets (Piao_Out.销售员) get the new name.
     /// </summary>
     public class EmployeeTests
     {

@@ -9,7 +9,7 @@ using Xunit;
 namespace Common.Tests
 {
     /// <summary>
-    /// Issue 10: FrmD_InputJingYing (operating income and expense categories) and FrmD_InputZiChan
+    /// FrmD_InputJingYing (operating income and expense categories) and FrmD_InputZiChan
     /// (asset and payment accounts).
     /// </summary>
     public class FinanceTests

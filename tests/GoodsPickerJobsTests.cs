@@ -9,7 +9,7 @@ using Xunit;
 namespace Common.Tests
 {
     /// <summary>
-    /// Issue 26: the goods picker's other jobs, CommonBiz's helpers and the Frm_ActionForm hint.
+    /// The goods picker's other jobs, CommonBiz's helpers and the Frm_ActionForm hint.
     /// </summary>
     public class GoodsPickerJobsTests
     {

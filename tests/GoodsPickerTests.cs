@@ -6,7 +6,7 @@ using Xunit;
 namespace Common.Tests
 {
     /// <summary>
-    /// Issue 21: the goods picker FrmD_SelectGoodsX, as a document screen opens it, and its rule Rule_公共付款.
+    /// The goods picker FrmD_SelectGoodsX, as a document screen opens it, and its rule Rule_公共付款.
     /// </summary>
     public class GoodsPickerTests
     {

@@ -10,7 +10,7 @@ using Xunit;
 namespace Common.Tests
 {
     /// <summary>
-    /// Issue 23: FrmD_InputGoods' picture and multi-unit pages, and the picture window FrmD_商品图片.
+    /// FrmD_InputGoods' picture and multi-unit pages, and the picture window FrmD_商品图片.
     /// </summary>
     public class GoodsPictureTests
     {

@@ -10,7 +10,7 @@ using Xunit;
 namespace Common.Tests
 {
     /// <summary>
-    /// Issue 22: FrmD_InputGoods adds, copies and edits a goods record.
+    /// FrmD_InputGoods adds, copies and edits a goods record.
     /// </summary>
     public class GoodsRecordTests
     {

@@ -7,7 +7,7 @@ using Xunit;
 namespace Common.Tests
 {
     /// <summary>
-    /// Goods categories (issue 13): FrmD_GoodType enters or renames one, the caller stores it;
+    /// Goods categories: FrmD_GoodType enters or renames one, the caller stores it;
     /// FrmD_SelectGoodsType picks one or ticks several in the GoodsTree.
     /// </summary>
     public class GoodsTypeTests

@@ -8,7 +8,7 @@ using Xunit;
 namespace Common.Tests
 {
     /// <summary>
-    /// FrmD_InputLib: adds and edits a warehouse (issue 7).
+    /// FrmD_InputLib: adds and edits a warehouse.
     /// </summary>
     public class LibTests
     {

@@ -15,7 +15,7 @@ using Xunit;
 namespace Common.Tests
 {
     /// <summary>
-    /// Issue 18: FrmD_选择网络报表样式 and FrmI_EditReport.
+    /// FrmD_选择网络报表样式 and FrmI_EditReport.
     /// </summary>
     public class ReportTests
     {

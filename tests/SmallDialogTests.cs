@@ -9,7 +9,7 @@ using Xunit;
 namespace Common.Tests
 {
     /// <summary>
-    /// Issue 5: FrmD_ChooseMyCombox, FrmD_EditTiaoMa, FrmD_设置查询方式.
+    /// FrmD_ChooseMyCombox, FrmD_EditTiaoMa, FrmD_设置查询方式.
     /// </summary>
     public class SmallDialogTests
     {

@@ -9,7 +9,7 @@ using Xunit;
 namespace Common.Tests
 {
     /// <summary>
-    /// Issues 21 (part A) and 24: FrmD_拆分, FrmD_合并 and the goods ratios (T_GoodsBili).
+    /// FrmD_拆分, FrmD_合并 and the goods ratios (T_GoodsBili).
     /// </summary>
     public class SplitMergeTests
     {

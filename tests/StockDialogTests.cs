@@ -8,7 +8,7 @@ using Xunit;
 namespace Common.Tests
 {
     /// <summary>
-    /// Issue 16: FrmD_选择批次, FrmD_rec_NowLib_serial, FrmD_成本调价.
+    /// FrmD_选择批次, FrmD_rec_NowLib_serial, FrmD_成本调价.
     /// </summary>
     public class StockDialogTests
     {

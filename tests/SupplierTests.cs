@@ -8,7 +8,7 @@ namespace Common.Tests
 {
     /// <summary>
     /// FrmD_InputSupplier adds, edits and shows a supplier, with its extra information through
-    /// FrmD_添加名称信息 (issue 15).
+    /// FrmD_添加名称信息.
     /// </summary>
     public class SupplierTests
     {

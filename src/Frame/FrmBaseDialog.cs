@@ -79,7 +79,7 @@ namespace Frame
             this.ResumeLayout(false);
         }
         #endregion
-    
+
         /// <summary>
         /// 把焦点移到 ctl
         /// </summary>

@@ -200,7 +200,7 @@ namespace Frame
         public static string sNowOperatorName = "";
         #endregion
 
-        #region 商品组（issue 21）
+        #region 商品组
         /// <summary>
         /// 宿主窗口上 库存、现金、应收、应付 四个模块的按钮（Frm_ActionForm 的动作以它们为起止点）
         /// </summary>

@@ -52,7 +52,6 @@ namespace Parameters
                 return false;
             }
         }
-    
 
         public static bool Delete(o_CustomerAppend o)
         {

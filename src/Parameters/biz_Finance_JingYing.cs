@@ -52,7 +52,6 @@ namespace Parameters
                 return false;
             }
         }
-    
 
         /// <summary>
         /// 条件查出的第一个经营分类，没有时为 null

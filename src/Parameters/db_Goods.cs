@@ -66,7 +66,7 @@ namespace Parameters
         {
             return KuCun.拆分合并加工.Do_商品合并(商品ID, 数量, 仓库ID, 库存ID);
         }
-    
+
         /// <summary>
         /// 按格式拼成的 select 语句查出的行；没有行时返回 null
         /// </summary>
@@ -76,7 +76,6 @@ namespace Parameters
             ds.Tables.Add(base_db.dbFunction.GetDataTable(string.Format(strFormat, args)));
             return ds.Tables[0].Rows.Count > 0 ? ds : null;
         }
-    
 
         /// <summary>
         /// 商品（t_Goods）：表 商品 加上 src 的条件所用的列名 ID、代码、名称、拼音、所属类型

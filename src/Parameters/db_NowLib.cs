@@ -58,7 +58,7 @@ namespace Parameters
             }
             base_db.dbFunction.ExecuteSQL("update 现存量 set 数量=数量+@数量 where 库存ID=@库存ID", "@数量", 数量, "@库存ID", 库存ID);
         }
-    
+
         /// <summary>
         /// 商品在各仓库的库存数量合计
         /// </summary>
@@ -66,7 +66,6 @@ namespace Parameters
         {
             return SelectByID_库存数量(System.Convert.ToInt32(str商品ID), 0);
         }
-    
 
         /// <summary>
         /// 仓库（t_Lib）：表 仓库 加上 src 的条件所用的列名 LibType（库类型）

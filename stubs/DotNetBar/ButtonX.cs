@@ -42,7 +42,7 @@ namespace DevComponents.DotNetBar
                 form.DialogResult = result;
             }
         }
-    
+
         public string Tooltip { get; set; }
     }
 }

@@ -8,7 +8,6 @@ namespace DevComponents.DotNetBar.Controls
     {
         public ElementStyle Border { get; } = new ElementStyle();
         public bool FocusHighlightEnabled { get; set; }
-    
         public DevComponents.Editors.InputButtonSettings ButtonCustom { get; } = new DevComponents.Editors.InputButtonSettings();
     }
 }
