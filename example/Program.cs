@@ -342,7 +342,7 @@ namespace Example
                 host.Controls.Add(cb);
                 host.Controls.Add(btn);
                 host.ShowDialog();
-                Console.WriteLine(cb.Text + ": " + string.Join(",", new List<object>(cb.Items.Cast<object>())));
+                Console.WriteLine(cb.Text + ": " + string.Join(",", cb.Items.Cast<object>()));
             },
             ["FrmD_添加名称信息"] = a =>
             {
@@ -365,7 +365,7 @@ namespace Example
                 if (a.Length > 1)
                 {
                     frm._oCustomer = Parameters.biz_Customer.GetList("顾客名称=@顾客名称", "@顾客名称", a[1]).objs[0];
-                    // 顾客分类 as the host's customer list hands it over: its 分类编号 and 名称
+                    // 宿主的顾客列表交来的顾客分类：它的分类编号与名称
                     Parameters.o_CustomerTree t = Parameters.biz_CustomerTree.Query_oByCond("分类编号=@分类编号", "@分类编号", frm._oCustomer.顾客分类);
                     frm._CustomerTreeNumber = frm._oCustomer.顾客分类;
                     frm._CustomerTreeText = t == null ? "" : t.名称;

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Windows.Forms;
 using Frame.Database;
 using Parameters;
 
@@ -45,9 +46,9 @@ namespace Common
             dgv.KeyPress += dgv_KeyPress;
         }
 
-        private static void dgv_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        private static void dgv_KeyPress(object sender, KeyPressEventArgs e)
         {
-            System.Windows.Forms.DataGridView dgv = (System.Windows.Forms.DataGridView)sender;
+            DataGridView dgv = (DataGridView)sender;
             if (!char.IsLetterOrDigit(e.KeyChar) || dgv.Rows.Count == 0)
             {
                 return;
@@ -55,8 +56,8 @@ namespace Common
             int start = dgv.CurrentRow == null ? 0 : dgv.CurrentRow.Index + 1;
             for (int n = 0; n < dgv.Rows.Count; n++)
             {
-                System.Windows.Forms.DataGridViewRow row = dgv.Rows[(start + n) % dgv.Rows.Count];
-                foreach (System.Windows.Forms.DataGridViewCell cell in row.Cells)
+                DataGridViewRow row = dgv.Rows[(start + n) % dgv.Rows.Count];
+                foreach (DataGridViewCell cell in row.Cells)
                 {
                     if (cell.Visible && Frame.DataType.string_from_obj(cell.Value).StartsWith(e.KeyChar.ToString(), StringComparison.OrdinalIgnoreCase))
                     {

@@ -25,14 +25,14 @@ namespace Parameters
         }
 
         /// <summary>
-        /// 新增顾客，新的顾客ID写回 o 和 Rc
+        /// 新增顾客，新的顾客ID写回 o 和 int_顾客ID
         /// </summary>
-        public static bool Add(o_Customer o, ref int Rc)
+        public static bool Add(o_Customer o, ref int int_顾客ID)
         {
             try
             {
-                Rc = new db_Customer().Insert(o);
-                return Rc > 0;
+                int_顾客ID = new db_Customer().Insert(o);
+                return int_顾客ID > 0;
             }
             catch (Exception ex)
             {

@@ -29,11 +29,11 @@ namespace DevComponents.DotNetBar
 
         public new TabItem SelectedTab
         {
-            get { return Tabs.Find(t => t.AttachedControl == SelectedTab页); }
-            set { SelectedTab页 = value == null ? null : value.AttachedControl as System.Windows.Forms.TabPage; }
+            get { return Tabs.Find(t => t.AttachedControl == SelectedPage); }
+            set { SelectedPage = value == null ? null : value.AttachedControl as System.Windows.Forms.TabPage; }
         }
 
-        private System.Windows.Forms.TabPage SelectedTab页
+        private System.Windows.Forms.TabPage SelectedPage
         {
             get { return base.SelectedTab; }
             set { base.SelectedTab = value; }
