@@ -18,7 +18,7 @@ namespace DevComponents.DotNetBar
 
         public TabControl()
         {
-            Tabs = new TabsCollection(this);
+            Tabs = new TabsCollection();
         }
 
         public int SelectedTabIndex

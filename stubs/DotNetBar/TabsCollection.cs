@@ -5,13 +5,6 @@ namespace DevComponents.DotNetBar
 {
     public class TabsCollection : List<TabItem>
     {
-        private readonly TabControl _owner;
-
-        public TabsCollection(TabControl owner)
-        {
-            _owner = owner;
-        }
-
         public new int Add(TabItem item)
         {
             base.Add(item);
